@@ -1,0 +1,61 @@
+using System;
+
+namespace com.priravik.rate.express.dao.dll
+{
+	using System.IO;
+	using com.priravik.rate.express.Entities;
+	using com.priravik.rate.service;
+	
+	/// <summary> This class populates the default weight information from a dll file
+	/// into memory. If no expanded dll file is found, then files are searched
+	/// for and expanded.
+	/// </summary>
+	public partial class DefaultWeightDataAccess
+	{
+		public DefaultWeightDataAccess(DataAccessHelper helper)
+		{
+		}
+		
+		//
+		// Inner functions
+		//
+		
+		/// <summary> Loads an ASCII file from the passed in stream.
+		/// The stream is closed at the end of the load.
+		/// Save the data in a ob class called DefaultWeight.
+		/// </summary>
+		/// <param name="r">buffered reader containing the default weight information
+		/// </param>
+		/// <returns> a DefaultWeight containing the expanded DefaultWeight
+		/// </returns>
+		public virtual DefaultWeight load(java.io.BufferedReader r)
+		{
+			// Every line, including any "default" header, is given to addToDefaultWeight, and the
+			// reader is closed even when reading fails.
+			DefaultWeight answer = new DefaultWeight();
+			
+			try
+			{
+				System.String line;
+				while ((line = r.readLine()) != null)
+					this.addToDefaultWeight(answer, line);
+			}
+			catch (java.io.IOException e)
+			{
+				throw new RatingException(999, e.getMessage());
+			}
+			finally
+			{
+				try
+				{
+					r.close();
+				}
+				catch (java.io.IOException)
+				{
+				}
+			}
+			
+			return answer;
+		}
+	}
+}

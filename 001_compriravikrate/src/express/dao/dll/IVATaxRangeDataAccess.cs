@@ -1,0 +1,31 @@
+using java.lang;
+using java.io;
+using com.priravik.rate.express.Entities;
+using com.priravik.rate.service;
+using java.util;
+
+namespace com.priravik.rate.express.dao.dll
+{
+	/**
+	* DataAccess class for table {@link IVATaxRange}  
+	*/ 
+	public class IVATaxRangeDataAccess
+	{
+		/// <summary>
+		/// Only holds the helper.
+		/// </summary>
+		private DataAccessHelper helper = null;
+		private static int MAX_NUMBER_OF_FIELDS;
+
+  
+		/**
+		* Constructor. Initializes with the data access helper
+		*/
+		public IVATaxRangeDataAccess(DataAccessHelper helper)
+		{
+			this.helper = helper;
+		}			 
+
+	}
+
+}

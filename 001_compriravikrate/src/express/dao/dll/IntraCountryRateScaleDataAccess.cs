@@ -1,0 +1,68 @@
+using System;
+using System.IO;
+using System.Collections;
+
+using com.priravik.rate;
+using com.priravik.rate.service;
+using com.priravik.rate.express.Entities;
+using com.priravik.rate.express.Exceptions;
+
+namespace com.priravik.rate.express.dao.dll
+{
+	public partial class IntraCountryRateScaleDataAccess
+	{
+		private DataAccessHelper helper = null;
+		private static int MAX_NUMBER_OF_FIELDS = 36;
+		private static string DEFAULT_WAIVER = "000000000";
+		private static IDictionary intraCountryDefaults;
+
+		public IntraCountryRateScaleDataAccess(DataAccessHelper helper)
+		{
+			this.helper = helper;
+		}
+
+		virtual public IntraCountryRateScale load(StreamReader r)
+		{
+			IntraCountryRateScale intra = null;
+			string line;
+			try
+			{
+				// The first line is the record itself, unless it starts with "default", in which
+				// case the next line is used.
+				line = r.ReadLine();
+				if (line.StartsWith("default"))
+					line = r.ReadLine();
+				intra = dllImport(line);
+				ArrayList intraCanRows = new ArrayList();
+				// Every line after the record is collected as a row of the intra-Canada table, in
+				// file order.
+				while (r.Peek() != -1)
+				{
+					line = r.ReadLine();
+					// Kept because ReadLine can still return null after Peek saw data.
+					if (line == null)
+					{
+						break;
+					}
+					intraCanRows.Add(line);
+				}
+				// Runs even when no rows follow, passing an empty array.
+				SpecialTables.handleIntraCanadaRateTableDetails(intra, (string[]) intraCanRows.ToArray(typeof(string)));
+			}
+			catch (System.IO.IOException e)
+			{
+				// throw exception
+				throw new RatingException(999, e.Message);
+			}
+			// Closing happens only after a successful read; a failure on close is ignored.
+			try
+			{
+				r.Close();
+			}
+			catch (System.IO.IOException e)
+			{
+			}
+			return intra;
+		}
+	}
+}

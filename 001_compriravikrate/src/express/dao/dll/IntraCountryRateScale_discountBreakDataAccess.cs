@@ -1,0 +1,26 @@
+using System;
+using com.ms.vjsharp.lang;
+using com.priravik.rate.express.Entities;
+using com.priravik.rate.service;
+using com.priravik.rate.util;
+
+namespace com.priravik.rate.express.dao.dll
+{
+    /// <summary> 
+    /// This class is a Data Access Object (DAO) for 3 delimited file. 
+    /// All enumeration is ordered predictably.
+    /// </summary>
+    public class IntraCountryRateScale_discountBreakDataAccess
+    {
+        /// <summary>
+        /// The helper is only stored here.
+        /// </summary>
+        private DataAccessHelper helper = null;
+        private static int MAX_NUMBER_OF_FIELDS;
+
+        public IntraCountryRateScale_discountBreakDataAccess(DataAccessHelper helper)
+        {
+            this.helper = helper;
+        }
+    }
+}

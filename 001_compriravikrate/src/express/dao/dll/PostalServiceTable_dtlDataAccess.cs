@@ -1,0 +1,46 @@
+namespace com.priravik.rate.express.dao.dll
+{
+	using System;
+	using com.ms.vjsharp.cor;
+
+	using DataAccessException = com.priravik.rate.dao.DataAccessException;
+	using GeneralDataAccessException = com.priravik.rate.dao.GeneralDataAccessException;
+	using PostalServiceTable_details = com.priravik.rate.express.Entities.PostalServiceTable_details;
+	using PostalServiceTable_detailsCollection = com.priravik.rate.express.Entities.PostalServiceTable_detailsCollection;
+	using GeneralParser = com.priravik.rate.util.GeneralParser;
+	using DataAccessHelper = com.priravik.rate.service.DataAccessHelper;
+
+	/// <summary>
+	/// Data access class for postal service table details. The constructor ignores its helper and
+	/// the class has no instance state.
+	/// </summary>
+	public class PostalServiceTable_dtlDataAccess
+	{
+		/// <summary>
+		/// Static and never assigned here, so it stays zero.
+		/// </summary>
+		private static int MAX_NUMBER_OF_FIELDS;
+
+
+		public PostalServiceTable_dtlDataAccess(DataAccessHelper helper)
+		{
+		}
+
+		#region Auto-converted methods for object
+		[JavaFlags(4227077)]
+		[JavaThrownExceptions(
+			"1;java/lang/CloneNotSupportedException;")]
+		public virtual System.Object MemberwiseClone()
+		{
+			com.ms.vjsharp.lang.ObjectImpl.clone(this);
+			return base.MemberwiseClone();
+		}
+
+		[JavaFlags(4227073)]
+		public override System.String ToString()
+		{
+			return com.ms.vjsharp.lang.ObjectImpl.jloToString(this);
+		}
+		#endregion
+	}
+}

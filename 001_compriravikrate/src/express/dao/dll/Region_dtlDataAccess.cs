@@ -1,0 +1,23 @@
+using com.priravik.rate.service;
+
+
+namespace com.priravik.rate.express.dao.dll
+{
+    /// <summary>
+    /// Holds a helper; the record parsing is done by the static dllImport.
+    /// </summary>
+    public class Region_dtlDataAccess
+    {
+
+        private com.priravik.rate.service.DataAccessHelper helper;
+        private static int MAX_NUMBER_OF_FIELDS;
+
+        public Region_dtlDataAccess(com.priravik.rate.service.DataAccessHelper helper)
+        {
+            this.helper = null;
+            this.helper = helper;
+        }
+
+    }
+
+}

@@ -1,0 +1,39 @@
+using System;
+using System.IO;
+using com.priravik.rate.express.dao;
+using com.priravik.rate.ground.dao;
+namespace com.priravik.rate.express.dao.dll.file
+{
+	
+	/// <summary>
+	/// Opens the postal override file under the meter's directory and hands the reader to the
+	/// express parser of the same name.
+	/// </summary>
+	public class RSPostalOverideDataAccess:DataAccessInterface
+	{
+		private DataAccessHelper dah = null;
+		
+		public RSPostalOverideDataAccess(DataAccessHelper dah)
+		{
+			this.dah = dah;
+		}
+		
+		public virtual System.Object load(System.String meterNumber, System.String accountNumber, System.String objectName)
+		{
+			String filename = dah.getDataDirectory() + "/" + meterNumber + "/" + objectName;
+			java.io.BufferedReader reader = null;
+			try
+			{
+				// Unlike the earned discount access, a missing file raises error 502 instead of
+				// returning null.
+				reader = new java.io.BufferedReader(new java.io.FileReader(filename));
+			}
+			catch (java.io.FileNotFoundException e)
+			{
+				throw new RatingException(502, " Unable to load " + objectName + " for meterNbr: " + meterNumber + " acct: " + accountNumber, e);
+			}
+			object varOut = new com.priravik.rate.express.dao.dll.RSPostalOverideDataAccess(dah).load(reader);
+			return varOut;
+		}
+	}
+}

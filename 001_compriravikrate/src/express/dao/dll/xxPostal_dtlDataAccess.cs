@@ -1,0 +1,20 @@
+using com.priravik.rate.express;
+using com.priravik.rate.service;
+using com.priravik.rate.logging;
+namespace com.priravik.rate.express.dao.dll
+{
+	/// <summary>
+	/// Holds only the data access helper; the field count is declared here but nothing shown uses
+	/// it.
+	/// </summary>
+	public class xxPostal_dtlDataAccess
+	{
+		private com.priravik.rate.service.DataAccessHelper helper = null;
+		private static int MAX_NUMBER_OF_FIELDS = 15;
+
+		public xxPostal_dtlDataAccess(DataAccessHelper helper)
+		{
+			this.helper = helper;
+		}
+	}
+}

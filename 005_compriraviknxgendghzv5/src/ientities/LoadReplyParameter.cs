@@ -1,0 +1,76 @@
+using System;
+using com.ms.vjsharp.cor;
+using com.ms.vjsharp.lang;
+using java.io;
+using StringBuffer = java.lang.StringBuffer;
+
+namespace com.priravik.nxgen.dghz.v5.ientities
+{
+	/// <summary>
+	/// One id/value pair returned in a load-data reply. Neither string is validated.
+	/// </summary>
+	[JavaInterfaces("1;java/io/Serializable;")]
+	public class LoadReplyParameter:Serializable
+	{
+		private const long serialVersionUID = 1L;
+
+		public new const String _GENERATION_ = "LoadReplyParameter (1.0) from Dangerous Goods / Haz Mat (dghz 5.1) " +
+		                                       "from loads/201407/DOM-Versions-1-22.xml 1.22.1.7";
+
+		private String id;
+
+		private String value;
+
+		public LoadReplyParameter()
+		{
+		}
+
+		/// <summary>
+		/// Produces "LoadReplyParameter{id:X, value:Y}". Null strings print as "null".
+		/// </summary>
+		public override String ToString()
+		{
+			var sb = new StringBuffer();
+			String className = this.GetType().FullName;
+			// Strips the namespace, keeping only the simple type name.
+			int lastDot = className.LastIndexOf('.');
+			sb.append(className.Substring(lastDot + 1)).append('{');
+			sb.append("").append("id").append(':').append(this.id);
+			sb.append(", ").append("value").append(':').append(this.value);
+			sb.append('}');
+			return sb.ToString();
+		}
+
+		public virtual String getId()
+		{
+			return this.id;
+		}
+
+		public virtual void setId(String new_id)
+		{
+			this.id = new_id;
+		}
+
+		public virtual String getValue()
+		{
+			return this.value;
+		}
+
+		public virtual void setValue(String new_value)
+		{
+			this.value = new_value;
+		}
+
+		/// <summary>
+		/// Both fields are immutable strings, so the shallow copy here is independent of the
+		/// original.
+		/// </summary>
+		[JavaThrownExceptions("1;java/lang/CloneNotSupportedException;")]
+		[JavaFlags(0x408005)]
+		public virtual Object MemberwiseClone()
+		{
+			ObjectImpl.clone(this);
+			return base.MemberwiseClone();
+		}
+	}
+}

@@ -1,0 +1,66 @@
+using com.ms.vjsharp.lang;
+using java.util;
+using com.ms.vjsharp.cor;
+
+namespace com.priravik.nxgen.dghz.v5.valueList
+{
+	/// <summary>
+	/// Allowed DangerousGoodsPackingOptionType codes. OVERPACK is the only entry.
+	/// </summary>
+	public class DangerousGoodsPackingOptionTypeValueList
+	{
+		public const string _GENERATION_ = "value list for DangerousGoodsPackingOptionType (1.0) from Dangerous Goods / Haz Mat (dghz 5.1) from loads/201407/DOM-Versions-1-22.xml 1.22.1.2";
+		public const string OVERPACK = "OVERPACK";
+		private static readonly string[] values = new string[]{OVERPACK};
+		private static readonly Set valueSet = Collections.synchronizedSet(new HashSet(Arrays.asList(values)));
+		
+		private DangerousGoodsPackingOptionTypeValueList()
+		{
+		}
+		
+		/// <summary>
+		/// True only for the exact text OVERPACK, with case taken into account.
+		/// </summary>
+		public static bool contains(string value)
+		{
+			return valueSet.contains(value);
+		}
+		
+		public static string[] getValues()
+		{
+			string[] vals = new string[values.Length];
+			for (int i = 0; i < values.Length; i++)
+				vals[i] = values[i];
+			return vals;
+		}
+		
+		/// <summary>
+		/// With a single value there is no comma, so the result is just OVERPACK.
+		/// </summary>
+		public static string valuesToString()
+		{
+			java.lang.StringBuffer strBuff = new java.lang.StringBuffer();
+			string comma = "";
+			for (int i = 0; i < values.Length; i++)
+			{
+				strBuff.append(comma).append(values[i]);
+				comma = ",";
+			}
+			return strBuff.ToString();
+		}
+
+		[JavaFlags(4227077)]
+		[JavaThrownExceptions("1;java/lang/CloneNotSupportedException;")]
+		public virtual object MemberwiseClone()
+		{
+			ObjectImpl.clone(this);
+			return base.MemberwiseClone();
+		}
+		
+		[JavaFlags(4227073)]
+		public override string ToString()
+		{
+			return ObjectImpl.jloToString(this);
+		}
+	}
+}

@@ -1,0 +1,37 @@
+namespace DorreVel
+{
+    /// <summary>
+    /// The enums in this file constitute the columns of the DataTables 
+    /// they're named after.  They are to be used as indices of any objects of the
+    /// corresponding DataTable.  For example, AutoCloseColumns should be used as an 
+    /// index into an array returned from the database in the form of 
+    /// datarow.ItemArray.
+    /// 
+    /// The purpose of these enums are to deprecate the practice of using
+    /// hard-coded values as array indices.  By using these enums,
+    /// GARLATOEntity classes gain some self-documentation.
+    /// </summary>
+    public enum SmartpostReturnsAccountInfoColumns
+    {
+        /// <summary>
+        /// Declared in the same order as the SmartpostReturnsAccountInfo properties.
+        /// </summary>
+        MeterNumber,
+        ReturnsAccountNumber,
+        MailerID,
+        ContactName,
+        PhoneNbr,
+        CompanyName,
+        AddressLine1,
+        AddressLine2,
+        CityName,
+        CountryCode,
+        StateCode,
+        PostalCode,
+        LastModified,
+        HubID,
+        SmartPostCustomerID,
+        PickUpCarrier,
+        DistributionCenter
+    }
+}

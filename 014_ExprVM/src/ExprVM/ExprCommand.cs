@@ -1,0 +1,7 @@
+namespace ExprVM
+{
+    public abstract class ExprCommand
+    {
+        public abstract void Execute(ExpressionProcessor p);
+   }
+}

@@ -1,0 +1,14 @@
+namespace ExprVM
+{
+    class notboolStack : ExprCommand
+    {
+        public notboolStack()
+        {
+        }
+
+        public override void Execute(ExpressionProcessor p)
+        {
+            p.ResultBool = !(p.PopBool());
+        }
+    }
+}

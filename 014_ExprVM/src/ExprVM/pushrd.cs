@@ -1,0 +1,14 @@
+namespace ExprVM
+{
+    class pushrd : ExprCommand
+    {
+        public pushrd()
+        {
+        }
+
+        public override void Execute(ExpressionProcessor p)
+        {
+            p.PushDecimal(p.ResultDecimal);
+        }
+    }
+}

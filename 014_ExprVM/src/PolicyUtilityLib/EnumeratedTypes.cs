@@ -1,0 +1,202 @@
+namespace PolicyUtilityLib
+{
+    /// <summary>
+    /// The casts from AggregationType in Combine are tested against these members, so member order
+    /// and names should stay as they are.
+    /// </summary>
+    public enum AggregationTypeEnum
+    {
+		NONE,
+		INTERSECTION,
+		UNION,
+		MINIMUM,
+		MAXIMUM,
+		SUM
+	}
+
+	internal enum ArgType
+	{
+		UNKNOWN,
+		EMPTY,
+		CONTEXT_NAME,
+		STRING_LITERAL,
+		INT_LITERAL,
+		NUMERIC_LITERAL,
+		DECIMAL_LITERAL,
+		BOOL_LITERAL,
+		DATE_LITERAL,
+		EXPRESSION
+	}
+
+	public enum ContextDataCode
+	{
+		UNKNOWN,
+		ALCOHOL_RECIPIENT_TYPE,
+		ALCOHOL_SHIPPER_AGREEMENT_TYPE,
+		CARRIER_CODE_TYPE,
+		CONSOLIDATION_TYPE,
+		DANGEROUS_GOODS_REGULATION_TYPE,
+		DANGEROUS_GOODS_SUB_CATEGORY_TYPE,
+		DEST_CITY,
+		DEST_STATE_CODE,
+		DEST_POSTAL_CODE,
+		DEST_COUNTRY_CODE,
+		ORIGIN_CITY,
+		ORIGIN_STATE_CODE,
+		ORIGIN_POSTAL_CODE,
+		ORIGIN_COUNTRY_CODE,
+		SERVICE_TYPE,
+		SERVICE_OPTION_TYPE,
+		SHIP_DATE,
+		SHIPMENT_DIRECTION,
+		PACKAGING_TYPE,
+		VALIDATION_EXEMPTION_CODE,
+		NOTIFICATION_CHANNEL,
+		NOTIFICATION_EVENT_TYPE,
+		NOTIFICATION_EVENT_GROUP,
+		PHONE_NUMBER_COUNTRY_CODE,
+		LOCALIZATION,
+		DG_COMMODITY_CATEGORY_CODE,
+		DOCUMENT_TYPE,
+		DOCUMENT_CONTENT,
+		SERVICE_OPTION_TYPES,
+		CUSTOMS_VALUE_AMOUNT,
+		CUSTOMS_VALUE_CURRENCY_CODE,
+		INSURED_VALUE_AMOUNT,
+		INSURED_VALUE_CURRENCY_CODE,
+		COMMODITY_COUNTRIES_OF_MANUFACTURE,
+		HS_CODES,
+		REGULATORY_CONTROLS,
+		SHIPMENT_PURPOSE,
+		CONSOLIDATION_SHIPMENT_ROLE_TYPE,
+		ASSOCIATED_SHIPMENT_TYPE,
+		SERVICE_OPTION_ATTRIBUTE,
+		SERVICE_OPTION_ATTRIBUTES,
+		SERVICE_ID,
+		PACKAGING_ID,
+		SERVICE_OPTION_ID,
+		SERVICE_OPTION_IDS,
+		ORIGIN_ADDRESS_CLASSIFICATION,
+		DESTINATION_ADDRESS_CLASSIFICATION,
+		SOFTWARE_ID,
+		SOFTWARE_VERSION,
+		MIDDLEWARE_ID,
+		MIDDLEWARE_VERSION,
+		CLIENT_ID,
+		CLIENT_VERSION,
+		ENABLEMENT_ID,
+		COUNTRY_ROLE,
+		CONSTRAINT_ID,
+		ALTERNATE_ID,
+		OFFERING_ID,
+		OFFERING_TYPE,
+		IS_DOMESTIC,
+		STATE_CODE,
+		COUNTRY_CODE,
+		OPERATING_ORG_CODE,
+		WAIVER_ID,
+		KEYWORD_ID,
+		TOTAL_WEIGHT,
+		TOTAL_WEIGHT_UOM,
+		WEIGHT,
+		WEIGHT_UOM,
+		QUANTITY,
+		QUANTITY_UOM,
+		HS_CODE,
+		ACCOUNT_NUMBER,
+        SERVICE_IDS,
+        DOCUMENT_ID,
+        REQUEST_TYPE,
+        COMMODITY_LICENSE_OR_PERMIT_CODE
+    }
+
+	/// <summary>
+	/// Combine switches on these members; DATE and DATE_TIME share the string handling, and
+	/// RESERVED has no branch, so Combine leaves it unchanged.
+	/// </summary>
+	public enum GridColumnDataTypeEnum
+	{
+		STRING,
+		INT,
+		DATE,
+		DECIMAL,
+		DATE_TIME,
+		BOOLEAN,
+		RESERVED
+	}
+
+	public enum GridType
+	{
+		BEST_MATCH,
+		ALL_MATCHES
+	}
+
+    public enum OccurenceType
+    {
+		NONE,
+		SINGLE,
+		MULTIPLE
+	}
+
+	/// <summary>
+	/// Combine in PermissionDetails compares against min and max. The parser maps NONE to the
+	/// default ALLOWED/DISALLOWED pair, so NONE is never kept as a bound.
+	/// </summary>
+	public enum PermissionType
+	{
+		ALLOWED,
+		DISALLOWED,
+		NONE
+	}
+
+	public enum PolicyColumnOperatorEnum
+	{
+		UNKNOWN,
+		EQUAL_TO,
+		ONE_OF,
+		STARTS_WITH,
+		STARTS_WITH_ONE_OF,
+		AT_LEAST_AND_LESS_THAN,
+		AT_LEAST_AND_AT_MOST,
+		AT_LEAST,
+		AT_MOST,
+		GREATER_THAN,
+		LESS_THAN,
+		NOT_ONE_OF,
+		HAS_ANY_OF,
+		IS_SUBSET_OF,
+        HAS_ALL_OF,
+        HAS_NONE_OF
+	}
+
+	public enum PolicyGridType
+	{
+		BEST_MATCH,
+		ALL_MATCHES
+	}
+
+	public enum RelationshipType
+	{
+		UNKNOWN,
+		EQUALS,
+		MORE_SPECIFIC,
+		LESS_SPECIFIC,
+		CONJOINT,
+		DISJOINT
+	}
+
+    /// <summary>
+    /// Rounding rules are parsed and stored with precision; Combine does not apply them.
+    /// </summary>
+    public enum RoundingRulesTypeEnum
+    {
+		NONE,
+		CEILING,
+		DOWN,
+		FLOOR,
+		HALF_DOWN,
+		HALF_EVEN,
+		HALF_UP,
+		UP
+	}
+}

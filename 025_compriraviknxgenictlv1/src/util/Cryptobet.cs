@@ -1,0 +1,49 @@
+using com.ms.vjsharp.lang;
+using com.priravik.nxgen.ictl.v1.util;
+namespace com.priravik.nxgen.ictl.v1.util
+{
+	[com.ms.vjsharp.cor.JavaFlags(1056)]
+	public abstract class Cryptobet
+	{
+		[com.ms.vjsharp.cor.JavaFlags(1024)]
+		public abstract string encrypt(string plain);
+		[com.ms.vjsharp.cor.JavaFlags(1024)]
+		public abstract string decrypt(string crypted);
+
+		[com.ms.vjsharp.cor.JavaFlags(28)]
+		public static readonly int MODULUS;
+		[com.ms.vjsharp.cor.JavaFlags(12)]
+		public static int c2i(char c)
+		{
+			int pos = StringImpl.indexOf(CHAR_STRING, (int)c);
+			return pos >= 0?pos:DEFAULT;
+		}
+
+		[com.ms.vjsharp.cor.JavaFlags(12)]
+		public static char i2c(int i)
+		{
+			return CHAR_ARRAY[((i % MODULUS) + MODULUS) % MODULUS];
+		}
+		private static readonly string CHAR_STRING;
+		private static readonly char[] CHAR_ARRAY;
+		private static readonly int DEFAULT;
+
+		[com.ms.vjsharp.cor.JavaFlags(4)]
+		public Cryptobet() : base()
+		{
+		}
+
+		[com.ms.vjsharp.cor.JavaFlags(4227077)][com.ms.vjsharp.cor.JavaThrownExceptions("1;java/lang/CloneNotSupportedException;")]
+		public virtual object MemberwiseClone()
+		{
+			ObjectImpl.clone((object)this);
+			return base.MemberwiseClone();
+		}
+
+		[com.ms.vjsharp.cor.JavaFlags(4227073)]
+		public override string ToString()
+		{
+			return ObjectImpl.jloToString((object)this);
+		}
+	}
+}

@@ -1,0 +1,43 @@
+namespace com.priravik.nxgen.ictl.v1.valueList {
+	using System;
+	using System.Text;
+
+	/// <summary>
+	/// value list (for 'TransactionSourceFormat' in version '1.2').
+	/// <p>
+	/// <em> GENERATED CODE - DO NOT EDIT</em>
+	/// </summary>
+	public class TransactionSourceFormatValueList {
+		public const String _GENERATION_ = "value list for TransactionSourceFormat (1.2) from Initiative Control (ictl 1.0) from DOM-Versions-1-10.xml 1.10.1.7";
+
+		private static readonly String[] values = {"XML", "FEX", "EVENT", "BIN", "LEGACY_API"};
+		private static readonly java.util.Set valueSet = java.util.Collections.synchronizedSet(new java.util.HashSet(java.util.Arrays.asList(values)));
+
+		private TransactionSourceFormatValueList() {
+		}
+
+		public static Boolean contains(String value) {
+			return valueSet.contains(value);
+		}
+
+		public static String[] getValues() {
+
+			Int32 valuesLen = values.Length;
+			String[] vals = new String[valuesLen];
+			for (Int32 i = 0; i < values.Length; i++) {
+				vals[i] = values[i];
+			}
+			return vals;
+		}
+
+		public static String valuesToString() {
+			StringBuilder sb = new StringBuilder();
+			String sep = "";
+			for (Int32 i = 0; i < values.Length; i++) {
+				sb.Append(sep).Append(values[i]);
+				sep = ",";
+			}
+			return sb.ToString();
+		}
+	}
+}
