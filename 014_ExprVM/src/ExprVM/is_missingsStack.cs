@@ -13,7 +13,7 @@ namespace ExprVM
         {
             String _key = processor.PopString();
             ContextDataCode cdc = PolicyContext.LookupCode(_key);
-            if (cdc == ContextDataCode.UNKNOWN_KEY)
+            if (cdc == ContextDataCode.UNKNOWN)
             {
                 processor.ResultBool = !(processor.Context.ValueExistsForUnknownKey(_key));
             }

@@ -75,7 +75,7 @@ namespace PolicyUtilityLib
             RelationshipType result = RelationshipType.UNKNOWN;
             if (this.Empty())
             {
-                result = cell.Empty() ? RelationshipType.SAME_CONDITIONS : RelationshipType.LESS_SPECIFIC;
+                result = cell.Empty() ? RelationshipType.EQUALS : RelationshipType.LESS_SPECIFIC;
             }
             else if (cell.Empty())
             {
@@ -90,7 +90,7 @@ namespace PolicyUtilityLib
                 {
                     // A value-type mismatch throws from CompareTo and is swallowed, which leaves
                     // the result UNKNOWN.
-                    result = this.val.CompareTo(cv.val) == 0 ? RelationshipType.SAME_CONDITIONS : RelationshipType.DISJOINT;
+                    result = this.val.CompareTo(cv.val) == 0 ? RelationshipType.EQUALS : RelationshipType.DISJOINT;
                 }
                 catch (Exception)
                 {

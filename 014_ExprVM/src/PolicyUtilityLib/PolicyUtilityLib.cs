@@ -232,7 +232,7 @@ namespace PolicyUtilityLib
                         string s = pc.GetValue(kvp.Value.ContextCode);
                         if (!string.IsNullOrEmpty(s))
                         {
-                            string rounded = this.RoundDecimalString(s, kvp.Value.Rrt, kvp.Value.Precision);
+                            string rounded = this.RoundDecimalString(s, (RoundingRulesTypeEnum)kvp.Value.Rrt, kvp.Value.Precision);
                             if (rounded != null)
                             {
                                 pc.AddElement(kvp.Value.ContextCode, rounded);
@@ -247,7 +247,7 @@ namespace PolicyUtilityLib
                             List<string> roundedList = new List<string>();
                             foreach (string v in values)
                             {
-                                string rounded = RoundDecimalString(v, kvp.Value.Rrt, kvp.Value.Precision);
+                                string rounded = RoundDecimalString(v, (RoundingRulesTypeEnum)kvp.Value.Rrt, kvp.Value.Precision);
                                 if (rounded != null)
                                 {
                                     roundedList.Add(rounded);
@@ -276,7 +276,7 @@ namespace PolicyUtilityLib
                         string s = pc.GetValueForUnknownKey(kvp.Value.Name);
                         if (!string.IsNullOrEmpty(s))
                         {
-                            string rounded = this.RoundDecimalString(s, kvp.Value.Rrt, kvp.Value.Precision);
+                            string rounded = this.RoundDecimalString(s, (RoundingRulesTypeEnum)kvp.Value.Rrt, kvp.Value.Precision);
                             if (rounded != null)
                             {
                                 pc.AddUnknownElement(kvp.Value.Name, rounded);
@@ -291,7 +291,7 @@ namespace PolicyUtilityLib
                             List<string> roundedList = new List<string>();
                             foreach (string v in values)
                             {
-                                string rounded = RoundDecimalString(v, kvp.Value.Rrt, kvp.Value.Precision);
+                                string rounded = RoundDecimalString(v, (RoundingRulesTypeEnum)kvp.Value.Rrt, kvp.Value.Precision);
                                 if (rounded != null)
                                 {
                                     roundedList.Add(rounded);
@@ -549,7 +549,7 @@ namespace PolicyUtilityLib
             {
                 dt = GridColumnDataType.RESERVED;
             }
-            switch (op)
+            switch ((PolicyColumnOperatorEnum)op)
             {
                 case PolicyColumnOperatorEnum.EQUAL_TO:
                     returnCell = new PolicyCellEqualTo(cc, contextName, dt, s, sTier);
@@ -653,7 +653,7 @@ namespace PolicyUtilityLib
                 j++;
             }
 
-            PermissionType pt = values[i++] == "ALLOWED" ? PermissionType.ALLOWED : PermissionType.NOT_ALLOWED;
+            PermissionType pt = values[i++] == "ALLOWED" ? PermissionType.ALLOWED : PermissionType.DISALLOWED;
             Dictionary<string, List<string>> ad = new Dictionary<string, List<string>>();
 
             for (int k = 0; i < (1 + sss.Count + 2 + attrs.Count); i++)//add the atributes
