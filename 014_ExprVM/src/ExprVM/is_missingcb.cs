@@ -12,7 +12,7 @@ namespace ExprVM
 
         public override void Execute(ExpressionProcessor processor)
         {
-            processor.ResultBool = processor.Context.ValueExists(contextId);
+            processor.ResultBool = !processor.Context.ValueExists(contextId);
         }
     }
 }

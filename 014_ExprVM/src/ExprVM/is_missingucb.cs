@@ -10,7 +10,7 @@ namespace ExprVM
 
         public override void Execute(ExpressionProcessor processor)
         {
-            processor.ResultBool = processor.Context.ValueExistsForUnknownKey(contextKey);
+            processor.ResultBool = !processor.Context.ValueExistsForUnknownKey(contextKey);
         }
     }
 }

@@ -1236,7 +1236,7 @@ namespace PolicyUtilityLib
                 if (boolCount > 0)
                 {
                     dt = GridColumnDataType.BOOLEAN;
-                    commands.Add(new ExprVM.maxbStack(ulongCount));
+                    commands.Add(new ExprVM.maxbStack(boolCount));
                 }
                 if (ulongCount > 0)
                 {
@@ -1317,7 +1317,7 @@ namespace PolicyUtilityLib
                 if (boolCount > 0)
                 {
                     dt = GridColumnDataType.BOOLEAN;
-                    commands.Add(new ExprVM.minbStack(ulongCount));
+                    commands.Add(new ExprVM.minbStack(boolCount));
                 }
                 if (ulongCount > 0)
                 {
