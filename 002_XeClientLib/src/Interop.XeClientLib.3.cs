@@ -87,6 +87,12 @@ namespace XeClientLib
 		[MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)]
 		public virtual extern void GetAllTimeWindows([In()] [MarshalAs(UnmanagedType.BStr)] string xmlFilePath);
 		
+		public virtual extern event IXeClientControlEvent_OnMessageTextEventHandler OnMessageText;
+		
+		public virtual extern event IXeClientControlEvent_OnProgressEventHandler OnProgress;
+		
+		public virtual extern event IXeClientControlEvent_OnEndSessionEventHandler OnEndSession;
+		
 		/// <summary>
 		/// MessageText, Progress and OnEndSession carry no DispId. They fill the outgoing event
 		/// interface's slots from the class side, so their parameter types must match the enums
@@ -103,7 +109,7 @@ namespace XeClientLib
 		/// Any change here has to match the native event signature.
 		/// </summary>
 		[MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)]
-		public virtual extern void OnEndSession([In()] tagXEC_STATUS peExitStatus, [In()] [MarshalAs(UnmanagedType.BStr)] string bstrExitStatusText);
+		extern void IXeClientStatus2.OnEndSession([In()] tagXEC_STATUS peExitStatus, [In()] [MarshalAs(UnmanagedType.BStr)] string bstrExitStatusText);
 		
 		/// <summary>
 		/// IXeClientControl4 is the only version that exposes UserName and UserPassword. Code

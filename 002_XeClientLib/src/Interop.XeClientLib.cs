@@ -595,9 +595,9 @@ namespace XeClientLib {
         }
         
         public void Dispose() {
-            // Finalize is invoked directly here; SuppressFinalize then keeps the runtime from
+            // Cleanup is invoked directly here; SuppressFinalize then keeps the runtime from
             // calling it a second time.
-            this.Finalize();
+            this.Cleanup();
             System.GC.SuppressFinalize(this);
         }
     }
