@@ -33,7 +33,7 @@ namespace PriraVik.Gsm.Common.ConfigManager
         {
             get
             {
-                return Path.Combine(System.Environment.GetFolderPath(System.Environment.SpecialFolder.CommonApplicationData), @"\PriraVik\FSM\");
+                return Path.Combine(System.Environment.GetFolderPath(System.Environment.SpecialFolder.CommonApplicationData), @"PriraVik\FSM\");
             }
         }
 

@@ -426,7 +426,9 @@ namespace PriraVik.Gsm.Common.ConfigManager
 		{
          string sMethod = "GetSubs(" + path + ", " + bGetValues.ToString() + ")";
          List<string> subs = new List<string>();
-			path = path.ToUpper();
+			// A trailing '/' (a section prefix with an empty path) would end the XPath in a step
+			// separator; it is dropped as SetValue drops empty segments.
+			path = path.ToUpper().TrimEnd('/');
 			string 	 compleatPath = ROOT_KEY_NAME;
 			XmlNodeList nodes;
 			XmlNode node;
