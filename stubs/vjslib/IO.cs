@@ -27,6 +27,8 @@ namespace java.io
 			catch (global::System.IO.FileNotFoundException) { throw new FileNotFoundException(path + " (No such file or directory)"); }
 			catch (DirectoryNotFoundException) { throw new FileNotFoundException(path + " (No such file or directory)"); }
 			catch (UnauthorizedAccessException) when (path != null) { throw new FileNotFoundException(path + " (Permission denied)"); }
+			catch (ArgumentException) when (path != null) { throw new FileNotFoundException(path + " (No such file or directory)"); }
+			catch (NotSupportedException) when (path != null) { throw new FileNotFoundException(path + " (No such file or directory)"); }
 			catch (global::System.IO.IOException e) { throw new IOException(e.Message); }
 			catch (ObjectDisposedException) { throw new IOException("Stream closed"); }
 			catch (UnauthorizedAccessException e) { throw new IOException(e.Message); }

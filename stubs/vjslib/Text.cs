@@ -26,16 +26,13 @@ namespace java.text
 		public SimpleDateFormat(string pattern)
 		{
 			this.pattern = pattern ?? throw new java.lang.NullPointerException();
-			foreach (char c in pattern.Replace("''", ""))
-				if (((c >= 'a' && c <= 'z') || (c >= 'A' && c <= 'Z')) && "yMdEHhkKmsSazZDG".IndexOf(c) < 0 && !Quoted(pattern, c))
+			bool quoted = false;
+			foreach (char c in pattern)
+			{
+				if (c == '\'') quoted = !quoted;
+				else if (!quoted && ((c >= 'a' && c <= 'z') || (c >= 'A' && c <= 'Z')) && "yMdEHhkKmsSazZDG".IndexOf(c) < 0)
 					throw new java.lang.IllegalArgumentException("Illegal pattern character '" + c + "'");
-		}
-
-		private static bool Quoted(string p, char c)
-		{
-			bool q = false;
-			foreach (char x in p) { if (x == '\'') q = !q; else if (x == c && !q) return false; }
-			return true;
+			}
 		}
 
 		public override string format(object obj)

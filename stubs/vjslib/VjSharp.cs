@@ -84,7 +84,7 @@ namespace com.ms.vjsharp.lang
 			return s[i];
 		}
 
-		public static bool equals(string s, object o) => N(s).Equals(o as string, StringComparison.Ordinal) && o != null;
+		public static bool equals(string s, object o) => N(s).Equals(o as string, StringComparison.Ordinal);
 
 		public static bool equalsIgnoreCase(string s, string t)
 		{
