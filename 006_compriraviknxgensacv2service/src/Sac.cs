@@ -13,6 +13,7 @@ namespace com.priravik.nxgen.sac.v2.service
 	using java.lang;
 	using java.util;
 	using com.priravik.nxgen.ngl.v2.ientities;
+	using Notification = com.priravik.nxgen.sac.v2.ientities.Notification;
 
 
 	/**

@@ -7,7 +7,7 @@ namespace com.priravik.nxgen.ngl.v2.service
 {
 	public sealed partial class NglFactory
 	{
-		public static java.util.Hashtable logs;
+		public static java.util.Hashtable logs = new java.util.Hashtable();
 
 		private const string LOGGER_IMPL_CLASSNAME_DEFAULT = "com.priravik.nxgen.ngl.v2.service.Ngl";
 		private const string LOGGER_IMPL_CLASSNAME_PROPERTY = "logger.impl.classname";

@@ -44,13 +44,132 @@ namespace com.priravik.nxgen.errh.v2.service
             cacheBundle.clearCache();
         }
 
-        private static readonly java.util.Locale SYSTEM_DEFAULT_LOCALE;
+        private static readonly java.util.Locale SYSTEM_DEFAULT_LOCALE = ErrhConstants.defaultLocale;
 
         [com.ms.vjsharp.cor.JavaFlags(0)]
         public com.priravik.nxgen.errh.v2.service.XMLResourceBundle rbDefault;
 
         [com.ms.vjsharp.cor.JavaFlags(0)]
         public com.priravik.nxgen.errh.v2.service.XMLResourceBundle rbMappings;
+
+        /// <summary>
+        /// Reads the errh properties file, then loads the service's default bundle (file
+        /// &lt;errh.bundle.path&gt;/&lt;serviceId&gt;[_lang[_COUNTRY]].xml for the system default locale) and
+        /// its optional mappings bundle (&lt;serviceId&gt;Mappings.xml, sort numbers by code).
+        /// </summary>
+        [com.ms.vjsharp.cor.JavaThrownExceptions("1;com/priravik/nxgen/base/v2/ientities/BaseException;")]
+        public Errh(string propertyFile, string serviceId)
+        {
+            props = new java.util.Properties();
+            try
+            {
+                java.io.InputStream in_ = new java.io.FileInputStream(propertyFile);
+                props.load(in_);
+                in_.close();
+            }
+            catch (java.io.IOException ioe)
+            {
+                throw new com.priravik.nxgen.@base.v2.ientities.BaseException("004", java.text.MessageFormat.format("Could not load resource: {0}", new object[] { propertyFile }), ioe);
+            }
+            logger = com.priravik.nxgen.ngl.v2.service.NglFactory.createNgl(propertyFile, serviceId);
+            servicename = serviceId;
+            string path = props.getProperty("errh.bundle.path", mtStr);
+            bundlepath = StringImpl.equals(mtStr, path) ? serviceId : new java.lang.StringBuffer(path).append("/").append(serviceId).ToString();
+            defaultSortNotifNum = props.getProperty("errh.sort.default.number", "5");
+            logParamMismatch = StringImpl.equalsIgnoreCase("true", props.getProperty("errh.parameter.mismatch.valid", "false"));
+            cacheBundle = new XMLPropertyResourceBundle();
+            try
+            {
+                rbDefault = cacheBundle.getBundle(bundlepath, SYSTEM_DEFAULT_LOCALE);
+            }
+            catch (java.util.MissingResourceException mre)
+            {
+                throw new com.priravik.nxgen.@base.v2.ientities.BaseException("003", java.text.MessageFormat.format("Could not load default language resource: {0}", new object[] { bundlepath }), mre);
+            }
+            compareLocale(SYSTEM_DEFAULT_LOCALE, rbDefault.getLocale(), "DEFAULT", null);
+            try
+            {
+                rbMappings = cacheBundle.getBundle(bundlepath + "Mappings", new java.util.Locale(mtStr, mtStr));
+            }
+            catch (java.util.MissingResourceException)
+            {
+                rbMappings = new XMLPropertyResourceBundle();
+                logger.info(java.text.MessageFormat.format("Could not load legacy mappings file {0}", new object[] { bundlepath + "Mappings" }), "002", "Errh.Errh");
+            }
+        }
+
+        /// <summary>
+        /// Gives each notification of the request its default and localized text (unless
+        /// errh.map.only.context.&lt;context&gt; is true) and orders them by the context's sort modifier.
+        /// The reply's own notifications tell what went wrong while translating.
+        /// </summary>
+        public virtual com.priravik.nxgen.errh.v2.ientities.ErrorTranslationReply translate(com.priravik.nxgen.errh.v2.ientities.ErrorTranslationRequest ehr)
+        {
+            Errh self = this;
+            java.util.TreeSet internalErrors = new java.util.TreeSet();
+            self.validateInput(ehr);
+            java.util.Locale desired = self.localizationToLocale(ehr.getLocalization());
+            XMLResourceBundle rbLocalized = null;
+            try
+            {
+                rbLocalized = cacheBundle.getBundle(bundlepath, desired);
+                self.compareLocale(desired, rbLocalized.getLocale(), "LOCALIZED", internalErrors);
+            }
+            catch (java.util.MissingResourceException)
+            {
+                rbLocalized = rbDefault;
+                string loadError = java.text.MessageFormat.format("Could not load resource: {0}", new object[] { bundlepath + " Locale: " + desired.ToString() });
+                self.addInternalError(loadError, null, "004", "WARNING", internalErrors);
+                logger.warn(loadError, "004", "Errh.translate");
+            }
+            string context = ehr.getContext();
+            com.priravik.nxgen.errh.v2.ientities.Notification[] respNotifs = ehr.getNotifications();
+            if (!StringImpl.equalsIgnoreCase("true", props.getProperty("errh.map.only.context." + context, "false")))
+                self.getMessages(internalErrors, rbLocalized, context, respNotifs);
+            int modifier = self.getModifier(context);
+            java.util.ArrayList sortList = new java.util.ArrayList();
+            for (int i = 0; i < respNotifs.Length; i++)
+                if (respNotifs[i] != null)
+                    sortList.add(new SortNotif(respNotifs[i], self.getSortNumber(modifier, respNotifs[i], context, internalErrors)));
+            java.util.ArrayList clientErrors = self.sortNotifications((SortNotif[])sortList.toArray(new SortNotif[sortList.size()]));
+            return self.buildReply(clientErrors, internalErrors, respNotifs);
+        }
+
+        /// <summary>
+        /// Sort number of a notification: 0 for all (modifier none), the mappings bundle's number for
+        /// code+context or code (mapping), else its severity rank.
+        /// </summary>
+        private java.lang.Integer getSortNumber(int modifier, com.priravik.nxgen.errh.v2.ientities.Notification notif, string context, java.util.TreeSet internalErrors)
+        {
+            if (modifier == 0)
+                return new java.lang.Integer(0);
+            if (modifier == 2)
+                return getErrorIntegerEnumeration(notif.getSeverity());
+            string code = notif.getCode() == null ? mtStr : notif.getCode();
+            string key = code + context;
+            string sortString = rbMappings.getString(key);
+            if (sortString == null)
+                sortString = rbMappings.getString(code);
+            string sortError = null;
+            string errorCode = "301";
+            if (sortString == null)
+                sortError = java.text.MessageFormat.format("Key {0} was not found in Mappings bundle", new object[] { key });
+            else
+            {
+                try
+                {
+                    return new java.lang.Integer(StringImpl.trim(sortString));
+                }
+                catch (java.lang.NumberFormatException)
+                {
+                    sortError = java.text.MessageFormat.format("Parsed sort string: {0} could not be loaded as Integer from key {1}", new object[] { sortString, key });
+                    errorCode = "101";
+                }
+            }
+            addInternalError(sortError, null, errorCode, "WARNING", internalErrors);
+            logger.warn(sortError, errorCode, "Errh.translate.getSortNumber");
+            return new java.lang.Integer(defaultSortNotifNum);
+        }
 
         /// <summary>
         /// For each non-null notification, looks up code+context in the default bundle and then the

@@ -18,7 +18,7 @@ namespace com.priravik.nxgen.errh.v2.service
 	{
 		/// <summary> Cache of the created Errh instances by key.</summary>
 		[com.ms.vjsharp.cor.JavaFlags(8)]
-		public static java.util.Hashtable errorHandlers;
+		public static java.util.Hashtable errorHandlers = new java.util.Hashtable();
 
 		/// <summary> Create an Errh through the factory. Method serves as singleton.
 		/// <p>
