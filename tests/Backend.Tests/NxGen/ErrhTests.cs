@@ -13,7 +13,7 @@ namespace Backend.Tests.NxGen
 			Directory.CreateDirectory(Path.Combine(folder, "bundles"));
 			NxGenTemp.Write(folder, "bundles/dghz.xml", "<properties>" +
 				"<entry key=\"100\">Application id is missing.</entry>" +
-				"<entry key=\"200\">Package {PKG} exceeds the limit.</entry></properties>");
+				"<entry key=\"200\">Package {PKG} exceeds the limit{UNIT}.</entry></properties>");
 			NxGenTemp.Write(folder, "bundles/dghz_fr.xml", "<properties>" +
 				"<entry key=\"100\">Identifiant d'application manquant.</entry>" +
 				"<entry key=\"200\">Le colis {PKG,U} depasse la limite.</entry></properties>");
