@@ -111,6 +111,11 @@ namespace java.util
 		}
 	}
 
+	internal static class Capacity
+	{
+		internal static void Check(int n) { if (n < 0) throw new java.lang.IllegalArgumentException("Illegal Capacity: " + n); }
+	}
+
 	internal static class Order
 	{
 		/// <summary>Java's natural ordering: Comparable.compareTo, String by UTF-16 units.</summary>
@@ -254,7 +259,6 @@ namespace java.util
 	public class ArrayList : AbstractList
 	{
 		public ArrayList() { }
-		public ArrayList(int capacity) { items.Capacity = capacity; }
 		public ArrayList(Collection c) { items.AddRange(c.toArray()); }
 		internal ArrayList(List<object> shared, bool readOnly) : base(shared, readOnly) { }
 	}
@@ -263,7 +267,7 @@ namespace java.util
 	public class Vector : AbstractList
 	{
 		public Vector() { }
-		public Vector(int capacity) { items.Capacity = capacity; }
+		public Vector(int capacity) { Capacity.Check(capacity); items.Capacity = capacity; }
 
 		public virtual object elementAt(int index) => get(index);
 	}
@@ -293,7 +297,7 @@ namespace java.util
 		private readonly HashSet<object> set = new HashSet<object>();
 
 		public HashSet() { }
-		public HashSet(int capacity) { }
+		public HashSet(int capacity) { Capacity.Check(capacity); }
 		public HashSet(Collection c) { addAll(c); }
 
 		public override int size() => set.Count;
@@ -445,7 +449,7 @@ namespace java.util
 	public class HashMap : AbstractMap
 	{
 		public HashMap() : base(true) { }
-		public HashMap(int capacity) : base(true) { }
+		public HashMap(int capacity) : base(true) { Capacity.Check(capacity); }
 		public HashMap(Map m) : base(true) { foreach (Map.Entry e in m.entrySet().toArray()) put(e.getKey(), e.getValue()); }
 		internal HashMap(AbstractMap shared) : base(shared) { }
 	}
@@ -455,7 +459,11 @@ namespace java.util
 	public class Hashtable : AbstractMap
 	{
 		public Hashtable() : base(false) { }
-		public Hashtable(int capacity, float loadFactor) : base(false) { }
+		public Hashtable(int capacity, float loadFactor) : base(false)
+		{
+			Capacity.Check(capacity);
+			if (loadFactor <= 0 || float.IsNaN(loadFactor)) throw new java.lang.IllegalArgumentException("Illegal Load: " + loadFactor);
+		}
 
 		public virtual Enumeration keys() => (Enumeration)keySet().iterator();
 		public virtual Enumeration elements() => (Enumeration)values().iterator();
@@ -493,11 +501,54 @@ namespace java.util
 			return -(lo + 1);
 		}
 
-		/// <summary>The stand-in's sets and maps are handed back as they are; callers build them once and then read them.</summary>
-		public static Set synchronizedSet(Set s) => s;
-		public static Map synchronizedMap(Map m) => m;
+		public static Set synchronizedSet(Set s) => new SyncSet(s);
+		public static Map synchronizedMap(Map m) => new SyncMap(m);
 
 		public static Map unmodifiableMap(Map m) => new HashMap((AbstractMap)m);
 		public static List unmodifiableList(List l) => new ArrayList(((AbstractList)l).items, true);
+
+		/// <summary>Each call under one lock, as Java's wrapper; iterating still needs the caller's own lock.</summary>
+		[Serializable]
+		private sealed class SyncSet : Set
+		{
+			private readonly Set s;
+
+			internal SyncSet(Set s) { this.s = s; }
+
+			public int size() { lock (this) return s.size(); }
+			public bool isEmpty() { lock (this) return s.isEmpty(); }
+			public bool contains(object o) { lock (this) return s.contains(o); }
+			public bool add(object o) { lock (this) return s.add(o); }
+			public bool addAll(Collection c) { lock (this) return s.addAll(c); }
+			public void clear() { lock (this) s.clear(); }
+			public Iterator iterator() => s.iterator();
+			public object[] toArray() { lock (this) return s.toArray(); }
+			public object[] toArray(object[] a) { lock (this) return s.toArray(a); }
+			public override bool Equals(object o) { lock (this) return s.Equals(o); }
+			public override int GetHashCode() { lock (this) return s.GetHashCode(); }
+			public override string ToString() { lock (this) return s.ToString(); }
+		}
+
+		[Serializable]
+		private sealed class SyncMap : Map
+		{
+			private readonly Map m;
+
+			internal SyncMap(Map m) { this.m = m; }
+
+			public object put(object key, object value) { lock (this) return m.put(key, value); }
+			public object get(object key) { lock (this) return m.get(key); }
+			public bool containsKey(object key) { lock (this) return m.containsKey(key); }
+			public object remove(object key) { lock (this) return m.remove(key); }
+			public void clear() { lock (this) m.clear(); }
+			public int size() { lock (this) return m.size(); }
+			public bool isEmpty() { lock (this) return m.isEmpty(); }
+			public Set keySet() => m.keySet();
+			public Collection values() => m.values();
+			public Set entrySet() => m.entrySet();
+			public override bool Equals(object o) { lock (this) return m.Equals(o); }
+			public override int GetHashCode() { lock (this) return m.GetHashCode(); }
+			public override string ToString() { lock (this) return m.ToString(); }
+		}
 	}
 }

@@ -142,7 +142,12 @@ namespace com.ms.vjsharp.lang
 		public static int indexOf(string s, string t) => indexOf(s, t, 0);
 		public static int indexOf(string s, string t, int from) => N(s).IndexOf(N(t), Math.Max(0, Math.Min(from, s.Length)), StringComparison.Ordinal);
 		public static int lastIndexOf(string s, int ch) => ch > 0xFFFF ? -1 : N(s).LastIndexOf((char)ch);
-		public static int lastIndexOf(string s, string t) => N(s).Length == 0 ? (N(t).Length == 0 ? 0 : -1) : s.LastIndexOf(N(t), StringComparison.Ordinal);
+		public static int lastIndexOf(string s, string t)
+		{
+			for (int i = N(s).Length - N(t).Length; i >= 0; i--) if (string.CompareOrdinal(s, i, t, 0, t.Length) == 0) return i;
+			return -1;
+		}
+
 		public static bool startsWith(string s, string t) => N(s).StartsWith(N(t), StringComparison.Ordinal);
 		public static bool endsWith(string s, string t) => N(s).EndsWith(N(t), StringComparison.Ordinal);
 		public static string toUpperCase(string s) => N(s).ToUpperInvariant();
