@@ -318,6 +318,7 @@ namespace java.util
 		public TreeSet() { }
 		public TreeSet(Comparator comparator) { this.comparator = comparator; }
 
+		/// <summary>Compares the new element against the held ones, as Java's TreeMap does.</summary>
 		private int Find(object o)
 		{
 			Comparison<object> c = Order.Of(comparator);
@@ -325,8 +326,8 @@ namespace java.util
 			int lo = 0, hi = items.Count - 1;
 			while (lo <= hi)
 			{
-				int mid = (lo + hi) >> 1, r = c(items[mid], o);
-				if (r < 0) lo = mid + 1; else if (r > 0) hi = mid - 1; else return mid;
+				int mid = (lo + hi) >> 1, r = c(o, items[mid]);
+				if (r < 0) hi = mid - 1; else if (r > 0) lo = mid + 1; else return mid;
 			}
 			return -(lo + 1);
 		}
@@ -344,7 +345,7 @@ namespace java.util
 			return true;
 		}
 
-		public override Iterator iterator() => SnapshotIterator.Over(items.ToArray(), o => items.RemoveAt(Find(o)));
+		public override Iterator iterator() => SnapshotIterator.Over(items.ToArray(), o => items.RemoveAt(items.FindIndex(x => ReferenceEquals(x, o))));
 	}
 
 	/// <summary>Maps held in a .NET dictionary (null keys through a marker); a read-only view shares it.</summary>
