@@ -112,8 +112,6 @@ namespace java.io
 
 		internal string Path_ => path;
 
-		public override bool Equals(object o) => o is File f && f.path == path;
-		public override int GetHashCode() => path.GetHashCode() ^ 1234321;
 		public override string ToString() => path;
 	}
 

@@ -236,8 +236,6 @@ namespace java.lang
 		public Float(float value) { this.value = value; }
 		public Float(double value) { this.value = (float)value; }
 
-		public float floatValue() => value;
-		public double doubleValue() => value;
 		public int compareTo(object o) => value.CompareTo(((Float)o).value);
 		public override bool Equals(object o) => o is Float f && f.value.Equals(value);
 		public override int GetHashCode() => BitConverter.ToInt32(BitConverter.GetBytes(value), 0);
@@ -428,8 +426,6 @@ namespace java.lang.reflect
 			try { return m.Invoke(obj, args); }
 			catch (TargetInvocationException e) { global::System.Runtime.ExceptionServices.ExceptionDispatchInfo.Capture(e.InnerException).Throw(); throw; }
 		}
-
-		public override string ToString() => m.ToString();
 	}
 
 	public sealed class Constructor

@@ -74,9 +74,6 @@ namespace java.math
 
 		public double doubleValue() => double.Parse(ToString(), CultureInfo.InvariantCulture);
 
-		public override bool Equals(object o) => o is BigDecimal b && b.unscaled == unscaled && b.scale == scale;
-		public override int GetHashCode() => 31 * unscaled.GetHashCode() + scale;
-
 		public override string ToString()
 		{
 			if (scale <= 0) return (unscaled * Ten(-scale)).ToString(CultureInfo.InvariantCulture);
@@ -104,8 +101,6 @@ namespace java.net
 			try { return new InetAddress(Dns.GetHostAddresses(host).First()); }
 			catch (global::System.Exception e) { throw new java.io.IOException(host + ": " + e.Message); }
 		}
-
-		public override string ToString() => "/" + address;
 	}
 
 	/// <summary>A listening TCP socket; a port already taken gives BindException.</summary>
@@ -157,7 +152,6 @@ namespace java.util.zip
 
 		public virtual string getName() => entry.FullName;
 		public virtual bool isDirectory() => entry.FullName.EndsWith("/");
-		public override string ToString() => getName();
 	}
 
 	public class ZipFile

@@ -7,7 +7,7 @@ namespace java.text
 {
 	public abstract class Format
 	{
-		public abstract string format(object obj);
+		public virtual string format(object obj) => throw new java.lang.IllegalArgumentException("Cannot format given Object");
 	}
 
 	public abstract class DateFormat : Format
@@ -18,7 +18,7 @@ namespace java.text
 		public virtual void setTimeZone(java.util.TimeZone zone) { this.zone = zone; }
 	}
 
-	/// <summary>Java date patterns: letters y M d E H h k K m s S a z Z D, quoted text between '.</summary>
+	/// <summary>Java date patterns: letters y M d E H h m s S a z, quoted text between '.</summary>
 	public class SimpleDateFormat : DateFormat
 	{
 		private readonly string pattern;
@@ -30,7 +30,7 @@ namespace java.text
 			foreach (char c in pattern)
 			{
 				if (c == '\'') quoted = !quoted;
-				else if (!quoted && ((c >= 'a' && c <= 'z') || (c >= 'A' && c <= 'Z')) && "yMdEHhkKmsSazZDG".IndexOf(c) < 0)
+				else if (!quoted && ((c >= 'a' && c <= 'z') || (c >= 'A' && c <= 'Z')) && "yMdEHhmsSaz".IndexOf(c) < 0)
 					throw new java.lang.IllegalArgumentException("Illegal pattern character '" + c + "'");
 			}
 		}
@@ -57,25 +57,17 @@ namespace java.text
 				i += n;
 				switch (c)
 				{
-					case 'G': sb.Append("AD"); break;
 					case 'y': sb.Append(n == 2 ? (t.Year % 100).ToString("00") : t.Year.ToString(new string('0', n))); break;
 					case 'M': sb.Append(n >= 4 ? t.ToString("MMMM", en) : n == 3 ? t.ToString("MMM", en) : t.Month.ToString(new string('0', n))); break;
 					case 'd': sb.Append(t.Day.ToString(new string('0', n))); break;
-					case 'D': sb.Append(t.DayOfYear.ToString(new string('0', n))); break;
 					case 'E': sb.Append(n >= 4 ? t.ToString("dddd", en) : t.ToString("ddd", en)); break;
 					case 'H': sb.Append(t.Hour.ToString(new string('0', n))); break;
-					case 'k': sb.Append((t.Hour == 0 ? 24 : t.Hour).ToString(new string('0', n))); break;
-					case 'K': sb.Append((t.Hour % 12).ToString(new string('0', n))); break;
 					case 'h': sb.Append((t.Hour % 12 == 0 ? 12 : t.Hour % 12).ToString(new string('0', n))); break;
 					case 'm': sb.Append(t.Minute.ToString(new string('0', n))); break;
 					case 's': sb.Append(t.Second.ToString(new string('0', n))); break;
 					case 'S': sb.Append(t.Millisecond.ToString(new string('0', n))); break;
 					case 'a': sb.Append(t.Hour < 12 ? "AM" : "PM"); break;
 					case 'z': sb.Append(zone.ShortName(date.getTime())); break;
-					case 'Z':
-						TimeSpan off = zone.zone.GetUtcOffset(java.util.Date.Epoch.AddMilliseconds(date.getTime()));
-						sb.Append(off < TimeSpan.Zero ? '-' : '+').Append(off.ToString("hhmm"));
-						break;
 					default: sb.Append(c, n); break;
 				}
 			}
@@ -87,7 +79,6 @@ namespace java.text
 	{
 		public abstract string format(double number);
 		public abstract string format(long number);
-		public override string format(object obj) => obj is long || obj is int || obj is java.lang.Long || obj is java.lang.Integer ? format(Convert.ToInt64(obj is java.lang.Long l ? l.longValue() : obj is java.lang.Integer i ? i.intValue() : obj)) : format(Convert.ToDouble(obj is java.lang.Double d ? d.doubleValue() : obj));
 	}
 
 	/// <summary>The symbols of the stand-in are always '.' for decimals and ',' for groups.</summary>

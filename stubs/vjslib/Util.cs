@@ -176,8 +176,6 @@ namespace java.util
 			return new TimeZone("GMT", TimeZoneInfo.Utc);
 		}
 
-		public string getID() => id;
-
 		internal DateTime Local(long millis) => TimeZoneInfo.ConvertTimeFromUtc(Date.Epoch.AddMilliseconds(millis), zone);
 
 		/// <summary>Short name of the zone at that instant ("CST", "CDT"), else GMT+hh:mm.</summary>
@@ -199,9 +197,7 @@ namespace java.util
 
 		public Date(long millis) { this.millis = millis; }
 
-		public virtual long getTime() => millis;
-		public override bool Equals(object o) => o is Date d && d.millis == millis;
-		public override int GetHashCode() => (int)(millis ^ (long)((ulong)millis >> 32));
+		internal long getTime() => millis;
 
 		/// <summary>Java's form: EEE MMM dd HH:mm:ss zzz yyyy, in the local zone.</summary>
 		public override string ToString()
@@ -215,7 +211,7 @@ namespace java.util
 	/// <summary>java.util.Calendar: an instant seen in a time zone.</summary>
 	public abstract class Calendar
 	{
-		public const int YEAR = 1, MONTH = 2, DAY_OF_MONTH = 5, DAY_OF_WEEK = 7, HOUR_OF_DAY = 11, MINUTE = 12, SECOND = 13;
+		public const int DAY_OF_WEEK = 7;
 
 		internal long millis;
 		internal TimeZone zone;
@@ -228,21 +224,11 @@ namespace java.util
 		public Date getTime() => new Date(millis);
 		public TimeZone getTimeZone() => zone;
 
-		/// <summary>A field of the local date; DAY_OF_WEEK runs Sunday = 1 to Saturday = 7, MONTH from 0.</summary>
+		/// <summary>A field of the local date: DAY_OF_WEEK runs Sunday = 1 to Saturday = 7.</summary>
 		public int get(int field)
 		{
-			DateTime t = zone.Local(millis);
-			switch (field)
-			{
-				case YEAR: return t.Year;
-				case MONTH: return t.Month - 1;
-				case DAY_OF_MONTH: return t.Day;
-				case DAY_OF_WEEK: return (int)t.DayOfWeek + 1;
-				case HOUR_OF_DAY: return t.Hour;
-				case MINUTE: return t.Minute;
-				case SECOND: return t.Second;
-				default: throw new java.lang.IllegalArgumentException("field " + field);
-			}
+			if (field != DAY_OF_WEEK) throw new java.lang.IllegalArgumentException("field " + field);
+			return (int)zone.Local(millis).DayOfWeek + 1;
 		}
 	}
 
