@@ -24,6 +24,7 @@ namespace DorreVel
         UserLevel,
         DateTime,
         OldFieldValue,
-        NewFieldValue
+        NewFieldValue,
+        PreviousFieldValue
     }
 }

@@ -26,6 +26,11 @@ namespace DorreVel
         CurrentTrackingNumber,
         StartTrackingNumber,
         EndTrackingNumber,
-        LastModified
+        LastModified,
+        Tracking_Number,
+        Start_Tracking_Number,
+        End_Tracking_Number,
+        Last_Modification_Date,
+        Sequence_Number
     }
 }

@@ -30,6 +30,8 @@ namespace DorreVel
         PhoneNumber,
         LastModified,
         CountryDisplayName,
-        CommodityPurpose
+        CommodityPurpose,
+        MeterNbrNew,
+        CountryDisplay
     }
 }

@@ -25,6 +25,7 @@ namespace DorreVel
         CurrentConfirmationNumber,
         StartConfirmationNumber,
         EndConfirmationNumber,
-        LastModified
+        LastModified,
+        SmartPostReturnsAccountNumber
     }
 }

@@ -22,7 +22,7 @@ namespace PrivaRix
 		public dbSPHubID()
 		{
 		    dbRegistry reg = new dbRegistry();
-            RegistryValue objRegistry = reg.getRegistryValues();
+            GARLATORegistry objRegistry = reg.getRegistryValues();
             _sSPHubIDPath = objRegistry.InstallPath + System.Configuration.ConfigurationManager.AppSettings["DotnetRatingPath"].ToString();
 			_sSPHubIDDefPath = objRegistry.InstallPath + System.Configuration.ConfigurationManager.AppSettings["SPHubIDDefaultPath"].ToString();
 		}

@@ -40,7 +40,7 @@ namespace PrivaRix
             try
             {
                 dbRegistry reg = new dbRegistry();
-                RegistryValue objRegistry = reg.getRegistryValues();
+                GARLATORegistry objRegistry = reg.getRegistryValues();
                 _sStateDataPath = objRegistry.InstallPath + System.Configuration.ConfigurationManager.AppSettings["StateData"].ToString();
                 fs = File.Open(_sStateDataPath, FileMode.Open);
                 sr = new StreamReader(fs);

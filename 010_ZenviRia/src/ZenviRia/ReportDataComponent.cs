@@ -4,7 +4,6 @@ using DorreVel;
 using PrivaRix;
 using System.Collections;
 using System.Windows.Forms;
-using Priravik.CALBEREN.CallAdmn;
 
 
 

@@ -1,8 +1,6 @@
 using DorreVel;
 using PrivaRix;
 using System.Windows.Forms;
-using Priravik.CALBEREN.CallAdmn;
-using Priravik.CALBEREN.Ursa;
 
 
 namespace ZenviRia
