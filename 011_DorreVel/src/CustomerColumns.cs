@@ -214,6 +214,7 @@ namespace DorreVel
         DiscountCodeWithStandardRateTags,
         DiscountCodeWithAlternateRateTags,
         TransportationType,
-        CustomerCountry
+        CustomerCountry,
+        Meter_Nbr
     }
 }

@@ -753,9 +753,7 @@ namespace PrivaRix
             cmd.Parameters.Add("@IGDEnabled", c.IGDEnabled);
             cmd.Parameters.Add("@IGDDEnabled", c.IGDDEnabled);
             cmd.Parameters.Add("@IGDAccountNumber", c.IGDAccountNumber);
-            // The value sent for @IGDMeterNumber here is c.MeterNbr, not c.IGDMeterNumber as in
-            // InsertCustomer.
-            cmd.Parameters.Add("@IGDMeterNumber", c.MeterNbr);
+            cmd.Parameters.Add("@IGDMeterNumber", c.IGDMeterNumber);
             cmd.Parameters.Add("@IGDGroundHubCode", c.IGDGroundHubCode);
 
             cmd.Parameters.Add("@CTEnabled", c.CTEnabled);

@@ -94,6 +94,8 @@ namespace ZenviRia
 			else
 			{
 				ds = new DataSet();
+				ds.Tables.Add();
+				foreach (string sColumn in Enum.GetNames(typeof(CountColumns))) ds.Tables[0].Columns.Add(sColumn);
 				DataRow newRow = ds.Tables[0].NewRow();
 				newRow[CountColumns.MeterNumber.ToString()] = ct.MeterNumber;
 				MapCountsToDataRow(newRow, ct);

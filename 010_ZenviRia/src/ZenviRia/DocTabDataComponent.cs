@@ -266,6 +266,8 @@ namespace ZenviRia
 			else
 			{
 				dsDocTab = new DataSet();
+				dsDocTab.Tables.Add();
+				foreach (string sColumn in Enum.GetNames(typeof(DocTabColumns))) dsDocTab.Tables[0].Columns.Add(sColumn);
 				// A new DataSet has no tables, so Tables[0] throws on this path.
 				DataRow dr=dsDocTab.Tables[0].NewRow();
 				dr[DocTabColumns.MeterNumber.ToString()] = dt.MeterNumber;

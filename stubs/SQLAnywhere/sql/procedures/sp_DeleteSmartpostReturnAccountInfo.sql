@@ -1,0 +1,2 @@
+-- Stand-in body of procedure sp_DeleteSmartpostReturnAccountInfo (stubs/SQLAnywhere).
+DELETE FROM SmartpostReturnAccountInfo WHERE MeterNumber = @MeterNumber AND ReturnsAccountNumber = @ReturnsAccountNumber;

@@ -1,0 +1,32 @@
+-- Stand-in body of procedure sp_GetDocTab (stubs/SQLAnywhere).
+SELECT MeterNumber, Type, Orientation, LastModified, Field1, Field1Text, Field2, Field2Text, Field3, Field3Text, Field4, Field4Text, Field5, Field5Text, Field6, Field6Text, Field7, Field7Text, Field8, Field8Text, Field9, Field9Text, Field10, Field10Text, Field11, Field11Text, Field12, Field12Text, ReferenceFlag, LabelStockType, TotalDocTabLabelFlag,
+    MeterNumber AS Meter_Number,
+    Type AS Doc_Tab_Type,
+    LastModified AS Last_Modification_Date,
+    Field1 AS Field_1,
+    Field2 AS Field_2,
+    Field3 AS Field_3,
+    Field4 AS Field_4,
+    Field5 AS Field_5,
+    Field6 AS Field_6,
+    Field7 AS Field_7,
+    Field8 AS Field_8,
+    Field9 AS Field_9,
+    Field10 AS Field_10,
+    Field11 AS Field_11,
+    Field12 AS Field_12,
+    Field1Text AS Field_1_Text,
+    Field2Text AS Field_2_Text,
+    Field3Text AS Field_3_Text,
+    Field4Text AS Field_4_Text,
+    Field5Text AS Field_5_Text,
+    Field6Text AS Field_6_Text,
+    Field7Text AS Field_7_Text,
+    Field8Text AS Field_8_Text,
+    Field9Text AS Field_9_Text,
+    Field10Text AS Field_10_Text,
+    Field11Text AS Field_11_Text,
+    Field12Text AS Field_12_Text
+FROM DocTab
+WHERE @MeterNumber IS NULL OR MeterNumber = @MeterNumber
+ORDER BY MeterNumber, Type;

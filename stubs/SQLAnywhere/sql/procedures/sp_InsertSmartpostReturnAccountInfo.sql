@@ -1,0 +1,3 @@
+-- Stand-in body of procedure sp_InsertSmartpostReturnAccountInfo (stubs/SQLAnywhere).
+INSERT INTO SmartpostReturnAccountInfo (MeterNumber, ReturnsAccountNumber, MailerID, ContactName, PhoneNbr, CompanyName, AddressLine1, AddressLine2, CityName, CountryCode, StateCode, PostalCode, HubID, SmartPostCustomerID, PickUpCarrier, DistributionCenter, LastModified)
+VALUES (@MeterNumber, @ReturnsAccountNumber, @MailerID, @ContactName, @PhoneNbr, @CompanyName, @AddressLine1, @AddressLine2, @CityName, @CountryCode, @StateCode, @PostalCode, @HubID, @SmartPostCustomerID, @PickUpCarrier, @DistributionCenter, datetime('now','localtime'));

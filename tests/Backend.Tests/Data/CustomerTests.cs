@@ -1,0 +1,88 @@
+using System;
+using System.Data;
+using DorreVel;
+using Xunit;
+using ZenviRia;
+
+namespace Backend.Tests.Data
+{
+    [Collection("Data")]
+    public class CustomerTests
+    {
+        /// <summary>The customer screens' dataset: the customers plus the ICTL and reconcile tables.</summary>
+        internal static DataSet ScreenSet(CustomerDataComponent cdc)
+        {
+            DataSet ds = cdc.getAllCustomers();
+            DataTable t = cdc.getAllICTLStatus();
+            t.TableName = "ICTLStatus";
+            ds.Tables.Add(t);
+            t = cdc.getAllICTLEntries();
+            t.TableName = "ICTLEntries";
+            ds.Tables.Add(t);
+            t = cdc.getAllReconcileStatus();
+            t.TableName = "ReconcileStatus";
+            ds.Tables.Add(t);
+            return ds;
+        }
+
+        internal static void AddCustomer(int meter, string account, string icltCheckDigitRemoval)
+        {
+            CustomerDataComponent cdc = new CustomerDataComponent();
+            DataSet ds = ScreenSet(cdc);
+            Customer c = new Customer();
+            c.MeterNbr = meter;
+            c.CustNbr = account;
+            c.CustNm = "Shipper " + meter;
+            c.CityNm = "Memphis";
+            c.OrigCntryCd = "US";
+            c.PstlCd = "38118";
+            c.ForceCloseTime = new TimeSpan(17, 30, 0);
+            cdc.InsertCustomerToDataset(c, ds);
+            ds.Tables["ICTLStatus"].Rows.Add(meter, "EAN.CHECK_DIGIT_REMOVAL", icltCheckDigitRemoval);
+            cdc.updateAllCustomers(ds);
+        }
+
+        [Fact]
+        public void CustomerAddedChangedAndSavedIsReadBack()
+        {
+            AddCustomer(1001, "123456785", "Y");
+            CustomerDataComponent cdc = new CustomerDataComponent();
+            DataSet ds = ScreenSet(cdc);
+            Customer loaded = cdc.getCustomerDetail("1001", ds);
+            Assert.Equal("Shipper 1001", loaded.CustNm);
+            Assert.Equal(new TimeSpan(17, 30, 0), loaded.ForceCloseTime);
+            Assert.Equal("Y", loaded.ICTLFlags1.Rows[0]["ICTLStatus"]);
+
+            loaded.CityNm = "Nashville";
+            cdc.UpdateCustomerDetails(loaded, ds);
+            cdc.updateAllCustomers(ds);
+            Assert.Equal("Nashville", cdc.getCustomerDetail("1001", ScreenSet(cdc)).CityNm);
+        }
+
+        [Fact]
+        public void CustomerDeletedFromTheScreenIsGoneWithItsIctlStatus()
+        {
+            AddCustomer(1009, "123456785", "Y");
+            CustomerDataComponent cdc = new CustomerDataComponent();
+            DataSet ds = ScreenSet(cdc);
+            cdc.DeleteCustomerFromDataset(1009, ds);
+            cdc.updateAllCustomers(ds);
+
+            ds = ScreenSet(cdc);
+            Assert.Empty(ds.Tables[0].Select("MeterNumber = 1009"));
+            Assert.Empty(ds.Tables["ICTLStatus"].Select("MeterNumber = 1009"));
+        }
+
+        [Fact]
+        public void ExpressAccountNumberWithAWrongCheckDigitIsRejectedWhereTheMeterChecksIt()
+        {
+            AddCustomer(1002, "123456785", "N");
+            ExpressAccountNumberVerifier verifier = new ExpressAccountNumberVerifier();
+            Assert.True(verifier.verifyAccountNumber("123456785", "1002"));
+            Assert.False(verifier.verifyAccountNumber("123456780", "1002"));
+            Assert.False(verifier.verifyAccountNumber("12345678", "1002"));
+            // a meter without the ICTL entry skips the check digit
+            Assert.True(verifier.verifyAccountNumber("123456780", "1099"));
+        }
+    }
+}

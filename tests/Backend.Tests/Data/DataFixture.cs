@@ -1,0 +1,43 @@
+using System;
+using System.IO;
+using System.Runtime.CompilerServices;
+using StandIn;
+using Xunit;
+
+namespace Backend.Tests.Data
+{
+    /// <summary>
+    /// One stand-in install for all data-layer tests: its own folder, its own registry
+    /// (MONO_REGISTRY_PATH, set before the process first touches the registry) and the test
+    /// assembly's appSettings pointing at it.
+    /// </summary>
+    public sealed class DataFixture
+    {
+        public static readonly string Root = Path.Combine(Path.GetTempPath(), "backend-data-" + Guid.NewGuid().ToString("N"));
+
+        [ModuleInitializer]
+        internal static void MoveRegistry()
+        {
+            if (Environment.GetEnvironmentVariable("MONO_REGISTRY_PATH") == null)
+                Environment.SetEnvironmentVariable("MONO_REGISTRY_PATH", Path.Combine(Root, "registry"));
+        }
+
+        public string InstallDir { get; }
+
+        public DataFixture()
+        {
+            MoveRegistry();
+            InstallDir = Path.Combine(Root, "install");
+            StandInInstall.Run(InstallDir, AppDomain.CurrentDomain.SetupInformation.ConfigurationFile);
+        }
+    }
+
+    [CollectionDefinition("Data")]
+    public sealed class DataCollection : ICollectionFixture<DataFixture> { }
+}
+
+namespace System.Runtime.CompilerServices
+{
+    [AttributeUsage(AttributeTargets.Method, AllowMultiple = false)]
+    internal sealed class ModuleInitializerAttribute : Attribute { }
+}
