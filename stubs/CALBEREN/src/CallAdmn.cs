@@ -36,7 +36,7 @@ namespace PriraVik.CALBEREN
 
         /// <summary>
         /// key: '//'-separated path under HKLM; for query and set its last part is the value name.
-        /// op: "1" create key, "2" list the key's subkeys ('~'-separated), "3" query value, "4" set value.
+        /// op: "1" create key, "2" list the entries (value names) of the key, '~'-separated, "3" query value, "4" set value.
         /// </summary>
         public static string CallRemoteProc(string key, string value, string op)
         {
@@ -49,7 +49,7 @@ namespace PriraVik.CALBEREN
                 case "2":
                     using (RegistryKey k = Registry.LocalMachine.OpenSubKey(string.Join("\\", parts.ToArray())))
                     {
-                        return k == null ? "" : string.Join("~", k.GetSubKeyNames());
+                        return k == null ? "" : string.Join("~", k.GetValueNames());
                     }
                 case "3":
                     using (RegistryKey k = Registry.LocalMachine.OpenSubKey(string.Join("\\", parts.GetRange(0, parts.Count - 1).ToArray())))

@@ -89,10 +89,10 @@ namespace StandIn
             settings.CleanLoadorUpgrade = "C";
             new dbRegistry().setRegistryValues(settings);
 
-            // The ICTL features the server offers: one subkey each under its features key.
+            // The ICTL features the server offers: one entry each under its features key.
             string prefix = (string)typeof(dbRegistry).GetField("FEDEXPOWERSHIPPLUSSERVER_KEY", BindingFlags.NonPublic | BindingFlags.Static).GetRawConstantValue();
             foreach (string feature in new string[] { "EAN.CHECK_DIGIT_REMOVAL", "GPR1.CLEARANCE_LOCATIONS_CTL" })
-                CallAdmn.CallRemoteProc(prefix + "ictl//features//" + feature, "", "1");
+                CallAdmn.CallRemoteProc(prefix + "ictl//features//" + feature, "Y", "4");
 
             // The operating system's time zones, as the Windows registry lists them.
             string zones = new GARLATORegistryKeys().TimeZonesKey;

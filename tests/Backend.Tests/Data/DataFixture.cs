@@ -11,7 +11,7 @@ namespace Backend.Tests.Data
     /// (MONO_REGISTRY_PATH, set before the process first touches the registry) and the test
     /// assembly's appSettings pointing at it.
     /// </summary>
-    public sealed class DataFixture
+    public sealed class DataFixture : IDisposable
     {
         public static readonly string Root = Path.Combine(Path.GetTempPath(), "backend-data-" + Guid.NewGuid().ToString("N"));
 
@@ -29,6 +29,11 @@ namespace Backend.Tests.Data
             MoveRegistry();
             InstallDir = Path.Combine(Root, "install");
             StandInInstall.Run(InstallDir, AppDomain.CurrentDomain.SetupInformation.ConfigurationFile);
+        }
+
+        public void Dispose()
+        {
+            try { Directory.Delete(InstallDir, true); } catch (IOException) { }
         }
     }
 

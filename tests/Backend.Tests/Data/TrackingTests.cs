@@ -1,0 +1,52 @@
+using System;
+using System.Data;
+using DorreVel;
+using Xunit;
+using ZenviRia;
+
+namespace Backend.Tests.Data
+{
+    [Collection("Data")]
+    public class TrackingTests
+    {
+        [Fact]
+        public void ExpressRangeIsAddedThenAdvanced()
+        {
+            TrackingNumberDataComponent tnc = new TrackingNumberDataComponent();
+            ExpressTrackingNumber etn = new ExpressTrackingNumber();
+            etn.MeterNumber = 3001;
+            etn.Type = "C";
+            etn.CurrentTrackingNumber = "700000000010";
+            etn.StartTrackingNumber = "700000000010";
+            etn.EndTrackingNumber = "700000009999";
+            tnc.InsertExpressTrackingToDataset(etn);
+            tnc.updateAllExpressTracking();
+            Assert.Equal("700000009999", tnc.getExpressTrackingNumbersDetail(3001, "C").EndTrackingNumber);
+
+            etn.CurrentTrackingNumber = "700000000020";
+            tnc.updateExpressTrackingDetail(etn, tnc.getAllExpressTrackingNumbers(3001));
+            tnc.updateAllExpressTracking();
+            Assert.Equal("700000000020", tnc.getExpressTrackingNumbersDetail(3001, "C").CurrentTrackingNumber);
+        }
+
+        [Fact]
+        public void GroundAccountRangeIsSavedPerAccount()
+        {
+            TrackingNumberDataComponent tnc = new TrackingNumberDataComponent();
+            DataSet ds = tnc.getMultiGrndTrackingNumber(5001);
+            MultiGrndTrackingRange range = new MultiGrndTrackingRange();
+            range.GroundAccountNumber = 5001;
+            range.Type = "C";
+            range.CurrentTrackingNumber = "100";
+            range.StartTrackingNumber = "100";
+            range.EndTrackingNumber = "999";
+            range.LastModified = DateTime.Now;
+            tnc.InsertMultiGroundTrackingToDataset(range, ds);
+            tnc.updateAllMultiGroundTrackingRange(ds);
+
+            MultiGrndTrackingRange back = tnc.getMultiGroundTrackingRangeDetail(tnc.getMultiGrndTrackingNumber(5001), 5001);
+            Assert.Equal("999", back.EndTrackingNumber);
+            Assert.Equal(0, tnc.getMultiGrndTrackingNumber(5002).Tables[0].Rows.Count);
+        }
+    }
+}
