@@ -84,5 +84,14 @@ namespace Backend.Tests.Data
             // a meter without the ICTL entry skips the check digit
             Assert.True(verifier.verifyAccountNumber("123456780", "1099"));
         }
+
+        [Fact]
+        public void PostalCodesAreCheckedByThePostalService()
+        {
+            ZipValidation zip = new ZipValidation();
+            Assert.Equal("TN", zip.StateRequest("123456785", "1001", "1001", "US", "38118"));
+            Assert.Equal("M5V 2T6", zip.CleanedPostalCode("123456785", "1001", "1001", "CA", "ON", "m5v2t6"));
+            Assert.Equal("", zip.ZipRequest("123456785", "1001", "1001", "US", "TN", "00000", "Nowhere"));
+        }
     }
 }
