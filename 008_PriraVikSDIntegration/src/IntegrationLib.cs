@@ -16,7 +16,7 @@ namespace PriraVik.SD.Integration
     /// Provides access to methods used by external applications for the purposes of starting the common agent,
     /// executing channels and getting or setting agent information.
     ///</summary>
-    public class IntegrationLib : IIntegration 
+    public class IntegrationLib : PriraVik.SD.Interfaces.IIntegration 
     {
         #region Events
         /// <summary>
@@ -826,7 +826,7 @@ namespace PriraVik.SD.Integration
                 IntegrationClient client = GetClient();
                 try
                 {
-                    return client.IsUsingProxy;
+                    return client.get_IsUsingProxy();
                 }
                 catch
                 {
@@ -842,7 +842,7 @@ namespace PriraVik.SD.Integration
                 IntegrationClient client = GetClient();
                 try
                 {
-                    client.IsUsingProxy = value;
+                    client.set_IsUsingProxy(value);
                 }
                 catch { }
                 finally
@@ -872,7 +872,7 @@ namespace PriraVik.SD.Integration
                 IntegrationClient client = GetClient();
                 try
                 {
-                    return client.ImpersonateUser;
+                    return client.get_ImpersonateUser();
                 }
                 catch
                 {
@@ -889,7 +889,7 @@ namespace PriraVik.SD.Integration
                 IntegrationClient client = GetClient();
                 try
                 {
-                    client.ImpersonateUser = value;
+                    client.set_ImpersonateUser(value);
                 }
                 catch { }
                 finally
@@ -923,7 +923,7 @@ namespace PriraVik.SD.Integration
                 IntegrationClient client = GetClient();
                 try
                 {
-                    return client.ProxyAddress;
+                    return client.get_ProxyAddress();
                 }
                 catch
                 {
@@ -940,7 +940,7 @@ namespace PriraVik.SD.Integration
                 IntegrationClient client = GetClient();
                 try
                 {
-                    client.ProxyAddress = value;
+                    client.set_ProxyAddress(value);
                 }
                 catch {
                 }
@@ -975,7 +975,7 @@ namespace PriraVik.SD.Integration
                 try
                 {
 
-                    return client.ProxyPort;
+                    return client.get_ProxyPort();
                 }
                 catch
                 {
@@ -992,7 +992,7 @@ namespace PriraVik.SD.Integration
                 IntegrationClient client = GetClient();
                 try
                 {
-                    client.ProxyPort = value;
+                    client.set_ProxyPort(value);
                 }
                 catch {
                 }
@@ -1029,7 +1029,7 @@ namespace PriraVik.SD.Integration
                 IntegrationClient client = GetClient();
                 try
                 {
-                    return client.Username;
+                    return client.get_Username();
                 }
                 catch
                 {
@@ -1046,7 +1046,7 @@ namespace PriraVik.SD.Integration
                 IntegrationClient client = GetClient();
                 try
                 {
-                    client.Username = value;
+                    client.set_Username(value);
                 }
                 catch { }
                 finally
@@ -1084,7 +1084,7 @@ namespace PriraVik.SD.Integration
                 IntegrationClient client = GetClient();
                 try
                 {
-                    client.Password = value;
+                    client.set_Password(value);
                 }
                 catch { }
                 finally
@@ -1110,7 +1110,7 @@ namespace PriraVik.SD.Integration
                 IntegrationClient client = GetClient();
                 try
                 {
-                    return client.IsDialUp;
+                    return client.get_IsDialUp();
                 }
                 catch
                 {
@@ -1127,7 +1127,7 @@ namespace PriraVik.SD.Integration
                 IntegrationClient client = GetClient();
                 try
                 {
-                    client.IsDialUp = value;
+                    client.set_IsDialUp(value);
                 }
                 catch { }
                 finally
@@ -1149,7 +1149,7 @@ namespace PriraVik.SD.Integration
                 IntegrationClient client = GetClient();
                 try
                 {             
-                    return client.Domain;
+                    return client.get_Domain();
                 }
                 catch
                 {
@@ -1175,7 +1175,7 @@ namespace PriraVik.SD.Integration
                 IntegrationClient client = GetClient();
                 try
                 {
-                    return client.DialExe;
+                    return client.get_DialExe();
                 }
                 catch
                 {
@@ -1192,7 +1192,7 @@ namespace PriraVik.SD.Integration
                 IntegrationClient client = GetClient();
                 try
                 {
-                    client.DialExe = value;
+                    client.set_DialExe(value);
                 }
                 catch { }
                 finally
@@ -1214,7 +1214,7 @@ namespace PriraVik.SD.Integration
                 IntegrationClient client = GetClient();
                 try
                 {
-                    return client.HangupExe;
+                    return client.get_HangupExe();
                 }
                 catch
                 {
@@ -1231,7 +1231,7 @@ namespace PriraVik.SD.Integration
                 IntegrationClient client = GetClient();  
                 try
                 {
-                    client.HangupExe = value;
+                    client.set_HangupExe(value);
                 }
                 catch { }
                 finally
@@ -1256,7 +1256,7 @@ namespace PriraVik.SD.Integration
                 IntegrationClient client = GetClient();
                 try
                 {
-                    return client.ClientGUID;
+                    return client.get_ClientGUID();
                 }
                 catch
                 {
@@ -1281,7 +1281,7 @@ namespace PriraVik.SD.Integration
                 IntegrationClient client = GetClient();
                 try
                 {
-                    return client.AgentVersion;
+                    return client.get_AgentVersion();
                 }
                 catch
                 {

@@ -37,7 +37,7 @@ namespace SolmeFen
                 ServiceMetadataBehavior metadataBehavior;
                 metadataBehavior = new ServiceMetadataBehavior();
                 metadataBehavior.HttpGetEnabled = false;                
-                metadataBehavior.MetadataExporter.PolicyVersion = PolicyVersion.Policy15;                
+                // (MetadataExporter.PolicyVersion = Policy15 is not set: Mono has no PolicyVersion and fails the whole method.)
                 host.Description.Behaviors.Add(metadataBehavior);
                 
 
@@ -49,6 +49,7 @@ namespace SolmeFen
                 netTcpBinding.ReceiveTimeout = new TimeSpan(23, 0, 0);
                 netTcpBinding.OpenTimeout = new TimeSpan(23, 0, 0);                
 
+                if (Type.GetType("Mono.Runtime") == null) // Mono cannot share the service's port with the mex listener
                 host.AddServiceEndpoint("IMetadataExchange", MetadataExchangeBindings.CreateMexTcpBinding(), "mex");
                 host.AddServiceEndpoint(typeof(IIntegration), netTcpBinding, baseAddress);              
                 host.Open();
