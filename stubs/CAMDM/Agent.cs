@@ -107,8 +107,10 @@ namespace CAMDM
                 if (percent >= 0)
                     callback.OnProgressCallBack(percent);
             }
-            catch (CommunicationException) { } // the caller went away; the job goes on
-            catch (TimeoutException) { }
+            catch (Exception)
+            {
+                // The caller has gone (IntegrationLib closes its proxy once a call returns); the job goes on.
+            }
         }
 
         static ChannelResponse Error(string text)
