@@ -63,7 +63,7 @@ namespace Backend.Tests.Service
         }
 
         // A socket in LISTEN state on the port, read from the kernel's tables.
-        static bool Listening(int port)
+        internal static bool Listening(int port)
         {
             string local = ":" + port.ToString("X4");
             return new[] { "/proc/net/tcp", "/proc/net/tcp6" }.Where(File.Exists).SelectMany(File.ReadLines)

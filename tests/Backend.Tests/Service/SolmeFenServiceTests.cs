@@ -13,6 +13,7 @@ namespace Backend.Tests.Service
     /// The FSWD service (SolmeFen hosting IntegrationLib) in front of the agent stand-in, called as
     /// other programs call it: through the FSWDServiceRef proxy, or through IntegrationLib itself.
     /// </summary>
+    [Collection("SolmeFen")]
     public class SolmeFenServiceTests : IClassFixture<ServiceFixture>
     {
         readonly ServiceFixture fixture;
