@@ -205,6 +205,15 @@ namespace java.util
 		public override bool add(object o) { W.Add(o); return true; }
 		public virtual void add(int index, object o) { Check(index, items.Count + 1); W.Insert(index, o); }
 		public virtual object remove(int index) { Check(index, items.Count); object o = items[index]; W.RemoveAt(index); return o; }
+
+		/// <summary>Removes the first element equal to o (declared beside remove(int) so an int still picks that one).</summary>
+		public virtual bool remove(object o)
+		{
+			int i = indexOf(o);
+			if (i < 0) return false;
+			W.RemoveAt(i);
+			return true;
+		}
 		public virtual int indexOf(object o) => items.FindIndex(x => Equals(o, x));
 		public override bool contains(object o) => indexOf(o) >= 0;
 		public override void clear() => W.Clear();

@@ -61,7 +61,11 @@ namespace java.lang
 		internal static NumberFormatException forInput(string s) => new NumberFormatException(s == null ? "null" : "For input string: \"" + s + "\"");
 	}
 
-	[Serializable] public class IllegalStateException : RuntimeException { public IllegalStateException() { } }
+	[Serializable] public class IllegalStateException : RuntimeException
+	{
+		public IllegalStateException() { }
+		public IllegalStateException(string message) : base(message) { }
+	}
 	[Serializable] public class NullPointerException : RuntimeException { public NullPointerException() { } }
 	[Serializable] public class NegativeArraySizeException : RuntimeException { public NegativeArraySizeException() { } }
 	[Serializable] public class UnsupportedOperationException : RuntimeException { public UnsupportedOperationException() { } }

@@ -149,6 +149,7 @@ namespace com.ms.vjsharp.lang
 		}
 
 		public static bool startsWith(string s, string t) => N(s).StartsWith(N(t), StringComparison.Ordinal);
+		public static bool startsWith(string s, string t, int offset) => offset >= 0 && offset <= N(s).Length - N(t).Length && string.CompareOrdinal(s, offset, t, 0, t.Length) == 0;
 		public static bool endsWith(string s, string t) => N(s).EndsWith(N(t), StringComparison.Ordinal);
 		public static string toUpperCase(string s) => N(s).ToUpperInvariant();
 		public static string toLowerCase(string s) => N(s).ToLowerInvariant();
