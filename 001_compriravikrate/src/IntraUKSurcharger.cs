@@ -1,8 +1,9 @@
-using com . priravik . rate . express . Entities;
-using com . priravik . rate . express;
-using com . priravik . rate . service . @internal;
-using com . ms . vjsharp . cor;
 namespace com . priravik . rate . express . foreign {
+    using com . priravik . rate . express . Entities;
+    using com . priravik . rate . express;
+    using com . priravik . rate . service . @internal;
+    using com . ms . vjsharp . cor;
+    using Surcharge = com.priravik.rate.service.@internal.Surcharge;
     public class IntraUKSurcharger : IntraEMEASurcharger {
         [JavaThrownExceptions("1;com/priravik/rate/RatingException;")]
         public   IntraUKSurcharger ( ExpressRate rate , InternalPackageRate pr ) : base ( rate , pr ) {

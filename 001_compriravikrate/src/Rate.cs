@@ -430,6 +430,11 @@ namespace com.priravik.rate
 
 			return clonedRate;
 		}
+
+		object System.ICloneable.Clone()
+		{
+			return this.MemberwiseClone();
+		}
 		
 		public virtual Weight getActualBillingWeight()
 		{

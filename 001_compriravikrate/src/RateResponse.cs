@@ -2,7 +2,6 @@ using System;
 using java.io;
 using com.priravik.rate;
 using com.priravik.rate.express.Entities;
-using com.priravik.rate.express.EntitiesMapping;
 using com.priravik.rate.ground.Entities;
 
 using java.util;

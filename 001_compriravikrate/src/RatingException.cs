@@ -18,7 +18,7 @@ namespace com.priravik.rate
 		/// The first error code signifies the primary/major error that was encountered,
 		/// subsequent error codes provide more detailed explanation
 		/// </summary>
-		public java.lang.Exception rootCause;            
+		public java.lang.Throwable rootCause;            
 		/// <summary>
 		/// Public and mutable: callers can replace or edit these arrays, so the equal-length
 		/// guarantee from initArrays holds only until outside code touches them.
@@ -75,6 +75,25 @@ namespace com.priravik.rate
 			// Set after initArrays and only here; the other constructors leave rootCause null, so
 			// getCause returns null for them.
 			rootCause = cause;
+		}
+		
+		/// <summary> Constructs a RatingException with one message and the GENERAL_ERROR code.</summary>
+		public RatingException(System.String msg):this(new System.String[]{msg})
+		{
+		}
+		
+		/// <summary> Constructs a RatingException with one error code and one message.</summary>
+		public RatingException(int errorCode, System.String msg):this(new System.Int32[]{errorCode}, new System.String[]{msg})
+		{
+		}
+		
+		/// <summary> Constructs a RatingException with one error code, one message and the
+		/// underlying exception that caused it.</summary>
+		public RatingException(int errorCode, System.String msg, System.Exception cause):base(msg)
+		{
+			initArrays(new System.Int32[]{errorCode}, new System.String[]{msg});
+			// A .NET exception is kept through its Java wrapper, so getCause always has it.
+			rootCause = cause == null ? null : com.ms.vjsharp.lang.ThrowableWrapper.wrapThrowable(cause);
 		}
 		
 		/// <summary> Constructs a RatingException Notification content from an array of

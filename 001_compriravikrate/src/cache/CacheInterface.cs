@@ -7,11 +7,6 @@ namespace com.priravik.rate.cache
 	public interface CacheInterface
 	{
 		/// <summary>
-		/// The expireValue to use when the cache should never expire.
-		/// </summary>
-		public const long NEVER_EXPIRE = -1;
-
-		/// <summary>
 		/// Removes all entries from the cache.
 		/// </summary>
 		void clear();

@@ -12,6 +12,10 @@ namespace com.priravik.rate.cache {
 	[JavaInterfaces("1;com/priravik/rate/cache/CacheInterface;")]
 	public class QueueCacheBase : CacheInterface
 	{
+		/// <summary>
+		/// The expireValue to use when the cache should never expire.
+		/// </summary>
+		public const long NEVER_EXPIRE = -1;
 		// this is a good starting size for our cache
 		private const  int DEFAULT_SIZE = 100;
 		// the cache storage.  maps keys to object values
@@ -28,7 +32,7 @@ namespace com.priravik.rate.cache {
 		/// Used only as the logging category, so two caches with the same name log under the same
 		/// label.
 		/// </summary>
-		private  System.String name;
+		private  global::System.String name;
 		// time-based evictor
 		private  long timeToLive = -1;
 		/// <summary>
@@ -54,7 +58,7 @@ namespace com.priravik.rate.cache {
 		/// </summary>
 		/// <param name="name">name - the name of the cache, used for logging.
 		/// </param>
-		public QueueCacheBase(System.String name)
+		public QueueCacheBase(global::System.String name)
 		{
 			this.cache = null;
 			this.priorityQueue = null;
@@ -72,7 +76,7 @@ namespace com.priravik.rate.cache {
 		/// </param>
 		/// <param name="maxSize">maxSize - max size of the cache up to which the memory manager would allow to grow.
 		/// </param>
-		public QueueCacheBase(System.String name, System.Int32 maxSize)
+		public QueueCacheBase(global::System.String name, global::System.Int32 maxSize)
 		{
 			this.cache = null;
 			this.priorityQueue = null;
@@ -90,7 +94,7 @@ namespace com.priravik.rate.cache {
 		/// </param>
 		/// <param name="timeToLive">timeToLive - milliseconds after which an entry expires; not positive means never.
 		/// </param>
-		public QueueCacheBase(System.String name, long timeToLive)
+		public QueueCacheBase(global::System.String name, long timeToLive)
 		{
 			this.cache = null;
 			this.priorityQueue = null;
@@ -111,7 +115,7 @@ namespace com.priravik.rate.cache {
 		/// </param>
 		/// <param name="timeToLive">timeToLive - milliseconds after which an entry expires; not positive means never.
 		/// </param>
-		public QueueCacheBase(System.String name, System.Int32 maxSize, long timeToLive)
+		public QueueCacheBase(global::System.String name, global::System.Int32 maxSize, long timeToLive)
 		{
 			this.cache = null;
 			this.priorityQueue = null;
@@ -128,7 +132,7 @@ namespace com.priravik.rate.cache {
         * initializes this cache to the given size
         */
 
-		private void  init(System.Int32 size)
+		private void  init(global::System.Int32 size)
 		{
 			maxSize = size;
 			// Initial capacity is twice maxSize, so a full cache stays below the default load
@@ -150,7 +154,7 @@ namespace com.priravik.rate.cache {
 		/// </param>
 		/// <param name="data">the object to add
 		/// </param>
-		public virtual void put(System.Object key, System.Object data)
+		public virtual void put(global::System.Object key, global::System.Object data)
 		{
 			// Storing the value and updating the recency queue happen under one lock, so readers
 			// never see a value without a matching queue entry.
@@ -163,7 +167,7 @@ namespace com.priravik.rate.cache {
 		}
 
 		/// <summary>like above but never expires if expireValue is -1</summary>
-		public virtual void  put(System.Object key, System.Object data, long expireValue)
+		public virtual void  put(global::System.Object key, global::System.Object data, long expireValue)
 		{
 			// A value of -1 skips objectAdded, so the entry never enters the queue or the
 			// creation-time map and is never evicted by size or by age.
@@ -187,7 +191,7 @@ namespace com.priravik.rate.cache {
 		/// </param>
 		/// <returns> true if the key is in the cache
 		/// </returns>
-		public virtual bool containsKey(System.Object key)
+		public virtual bool containsKey(global::System.Object key)
 		{
 			// Expiry is checked against the key exactly as passed in, while storage uses the
 			// lower-cased key, so an expired string key is found only when the caller repeats the
@@ -205,11 +209,11 @@ namespace com.priravik.rate.cache {
 		/// </param>
 		/// <returns> the object
 		/// </returns>
-		public virtual System.Object get(System.Object key)
+		public virtual global::System.Object get(global::System.Object key)
 		{
 			logger.debug(name, "get " + key);
 
-			System.Object ret = null;
+			global::System.Object ret = null;
 
 			// An expired entry is dropped and null is returned, the same result as a key that was
 			// never stored.
@@ -233,7 +237,7 @@ namespace com.priravik.rate.cache {
 		/// <summary>removes an object from the cache</summary>
 		/// <param name="key">the key of the object
 		/// </param>
-		public virtual void remove(System.Object key)
+		public virtual void remove(global::System.Object key)
 		{
 			lock (@lock)
 			{
@@ -248,15 +252,15 @@ namespace com.priravik.rate.cache {
 		/// Removes every string key that contains keyPattern, matched in lower case. For example,
 		/// "ACME" removes "acme-us" and "x-acme". A null or empty pattern removes nothing.
 		/// </summary>
-		public virtual void removeMultiple(System.String keyPattern)
+		public virtual void removeMultiple(global::System.String keyPattern)
 		{
 			if (keyPattern == null || keyPattern.Equals(""))
 				return ;
 			
 			Iterator it;
-			System.Object key;
+			global::System.Object key;
 			List list;
-			System.String theKey;
+			global::System.String theKey;
 			lock (@lock)
 			{
 				// Matching keys are gathered first and removed afterwards, because removing from
@@ -268,9 +272,9 @@ namespace com.priravik.rate.cache {
 				{
 					key = it.next();
 					
-					if (System.Type.GetType("System.String").IsInstanceOfType(key))
+					if (global::System.Type.GetType("global::System.String").IsInstanceOfType(key))
 					{
-						theKey = (System.String) key;
+						theKey = (global::System.String) key;
 						if (theKey.IndexOf(keyPattern.ToLower()) > - 1)
 						{
 							logger.info(name, "removing key from cache: " + theKey);
@@ -314,7 +318,7 @@ namespace com.priravik.rate.cache {
         * cache is locked already
         */
 
-		private void  objectAdded(System.Object key)
+		private void  objectAdded(global::System.Object key)
 		{
 			// we've added a new object, so it is most frequently accessed.
 			// add it to the front of the list
@@ -331,7 +335,7 @@ namespace com.priravik.rate.cache {
 			if (cache.size() > maxSize)
 			{
 				// take the last item and remove it from the cache
-				System.Object leastFrequent = priorityQueue.removeLast();
+				global::System.Object leastFrequent = priorityQueue.removeLast();
 				logger.debug(name, "cleaning out " + leastFrequent);
 				cache.remove(toLower(leastFrequent));
 				// take it out of the creation time list
@@ -345,7 +349,7 @@ namespace com.priravik.rate.cache {
         * cache is locked already
         */
 
-		private void  objectAccessed(System.Object key)
+		private void  objectAccessed(global::System.Object key)
 		{
 			// we've accessed an item, so something could be the most frequently accessed.
 			// make this thing the most frequently accessed item
@@ -366,7 +370,7 @@ namespace com.priravik.rate.cache {
         * cache is locked already
         */
 
-		private void  objectRemoved(System.Object key)
+		private void  objectRemoved(global::System.Object key)
 		{
 			// we've removed an item, so take it out of the priority queue
 			priorityQueue.remove(key);
@@ -381,13 +385,13 @@ namespace com.priravik.rate.cache {
         * cache is locked already
         */
 
-		private System.Object toLower(System.Object key)
+		private global::System.Object toLower(global::System.Object key)
 		{
 			// Only string keys are folded to lower case; any other key type must match exactly
 			// through its own equals.
-			if (System.Type.GetType("System.String").IsInstanceOfType(key))
+			if (global::System.Type.GetType("global::System.String").IsInstanceOfType(key))
 			{
-				key = ((System.String) key).ToLower();
+				key = ((global::System.String) key).ToLower();
 			}
 			
 			return key;
@@ -398,12 +402,12 @@ namespace com.priravik.rate.cache {
         * cache is locked already
         */
 
-		private bool isExpired(System.Object key)
+		private bool isExpired(global::System.Object key)
 		{
 			// When timeToLive is zero or negative, entries never expire by age.
 			if (timeToLive > 0)
 			{
-				System.Object t = creationTimes.get(key);
+				global::System.Object t = creationTimes.get(key);
 				if (t == null)
 				{
 					return false;
@@ -421,7 +425,7 @@ namespace com.priravik.rate.cache {
 
 		[JavaThrownExceptions("1;java/lang/CloneNotSupportedException;")]
 		[JavaFlags(0x408005)]
-		public virtual System.Object MemberwiseClone()
+		public virtual global::System.Object MemberwiseClone()
 		{
 			com.ms.vjsharp.lang.ObjectImpl.clone(this);
 
@@ -429,7 +433,7 @@ namespace com.priravik.rate.cache {
 		}
 
 		[JavaFlags(0x408001)]
-		public override System.String ToString()
+		public override global::System.String ToString()
 		{
 			return com.ms.vjsharp.lang.ObjectImpl.jloToString(this);
 		}

@@ -17,7 +17,7 @@ namespace com.priravik.rate.dao {
 		public java.util.Map getAllGroundListCustomerProfiles(System.String shipCountryCode)
 		{
 			java.util.Map profiles = new java.util.HashMap();
-			// Fails with a null reference when listAccounts has never been assigned.
+			// The list account and the retail account hold list profiles.
 			for (int i = 0; i < listAccounts.Length; i++)
 			{
 				GroundCustomerProfile profile = getGroundCustomerProfile(listAccounts[i], shipCountryCode);
@@ -56,7 +56,7 @@ namespace com.priravik.rate.dao {
 		public  override System.String ToString() {
 			return com.ms.vjsharp.lang.ObjectImpl.jloToString(this);
 		}
-		private static readonly System.String[] listAccounts;
+		private static readonly System.String[] listAccounts = new System.String[] { "000000000", "322235003" };
 		public abstract GroundCustomerProfile getGroundCustomerProfile(System.String accountNumber, System.String shipCountryCode);
 	}
 }

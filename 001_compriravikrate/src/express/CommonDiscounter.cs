@@ -1,10 +1,10 @@
-using System;
-using System.Collections;
-using com.priravik.rate.service.@internal;
-using com.priravik.rate.util;
-using com.priravik.rate.express.Entities;
 namespace com.priravik.rate.express
 {
+	using System;
+	using System.Collections;
+	using com.priravik.rate.service.@internal;
+	using com.priravik.rate.util;
+	using com.priravik.rate.express.Entities;
 	/// <summary> Abstract class that sets up methods for domestic and international discounters</summary>
 	public abstract class CommonDiscounter
 	{
@@ -46,7 +46,7 @@ namespace com.priravik.rate.express
 		/// <param name="origin"> Location object of the origin being processed.</param>
 		/// <param name="overallDiscount">Applies to all discount types.</param>
 		/// <returns>true if current detail is a match of false.</returns>
-		protected internal abstract bool bdCountryMatch(System.String country, Location origin, bool overallDiscount);
+		public abstract bool bdCountryMatch(System.String country, Location origin, bool overallDiscount);
 		
 		/// <summary> checks to see if the given parameter is a match for the current detail.
 		/// </summary>
@@ -58,7 +58,7 @@ namespace com.priravik.rate.express
 		/// </param>
 		/// <returns> true if current detail is a match of false.
 		/// </returns>
-		protected internal abstract bool bdMarketedProductMatch(System.String marketedProductCode, System.String country, Location destination);
+		public abstract bool bdMarketedProductMatch(System.String marketedProductCode, System.String country, Location destination);
 		
 		/// <summary> Finds applicable bonusdiscounts from a bd and mbg table set for
 		/// a given origin/destination service package and built up Discount object.

@@ -194,6 +194,15 @@ namespace com.priravik.rate.express
 			}
 		}
 
+		/// <summary>
+		/// True when the code is the number given; a missing or non-numeric code is no match.
+		/// </summary>
+		private static bool compareStringToInt(string code, int value)
+		{
+			int n;
+			return code != null && int.TryParse(StringImpl.trim(code), out n) && n == value;
+		}
+
 		public virtual int getInternalServiceType() //throws RatingException
 		{
 			return ServiceConversionTable.getInternalServiceType(request);
@@ -353,6 +362,11 @@ namespace com.priravik.rate.express.dao.dll
 		public override string ToString()
 		{
 			return ObjectImpl.jloToString(this);
+		}
+
+		public static PostalCode_dtl dllImport(string line)
+		{
+			throw new com.priravik.rate.RatingException(999, "PostalCode_dtlDataAccess.dllImport() unimplemented.");
 		}
 	}
 }
@@ -845,6 +859,11 @@ namespace com.priravik.rate.express.dao.dll
 		public override string ToString()
 		{
 			return ObjectImpl.jloToString(this);
+		}
+
+		public static CountryIndex dllImport(string line)
+		{
+			throw new com.priravik.rate.RatingException(999, "CountryIndexDataAccess.dllImport() unimplemented.");
 		}
 	}
 }

@@ -1,13 +1,12 @@
-using System;
-using com.priravik.rate.service.@internal;
-using com.priravik.rate.express;
-using com.priravik.rate.express.dao;
-using com.priravik.rate.express.Entities;
-using com.priravik.rate.dao;
-using com.priravik.rate;
-
 namespace com.priravik.rate.express
 {
+	using System;
+	using com.priravik.rate.service.@internal;
+	using com.priravik.rate.express;
+	using com.priravik.rate.express.dao;
+	using com.priravik.rate.express.Entities;
+	using com.priravik.rate.dao;
+	using com.priravik.rate;
 	/// <summary> DomesticDimWeight is for domestic shipment. It calculates the Dimension weight.
 	/// It calculates the flat divisor using the zone segment from replicated data. If the 
 	/// zone segment is missing from replicated data, it will fall back till customer profile.

@@ -305,7 +305,7 @@ namespace com.priravik.rate.express
 			// After the sort, packageRates[ii] is no longer necessarily the package at
 			// userPackages[ii]. The loop only uses the array length.
 			InternalPackageRate[] packageRates = sortIntoBundles(request.userPackages);
-			System.Collections.Hashtable tab = new System.Collections.Hashtable();
+			java.util.Hashtable tab = new java.util.Hashtable();
 			for (int ii = 0; ii < request.userPackages.Length; ii++) {
 				InternalPackageRate pkgRate = packageRates[ii];
 				pkgRate.calcBillingWeight(rate, dimWeightObject, pkgRate.up.packageCount);

@@ -1,9 +1,8 @@
-using com.priravik.rate.express.Entities;
-using com.priravik.rate.service.@internal;
-using com.priravik.rate.util;
-
 namespace com.priravik.rate.express
 {
+    using com.priravik.rate.express.Entities;
+    using com.priravik.rate.service.@internal;
+    using com.priravik.rate.util;
     public abstract class ExpressRate : Rate
     {
         public int internalServiceCode = 0;

@@ -1,14 +1,13 @@
-using System;
-using java.io;
-using java.util;
-using com.priravik.rate.express.Entities;
-using com.priravik.rate.logging;
-using com.priravik.rate.util;
-using com.ms.vjsharp.lang;
-using com.ms.vjsharp.cor;
-
 namespace com.priravik.rate.express
 {
+  using System;
+  using java.io;
+  using java.util;
+  using com.priravik.rate.express.Entities;
+  using com.priravik.rate.logging;
+  using com.priravik.rate.util;
+  using com.ms.vjsharp.lang;
+  using com.ms.vjsharp.cor;
   /// <summary>
   /// Works out the fuel surcharge on a base charge held in implied decimals, applying the waiver
   /// and cap percentages and the table's currency rounding.

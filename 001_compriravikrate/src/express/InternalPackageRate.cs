@@ -1,17 +1,17 @@
-using System;
-using com.priravik.rate.service.@internal;
-using com.priravik.rate.util;
-using com.priravik.rate.express.foreign;
-using com.priravik.rate.express.domestic;
-using com.priravik.rate.express.Entities;
-
 namespace com.priravik.rate.express
 {
+    using System;
+    using com.priravik.rate.service.@internal;
+    using com.priravik.rate.util;
+    using com.priravik.rate.express.foreign;
+    using com.priravik.rate.express.domestic;
+    using com.priravik.rate.express.Entities;
+    using Surcharge = com.priravik.rate.service.@internal.Surcharge;
     /// <summary>
     /// Per-package rating state that works out billable weight and net charges. compareTo orders
     /// packages by their special service codes.
     /// </summary>
-    public class InternalPackageRate : PackageRate, java.lang.Comparable
+    public class InternalPackageRate : PackageRate, java.lang.Comparable, System.IComparable
     {
         private const long serialVersionUID = 1L;
         public UserPackage up;
@@ -200,6 +200,14 @@ namespace com.priravik.rate.express
         /// concatenated special services, leaving out the ignored codes. Both sides need a non-null
         /// specialServices array.
         /// </summary>
+        /// <summary>
+        /// The .NET sort order is the Java one.
+        /// </summary>
+        public virtual int CompareTo(object arg1)
+        {
+            return compareTo(arg1);
+        }
+
         public virtual int compareTo(Object arg1)
         {
             InternalPackageRate other = (InternalPackageRate)arg1;
@@ -751,7 +759,7 @@ namespace com.priravik.rate.express
             }
 
             // w2 is taken after the Canada rounding, so the conversion sees the adjusted amount.
-            Weight w2 = w.toExternal();
+            com.priravik.rate.Weight w2 = w.toExternal();
             Weight converted = new Weight(w);
 
             if (rate.weightCode.Equals("LBS"))

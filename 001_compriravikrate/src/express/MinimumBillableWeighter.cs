@@ -1,12 +1,11 @@
-using System;
-using System.Linq;
-using com.priravik.rate.express.Entities;
-using com.priravik.rate.util;
-using Weight = com.priravik.rate.service.@internal.Weight;
-using RateRequest = com.priravik.rate.service.@internal.RateRequest;
-
 namespace com.priravik.rate.express
 {
+    using System;
+    using System.Linq;
+    using com.priravik.rate.express.Entities;
+    using com.priravik.rate.util;
+    using Weight = com.priravik.rate.service.@internal.Weight;
+    using RateRequest = com.priravik.rate.service.@internal.RateRequest;
     /// <summary>
     /// This class is used by the InternationalEconomyDomesticExpress/ InternationalEconomyOutbound
     /// rater to apply Minimum Billable Weight for certain packaging. This key attribute is defined

@@ -5,7 +5,7 @@ namespace com.priravik.rate.ground {
 	using com.priravik.rate.ground.Entities;
 	using com.ms.vjsharp.cor;
 	using com.ms.vjsharp.util;
-	using RateEngine;
+	using GroundRateWork = com.priravik.rate.ground.RateEngine.GroundRateWork;
 	using java.lang;
 
 	public class GroundDiscounter
@@ -18,7 +18,7 @@ namespace com.priravik.rate.ground {
 		}
 
 		[JavaThrownExceptions("1;com/priravik/rate/RatingException;")]
-		public virtual double getMinimumPackageCharge(System.String accountNumber, GroundRateWork grw, System.String accountRatingTableCode, System.String listRatingTableCode)
+		public virtual double getMinimumPackageCharge(global::System.String accountNumber, GroundRateWork grw, global::System.String accountRatingTableCode, global::System.String listRatingTableCode)
 		{
 			double rate = 0.0;
 
@@ -36,9 +36,9 @@ namespace com.priravik.rate.ground {
 				// base rate for that zone and weight.
 				if (mc.getZoneWeightWeight() > 0 && mc.getZoneWeightZone() >= 0)
 				{
-					System.String rateTable = listRatingTableCode;
+					global::System.String rateTable = listRatingTableCode;
 					
-					System.String freezeDate = mc.getFreezeDate();
+					global::System.String freezeDate = mc.getFreezeDate();
 					// A freeze date shorter than ten characters is treated as missing, and the
 					// ship date is used instead.
 					if (freezeDate == null || freezeDate.Length < 10)
@@ -50,7 +50,7 @@ namespace com.priravik.rate.ground {
 					// When a rate year is found, the year, such as 2008, becomes the rate table
 					// code in place of the list table.
 					if (rds != null && rds.getRateYear() > 0)
-						rateTable = System.Convert.ToString(rds.getRateYear());
+						rateTable = global::System.Convert.ToString(rds.getRateYear());
 					
 					BaseRateDataComponent brdc = new BaseRateDataComponent(dataRepositoryFactory);
 					BaseRateCollection rates2 = brdc.lookUpBaseRate(rateTable, grw.originCC, grw.destCC, decorateZone(grw.request.getService(), mc.getZoneWeightZone()), Utilities.doubleToInt(mc.getZoneWeightWeight()));
@@ -85,7 +85,7 @@ namespace com.priravik.rate.ground {
 		/// under FXGR becomes 205. The match is case sensitive, and null or any other service
 		/// leaves the zone unchanged.
 		/// </summary>
-		public static int decorateZone(System.String serviceType, int zoneNum)
+		public static int decorateZone(global::System.String serviceType, int zoneNum)
 		{
 			if (serviceType != null && serviceType.Equals("FXH"))
 				return zoneNum + 900;
@@ -99,7 +99,7 @@ namespace com.priravik.rate.ground {
 
 		[JavaFlags(0x408005)]
 		[JavaThrownExceptions("1;java/lang/CloneNotSupportedException;")]
-		public virtual System.Object MemberwiseClone()
+		public virtual global::System.Object MemberwiseClone()
 		{
 			com.ms.vjsharp.lang.ObjectImpl.clone(this);
 
@@ -107,7 +107,7 @@ namespace com.priravik.rate.ground {
 		}
 
 		[JavaFlags(0x408001)]
-		public override System.String ToString()
+		public override global::System.String ToString()
 		{
 			return com.ms.vjsharp.lang.ObjectImpl.jloToString(this);
 		}

@@ -24,10 +24,8 @@ namespace com.priravik.rate.ground
 	using java.util.zip;
 
 	/* imports for commonalities */
-	using dll = com.priravik.rate.ground.dao.dll;
 	using com.priravik.rate;
 	using com.priravik.rate.service;
-	using com.priravik.rate.vo;
 	using com.priravik.rate.ground.dao;
 
 

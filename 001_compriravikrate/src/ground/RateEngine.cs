@@ -10,6 +10,7 @@ using com.priravik.rate.logging;
 using com.priravik.rate.service;
 using com.priravik.rate.ground.Entities;
 using com.priravik.rate.ground.dao;
+using com.ms.vjsharp.util;
 
 namespace com.priravik.rate.ground
 {

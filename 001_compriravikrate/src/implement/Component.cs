@@ -8,6 +8,8 @@ namespace com.priravik.rate.implement
 	using com.priravik.rate.logging;
 	using com.priravik.rate.util;
 	using com.priravik.rate.dao;
+	using com.priravik.rate.timer;
+	using DllHeader = com.priravik.rate.service.DllHeader;
 
 	/// <summary>
 	/// Expands one packed component file into one file per rating table and records error

@@ -15,7 +15,7 @@ namespace com.priravik.rate.implement
         }
 
         /// <returns> Set of files that should be implemented. </returns>
-        protected override java.util.Set getFilesToImplement(string meter, string account, string fileExtension)
+        public override java.util.Set getFilesToImplement(string meter, string account, string fileExtension)
         {
             // Leading zeros are stripped so a meter like "00123" maps to the folder "123". A meter
             // of only zeros becomes empty and then skips the meter folders below.
@@ -61,7 +61,7 @@ namespace com.priravik.rate.implement
         /// Files that cannot be parsed, have not started, or have expired are removed from the
         /// caller's set in place through the iterator. Each removal also adds a notification.
         /// </summary>
-        protected override void validateFiles(string meter, string account, string date, java.util.Set filesToValidate)
+        public override void validateFiles(string meter, string account, string date, java.util.Set filesToValidate)
         {
             java.util.Iterator iter = filesToValidate.iterator();
             while (iter.hasNext())
@@ -97,7 +97,7 @@ namespace com.priravik.rate.implement
             }
         }
 
-        protected override void removeFromCache(java.io.File file)
+        public override void removeFromCache(java.io.File file)
         {
             if (file == null)
             {
@@ -152,12 +152,12 @@ namespace com.priravik.rate.implement
             }
         }
 
-        protected override string getImplementedExtension()
+        public override string getImplementedExtension()
         {
             return ".tbl";
         }
 
-        protected override string getDataDirectory()
+        public override string getDataDirectory()
         {
             return dah.getDataDirectory();
         }

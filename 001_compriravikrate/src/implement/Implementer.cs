@@ -6,6 +6,7 @@ namespace com.priravik.rate.implement
     using System.ComponentModel;
     using java.io;
     using java.util;
+    using com.priravik.rate.timer;
 
     /// <summary>
     /// Activates pending data files: finds them, lets the subclass validate them, then renames them

@@ -76,7 +76,7 @@ namespace com.priravik.rate.logging{
 		/// </param>
 		/// <returns> --Constructs a named Logger
 		/// </returns>
-		private Logger(System.String name)
+		public Logger(System.String name)
 		{
 			this.name = name;
 		}

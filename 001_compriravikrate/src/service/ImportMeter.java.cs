@@ -465,7 +465,7 @@ namespace com.priravik.rate.service
 				ImportMeter dmt = new ImportMeter(args[4][0], args[0]);
 				DllHeader header = dmt.importMeter(args[1], args[2], args[3], args[4][0], args[5]);
 				java.lang.System.@out.println("header is:");
-				java.lang.System.@out.println(header);
+				java.lang.System.@out.println(header.ToString());
 			}
 		}
 		

@@ -18,6 +18,7 @@ namespace com.priravik.rate.service
 	using java.lang;
 	using com.ms.vjsharp.cor;
 	using com.ms.vjsharp.lang;
+	using com.priravik.rate.timer;
 
 	/// <summary> Hands rate requests to the express, ground and smartpost engines
 	/// and implements new rate data for a meter and account.
@@ -35,7 +36,7 @@ namespace com.priravik.rate.service
 
 		private static ZipToZoneCollection listZoneTable;
 
-		private static System.String expressDataDirectory;
+		private static global::System.String expressDataDirectory;
 
 		/// <summary> Online/offline flag for Ground</summary>
 		public static bool groundOnline = false;
@@ -158,13 +159,13 @@ namespace com.priravik.rate.service
 		/// all Crs application (KISS).  Furthermore, we want the DasTierTables
 		/// to be a "read once" thing, loaded again only when forced.
 		/// </summary>
-		public static DasTierTable getDasTierTable(bool force, System.String caller)
+		public static DasTierTable getDasTierTable(bool force, global::System.String caller)
 		{
 			//use a static variable for the sync var
-			System.Object localObject1 = dasTierTableSync;
+			global::System.Object localObject1 = dasTierTableSync;
 			// Loading happens under the lock, so concurrent callers wait and share one table
 			// instead of each loading their own. A force reload replaces the table for everyone.
-			System.Threading.Monitor.Enter(localObject1);
+			global::System.Threading.Monitor.Enter(localObject1);
 			try
 			{
 				//always need 1 copy
@@ -173,7 +174,7 @@ namespace com.priravik.rate.service
 			}
 			finally
 			{
-				System.Threading.Monitor.Exit(localObject1);
+				global::System.Threading.Monitor.Exit(localObject1);
 			}
 			return dasTierTable;
 		}
@@ -183,15 +184,15 @@ namespace com.priravik.rate.service
 		/// </summary>
 		public static void  clearDasTierTable()
 		{
-			System.Object localObject1 = dasTierTableSync;
-			System.Threading.Monitor.Enter(localObject1);
+			global::System.Object localObject1 = dasTierTableSync;
+			global::System.Threading.Monitor.Enter(localObject1);
 			try
 			{
 				dasTierTable = null;
 			}
 			finally
 			{
-				System.Threading.Monitor.Exit(localObject1);
+				global::System.Threading.Monitor.Exit(localObject1);
 			}
 		}
 
@@ -259,11 +260,11 @@ namespace com.priravik.rate.service
 			}
 
 			//round down min weight to whole pounds
-			minWeight = System.Math.Floor(shipmentSummary.getWeight().getAmount() / pkgCount);
+			minWeight = global::System.Math.Floor(shipmentSummary.getWeight().getAmount() / pkgCount);
 			//round down min value to whole dollars
-			total = System.Math.Floor(shipmentSummary.getDeclaredValue() / pkgCount);
+			total = global::System.Math.Floor(shipmentSummary.getDeclaredValue() / pkgCount);
 			//round down min COD to whole dollars
-			minCod = System.Math.Floor(shipmentSummary.getCodAmount() / pkgCount);
+			minCod = global::System.Math.Floor(shipmentSummary.getCodAmount() / pkgCount);
 			dim = shipmentSummary.getDimension();
 			totVol = 0;
 			minVol = 0;
@@ -274,7 +275,7 @@ namespace com.priravik.rate.service
 				totVol = shipmentSummary.getDimension().getVolume() / pkgCount;
 
 			//calculate remainder that needs to be tacked on to the first package in the list
-			double remainderWeight = (System.Math.Ceiling(shipmentSummary.getWeight().getAmount() - (pkgCount * minWeight)));
+			double remainderWeight = (global::System.Math.Ceiling(shipmentSummary.getWeight().getAmount() - (pkgCount * minWeight)));
 
 			// For LBS the per-package weight never drops below 1. For any other unit it never
 			// drops below .34, which applies when a third of the unit is not reached. In both
@@ -293,8 +294,8 @@ namespace com.priravik.rate.service
 				minWeight = .34;
 				remainderWeight = 0;
 			}
-			double remainderValue = (System.Math.Ceiling(shipmentSummary.getDeclaredValue() - (pkgCount * total)));
-			double remainderCod = (System.Math.Ceiling(shipmentSummary.getCodAmount() - (pkgCount * minCod)));
+			double remainderValue = (global::System.Math.Ceiling(shipmentSummary.getDeclaredValue() - (pkgCount * total)));
+			double remainderCod = (global::System.Math.Ceiling(shipmentSummary.getCodAmount() - (pkgCount * minCod)));
 			if (dim != null)
 				minVol = shipmentSummary.getDimension().getVolume() - (pkgCount * totVol);
 
@@ -350,7 +351,7 @@ namespace com.priravik.rate.service
 		{
 			// The empty string stands in for a missing transaction id, so the timing log lines
 			// still carry a key.
-			System.String logTransactionIdValue = (request.getTransactionId() != null ? request.getTransactionId() : "");
+			global::System.String logTransactionIdValue = (request.getTransactionId() != null ? request.getTransactionId() : "");
 
 			//timedGetRate does the work; this wrapper only logs the elapsed time.
 
@@ -378,8 +379,8 @@ namespace com.priravik.rate.service
 		[JavaThrownExceptions("1;com/priravik/rate/RatingException;")]
 		private Rater getRateEngine(RateRequest request, com.priravik.rate.ground.dao.DataAccessHelper dah)
 		{
-			System.String serviceType = StringImpl.trim(request.getService());
-			System.String baseServiceCd = StringImpl.trim(request.getBaseServiceCd());
+			global::System.String serviceType = StringImpl.trim(request.getService());
+			global::System.String baseServiceCd = StringImpl.trim(request.getBaseServiceCd());
 			// The request is rejected only when both codes are blank. A blank service with a base
 			// code present still falls through to express.
 			if (StringImpl.length(serviceType) < 1 && StringImpl.length(baseServiceCd) < 1)
@@ -421,7 +422,7 @@ namespace com.priravik.rate.service
 
 		/// <summary> returns CustomerInfo object (customer and hub configuration) given a meter and account number</summary>
 		[JavaThrownExceptions("1;com/priravik/rate/RatingException;")]
-		public virtual CustomerInfo getCustomerInfo(System.String meterNumber, System.String accountNumber)
+		public virtual CustomerInfo getCustomerInfo(global::System.String meterNumber, global::System.String accountNumber)
 		{
 			SmartpostHubConfigRepository hubConfigRepo = DataRepositoryFactoryBuilder.getDataRepositoryFactory(smartpostDataAccessConnection, null).getSmartpostHubConfigRepository();
 
@@ -435,7 +436,7 @@ namespace com.priravik.rate.service
 		/// Returns the meter without its leading zeros. A null meter, or one made only of zeros,
 		/// comes back unchanged, because the loop never finds a non-zero character.
 		/// </summary>
-		private System.String stripLeadingZeros(System.String meter)
+		private global::System.String stripLeadingZeros(global::System.String meter)
 		{
 			if (meter != null)
 			{
@@ -452,7 +453,7 @@ namespace com.priravik.rate.service
 		}
 
 		/// <summary> No-op; the request is only logged.</summary>
-		public virtual void  flushCache(System.String keyPattern)
+		public virtual void  flushCache(global::System.String keyPattern)
 		{
 			//don't throw an exception because someone can make this call
 
@@ -463,7 +464,7 @@ namespace com.priravik.rate.service
 		/// results into the express status that is returned. Nothing is caught here, so an
 		/// exception from a later step stops the remaining ones.
 		/// </summary>
-		public virtual ImplementStatus implementRates(System.String meter, System.String account, System.String date)
+		public virtual ImplementStatus implementRates(global::System.String meter, global::System.String account, global::System.String date)
 		{
 			ExpressImplementer expressImplementer = new ExpressImplementer(expressDah);
 			ImplementStatus expressImplementStatus = expressImplementer.implement(meter, account, date);
@@ -487,16 +488,16 @@ namespace com.priravik.rate.service
 			return expressImplementStatus;
 		}
 
-		private void  removeOnlyChangedFiles(Cache c, System.String dirname, System.String[] files)
+		private void  removeOnlyChangedFiles(Cache c, global::System.String dirname, global::System.String[] files)
 		{
 			for (int i = 0; i < files.Length; ++i)
 			{
-				System.String keyPath = dirname + files[i];
+				global::System.String keyPath = dirname + files[i];
 				logger.debug("implementRates removing file: " + keyPath);
 				c.removeMultiple(keyPath);
 			}
 		}
-		public virtual Weight calcDimWeight(long volume, System.String userEnteredWeightType, int divisor)
+		public virtual Weight calcDimWeight(long volume, global::System.String userEnteredWeightType, int divisor)
 		{
 			return expressEngine.calcDimWeight(volume, userEnteredWeightType, divisor);
 		}
@@ -633,7 +634,7 @@ namespace com.priravik.rate.service
 				throw new RatingException(202, "No matching hubIDs were found.");
 			}
 
-			return (HubDetail[])tmpList.toArray((System.Object[])new HubDetail[0]);
+			return (HubDetail[])tmpList.toArray((global::System.Object[])new HubDetail[0]);
 		}
 
 		/// <summary> Determines whether CRSV is running or not by attempting to open Socket
@@ -642,7 +643,7 @@ namespace com.priravik.rate.service
 		/// </summary>
 		private static void  checkIfRunning()
 		{
-			System.String mtdName = "RateBean.checkIfRunning: ";
+			global::System.String mtdName = "RateBean.checkIfRunning: ";
 			try
 			{
 				// Binding the port on localhost doubles as a single-instance check: a
@@ -713,13 +714,13 @@ namespace com.priravik.rate.service
 
 			if (errList.size() > 0)
 			{
-				RatingException rse = new RatingException((System.String[])errList.toArray((System.Object[])new System.String[errList.size()]));
+				RatingException rse = new RatingException((global::System.String[])errList.toArray((global::System.Object[])new global::System.String[errList.size()]));
 				logger.error(rse.getLoggingText());
 				throw rse;
 			}
 		}
 
-		public virtual Component expandComponent(System.String meter, System.String account, System.String componentFilename)
+		public virtual Component expandComponent(global::System.String meter, global::System.String account, global::System.String componentFilename)
 		{
 			com.priravik.rate.implement.Component b = new com.priravik.rate.implement.Component(expressDah, groundDataAccessConnection, smartpostDataAccessConnection, meter, account, componentFilename);
 			b.expand();
@@ -727,13 +728,13 @@ namespace com.priravik.rate.service
 		}
 		[JavaFlags(4227077)]
 		[JavaThrownExceptions("1;java/lang/CloneNotSupportedException;")]
-		public virtual System.Object MemberwiseClone()
+		public virtual global::System.Object MemberwiseClone()
 		{
 			ObjectImpl.clone(this);
 			return base.MemberwiseClone();
 		}
 		[JavaFlags(4227073)]
-		public override System.String ToString()
+		public override global::System.String ToString()
 		{
 			return ObjectImpl.jloToString(this);
 		}

@@ -1,10 +1,10 @@
-using System;
-using DataRepositoryFactory = com.priravik.rate.dao.DataRepositoryFactory;
-using InternalPackageRate = com.priravik.rate.express.InternalPackageRate;
-using Discount = com.priravik.rate.service.@internal.Discount;
-using RateRequest = com.priravik.rate.service.@internal.RateRequest;
 namespace com.priravik.rate.smartpost
 {
+	using System;
+	using DataRepositoryFactory = com.priravik.rate.dao.DataRepositoryFactory;
+	using InternalPackageRate = com.priravik.rate.express.InternalPackageRate;
+	using Discount = com.priravik.rate.service.@internal.Discount;
+	using RateRequest = com.priravik.rate.service.@internal.RateRequest;
 	/// <summary>
 	/// Works out SmartPost discounts and the minimum charge for one package rate; applyDiscounts
 	/// must run before applyMinimumCharge, which relies on its discountProductCode and totals.

@@ -1,14 +1,14 @@
-using System;
-using PriraVik = com.priravik;
-using com.priravik.rate.express;
-using com.priravik.rate.express.Entities;
-using com.priravik.rate.logging;
-using com.priravik.rate.dao;
-using com.priravik.rate.util;
-using com.priravik.rate.smartpost.Entities;
-using com.priravik.rate.service.@internal;
 namespace com.priravik.rate.smartpost
 {
+	using System;
+	using PriraVik = com.priravik;
+	using com.priravik.rate.express;
+	using com.priravik.rate.express.Entities;
+	using com.priravik.rate.logging;
+	using com.priravik.rate.dao;
+	using com.priravik.rate.util;
+	using com.priravik.rate.smartpost.Entities;
+	using com.priravik.rate.service.@internal;
 	public class SmartpostRate:ExpressRate
 	{
 		

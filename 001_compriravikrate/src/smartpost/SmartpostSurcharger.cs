@@ -1,20 +1,18 @@
-using System;
-
-using IndexedListFuel = com.priravik.rate.smartpost.Entities.IndexedListFuel;
-using AccountFuel = com.priravik.rate.smartpost.Entities.AccountFuel;
-using ExtraService = com.priravik.rate.smartpost.Entities.ExtraService;
-using Logger = com.priravik.rate.logging.Logger;
-using RateRequest = com.priravik.rate.service.@internal.RateRequest;
-using RatingException = com.priravik.rate.RatingException;
-using Surcharge = com.priravik.rate.service.@internal.Surcharge;
-using DasSurcharge = com.priravik.rate.service.@internal.DasSurcharge;
-using Text = com.priravik.rate.util.Text;
-using InternalPackageRate = com.priravik.rate.express.InternalPackageRate;
-using DataRepositoryFactory = com.priravik.rate.dao.DataRepositoryFactory;
-using SmartpostExtraServiceRepository = com.priravik.rate.dao.SmartpostExtraServiceRepository;
-
 namespace com.priravik.rate.smartpost
 {
+	using System;
+	using IndexedListFuel = com.priravik.rate.smartpost.Entities.IndexedListFuel;
+	using AccountFuel = com.priravik.rate.smartpost.Entities.AccountFuel;
+	using ExtraService = com.priravik.rate.smartpost.Entities.ExtraService;
+	using Logger = com.priravik.rate.logging.Logger;
+	using RateRequest = com.priravik.rate.service.@internal.RateRequest;
+	using RatingException = com.priravik.rate.RatingException;
+	using Surcharge = com.priravik.rate.service.@internal.Surcharge;
+	using DasSurcharge = com.priravik.rate.service.@internal.DasSurcharge;
+	using Text = com.priravik.rate.util.Text;
+	using InternalPackageRate = com.priravik.rate.express.InternalPackageRate;
+	using DataRepositoryFactory = com.priravik.rate.dao.DataRepositoryFactory;
+	using SmartpostExtraServiceRepository = com.priravik.rate.dao.SmartpostExtraServiceRepository;
 	public class SmartpostSurcharger
 	{
 		private static readonly System.String[] validSpecialServices = new System.String[]{"NONDEL", "SNONMCH", "SUSDAS", "DELCONF", "SPTUBE"};

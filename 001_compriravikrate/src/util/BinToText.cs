@@ -1,6 +1,5 @@
 using System;
 using System.Collections;
-using com.priravik.rate.express.dao.array;
 using java.util;
 using com.priravik.rate.dao.file;
 using System.IO;

@@ -68,7 +68,7 @@ namespace com.priravik.rate.util
                 if (Math.Abs(lb - inputWeight) <= 1)
                     lb = inputWeight;
 
-            return new com.priravik.rate.util.Weight(lb, "LBS");
+            return new com.priravik.rate.Weight(lb, "LBS");
         }
 
         /// <summary>
@@ -98,7 +98,7 @@ namespace com.priravik.rate.util
                 if (Math.Abs(_kg - inputWeight) <= 0.5)
                     _kg = inputWeight;
 
-            return new com.priravik.rate.util.Weight(_kg, "KGS");
+            return new com.priravik.rate.Weight(_kg, "KGS");
         }
 
         //rounds up
@@ -134,26 +134,26 @@ namespace com.priravik.rate.util
             return com.ms.vjsharp.util.Utilities.doubleToInt(Math.Ceiling(_cm));
         }
 
-        public static com.priravik.rate.util.Weight toLbs(com.priravik.rate.util.Weight w)
+        public static com.priravik.rate.Weight toLbs(com.priravik.rate.Weight w)
         {
             // Returns a new copy even when the weight is already in LBS, so callers never share
             // the input object. Any unit other than LBS is treated as kilograms.
             if (w.getUnitOfMeasure().Equals("LBS", StringComparison.OrdinalIgnoreCase))
                 return new Weight(w);
 
-            com.priravik.rate.util.Weight newWeight = new com.priravik.rate.util.Weight();
+            com.priravik.rate.Weight newWeight = new com.priravik.rate.Weight();
             newWeight.setAmount(kgToLbs(w.getAmount()));
             newWeight.setUnitOfMeasure("LBS");
             return newWeight;
         }
 
-        public static com.priravik.rate.util.Weight toKgs(com.priravik.rate.util.Weight w)
+        public static com.priravik.rate.Weight toKgs(com.priravik.rate.Weight w)
         {
             // Any unit other than KGS is treated as pounds. No rounding is applied.
             if (w.getUnitOfMeasure().Equals("KGS", StringComparison.OrdinalIgnoreCase))
                 return new Weight(w);
 
-            com.priravik.rate.util.Weight newWeight = new com.priravik.rate.util.Weight();
+            com.priravik.rate.Weight newWeight = new com.priravik.rate.Weight();
             newWeight.setAmount(lbsToKg(w.getAmount()));
             newWeight.setUnitOfMeasure("KGS");
             return newWeight;
@@ -167,14 +167,14 @@ namespace com.priravik.rate.util
             return com.ms.vjsharp.util.Utilities.doubleToInt(Math.Ceiling(cubicInches));
         }
 
-        public static com.priravik.rate.util.Dimension toIn(com.priravik.rate.util.Dimension d)
+        public static com.priravik.rate.Dimension toIn(com.priravik.rate.Dimension d)
         {
             // Unlike toLbs and toKgs, an input already in IN is returned as is, not copied. Any
             // other unit is treated as centimetres.
             if (d.getUnitOfMeasure().Equals("IN", StringComparison.OrdinalIgnoreCase))
                 return d;
 
-            com.priravik.rate.util.Dimension newDimension = new com.priravik.rate.util.Dimension();
+            com.priravik.rate.Dimension newDimension = new com.priravik.rate.Dimension();
             newDimension.setUnitOfMeasure("IN");
             newDimension.setHeight(cmToIn(d.getHeight()));
             newDimension.setWidth(cmToIn(d.getWidth()));
@@ -183,12 +183,12 @@ namespace com.priravik.rate.util
             return newDimension;
         }
 
-        public static com.priravik.rate.util.Dimension toCm(com.priravik.rate.util.Dimension d)
+        public static com.priravik.rate.Dimension toCm(com.priravik.rate.Dimension d)
         {
             if (d.getUnitOfMeasure().Equals("CM", StringComparison.OrdinalIgnoreCase))
                 return d;
 
-            com.priravik.rate.util.Dimension newDimension = new com.priravik.rate.util.Dimension();
+            com.priravik.rate.Dimension newDimension = new com.priravik.rate.Dimension();
             newDimension.setUnitOfMeasure("CM");
             newDimension.setHeight(com.ms.vjsharp.util.Utilities.floatToInt(inToCm(d.getHeight())));
             newDimension.setWidth(com.ms.vjsharp.util.Utilities.floatToInt(inToCm(d.getWidth())));
@@ -202,20 +202,20 @@ namespace com.priravik.rate.util
         /// unit of inputWeight. Null responses, lists, entries and weights are skipped.
         /// </summary>
         public static void convertRateResponseWeightsToInputUOM(
-                                com.priravik.rate.util.RateResponse resp,
-                                com.priravik.rate.util.Weight inputWeight)
+                                com.priravik.rate.RateResponse resp,
+                                com.priravik.rate.Weight inputWeight)
         {
             if (resp == null)
                 return;
 
-            com.priravik.rate.util.Rate[] rates = resp.getRateList();
+            com.priravik.rate.Rate[] rates = resp.getRateList();
 
             if (rates == null)
                 return;
 
             for (int i = 0; i < rates.Length; i++)
             {
-                com.priravik.rate.util.PackageRate[] pkgRates = rates[i].getPackageRates();
+                com.priravik.rate.PackageRate[] pkgRates = rates[i].getPackageRates();
 
                 if (pkgRates == null)
                     continue;
@@ -225,28 +225,28 @@ namespace com.priravik.rate.util
                     if (pkgRates[j] == null)
                         continue;
 
-                    com.priravik.rate.util.Weight billWeight = pkgRates[j].getBillingWeight();
+                    com.priravik.rate.Weight billWeight = pkgRates[j].getBillingWeight();
                     if (billWeight != null)
                         pkgRates[j].setBillingWeight(
                             convertWeightToInputUOMRound(billWeight, inputWeight));
 
-                    com.priravik.rate.util.Weight dimWeight = pkgRates[j].getDimWeight();
+                    com.priravik.rate.Weight dimWeight = pkgRates[j].getDimWeight();
                     if (dimWeight != null)
                         pkgRates[j].setDimWeight(
                             convertWeightToInputUOMRound(dimWeight, inputWeight));
 
-                    com.priravik.rate.util.Weight oversizeWeight = pkgRates[j].getOverSizeWeight();
+                    com.priravik.rate.Weight oversizeWeight = pkgRates[j].getOverSizeWeight();
                     if (oversizeWeight != null)
                         pkgRates[j].setOverSizeWeight(
                             convertWeightToInputUOMRound(oversizeWeight, inputWeight));
                 }
 
-                com.priravik.rate.util.Weight totalBillWeight = rates[i].getTotalBillingWeight();
+                com.priravik.rate.Weight totalBillWeight = rates[i].getTotalBillingWeight();
                 if (totalBillWeight != null)
                     rates[i].setTotalBillingWeight(
                         convertWeightToInputUOMRound(totalBillWeight, inputWeight));
 
-                com.priravik.rate.util.Weight totalDimWeight = rates[i].getTotalDimWeight();
+                com.priravik.rate.Weight totalDimWeight = rates[i].getTotalDimWeight();
                 if (totalDimWeight != null)
                     rates[i].setTotalDimWeight(
                         convertWeightToInputUOMRound(totalDimWeight, inputWeight));

@@ -1,7 +1,6 @@
 using System;
 using System.Collections;
 using System.Collections.Generic;
-using com.priravik.rate.express.dao.array;
 using com.priravik.rate.dao.file;
 using java.util;
 namespace com.priravik.rate.util

@@ -18,8 +18,8 @@ namespace com.priravik.rate.util
         private readonly String DFLT_HIGH_VOL_FILE;
         private String highVolAcctsFile;
         private Collections.ArrayList highVolAcctList;
-        private Collections.ArrayList domExpressModeHierarchy;
-        private Collections.ArrayList intlExpressModeHierarchy;
+        private java.util.ArrayList domExpressModeHierarchy;
+        private java.util.ArrayList intlExpressModeHierarchy;
 
         /// <summary>
         /// Same as the overload below with no logger, so no warnings are written.
@@ -64,7 +64,7 @@ namespace com.priravik.rate.util
         }
 
         private String getModeFromHierarchy(Logger logger
-            , Collections.IList hierarchyList
+            , java.util.List hierarchyList
             , String clientAcctNbr
             , bool forceCdsIfAvail)
         {
@@ -72,7 +72,7 @@ namespace com.priravik.rate.util
         }
 
         private String getModeFromHierarchy(Logger logger
-            , Collections.IList hierarchyList
+            , java.util.List hierarchyList
             , String clientAcctNbr
             , String clientCountry
             , String originCountry
@@ -99,7 +99,7 @@ namespace com.priravik.rate.util
 
             // Walks the hierarchy in order; the first mode other than CDS wins, and CDS wins only
             // when eligible.
-            for (int i = 0; i < hierarchyList.Count; i++)
+            for (int i = 0; i < hierarchyList.size(); i++)
             {
                 String curMode = CrsUtil.findFirstNonNullFromStringList(hierarchyList, i);
                 if (curMode == null)

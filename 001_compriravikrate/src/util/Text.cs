@@ -159,6 +159,41 @@ namespace com.priravik.rate.util
             return parseInt(s, 0);
         }
 
+        /// <summary>
+        /// Parses a whole number; null, empty or malformed text gives the default.
+        /// </summary>
+        public static int parseInt(string s, int defaultInt)
+        {
+            int value;
+            return (s != null && int.TryParse(s, global::System.Globalization.NumberStyles.AllowLeadingSign, global::System.Globalization.CultureInfo.InvariantCulture, out value)) ? value : defaultInt;
+        }
+
+        public static long parseLong(string s, long defaultLong)
+        {
+            long value;
+            return (s != null && long.TryParse(s, global::System.Globalization.NumberStyles.AllowLeadingSign, global::System.Globalization.CultureInfo.InvariantCulture, out value)) ? value : defaultLong;
+        }
+
+        public static short parseShort(string s, short defaultShort)
+        {
+            short value;
+            return (s != null && short.TryParse(s, global::System.Globalization.NumberStyles.AllowLeadingSign, global::System.Globalization.CultureInfo.InvariantCulture, out value)) ? value : defaultShort;
+        }
+
+        public static double parseDouble(string s, double defaultDouble)
+        {
+            double value;
+            return (s != null && double.TryParse(s, global::System.Globalization.NumberStyles.Float, global::System.Globalization.CultureInfo.InvariantCulture, out value)) ? value : defaultDouble;
+        }
+
+        /// <summary>
+        /// A set of the given strings, for contains checks.
+        /// </summary>
+        public static java.util.Set createHashSetFromStringArray(string[] values)
+        {
+            return new java.util.HashSet(java.util.Arrays.asList(values));
+        }
+
         public static bool parseBoolean(string s)
         {
             return parseBoolean(s, false);

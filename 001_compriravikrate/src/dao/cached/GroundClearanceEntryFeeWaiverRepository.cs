@@ -1,7 +1,7 @@
-using System;
-using ms = com.ms.vjsharp.lang;
 namespace com.priravik.rate.dao.cached
 {
+    using System;
+    using ms = com.ms.vjsharp.lang;
     using java.util;
     using com.priravik.rate;
     using com.priravik.rate.cache;

@@ -2,7 +2,6 @@ using System;
 using System.Collections;
 using com.priravik.rate.ground.Entities;
 using com.priravik.rate.dao;
-using com.priravik.rate.express.cache;
 using com.priravik.rate.cache;
 using com.priravik.rate.dao.file;
 namespace com.priravik.rate.dao.cached{ 

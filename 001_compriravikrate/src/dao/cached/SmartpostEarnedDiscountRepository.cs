@@ -21,7 +21,7 @@ namespace com.priravik.rate.dao.cached
         }
 
         [com.ms.vjsharp.cor.JavaThrownExceptions("1;com/priravik/rate/RatingException;")]
-        public virtual EarnedDiscount getEarnedDiscount(string accountNumber, string serviceCode, com.priravik.rate.dao.SmartpostEarnedDiscountRepository.EarnedDiscountType earnedDiscountType)
+        public virtual EarnedDiscount getEarnedDiscount(string accountNumber, string serviceCode, EarnedDiscountType earnedDiscountType)
         {
             com.priravik.rate.smartpost.Entities.EarnedDiscount earnedDiscount = null;
             java.util.Hashtable earnedDiscounts;

@@ -1,5 +1,6 @@
 using com.priravik.rate.smartpost.Entities;
 using com.priravik.rate.ground.Entities;
+using OversizeExceptions = com.priravik.rate.smartpost.Entities.OversizeExceptions;
 using java.util;
 using com.priravik.rate.cache;
 

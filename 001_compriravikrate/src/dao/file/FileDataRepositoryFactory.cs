@@ -1,5 +1,5 @@
-using com.priravik.rate.service.@internal;
 namespace com.priravik.rate.dao.file {
+    using com.priravik.rate.service.@internal;
     [com.ms.vjsharp.cor.JavaInterfaces("1;com/priravik/rate/dao/DataRepositoryFactory;")]
     public class FileDataRepositoryFactory : DataRepositoryFactory {
         private static readonly java.util.ArrayList CACHED_REPOSITORIES;

@@ -10,7 +10,7 @@ namespace com.priravik.rate.dao.file
     /// Reads per-account ground customer profiles stored as files under the data directory, one
     /// file per account and origin country.
     /// </summary>
-    public class GroundCustomerProfileRepository : GroundCustomerProfileRepositoryBase, com.priravik.rate.dao.GroundCustomerProfileRepository, ListCustomerProfileRepository
+    public partial class GroundCustomerProfileRepository : GroundCustomerProfileRepositoryBase, com.priravik.rate.dao.GroundCustomerProfileRepository, ListCustomerProfileRepository
     {
         private FileDataAccessConnection dataAccessConnection;
         private static Logger logger;

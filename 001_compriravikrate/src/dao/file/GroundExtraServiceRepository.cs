@@ -17,7 +17,7 @@ namespace com.priravik.rate.dao.file {
 
 		private static com.priravik.rate.logging.Logger logger;
 
-		private const  System.String BASE_FILENAME = "ground_extra_service";
+		private const  global::System.String BASE_FILENAME = "ground_extra_service";
 
 		public GroundExtraServiceRepository(FileDataAccessConnection _dataAccessConnection)
 		{
@@ -25,7 +25,7 @@ namespace com.priravik.rate.dao.file {
 		}
 
 		[JavaThrownExceptions("1;com/priravik/rate/RatingException;")]
-		public virtual GroundExtraService getGroundExtraService(System.String extraServiceCode, System.String extraServiceTableCode, GroundOperatingCompany operatingCompany, System.String originCountryCode, System.String destinationCountryCode)
+		public virtual GroundExtraService getGroundExtraService(global::System.String extraServiceCode, global::System.String extraServiceTableCode, GroundOperatingCompany operatingCompany, global::System.String originCountryCode, global::System.String destinationCountryCode)
 		{
 			com.priravik.rate.ground.Entities.GroundExtraService p = null;
 			java.util.Hashtable t = getAllGroundExtraServices(extraServiceTableCode, operatingCompany, originCountryCode, destinationCountryCode);
@@ -33,7 +33,7 @@ namespace com.priravik.rate.dao.file {
 			{
 				// Only a GroundExtraService stored under the exact code is returned; any other
 				// value, or no value, gives null.
-				System.Object o = (System.Object) t.get(extraServiceCode);
+				global::System.Object o = (global::System.Object) t.get(extraServiceCode);
 				if ((o != null) && (o is com.priravik.rate.ground.Entities.GroundExtraService))
 					p = (com.priravik.rate.ground.Entities.GroundExtraService) o;
 			}
@@ -46,7 +46,7 @@ namespace com.priravik.rate.dao.file {
 		/// &lt;dataDir&gt;/shared/ground_extra_service-&lt;origin&gt;-&lt;dest&gt;-&lt;opco&gt;-&lt;table&gt;.txt,
 		/// for example ground_extra_service-US-CA-01-A.txt.
 		/// </summary>
-		System.String buildFilename(System.String originCountryCode, System.String destinationCountryCode, System.String operatingCompany, System.String extraServiceTableCode)
+		global::System.String buildFilename(global::System.String originCountryCode, global::System.String destinationCountryCode, global::System.String operatingCompany, global::System.String extraServiceTableCode)
 		{
 			return dataAccessConnection.getDataDirectory() + java.io.File.separator + "shared" + java.io.File.separator + BASE_FILENAME + "-" + originCountryCode + "-" + destinationCountryCode + "-" + operatingCompany + "-" + extraServiceTableCode + ".txt";
 		}
@@ -55,11 +55,11 @@ namespace com.priravik.rate.dao.file {
 		/// Returns null unless the split name has at least six parts and the second part is
 		/// ground_extra_service, ignoring case. The first part is read as the account number.
 		/// </summary>
-		public static FilenameParameters getParametersFromPath(System.String path)
+		public static FilenameParameters getParametersFromPath(global::System.String path)
 		{
 			FilenameParameters parameters = null;
-			System.String[] pathAndFile = FileDataHelper.splitPathAndFilename(path);
-			if ((pathAndFile.Length > 5) && (pathAndFile[1].Equals(BASE_FILENAME, System.StringComparison.OrdinalIgnoreCase)))
+			global::System.String[] pathAndFile = FileDataHelper.splitPathAndFilename(path);
+			if ((pathAndFile.Length > 5) && (pathAndFile[1].Equals(BASE_FILENAME, global::System.StringComparison.OrdinalIgnoreCase)))
 			{
 				parameters = new FilenameParameters();
 				parameters.setAccountNumber(pathAndFile[0]);
@@ -74,7 +74,7 @@ namespace com.priravik.rate.dao.file {
 
 		[JavaFlags(0x408005)]
 		[JavaThrownExceptions("1;java/lang/CloneNotSupportedException;")]
-		public virtual System.Object MemberwiseClone()
+		public virtual global::System.Object MemberwiseClone()
 		{
 			com.ms.vjsharp.lang.ObjectImpl.clone(this);
 
@@ -82,7 +82,7 @@ namespace com.priravik.rate.dao.file {
 		}
 
 		[JavaFlags(0x408001)]
-		public override System.String ToString()
+		public override global::System.String ToString()
 		{
 			return com.ms.vjsharp.lang.ObjectImpl.jloToString(this);
 		}

@@ -1,6 +1,5 @@
 using System;
 using com.priravik.rate.ground.Entities;
-using com.priravik.rate.ground.diskdata;
 using com.priravik.rate.logging;
 
 namespace com.priravik.rate.dao.@file {

@@ -27,14 +27,14 @@ namespace com.priravik.rate.dao.file
 		public virtual MatrixDiscount getMatrixDiscount(System.String accountNumber, int serviceCode, System.String countryCode, int zoneNumber, int weight)
 		{
 			MatrixDiscount matrixDiscount = null;
-			Hashtable discounts = getAllMatrixDiscounts(accountNumber, serviceCode, countryCode, zoneNumber);
+			java.util.Hashtable discounts = getAllMatrixDiscounts(accountNumber, serviceCode, countryCode, zoneNumber);
 			
-			if (discounts != null && discounts.Count > 0)
+			if (discounts != null && discounts.size() > 0)
 			{
-				IDictionaryEnumerator eit = discounts.GetEnumerator ();
-				while (eit.MoveNext ())
+				java.util.Iterator eit = discounts.values().iterator ();
+				while (eit.hasNext ())
 				{
-					System.Object discountObject = eit.Value;
+					System.Object discountObject = eit.next();
 					if (discountObject != null && discountObject is MatrixDiscount)
 					{
 						MatrixDiscount discount = (MatrixDiscount) discountObject;

@@ -3,7 +3,7 @@ namespace com.priravik.rate.dao.file
     /// <summary>
     /// File-backed repository that only holds its connection and exposes no lookups of its own.
     /// </summary>
-    public class GroundMultiWeightEnabledRepository : com.priravik.rate.dao.GroundMultiWeightEnabledRepository
+    public partial class GroundMultiWeightEnabledRepository : com.priravik.rate.dao.GroundMultiWeightEnabledRepository
     {
         private FileDataAccessConnection dataAccessConnection;
         private static com.priravik.rate.logging.Logger logger;

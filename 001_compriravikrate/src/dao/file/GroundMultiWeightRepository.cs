@@ -4,7 +4,7 @@ using com.ms.vjsharp.lang;
 namespace com.priravik.rate.dao.file
 {
 	[JavaInterfaces("1;com/priravik/rate/dao/GroundMultiWeightRepository;")]
-	public class GroundMultiWeightRepository : System.Object, com.priravik.rate.dao.GroundMultiWeightRepository
+	public partial class GroundMultiWeightRepository : System.Object, com.priravik.rate.dao.GroundMultiWeightRepository
 	{
 		private FileDataAccessConnection dataAccessConnection;
 		private static com.priravik.rate.logging.Logger logger;

@@ -6,7 +6,7 @@ namespace com.priravik.rate.dao.@file
 	/// <summary>
 	/// One shared tax table for all accounts, so the file path takes no account number.
 	/// </summary>
-	public class GroundTaxRepository:com.priravik.rate.dao.GroundTaxRepository
+	public partial class GroundTaxRepository:com.priravik.rate.dao.GroundTaxRepository
 	{
 		private FileDataAccessConnection dataAccessConnection;
 		private static com.priravik.rate.logging.Logger logger;

@@ -9,7 +9,7 @@ using com.priravik.rate.util;
 
 namespace com.priravik.rate.dao.file
 {
-	public class GroundZoneRepository : GroundZoneRepositoryBase, com.priravik.rate.dao.GroundZoneRepository
+	public partial class GroundZoneRepository : GroundZoneRepositoryBase, com.priravik.rate.dao.GroundZoneRepository
 	{
         private FileDataAccessConnection dataAccessConnection = null;
         private static Logger logger = null;
@@ -29,9 +29,9 @@ namespace com.priravik.rate.dao.file
             
         {
             Zone zone = null;
-            System.Collections.Hashtable zones = this.getAllZones(originCountry, destinationCountry);
+            java.util.Hashtable zones = this.getAllZones(originCountry, destinationCountry);
 
-            if ((zones != null) && zones.Count > 0)
+            if ((zones != null) && zones.size() > 0)
                 return this.findZoneInTable(zones, originCountry, originPostal
                              , destinationCountry, destinationPostal);
 
@@ -57,21 +57,21 @@ namespace com.priravik.rate.dao.file
         /// Maps a data file path back to its account and countries, or returns null if the name
         /// matches neither pattern. Domestic files always mean US to US.
         /// </summary>
-        public static com.priravik.rate.dao.FilenameParameters getParametersFromPath(String path)
+        public static com.priravik.rate.dao.file.FilenameParameters getParametersFromPath(String path)
         {
             FilenameParameters parameters = null;
             String[] split = FileDataHelper.splitPathAndFilename(path);
 
             if (split.Length > 1 && split[1].Equals(BASE_FILENAME_DOM, StringComparison.OrdinalIgnoreCase))
             {
-                parameters = new com.priravik.rate.dao.FilenameParameters();
+                parameters = new com.priravik.rate.dao.file.FilenameParameters();
                 parameters.setAccountNumber(split[0]);
                 parameters.setOriginCountryCode("US");
                 parameters.setDestinationCountryCode("US");
             }
             else if (split.Length > 3 && split[1].Equals(BASE_FILENAME_INTL, StringComparison.OrdinalIgnoreCase))
             {
-                parameters = new com.priravik.rate.dao.FilenameParameters();
+                parameters = new com.priravik.rate.dao.file.FilenameParameters();
                 parameters.setAccountNumber(split[0]);
                 parameters.setOriginCountryCode(split[2]);
                 parameters.setDestinationCountryCode(split[3]);

@@ -5,7 +5,7 @@ namespace com.priravik.rate.dao.@file
     /// <summary>
     /// File-based store of Smartpost account fuel data, one file per account in its own folder.
     /// </summary>
-    public class SmartpostAccountFuelRepository : com.priravik.rate.dao.SmartpostAccountFuelRepository
+    public partial class SmartpostAccountFuelRepository : com.priravik.rate.dao.SmartpostAccountFuelRepository
     {
         private FileDataAccessConnection dataAccessConnection = null;
         private static readonly com.priravik.rate.logging.Logger logger = com.priravik.rate.logging.Logger.getInstance(java.lang.Class.FromType(typeof(SmartpostAccountFuelRepository)));

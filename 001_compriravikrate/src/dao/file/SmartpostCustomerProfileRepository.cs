@@ -5,7 +5,7 @@ using Exception = System.Exception;
 namespace com.priravik.rate.dao.file
 {
 	/// <summary>	Implements the SmartpostCustomerProfileRepository.	*/
-	public class SmartpostCustomerProfileRepository:SmartpostCustomerRepositoryBase, com.priravik.rate.dao.SmartpostCustomerProfileRepository, ListCustomerProfileRepository {
+	public partial class SmartpostCustomerProfileRepository:SmartpostCustomerRepositoryBase, com.priravik.rate.dao.SmartpostCustomerProfileRepository, ListCustomerProfileRepository {
 		private FileDataAccessConnection dataAccessConnection;
 		/// <summary> Log4J logger for this class </summary>
 		private static Logger logger = Logger.getLogger("com.priravik.rate.dao.file.SmartpostCustomerProfileRepository");

@@ -5,7 +5,7 @@ namespace com.priravik.rate.dao.file
     /// <summary>
     /// File-backed Smartpost hub config repository; it only maps between paths and account numbers.
     /// </summary>
-    public class SmartpostHubConfigRepository : com.priravik.rate.dao.SmartpostHubConfigRepository
+    public partial class SmartpostHubConfigRepository : com.priravik.rate.dao.SmartpostHubConfigRepository
     {
         private FileDataAccessConnection dataAccessConnection;
         private static com.priravik.rate.logging.Logger logger;

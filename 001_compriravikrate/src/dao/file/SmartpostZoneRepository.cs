@@ -7,7 +7,7 @@ using java.util;
 using com.ms.vjsharp.lang;
 namespace com.priravik.rate.dao.file
 {
-	public class SmartpostZoneRepository : SmartpostZoneRepositoryBase, com.priravik.rate.dao.SmartpostZoneRepository
+	public partial class SmartpostZoneRepository : SmartpostZoneRepositoryBase, com.priravik.rate.dao.SmartpostZoneRepository
 	{
 		private FileDataAccessConnection dataAccessConnection;
 		private static com.priravik.rate.logging.Logger logger;

@@ -6,10 +6,6 @@ using System;
 using System.Reflection;
 using System.Runtime.InteropServices;
 
-[assembly: Obfuscation]
-[assembly: ComVisible(false)]
-[assembly: AssemblyVersion("0.0.0.0")]
-[assembly: JavaAssembly("/crs/VJDasDLL/Entities/DasTable.java")]
 
 namespace com.priravik.rate.express.Entities
 {

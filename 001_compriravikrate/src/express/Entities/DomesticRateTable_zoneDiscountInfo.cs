@@ -1,10 +1,7 @@
-using System;
-
-using com.priravik.rate.service.@internal;
-
-
 namespace com.priravik.rate.express.Entities
 {
+    using System;
+    using com.priravik.rate.service.@internal;
     /// <summary>
     /// Per-zone discount data: fuel percentages, minimum billable box and tube weights, per-zone
     /// minimum charges and weight breaks.

@@ -1,10 +1,9 @@
-using System;
-using com.priravik.rate.logging;
-using com.priravik.rate.service.@internal;
-using com.priravik.rate.util;
-
 namespace com.priravik.rate.express.Entities
 {
+	using System;
+	using com.priravik.rate.logging;
+	using com.priravik.rate.service.@internal;
+	using com.priravik.rate.util;
 	/// <summary>
 	/// Finds the fuel surcharge record for a shipment: a service-specific record first, then the
 	/// country-and-region record for the origin.

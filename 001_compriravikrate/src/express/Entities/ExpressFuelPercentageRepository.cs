@@ -4,6 +4,7 @@ namespace com.priravik.rate.express.Entities {
 	
 	using com.priravik.rate.service.@internal;
 	using com.priravik.rate;
+	using RateRequest = com.priravik.rate.service.@internal.RateRequest;
 	
 	/// <summary>
 	/// Works out the fuel surcharge percentage for an express request from the dynamic fuel data

@@ -42,6 +42,23 @@ namespace com.priravik.rate.express.Entities
 		/// true it moves one break higher, and it stays on the highest break when there is none
 		/// above.
 		/// </summary>
+		/// <summary>
+		/// The break that holds realWeight: the lowest cut-off at or above it. A weight above
+		/// every cut-off stays on the highest break. The list is left sorted by cut-off.
+		/// </summary>
+		public virtual IntlRateTable_weightBreak getWeightBreak(long realWeight)
+		{
+			Collections.sort(theList, new MyComparator(this));
+			IntlRateTable_weightBreak wb = null;
+			for (int i = 0; i < theList.size(); i++)
+			{
+				wb = (IntlRateTable_weightBreak) theList.get(i);
+				if (wb.getWgtBreak() >= realWeight)
+					break;
+			}
+			return wb;
+		}
+
 		public virtual IntlRateTable_weightBreak getWeightBreak(long realWeight, bool getNextStep)
 		{
 			IntlRateTable_weightBreak wb = null;

@@ -1,10 +1,8 @@
-using System;
-
-using com.priravik.rate.service.@internal;
-using com.priravik.rate.logging;
-
 namespace com.priravik.rate.express.Entities
 {
+	using System;
+	using com.priravik.rate.service.@internal;
+	using com.priravik.rate.logging;
 	public partial class IntraCountryRateScale : java.io.Serializable, RateTable
 	{
 		private const long serialVersionUID = 1L;
@@ -143,6 +141,24 @@ namespace com.priravik.rate.express.Entities
 		/// Returns the break that holds realWeight, or the one after it when getNextStep is set. At
 		/// the top of the table the last break is kept, because there is no next one.
 		/// </summary>
+		/// <summary>
+		/// The break that holds realWeight: the lowest cut-off at or above it. A weight above
+		/// every cut-off stays on the highest break. The list is left sorted by cut-off.
+		/// </summary>
+		public virtual IntraCountryRateScale_weightBreak getWeightBreak(long realWeight)
+		{
+			java.util.ArrayList weightBreakList = this.getWeightBreaks().theList;
+			java.util.Collections.sort(weightBreakList, new MyComparator(this));
+			IntraCountryRateScale_weightBreak weightBreak = null;
+			for (int i = 0; i < weightBreakList.size(); i++)
+			{
+				weightBreak = (IntraCountryRateScale_weightBreak)weightBreakList.get(i);
+				if (weightBreak.getWgtBreak() >= realWeight)
+					break;
+			}
+			return weightBreak;
+		}
+
 		public virtual IntraCountryRateScale_weightBreak getWeightBreak(long realWeight, bool getNextStep)
 		{
 			IntraCountryRateScale_weightBreak weightBreak = null;

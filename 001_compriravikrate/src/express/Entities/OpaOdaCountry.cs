@@ -178,5 +178,13 @@ namespace com.priravik.rate.express.Entities
 			ObjectImpl.clone(this);
 			return base.MemberwiseClone();
 		}
+
+		/// <summary>
+		/// Parses one record of the table file.
+		/// </summary>
+		public OpaOdaCountry(string line)
+		{
+			throw new com.priravik.rate.RatingException(999, "OpaOdaCountry(line) unimplemented.");
+		}
 	}
 }

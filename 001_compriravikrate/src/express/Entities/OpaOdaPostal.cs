@@ -173,5 +173,13 @@ namespace com.priravik.rate.express.Entities
 			logger.debug("GB Postal lookup: " + postal);
 			return postal;
 		}
+
+		/// <summary>
+		/// Parses one record of the table file.
+		/// </summary>
+		public OpaOdaPostal(string line)
+		{
+			throw new com.priravik.rate.RatingException(999, "OpaOdaPostal(line) unimplemented.");
+		}
 	}
 }

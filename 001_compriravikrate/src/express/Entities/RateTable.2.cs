@@ -1,7 +1,6 @@
-using com.priravik.rate.service.@internal;
-
 namespace com.priravik.rate.express.Entities
 {
+    using com.priravik.rate.service.@internal;
     public interface RateTable
     {
       /// <summary>

@@ -10,7 +10,7 @@ namespace com.priravik.rate.express.Entities
 	 * Warning: If performing operations on this class in a different language for web service calls, wrongful conversions will occur
 	 */
 	[JavaInterfaces("1;java/io/Serializable;")]
-	public class Rsmatrix_dtlCollection : Serializable
+	public class Rsmatrix_dtlCollection : java.io.Serializable
 	{
 		/// <summary>
 		/// The backing list is public and untyped, so anything can be stored in it; the typed
@@ -49,11 +49,11 @@ namespace com.priravik.rate.express.Entities
 		}
 		public virtual void add(com.priravik.rate.express.Entities.Rsmatrix_dtl value)
 		{
-			theList.add((System.Object)value);
+			theList.add((global::System.Object)value);
 		}
 		public virtual void add(int index, com.priravik.rate.express.Entities.Rsmatrix_dtl value)
 		{
-			theList.add(index, (System.Object)value);
+			theList.add(index, (global::System.Object)value);
 		}
 		public virtual Rsmatrix_dtl get(int index)
 		{
@@ -65,7 +65,7 @@ namespace com.priravik.rate.express.Entities
 		}
 		public virtual Rsmatrix_dtl[] toArray()
 		{
-			return (Rsmatrix_dtl[])theList.toArray((System.Object[])new Rsmatrix_dtl[0]);
+			return (Rsmatrix_dtl[])theList.toArray((global::System.Object[])new Rsmatrix_dtl[0]);
 		}
 		/// <summary>
 		/// Returns a new collection that shares the matching element objects; it is empty, never
@@ -105,7 +105,7 @@ namespace com.priravik.rate.express.Entities
 		}
 		[JavaFlags(4227077)]
 		[JavaThrownExceptions("1;java/lang/CloneNotSupportedException;")]
-		public virtual System.Object MemberwiseClone()
+		public virtual global::System.Object MemberwiseClone()
 		{
 			// ObjectImpl.clone is called for its checks only and its result is discarded; the copy
 			// returned is the shallow MemberwiseClone, so theList is shared with the clone.
@@ -113,7 +113,7 @@ namespace com.priravik.rate.express.Entities
 			return base.MemberwiseClone();
 		}
 		[JavaFlags(4227073)]
-		public override System.String ToString()
+		public override global::System.String ToString()
 		{
 			return ObjectImpl.jloToString(this);
 		}

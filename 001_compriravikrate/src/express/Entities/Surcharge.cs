@@ -1,7 +1,7 @@
-using System;
-using ms = com.ms.vjsharp.lang;
 namespace com.priravik.rate.express.Entities
 {
+    using System;
+    using ms = com.ms.vjsharp.lang;
     using com.priravik.rate.logging;
 
     /// <summary>

@@ -4,7 +4,6 @@ using com.ms.vjsharp.util;
 using java.io;
 using java.lang;
 using java.util;
-using com.priravik.rate.service.exception;
 namespace com.priravik.rate.express.Entities
 {
     /// <summary> 

@@ -74,6 +74,14 @@ namespace com.priravik.rate.express.Entities {
 		public virtual long[] getProductWaiverPercent() {
 			return productWaiverPercent;
 		}
+		/// <summary>
+		/// The waiver percent kept for the service code; 0 (not set) for a code the row has none for.
+		/// </summary>
+		public virtual long getProductWaiverPercent(int serviceCode) {
+			if (productWaiverPercent == null || serviceCode < 0 || serviceCode >= productWaiverPercent.Length)
+				return 0;
+			return productWaiverPercent[serviceCode];
+		}
 		public virtual void  setProductWaiverPercent(long[] _productWaiverPercent) {
 
 			productWaiverPercent = _productWaiverPercent;

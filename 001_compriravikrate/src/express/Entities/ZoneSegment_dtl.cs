@@ -193,7 +193,7 @@ namespace com.priravik.rate.express.Entities {
         /// The cast throws on a non-ZoneSegment_dtl argument. The strings are compared with null
         /// treated as equal only to null. GetHashCode is not overridden together with this.
         /// </summary>
-        public override bool Equals(System.Object obj) {
+        public override bool Equals(global::System.Object obj) {
             ZoneSegment_dtl zoneSeg_dtl = (ZoneSegment_dtl) obj;
             if (this.service != zoneSeg_dtl.service) return false;
             if (ratingType != zoneSeg_dtl.ratingType) return false;

@@ -4,7 +4,6 @@ using com.ms.vjsharp.util;
 using java.io;
 using java.lang;
 using java.util;
-using com.priravik.rate.express.Util;
 using com.priravik.rate.express.Entities;
 using com.priravik.rate.ground.dao;
 using com.priravik.rate.service;

@@ -4,8 +4,6 @@ namespace com.priravik.rate.express.dao
 	using System;
 	using com.ms.vjsharp.cor;
 	using RatingException = com.priravik.rate.RatingException;
-	using DataAccessException = com.priravik.rate.dao.DataAccessException;
-	using GeneralDataAccessException = com.priravik.rate.dao.GeneralDataAccessException;
 	using Station = com.priravik.rate.express.Entities.Station;
 	using DataAccessHelper = com.priravik.rate.ground.dao.DataAccessHelper;
 

@@ -5,6 +5,7 @@ namespace com.priravik.rate.express.domestic
 	using com.priravik.rate.express.Entities;
 	using com.priravik.rate.service.@internal;
 	using com.priravik.rate.util;
+	using Surcharge = com.priravik.rate.service.@internal.Surcharge;
 	using VersionController = com.priravik.rate.service.VersionController;
 
 

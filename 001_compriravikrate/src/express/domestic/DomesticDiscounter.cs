@@ -1,15 +1,12 @@
-using System;
-using System.Collections;
-using System.ComponentModel;
-using com.priravik.rate.service;
-using com.priravik.rate.service.@internal;
-using com.priravik.rate.express.service;
-using com.priravik.rate.express.util;
-using com.priravik.rate.util;
-using com.ms.vjsharp;
-
 namespace com.priravik.rate.express.domestic
 {
+    using System;
+    using System.Collections;
+    using System.ComponentModel;
+    using com.priravik.rate.service;
+    using com.priravik.rate.service.@internal;
+    using com.priravik.rate.util;
+    using com.ms.vjsharp;
     /// <summary>
     /// Works out domestic package discounts, rebates and minimum-charge adjustments. It writes its
     /// results into the package rate it was built with.

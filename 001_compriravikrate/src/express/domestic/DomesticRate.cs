@@ -59,14 +59,14 @@ namespace com.priravik.rate.express.domestic
 			rateTable = null;
 			{
 				int i;
-				com.priravik.rate.express.domestic.InternalPackageRate rate;
+				com.priravik.rate.express.InternalPackageRate rate;
 				// Package rates are copied one by one so the copy can change them without touching
 				// the source.
-				packageRates = new com.priravik.rate.express.domestic.InternalPackageRate[o.packageRates.Length];
+				packageRates = new com.priravik.rate.express.InternalPackageRate[o.packageRates.Length];
 				for (i = 0; i < o.packageRates.Length; i++)
 				{
-					rate = (com.priravik.rate.express.domestic.InternalPackageRate)o.packageRates[i];
-					packageRates[i] = new com.priravik.rate.express.domestic.InternalPackageRate(rate);
+					rate = (com.priravik.rate.express.InternalPackageRate)o.packageRates[i];
+					packageRates[i] = new com.priravik.rate.express.InternalPackageRate(rate);
 				}
 			}
 			rsmatrix = o.rsmatrix;
@@ -157,7 +157,7 @@ namespace com.priravik.rate.express.domestic
 				}
 			}
 		}
-		public virtual void loadRateScale(com.priravik.rate.util.Util util)
+		public virtual void loadRateScale(com.priravik.rate.express.Util util)
 		{
 			String accountNumber = rater.util.accountNumber;
 			if (rater.isList())
@@ -193,6 +193,23 @@ namespace com.priravik.rate.express.domestic
 				rscale = rsOtherEntry.getRatescale();
 			rateTable = loadRateTable(rscale, util, zone);
 		}
+		/// <summary>
+		/// Opens the domestic rate table of the rate scale, for list rating under the fixed meter
+		/// "9999999" as the matrix is.
+		/// </summary>
+		public virtual com.priravik.rate.express.Entities.DomesticRateTable loadRateTable(String rscale, com.priravik.rate.express.Util util, int zone)
+		{
+			return (com.priravik.rate.express.Entities.DomesticRateTable)util.openTable(rscale, java.lang.Class.FromType(typeof(com.priravik.rate.express.dao.DomesticRateTableDataComponent)), true, 202, rater.isList() ? "9999999" : util.meterNumber);
+		}
+
+		/// <summary>
+		/// The zone of a repo matrix row, from the mileage between origin and destination.
+		/// </summary>
+		private int findZoneForRepo()
+		{
+			throw new com.priravik.rate.RatingException(999, "findZoneForRepo() unimplemented.");
+		}
+
 		public virtual void getZone()
 		{
 			DomesticRate rateObj = this;

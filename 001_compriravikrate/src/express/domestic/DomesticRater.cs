@@ -1,13 +1,13 @@
-using com.priravik.rate.express.Entities;
-using com.priravik.rate.service;
-using com.priravik.rate.service.@internal;
-using com.priravik.rate.util;
-using com.ms.vjsharp.lang;
-using java.lang;
-using java.util;
 namespace com.priravik.rate.express.domestic
 {
-    public class DomesticRater : com.priravik.rate.express.domestic.ExpressRater
+    using com.priravik.rate.express.Entities;
+    using com.priravik.rate.service;
+    using com.priravik.rate.service.@internal;
+    using com.priravik.rate.util;
+    using com.ms.vjsharp.lang;
+    using java.lang;
+    using java.util;
+    public class DomesticRater : com.priravik.rate.express.ExpressRater
     {
         private static int[] maxPuertoRicoPackageWeight;
         [com.ms.vjsharp.cor.JavaFlags(0)]
@@ -23,7 +23,7 @@ namespace com.priravik.rate.express.domestic
         public string originalCustAcctNbr;
         private static readonly object[] paramountInfo;
         [com.ms.vjsharp.cor.JavaThrownExceptions("1;com/priravik/rate/RatingException;")]
-        public DomesticRater(com.priravik.rate.express.domestic.Util util, com.priravik.rate.service.@internal.RateRequest request) : base(util, request)
+        public DomesticRater(com.priravik.rate.express.Util util, com.priravik.rate.service.@internal.RateRequest request) : base(util, request)
         {
             zoneSegment = null;
             das = null;
@@ -35,7 +35,7 @@ namespace com.priravik.rate.express.domestic
         }
 
         [com.ms.vjsharp.cor.JavaThrownExceptions("1;com/priravik/rate/RatingException;")]
-        public DomesticRater(com.priravik.rate.express.domestic.Util util, com.priravik.rate.service.@internal.RateRequest request, com.priravik.rate.express.Entities.Customer originalAcctCustInfo) : base(util, request)
+        public DomesticRater(com.priravik.rate.express.Util util, com.priravik.rate.service.@internal.RateRequest request, com.priravik.rate.express.Entities.Customer originalAcctCustInfo) : base(util, request)
         {
             zoneSegment = null;
             das = null;
@@ -53,15 +53,15 @@ namespace com.priravik.rate.express.domestic
         {
             base.init();
             if (isList())
-                zoneSegment = (com.priravik.rate.express.Entities.ZoneSegment)((com.priravik.rate.express.domestic.Util)util).openTable(@"zoneseg.tbl", java.lang.Class.FromType(typeof(com.priravik.rate.express.dao.ZoneSegmentDataComponent)), true, 1004, "9999999");
+                zoneSegment = (com.priravik.rate.express.Entities.ZoneSegment)((com.priravik.rate.express.Util)util).openTable(@"zoneseg.tbl", java.lang.Class.FromType(typeof(com.priravik.rate.express.dao.ZoneSegmentDataComponent)), true, 1004, "9999999");
             else
-                zoneSegment = (com.priravik.rate.express.Entities.ZoneSegment)((com.priravik.rate.express.domestic.Util)util).openTable(@"zoneseg.tbl", java.lang.Class.FromType(typeof(com.priravik.rate.express.dao.ZoneSegmentDataComponent)), true, 1004);
+                zoneSegment = (com.priravik.rate.express.Entities.ZoneSegment)((com.priravik.rate.express.Util)util).openTable(@"zoneseg.tbl", java.lang.Class.FromType(typeof(com.priravik.rate.express.dao.ZoneSegmentDataComponent)), true, 1004);
             dasTierTable = com.priravik.rate.service.RateBean.getDasTierTable(false, "express getRate()");
-            thTable = (com.priravik.rate.express.Entities.ThresholdTable)((com.priravik.rate.express.domestic.Util)util).openTable(@"ahs_threshold_tbl.tbl", java.lang.Class.FromType(typeof(com.priravik.rate.express.dao.ThresholdTableDataComponent)), false, 0, "");
+            thTable = (com.priravik.rate.express.Entities.ThresholdTable)((com.priravik.rate.express.Util)util).openTable(@"ahs_threshold_tbl.tbl", java.lang.Class.FromType(typeof(com.priravik.rate.express.dao.ThresholdTableDataComponent)), false, 0, "");
         }
 
         [com.ms.vjsharp.cor.JavaThrownExceptions("1;com/priravik/rate/RatingException;")]
-        public override com.priravik.rate.express.domestic.ExpressRate loadRateScale()
+        public override com.priravik.rate.express.ExpressRate loadRateScale()
         {
             com.priravik.rate.express.domestic.DomesticRater self = this;
             com.priravik.rate.express.domestic.DomesticRate currentRate = new com.priravik.rate.express.domestic.DomesticRate(this);
@@ -73,9 +73,9 @@ namespace com.priravik.rate.express.domestic
         }
 
         [com.ms.vjsharp.cor.JavaThrownExceptions("1;com/priravik/rate/RatingException;")]
-        public override com.priravik.rate.express.domestic.DimWeight createDimWeightObject(com.priravik.rate.express.domestic.ExpressRate er)
+        public override com.priravik.rate.express.DimWeight createDimWeightObject(com.priravik.rate.express.ExpressRate er)
         {
-            return new com.priravik.rate.express.domestic.DomesticDimWeight(request.origin, request.destination, customer, zoneSegment);
+            return new com.priravik.rate.express.DomesticDimWeight(request.origin, request.destination, customer, zoneSegment);
         }
 
         /// <summary>
@@ -198,7 +198,7 @@ namespace com.priravik.rate.express.domestic
         }
 
         [com.ms.vjsharp.cor.JavaThrownExceptions("1;com/priravik/rate/RatingException;")]
-        private com.priravik.rate.express.Entities.DomesticRateTable_weightBreak calculateBaseCharge(com.priravik.rate.express.domestic.DomesticRate rs, com.priravik.rate.express.Entities.DomesticRateTable_details rateTableDetails, com.priravik.rate.express.domestic.InternalPackageRate pr, int pkgCount, bool isHWT)
+        private com.priravik.rate.express.Entities.DomesticRateTable_weightBreak calculateBaseCharge(com.priravik.rate.express.domestic.DomesticRate rs, com.priravik.rate.express.Entities.DomesticRateTable_details rateTableDetails, com.priravik.rate.express.InternalPackageRate pr, int pkgCount, bool isHWT)
         {
             com.priravik.rate.express.Entities.DomesticRateTable_weightBreakCollection weightBreaks = rateTableDetails.getWeightBreak();
             long rawCharge = 0L;
@@ -325,14 +325,14 @@ namespace com.priravik.rate.express.domestic
         }
 
         [com.ms.vjsharp.cor.JavaThrownExceptions("1;com/priravik/rate/RatingException;")]
-        private bool calculatePrimaryRate(com.priravik.rate.express.domestic.DomesticRate rs, com.priravik.rate.express.domestic.InternalPackageRate pr, int pkgCount)
+        private bool calculatePrimaryRate(com.priravik.rate.express.domestic.DomesticRate rs, com.priravik.rate.express.InternalPackageRate pr, int pkgCount)
         {
             com.priravik.rate.express.domestic.DomesticRater self1 = this;
             return self1.calculatePrimaryRate(rs, pr, pkgCount, true);
         }
 
         [com.ms.vjsharp.cor.JavaThrownExceptions("1;com/priravik/rate/RatingException;")]
-        private bool calculatePrimaryRate(com.priravik.rate.express.domestic.DomesticRate rs, com.priravik.rate.express.domestic.InternalPackageRate pr, int pkgCount, bool useMinWeight)
+        private bool calculatePrimaryRate(com.priravik.rate.express.domestic.DomesticRate rs, com.priravik.rate.express.InternalPackageRate pr, int pkgCount, bool useMinWeight)
         {
             com.priravik.rate.express.domestic.DomesticRater self = this;
             long minWeight = 0L;
@@ -378,11 +378,11 @@ namespace com.priravik.rate.express.domestic
         /// comparison holds.
         /// </summary>
         [com.ms.vjsharp.cor.JavaThrownExceptions("1;com/priravik/rate/RatingException;")]
-        private bool calculateFivePoundMinimumRate(com.priravik.rate.express.domestic.DomesticRate rs, com.priravik.rate.express.domestic.InternalPackageRate hwtPr, int pkgCount)
+        private bool calculateFivePoundMinimumRate(com.priravik.rate.express.domestic.DomesticRate rs, com.priravik.rate.express.InternalPackageRate hwtPr, int pkgCount)
         {
             com.priravik.rate.express.domestic.DomesticRater self = this;
             bool updated = false;
-            com.priravik.rate.express.domestic.InternalPackageRate pr = new com.priravik.rate.express.domestic.InternalPackageRate(hwtPr);
+            com.priravik.rate.express.InternalPackageRate pr = new com.priravik.rate.express.InternalPackageRate(hwtPr);
             com.priravik.rate.express.Entities.DomesticRateTable_weightBreak wb = self.calculateBaseCharge(rs, rs.rateTable.getDetails(), pr, pkgCount, true);
             char ratingType = wb.getRatingType();
             long minlb = rs.rsmatrix.getShipMinimum();
@@ -442,7 +442,7 @@ namespace com.priravik.rate.express.domestic
         }
 
         [com.ms.vjsharp.cor.JavaThrownExceptions("1;com/priravik/rate/RatingException;")]
-        private void calculateHWTRate(com.priravik.rate.express.domestic.DomesticRate rs, com.priravik.rate.express.domestic.InternalPackageRate hwtPr, int pkgCount, bool excludedFromMulitplier)
+        private void calculateHWTRate(com.priravik.rate.express.domestic.DomesticRate rs, com.priravik.rate.express.InternalPackageRate hwtPr, int pkgCount, bool excludedFromMulitplier)
         {
             com.priravik.rate.express.domestic.DomesticRater self = this;
             self._calculateHWTRate(rs, hwtPr, pkgCount, excludedFromMulitplier);
@@ -450,7 +450,7 @@ namespace com.priravik.rate.express.domestic
             {
                 if (rs.rater.request.isExpressFreightService())
                 {
-                    com.priravik.rate.express.domestic.InternalPackageRate copyHwtPr = new com.priravik.rate.express.domestic.InternalPackageRate(hwtPr);
+                    com.priravik.rate.express.InternalPackageRate copyHwtPr = new com.priravik.rate.express.InternalPackageRate(hwtPr);
                     long w = copyHwtPr.billingWeight.amount;
                     // For express freight, the heavyweight rate is also tried at the next weight
                     // tier (500, 1000, 2000, 5000, 10000 lb). The cheaper result wins. At or below
@@ -490,7 +490,7 @@ namespace com.priravik.rate.express.domestic
         }
 
         [com.ms.vjsharp.cor.JavaThrownExceptions("1;com/priravik/rate/RatingException;")]
-        private void _calculateHWTRate(com.priravik.rate.express.domestic.DomesticRate rs, com.priravik.rate.express.domestic.InternalPackageRate hwtPr, int pkgCount, bool excludedFromMulitplier)
+        private void _calculateHWTRate(com.priravik.rate.express.domestic.DomesticRate rs, com.priravik.rate.express.InternalPackageRate hwtPr, int pkgCount, bool excludedFromMulitplier)
         {
             com.priravik.rate.express.domestic.DomesticRater self = this;
             // Heavyweight scale has its own minimum weight in whole pounds, converted to
@@ -506,22 +506,22 @@ namespace com.priravik.rate.express.domestic
         }
 
         [com.ms.vjsharp.cor.JavaThrownExceptions("1;com/priravik/rate/RatingException;")]
-        public override void calculateNetFreight(com.priravik.rate.express.domestic.ExpressRate rateScale, com.priravik.rate.express.domestic.InternalPackageRate pr)
+        public override void calculateNetFreight(com.priravik.rate.express.ExpressRate rateScale, com.priravik.rate.express.InternalPackageRate pr)
         {
             calculateNetFreight(rateScale, pr, 'B');
         }
 
         [com.ms.vjsharp.cor.JavaThrownExceptions("1;com/priravik/rate/RatingException;")]
-        public virtual void calculateNetFreight(com.priravik.rate.express.domestic.ExpressRate rateScale, com.priravik.rate.express.domestic.InternalPackageRate pr, char hwtMode)
+        public virtual void calculateNetFreight(com.priravik.rate.express.ExpressRate rateScale, com.priravik.rate.express.InternalPackageRate pr, char hwtMode)
         {
             calculateNetFreight(rateScale, pr, hwtMode, 1);
         }
 
         [com.ms.vjsharp.cor.JavaThrownExceptions("1;com/priravik/rate/RatingException;")]
-        public virtual void calculateNetFreight(com.priravik.rate.express.domestic.ExpressRate rateScale, com.priravik.rate.express.domestic.InternalPackageRate pr, char hwtMode, int pkgCount)
+        public virtual void calculateNetFreight(com.priravik.rate.express.ExpressRate rateScale, com.priravik.rate.express.InternalPackageRate pr, char hwtMode, int pkgCount)
         {
             com.priravik.rate.express.domestic.DomesticRater self = this;
-            com.priravik.rate.express.domestic.InternalPackageRate hwtPr = null;
+            com.priravik.rate.express.InternalPackageRate hwtPr = null;
             bool standardUpdated = false;
             com.priravik.rate.express.domestic.DomesticRate r = (com.priravik.rate.express.domestic.DomesticRate)rateScale;
             // hwtMode 'B' rates both scales and 'H' rates heavyweight only. 'P' means primary
@@ -542,7 +542,7 @@ namespace com.priravik.rate.express.domestic
             // applies.
             if (r.rsmatrix.getHwtFlag() != 'N' && r.rateTable.getHvywtDetails() != null && hwtMode != 'P' && (fiveLbHWT || pr.billingWeight.amount >= shipmentMinWeight))
             {
-                hwtPr = new com.priravik.rate.express.domestic.InternalPackageRate(pr);
+                hwtPr = new com.priravik.rate.express.InternalPackageRate(pr);
                 self.calculateHWTRate(r, hwtPr, pkgCount, fiveLbHWT);
                 if (pkgCount > 1 && r.productFlag != 'P')
                     if (r.productFlag == 'Y' || customer.getMultiplierProtectionFlag())
@@ -583,7 +583,7 @@ namespace com.priravik.rate.express.domestic
             if (r.defaultZone > 0)
                 if (r.defaultZone > r.zone || r.zone == 10)
                 {
-                    com.priravik.rate.express.domestic.InternalPackageRate defaultZonePR = new com.priravik.rate.express.domestic.InternalPackageRate(pr);
+                    com.priravik.rate.express.InternalPackageRate defaultZonePR = new com.priravik.rate.express.InternalPackageRate(pr);
                     int currentZone = r.zone;
                     int currentDiscZone = r.discZone;
                     string currentRateScale = r.rateScale;
@@ -606,7 +606,7 @@ namespace com.priravik.rate.express.domestic
         }
 
         [com.ms.vjsharp.cor.JavaThrownExceptions("1;com/priravik/rate/RatingException;")]
-        public override void applySurcharges(com.priravik.rate.express.domestic.ExpressRate rate, com.priravik.rate.express.domestic.InternalPackageRate[] ipr, java.util.Hashtable shipmentSurcharges)
+        public override void applySurcharges(com.priravik.rate.express.ExpressRate rate, com.priravik.rate.express.InternalPackageRate[] ipr, java.util.Hashtable shipmentSurcharges)
         {
             if (surcharger == null)
                 surcharger = new com.priravik.rate.express.domestic.DomesticSurcharger(rate);
@@ -614,14 +614,14 @@ namespace com.priravik.rate.express.domestic
         }
 
         [com.ms.vjsharp.cor.JavaThrownExceptions("1;com/priravik/rate/RatingException;")]
-        public override string[] applySurchargeCaps(com.priravik.rate.express.domestic.ExpressRate rate)
+        public override string[] applySurchargeCaps(com.priravik.rate.express.ExpressRate rate)
         {
             com.priravik.rate.express.domestic.DomesticRate drs = (com.priravik.rate.express.domestic.DomesticRate)rate;
             // surcharger is created in applySurcharges, so caps must be applied after surcharges.
             string[] cappedSS = surcharger.applyCaps(drs, StringImpl.equals(drs.rateScaleType, "HWT"));
             java.util.ArrayList l = new java.util.ArrayList();
             l.addAll((java.util.Collection)java.util.Arrays.asList(drs.packageRates[0].surcharges));
-            com.priravik.rate.service.@internal.Surcharge fuelSurcharge = surcharger.getFuelSurcharge(l, (com.priravik.rate.express.domestic.InternalPackageRate)drs.packageRates[0]);
+            com.priravik.rate.service.@internal.Surcharge fuelSurcharge = surcharger.getFuelSurcharge(l, (com.priravik.rate.express.InternalPackageRate)drs.packageRates[0]);
             bool fuelSurFound = false;
             int found;
             // Fuel surcharge (code 24) is recalculated after caps, because it depends on the
@@ -864,16 +864,16 @@ namespace com.priravik.rate.express.domestic
         }
 
         [com.ms.vjsharp.cor.JavaThrownExceptions("1;com/priravik/rate/RatingException;")]
-        public override void applyAdjustments(com.priravik.rate.express.domestic.InternalPackageRate pr)
+        public override void applyAdjustments(com.priravik.rate.express.InternalPackageRate pr)
         {
         }
 
-        private void dumpPackageIds(com.priravik.rate.express.domestic.ExpressRate dr)
+        private void dumpPackageIds(com.priravik.rate.express.ExpressRate dr)
         {
         }
 
         [com.ms.vjsharp.cor.JavaThrownExceptions("1;com/priravik/rate/RatingException;")]
-        public override com.priravik.rate.express.domestic.ExpressRate getBundleRate(com.priravik.rate.express.domestic.ExpressRate packageRate, string[] cappedSurcharges, com.priravik.rate.express.domestic.DimWeight dimWeigher)
+        public override com.priravik.rate.express.ExpressRate getBundleRate(com.priravik.rate.express.ExpressRate packageRate, string[] cappedSurcharges, com.priravik.rate.express.DimWeight dimWeigher)
         {
             com.priravik.rate.express.domestic.DomesticRater self = this;
             self.dumpPackageIds(packageRate);
@@ -912,7 +912,7 @@ namespace com.priravik.rate.express.domestic
             for (int i = 0; i < details.size(); i++)
             {
                 com.priravik.rate.express.Entities.ThresholdTable_dtl temp = (com.priravik.rate.express.Entities.ThresholdTable_dtl)details.@get(i);
-                if (com.priravik.rate.express.domestic.Util.isWithinDateRange(request.shipDate, temp.getEffectiveDate(), temp.getExpirationDate()) && StringImpl.equalsIgnoreCase(temp.getTdPrUsIndicator(), indicator))
+                if (com.priravik.rate.express.Util.isWithinDateRange(request.shipDate, temp.getEffectiveDate(), temp.getExpirationDate()) && StringImpl.equalsIgnoreCase(temp.getTdPrUsIndicator(), indicator))
                     detail = temp;
             }
 
@@ -1063,7 +1063,7 @@ namespace com.priravik.rate.express.domestic
                 }
             }
 
-            com.priravik.rate.express.domestic.Weight packageWeight = new com.priravik.rate.express.domestic.Weight();
+            com.priravik.rate.Weight packageWeight = new com.priravik.rate.Weight();
             packageWeight.setAmount(up.weight.amount);
             packageWeight.setUnitOfMeasure(up.weight.unitOfMeasure);
             if (packageWeight.isKGS())

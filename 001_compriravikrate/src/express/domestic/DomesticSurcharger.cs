@@ -1,14 +1,13 @@
-using System;
-using java.util;
-using com.priravik.rate.util;
-using com.priravik.rate.service;
-using com.priravik.rate.service.@internal;
-using com.priravik.rate.express.dao;
-using com.priravik.rate.express.Entities;
-using Surcharge = com.priravik.rate.service.@internal.Surcharge;
-
 namespace com.priravik.rate.express.domestic
 {
+	using System;
+	using java.util;
+	using com.priravik.rate.util;
+	using com.priravik.rate.service;
+	using com.priravik.rate.service.@internal;
+	using com.priravik.rate.express.dao;
+	using com.priravik.rate.express.Entities;
+	using Surcharge = com.priravik.rate.service.@internal.Surcharge;
 	public class DomesticSurcharger
 	{
 		private DomesticRater dr = null;
@@ -329,7 +328,7 @@ namespace com.priravik.rate.express.domestic
 						// Percentages are in hundredths of a percent (10000 = full charge), and
 						// +5000 rounds half up. A percent of 7500 on 400 gives (3000000 + 5000) /
 						// 10000 = 300.
-						surchgForMaxMin = (actualPercent * surchgForMaxMin + 5000) / 10000;
+						surchgForMaxMin = (int) ((actualPercent * surchgForMaxMin + 5000) / 10000);
 					}
 					else if (declaredAmount > actualMaxAmount) // if range is more than max.
 					{

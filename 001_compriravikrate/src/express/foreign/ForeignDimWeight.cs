@@ -1,9 +1,8 @@
-using System;
-using com.priravik.rate.service.@internal;
-using com.priravik.rate.util;
-
 namespace com.priravik.rate.express.foreign
 {
+	using System;
+	using com.priravik.rate.service.@internal;
+	using com.priravik.rate.util;
 	/// <summary>
 	/// Works out the dimensional weight for foreign express parcels, in hundredths of a pound or
 	/// kilogram.

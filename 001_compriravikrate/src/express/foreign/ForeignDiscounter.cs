@@ -1,13 +1,11 @@
-using System;
-using com.priravik.rate.express.Entities;
-using System.Collections;
-using com.priravik.rate.util;
-using com.priravik.rate.service.@internal;
-using com.priravik.rate.cache;
-
-
 namespace com.priravik.rate.express.foreign
 {
+    using System;
+    using com.priravik.rate.express.Entities;
+    using System.Collections;
+    using com.priravik.rate.util;
+    using com.priravik.rate.service.@internal;
+    using com.priravik.rate.cache;
     /// <summary>
     /// Collects volume, earned, grace and bonus discounts and rebates for a package, then applies
     /// minimum-charge adjustments.

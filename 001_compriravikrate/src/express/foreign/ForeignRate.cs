@@ -1,5 +1,4 @@
 using System;
-using com.priravik.rate.express.service;
 using Exception = System.Exception;
 
 namespace com.priravik.rate.express.foreign

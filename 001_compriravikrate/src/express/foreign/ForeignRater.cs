@@ -1,8 +1,8 @@
-using System;
-using com.priravik.rate.service.@internal;
-using com.priravik.rate.express.Entities;
-
 namespace com.priravik.rate.express.foreign {
+	using System;
+	using com.priravik.rate.service.@internal;
+	using com.priravik.rate.express.Entities;
+	using Surcharge = com.priravik.rate.service.@internal.Surcharge;
 
 	/// <summary>
 	/// Foreign Rating Engine Interface

@@ -181,7 +181,10 @@ namespace com.priravik.rate.express.foreign
             applyMinimumCharge(minCharge);
         }
 
-
+        public override void applyDiscounts()
+        {
+            throw new RatingException(999, "applyDiscounts() unimplemented.");
+        }
     }
 
 

@@ -1,3 +1,5 @@
+namespace com.priravik.rate.express.foreign
+{
 using System;
 using System.Collections;
 using java.lang;
@@ -7,12 +9,8 @@ using com.priravik.rate.util;
 using com.priravik.rate;
 using java.util;
 using com.priravik.rate.service;
-using com.priravik.rate.customer;
 using System.Collections.Generic;
 using com.priravik.rate.express.Entities;
-
-namespace com.priravik.rate.express.foreign
-{
 public partial class InternationalSurcharger : ForeignSurcharger {
 
 	/* Create a new International Surcharger */
@@ -434,7 +432,7 @@ public partial class InternationalSurcharger : ForeignSurcharger {
 		long triggerLb = th.getWeightThresholdLb();
 		long triggerKg = th.getWeightThresholdKg();
 
-		Weight w = new Weight();
+		com.priravik.rate.Weight w = new com.priravik.rate.Weight();
 		w.setAmount(up.weight.amount);
 		w.setUnitOfMeasure(up.weight.unitOfMeasure);		
 
@@ -460,7 +458,7 @@ public partial class InternationalSurcharger : ForeignSurcharger {
 				return array;
 			}
 		}
-        System.Collections.ArrayList tmpList = new System.Collections.ArrayList();
+        global::System.Collections.ArrayList tmpList = new global::System.Collections.ArrayList();
         tmpList.AddRange(array);
         tmpList.Add(s);
 

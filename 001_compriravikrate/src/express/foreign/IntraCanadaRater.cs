@@ -1,8 +1,7 @@
-using com.priravik.rate.service.@internal;
-using com.priravik.rate.express.Entities;
-
 namespace com.priravik.rate.express.foreign
 {
+using com.priravik.rate.service.@internal;
+using com.priravik.rate.express.Entities;
 /// <summary>
 /// Canadian domestic express rater, using the intra-country discounter and the Canada surcharger.
 /// </summary>

@@ -69,5 +69,10 @@ namespace com.priravik.rate.express.foreign
         {
             applyMinimumCharge(((IntraCountryRate)this.rate).rateTable.getMinimumCharge());
         }
+
+        public override void applyDiscounts()
+        {
+            throw new RatingException(999, "applyDiscounts() unimplemented.");
+        }
     }
 }

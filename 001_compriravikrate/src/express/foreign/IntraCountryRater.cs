@@ -1,19 +1,16 @@
-using System;
-using com.ms.vjsharp.lang;
-using com.ms.vjsharp.util;
-using java.io;
-using java.lang;
-using java.util;
-using com.priravik.rate.express.Entities;
-using com.priravik.rate.express.foreign;
-using com.priravik.rate.framework;
-using com.priravik.rate.service;
-using com.priravik.rate.service.@internal;
-using com.priravik.rate.util;
-
-
 namespace com.priravik.rate.express.foreign
 {
+    using System;
+    using com.ms.vjsharp.lang;
+    using com.ms.vjsharp.util;
+    using java.io;
+    using java.lang;
+    using java.util;
+    using com.priravik.rate.express.Entities;
+    using com.priravik.rate.express.foreign;
+    using com.priravik.rate.service;
+    using com.priravik.rate.service.@internal;
+    using com.priravik.rate.util;
     /// <summary> This class provides a foreign rating methods for the methodology for
     /// intra and inter express country rating
     /// It derives most of its logic from ExpressDomesticRater

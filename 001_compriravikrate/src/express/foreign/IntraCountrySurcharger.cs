@@ -126,6 +126,23 @@ namespace com.priravik.rate.express.foreign
 			applyUnitOrFlatSurcharge(overWeightAmount, rateScale.getOverweightMinimumFee(), rateScale.getOverweightUnitRate(), rateScale.getOverweightWaiver(), "403", "Overweight Surcharge");
         }
 		
+		/// <summary>
+		/// The numeric special service codes of the request's packages, as Integers.
+		/// </summary>
+		private java.util.Set populateSpecialServices(com.priravik.rate.service.@internal.RateRequest request)
+		{
+			java.util.Set codes = new java.util.HashSet();
+			com.priravik.rate.service.@internal.UserPackage[] packages = request.getUserPackages();
+			for (int i = 0; packages != null && i < packages.Length; i++)
+				for (int j = 0; packages[i].specialServices != null && j < packages[i].specialServices.Length; j++)
+				{
+					int code;
+					if (packages[i].specialServices[j] != null && int.TryParse(packages[i].specialServices[j].Trim(), out code))
+						codes.add(new java.lang.Integer(code));
+				}
+			return codes;
+		}
+
      public override void applySurcharges()
 		{
 			IntraCountrySurcharger tempC = this;

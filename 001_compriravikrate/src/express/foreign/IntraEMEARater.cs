@@ -1,10 +1,9 @@
-using System;
-using com.priravik.rate.express.Entities;
-using com.priravik.rate.util;
-using com.priravik.rate.service.@internal;
-using com.priravik.rate;
-
 namespace com.priravik.rate.express.foreign {
+	using System;
+	using com.priravik.rate.express.Entities;
+	using com.priravik.rate.util;
+	using com.priravik.rate.service.@internal;
+	using com.priravik.rate;
 	
 	/// <summary>
 	/// Rater for domestic shipments inside Europe, the Middle East and Africa, with fixed weight

@@ -1,9 +1,9 @@
-using com.priravik.rate.express.Entities;
-using RatingException = com.priravik.rate.RatingException;
-using Surcharge = com.priravik.rate.service.@internal.Surcharge;
-using com.ms.vjsharp.lang;
 namespace com.priravik.rate.express.foreign
 {
+	using com.priravik.rate.express.Entities;
+	using RatingException = com.priravik.rate.RatingException;
+	using Surcharge = com.priravik.rate.service.@internal.Surcharge;
+	using com.ms.vjsharp.lang;
 	public class IntraEMEASurcharger : IntraCountrySurcharger
 	{
 		public IVATax ivaTax;

@@ -1,19 +1,16 @@
-using System;
-using System.Runtime.CompilerServices;
-
-using com.priravik.rate.util;
-using com.priravik.rate;
-using com.priravik.rate.cache;
-using com.priravik.rate.logging;
-using com.priravik.rate.service;
-using com.priravik.rate.service.@internal;
-using com.priravik.rate.express.dao;
-using com.priravik.rate.express.dao.dll;
-using com.priravik.rate.express.Entities;
-using com.priravik.rate.express.helper;
-
 namespace com.priravik.rate.express.foreign
 {
+	using System;
+	using System.Runtime.CompilerServices;
+	using com.priravik.rate.util;
+	using com.priravik.rate;
+	using com.priravik.rate.cache;
+	using com.priravik.rate.logging;
+	using com.priravik.rate.service;
+	using com.priravik.rate.service.@internal;
+	using com.priravik.rate.express.dao;
+	using com.priravik.rate.express.dao.dll;
+	using com.priravik.rate.express.Entities;
 	using System;
 	using RatingException = com.priravik.rate.RatingException;
 	using com.ms.vjsharp.cor;

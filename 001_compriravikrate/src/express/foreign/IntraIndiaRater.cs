@@ -1,12 +1,11 @@
-using com.ms.vjsharp.cor;
-using System;
-using java.util;
-using com.ms.vjsharp.lang;
-using com.priravik.rate.service.@internal;
-using com.priravik.rate.express.Entities;
-
 namespace com.priravik.rate.express.foreign
 {
+	using com.ms.vjsharp.cor;
+	using System;
+	using java.util;
+	using com.ms.vjsharp.lang;
+	using com.priravik.rate.service.@internal;
+	using com.priravik.rate.express.Entities;
 	/// <summary> This class receives a request that needs to be rated, and is used to
 	/// properly fill out the fields of the ExpressRate class. All the
 	/// constructors call the IntraCountryRater constructors.

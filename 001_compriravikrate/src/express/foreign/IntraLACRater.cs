@@ -1,6 +1,5 @@
 namespace com.priravik.rate.express.foreign {
 	using System;
-	using com.priravik.rate.@internal;
 	using com.priravik.rate.express.Entities;
 	using com.priravik.rate.service;
 	using com.priravik.rate.service.@internal;
@@ -21,7 +20,7 @@ namespace com.priravik.rate.express.foreign {
 		}
 		
 		[JavaFlags(4)]
-		public override long getCPKMaxWeight(ExpressRate rate, System.String weightUnitOfMeasure)
+		public override long getCPKMaxWeight(ExpressRate rate, global::System.String weightUnitOfMeasure)
 		{
 			// Always returns 0 and logs an error, so any PAK weight check against this limit
 			// fails.
@@ -41,17 +40,17 @@ namespace com.priravik.rate.express.foreign {
 		{
 			// The origin country code decides the surcharger: MX, in any case, gets the Mexico
 			// surcharger and every other origin gets the LAC one.
-			if (request.origin.countryCode.Equals("MX", System.StringComparison.OrdinalIgnoreCase))
+			if (request.origin.countryCode.Equals("MX", global::System.StringComparison.OrdinalIgnoreCase))
 				return new IntraMexicoSurcharger(rate, pr);
 			else
 				return new IntraLACSurcharger(rate, pr);
 		}
 
 		[JavaFlags(4)]
-		public override long getLetterMaxWeight(ExpressRate rate, System.String weightUnitOfMeasure)
+		public override long getLetterMaxWeight(ExpressRate rate, global::System.String weightUnitOfMeasure)
 		{
 			// The unit match ignores case, and any unit other than LBS is treated as kilograms.
-			if (weightUnitOfMeasure.Equals("LBS", System.StringComparison.OrdinalIgnoreCase))
+			if (weightUnitOfMeasure.Equals("LBS", global::System.StringComparison.OrdinalIgnoreCase))
 			{
 				return 120; // 120 LBS
 			}

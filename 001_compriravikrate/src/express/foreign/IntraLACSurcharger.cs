@@ -4,8 +4,8 @@ namespace com.priravik.rate.express.foreign
 {
 	using com.priravik.rate.express.Entities;
 	using com.priravik.rate.service;
-	using CurrencyUtil = com.priravik.rate.util.CurrencyUtil;
 	using com.priravik.rate.service.@internal;
+	using Surcharge = com.priravik.rate.service.@internal.Surcharge;
 	
 	/// <summary> This class performs the functions to apply surcharges
 	/// assoicated with Intra Latin America and Carribean rating cases.

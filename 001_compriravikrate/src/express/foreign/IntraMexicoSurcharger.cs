@@ -1,11 +1,10 @@
-using System;
-using com.priravik.rate.express.Entities;
-using com.priravik.rate.util;
-using com.priravik.rate.service;
-using com.priravik.rate.service.@internal;
-using com.priravik.rate;
-
 namespace com.priravik.rate.express.foreign {
+	using System;
+	using com.priravik.rate.express.Entities;
+	using com.priravik.rate.util;
+	using com.priravik.rate.service;
+	using com.priravik.rate.service.@internal;
+	using com.priravik.rate;
 	/// <summary>
 	/// Adds Mexican IVA as a surcharge after the inherited Latin America surcharges.
 	/// </summary>

@@ -1,22 +1,14 @@
-using System;
-using com.priravik.rate;
-using com.priravik.rate.util;
-using com.priravik.rate.express;
-using com.priravik.rate.express.foreign;
-using com.priravik.rate.express.EntitiesMapping;
-using com.priravik.rate.express.Entities;
-
-
-
-
-using com.priravik.rate.dao;
-
-using java.util;
-
-using java.io;
-
 namespace com.priravik.rate.express.foreign
 {
+	using System;
+	using com.priravik.rate;
+	using com.priravik.rate.util;
+	using com.priravik.rate.express;
+	using com.priravik.rate.express.foreign;
+	using com.priravik.rate.express.Entities;
+	using com.priravik.rate.dao;
+	using java.util;
+	using java.io;
 	/// <summary> IntraUAESurcharger encapsulates the special surcharge rule that
 	/// exists for domestic UAE shipments (it is inherited from IntraEMEASurcharger).
 	/// 

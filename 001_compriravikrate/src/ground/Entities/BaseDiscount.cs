@@ -1,7 +1,7 @@
-using System;
-using ms = com.ms.vjsharp.lang;
 namespace com.priravik.rate.ground.Entities
 { 
+    using System;
+    using ms = com.ms.vjsharp.lang;
     /// <summary>
     /// Base discount for an account, service code, country and zone, as a percentage.
     /// </summary>

@@ -97,5 +97,10 @@ namespace com.priravik.rate.ground.Entities
 			}
 			return baseDiscounts;
 		}
+
+		public virtual BaseDiscount this[int index]
+		{
+			get { return get(index); }
+		}
 	}
 }

@@ -198,5 +198,10 @@ namespace com.priravik.rate.ground.Entities
       }
     }
 
+
+      public virtual BaseRate this[int index]
+      {
+          get { return get(index); }
+      }
   }
 }

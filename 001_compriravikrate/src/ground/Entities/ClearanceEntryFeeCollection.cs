@@ -98,5 +98,10 @@ namespace com.priravik.rate.ground.Entities
 			}
 			return clearanceEntryFeeCollection;
 		}
+
+		public virtual ClearanceEntryFee this[int index]
+		{
+			get { return get(index); }
+		}
 	}
 }

@@ -1,7 +1,7 @@
-using System;
-using ms = com.ms.vjsharp.lang;
 namespace com.priravik.rate.ground.Entities
 {
+    using System;
+    using ms = com.ms.vjsharp.lang;
     using java.util;
 
     /// <summary>
@@ -103,6 +103,11 @@ namespace com.priravik.rate.ground.Entities
         public override string ToString()
         {
             return ms.ObjectImpl.jloToString(this);
+        }
+
+        public virtual System.Collections.IEnumerator GetEnumerator()
+        {
+            return iterator();
         }
     }
 }

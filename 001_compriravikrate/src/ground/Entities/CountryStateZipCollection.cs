@@ -80,5 +80,10 @@ namespace com.priravik.rate.ground.Entities
                     this.theList.Add(value[i]);
             }
         }
+
+        public virtual CountryStateZip this[int index]
+        {
+            get { return get(index); }
+        }
     }
 }

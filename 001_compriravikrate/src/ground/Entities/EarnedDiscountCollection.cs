@@ -105,5 +105,10 @@ namespace com.priravik.rate.ground.Entities
 			}
 			return result;
 		}
+
+		public virtual EarnedDiscount this[int index]
+		{
+			get { return get(index); }
+		}
 	}
 }

@@ -1,6 +1,5 @@
 using System;
 
-using com.priravik.rate.@internal.infrastructure.caching;
 namespace com.priravik.rate.ground.Entities
 {
 	/// <summary>

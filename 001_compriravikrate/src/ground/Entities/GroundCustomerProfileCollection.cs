@@ -98,5 +98,10 @@ public class GroundCustomerProfileCollection : java.io.Serializable
 		return tmpCollection;
    	}
    
+
+	public virtual GroundCustomerProfile this[int index]
+	{
+		get { return get(index); }
+	}
 }
 }

@@ -84,5 +84,10 @@ namespace com.priravik.rate.ground.Entities
 			}
 			return mdc_list;
 		}
+
+        public virtual com.priravik.rate.ground.Entities.MatrixDiscount this[int index]
+        {
+            get { return get(index); }
+        }
     }
 }

@@ -11,107 +11,107 @@ namespace com.priravik.rate.ground.Entities {
 	[JavaInterfaces("1;java/io/Serializable;")]
 	public class MinimumCharge : Serializable
 	{
-		private System.String accountNumber;
-		private System.String unitOfMeasure;
-		private System.Int32 zoneNum;
-		private System.String countryCode;
-		private System.Int32 serviceCode;
-		private System.Int32 minPkgWeight;
-		private System.Double minRate;
-		private System.Double offsetAmount;
-		private System.Double offsetPercent;
+		private global::System.String accountNumber;
+		private global::System.String unitOfMeasure;
+		private global::System.Int32 zoneNum;
+		private global::System.String countryCode;
+		private global::System.Int32 serviceCode;
+		private global::System.Int32 minPkgWeight;
+		private global::System.Double minRate;
+		private global::System.Double offsetAmount;
+		private global::System.Double offsetPercent;
 		private MinimumChargeAction action;
-		private System.Double zoneWeightWeight;
-		private System.Int32 zoneWeightZone;
-		private System.String freezeDate;
+		private global::System.Double zoneWeightWeight;
+		private global::System.Int32 zoneWeightZone;
+		private global::System.String freezeDate;
 		private const long serialVersionUID = 1;
 
-		public virtual System.String getAccountNumber()
+		public virtual global::System.String getAccountNumber()
 		{
 			return accountNumber;
 		}
 
-		public virtual void setAccountNumber(System.String _accountNumber)
+		public virtual void setAccountNumber(global::System.String _accountNumber)
 		{
 			accountNumber = _accountNumber;
 		}
 
-		public virtual System.String getUnitOfMeasure()
+		public virtual global::System.String getUnitOfMeasure()
 		{
 			return unitOfMeasure;
 		}
 
-		public virtual void setUnitOfMeasure(System.String _unitOfMeasure)
+		public virtual void setUnitOfMeasure(global::System.String _unitOfMeasure)
 		{
 			unitOfMeasure = _unitOfMeasure;
 		}
 
-		public virtual System.Int32 getZoneNum()
+		public virtual global::System.Int32 getZoneNum()
 		{
 			return zoneNum;
 		}
 
-		public virtual void setZoneNum(System.Int32 _zoneNum)
+		public virtual void setZoneNum(global::System.Int32 _zoneNum)
 		{
 			zoneNum = _zoneNum;
 		}
 
-		public virtual System.String getCountryCode()
+		public virtual global::System.String getCountryCode()
 		{
 			return countryCode;
 		}
 
-		public virtual void setCountryCode(System.String _countryCode)
+		public virtual void setCountryCode(global::System.String _countryCode)
 		{
 			countryCode = _countryCode;
 		}
 
-		public virtual System.Int32 getServiceCode()
+		public virtual global::System.Int32 getServiceCode()
 		{
 			return serviceCode;
 		}
 
-		public virtual void setServiceCode(System.Int32 _serviceCode)
+		public virtual void setServiceCode(global::System.Int32 _serviceCode)
 		{
 			serviceCode = _serviceCode;
 		}
 
-		public virtual System.Int32 getMinPkgWeight()
+		public virtual global::System.Int32 getMinPkgWeight()
 		{
 			return minPkgWeight;
 		}
 
-		public virtual void setMinPkgWeight(System.Int32 _minPkgWeight)
+		public virtual void setMinPkgWeight(global::System.Int32 _minPkgWeight)
 		{
 			minPkgWeight = _minPkgWeight;
 		}
 
-		public virtual System.Double getMinRate()
+		public virtual global::System.Double getMinRate()
 		{
 			return minRate;
 		}
 
-		public virtual void setMinRate(System.Double _minRate)
+		public virtual void setMinRate(global::System.Double _minRate)
 		{
 			minRate = _minRate;
 		}
 
-		public virtual System.Double getOffsetAmount()
+		public virtual global::System.Double getOffsetAmount()
 		{
 			return offsetAmount;
 		}
 
-		public virtual void setOffsetAmount(System.Double offsetAmount)
+		public virtual void setOffsetAmount(global::System.Double offsetAmount)
 		{
 			this.offsetAmount = offsetAmount;
 		}
 
-		public virtual System.Double getOffsetPercent()
+		public virtual global::System.Double getOffsetPercent()
 		{
 			return offsetPercent;
 		}
 
-		public virtual void setOffsetPercent(System.Double offsetPercent)
+		public virtual void setOffsetPercent(global::System.Double offsetPercent)
 		{
 			this.offsetPercent = offsetPercent;
 		}
@@ -126,32 +126,32 @@ namespace com.priravik.rate.ground.Entities {
 			this.action = action;
 		}
 
-		public virtual System.Double getZoneWeightWeight()
+		public virtual global::System.Double getZoneWeightWeight()
 		{
 			return zoneWeightWeight;
 		}
 
-		public virtual void setZoneWeightWeight(System.Double zoneWeightWeight)
+		public virtual void setZoneWeightWeight(global::System.Double zoneWeightWeight)
 		{
 			this.zoneWeightWeight = zoneWeightWeight;
 		}
 
-		public virtual System.Int32 getZoneWeightZone()
+		public virtual global::System.Int32 getZoneWeightZone()
 		{
 			return zoneWeightZone;
 		}
 
-		public virtual void setZoneWeightZone(System.Int32 zoneWeightZone)
+		public virtual void setZoneWeightZone(global::System.Int32 zoneWeightZone)
 		{
 			this.zoneWeightZone = zoneWeightZone;
 		}
 
-		public virtual System.String getFreezeDate()
+		public virtual global::System.String getFreezeDate()
 		{
 			return freezeDate;
 		}
 
-		public virtual void setFreezeDate(System.String freezeDate)
+		public virtual void setFreezeDate(global::System.String freezeDate)
 		{
 			this.freezeDate = freezeDate;
 		}
@@ -220,7 +220,7 @@ namespace com.priravik.rate.ground.Entities {
 
 		[JavaFlags(0x408005)]
 		[JavaThrownExceptions("1;java/lang/CloneNotSupportedException;")]
-		public virtual System.Object MemberwiseClone()
+		public virtual global::System.Object MemberwiseClone()
 		{
 			com.ms.vjsharp.lang.ObjectImpl.clone(this);
 
@@ -228,7 +228,7 @@ namespace com.priravik.rate.ground.Entities {
 		}
 
 		[JavaFlags(0x408001)]
-		public override System.String ToString()
+		public override global::System.String ToString()
 		{
 			return com.ms.vjsharp.lang.ObjectImpl.jloToString(this);
 		}

@@ -11,158 +11,158 @@ namespace com.priravik.rate.ground.Entities {
 	[JavaInterfaces("1;java/io/Serializable;")]
 	public class MultiWeight : Serializable
 	{
-		private System.String accountNumber;
-		private System.Int32 serviceCode;
-		private System.String countryCode;
-		private System.Int32 zoneNum;
-		private System.Int32 tier;
-		private System.Int32 lowWeight;
-		private System.Int32 highWeight;
-		private System.Int32 deficitWeight;
-		private System.Double baseRateAmt;
-		private System.Double discountPercent;
-		private System.Double netRate;
-		private System.Int32 minShipWeight;
-		private System.Int32 avgPkgWeight;
-		private System.Double minShipCharge;
+		private global::System.String accountNumber;
+		private global::System.Int32 serviceCode;
+		private global::System.String countryCode;
+		private global::System.Int32 zoneNum;
+		private global::System.Int32 tier;
+		private global::System.Int32 lowWeight;
+		private global::System.Int32 highWeight;
+		private global::System.Int32 deficitWeight;
+		private global::System.Double baseRateAmt;
+		private global::System.Double discountPercent;
+		private global::System.Double netRate;
+		private global::System.Int32 minShipWeight;
+		private global::System.Int32 avgPkgWeight;
+		private global::System.Double minShipCharge;
 		private const long serialVersionUID = 1;
 
-		public virtual System.String getAccountNumber()
+		public virtual global::System.String getAccountNumber()
 		{
 			return accountNumber;
 		}
 
-		public virtual void setAccountNumber(System.String _accountNumber)
+		public virtual void setAccountNumber(global::System.String _accountNumber)
 		{
 			accountNumber = _accountNumber;
 		}
 
-		public virtual System.Int32 getServiceCode()
+		public virtual global::System.Int32 getServiceCode()
 		{
 			return serviceCode;
 		}
 
-		public virtual void setServiceCode(System.Int32 _serviceCode)
+		public virtual void setServiceCode(global::System.Int32 _serviceCode)
 		{
 			serviceCode = _serviceCode;
 		}
 
-		public virtual System.String getCountryCode()
+		public virtual global::System.String getCountryCode()
 		{
 			return countryCode;
 		}
 
-		public virtual void setCountryCode(System.String _countryCode)
+		public virtual void setCountryCode(global::System.String _countryCode)
 		{
 			countryCode = _countryCode;
 		}
 
-		public virtual System.Int32 getZoneNum()
+		public virtual global::System.Int32 getZoneNum()
 		{
 			return zoneNum;
 		}
 
-		public virtual void setZoneNum(System.Int32 _zoneNum)
+		public virtual void setZoneNum(global::System.Int32 _zoneNum)
 		{
 			zoneNum = _zoneNum;
 		}
 
-		public virtual System.Int32 getTier()
+		public virtual global::System.Int32 getTier()
 		{
 			return tier;
 		}
 
-		public virtual void setTier(System.Int32 _tier)
+		public virtual void setTier(global::System.Int32 _tier)
 		{
 			tier = _tier;
 		}
 
-		public virtual System.Int32 getLowWeight()
+		public virtual global::System.Int32 getLowWeight()
 		{
 			return lowWeight;
 		}
 
-		public virtual void setLowWeight(System.Int32 _lowWeight)
+		public virtual void setLowWeight(global::System.Int32 _lowWeight)
 		{
 			lowWeight = _lowWeight;
 		}
 
-		public virtual System.Int32 getHighWeight()
+		public virtual global::System.Int32 getHighWeight()
 		{
 			return highWeight;
 		}
 
-		public virtual void setHighWeight(System.Int32 _highWeight)
+		public virtual void setHighWeight(global::System.Int32 _highWeight)
 		{
 			highWeight = _highWeight;
 		}
 
-		public virtual System.Int32 getDeficitWeight()
+		public virtual global::System.Int32 getDeficitWeight()
 		{
 			return deficitWeight;
 		}
 
-		public virtual void setDeficitWeight(System.Int32 _deficitWeight)
+		public virtual void setDeficitWeight(global::System.Int32 _deficitWeight)
 		{
 			deficitWeight = _deficitWeight;
 		}
 
-		public virtual System.Double getBaseRateAmt()
+		public virtual global::System.Double getBaseRateAmt()
 		{
 			return baseRateAmt;
 		}
 
-		public virtual void setBaseRateAmt(System.Double _baseRateAmt)
+		public virtual void setBaseRateAmt(global::System.Double _baseRateAmt)
 		{
 			baseRateAmt = _baseRateAmt;
 		}
 
-		public virtual System.Double getDiscountPercent()
+		public virtual global::System.Double getDiscountPercent()
 		{
 			return discountPercent;
 		}
 
-		public virtual void setDiscountPercent(System.Double _discountPercent)
+		public virtual void setDiscountPercent(global::System.Double _discountPercent)
 		{
 			discountPercent = _discountPercent;
 		}
 
-		public virtual System.Double getNetRate()
+		public virtual global::System.Double getNetRate()
 		{
 			return netRate;
 		}
 
-		public virtual void setNetRate(System.Double _netRate)
+		public virtual void setNetRate(global::System.Double _netRate)
 		{
 			netRate = _netRate;
 		}
 
-		public virtual System.Int32 getMinShipWeight()
+		public virtual global::System.Int32 getMinShipWeight()
 		{
 			return minShipWeight;
 		}
 
-		public virtual void setMinShipWeight(System.Int32 _minShipWeight)
+		public virtual void setMinShipWeight(global::System.Int32 _minShipWeight)
 		{
 			minShipWeight = _minShipWeight;
 		}
 
-		public virtual System.Int32 getAvgPkgWeight()
+		public virtual global::System.Int32 getAvgPkgWeight()
 		{
 			return avgPkgWeight;
 		}
 
-		public virtual void setAvgPkgWeight(System.Int32 _avgPkgWeight)
+		public virtual void setAvgPkgWeight(global::System.Int32 _avgPkgWeight)
 		{
 			avgPkgWeight = _avgPkgWeight;
 		}
 
-		public virtual System.Double getMinShipCharge()
+		public virtual global::System.Double getMinShipCharge()
 		{
 			return minShipCharge;
 		}
 
-		public virtual void setMinShipCharge(System.Double _minShipCharge)
+		public virtual void setMinShipCharge(global::System.Double _minShipCharge)
 		{
 			minShipCharge = _minShipCharge;
 		}
@@ -234,7 +234,7 @@ namespace com.priravik.rate.ground.Entities {
 
 		[JavaThrownExceptions("1;java/lang/CloneNotSupportedException;")]
 		[JavaFlags(0x408005)]
-		public virtual System.Object MemberwiseClone()
+		public virtual global::System.Object MemberwiseClone()
 		{
 			com.ms.vjsharp.lang.ObjectImpl.clone(this);
 
@@ -242,7 +242,7 @@ namespace com.priravik.rate.ground.Entities {
 		}
 
 		[JavaFlags(0x408001)]
-		public override System.String ToString()
+		public override global::System.String ToString()
 		{
 			return com.ms.vjsharp.lang.ObjectImpl.jloToString(this);
 		}

@@ -154,5 +154,10 @@ namespace com.priravik.rate.ground.Entities
 		{
 			return com.ms.vjsharp.lang.ObjectImpl.jloToString(this);
 		}
+
+		public virtual System.Collections.IEnumerator GetEnumerator()
+		{
+			return iterator();
+		}
 	} //end of class MultiWeightCollection
 }

@@ -87,5 +87,10 @@ namespace com.priravik.rate.ground.Entities
 			}
 			return oe;
 		}
+
+		public virtual System.Collections.IEnumerator GetEnumerator()
+		{
+			return iterator();
+		}
 	}
 }

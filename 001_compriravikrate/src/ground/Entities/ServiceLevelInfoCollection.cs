@@ -107,5 +107,10 @@ namespace com.priravik.rate.ground.Entities
 			}
 			return filteredServiceLevelInfoCollection;
 		}
+
+		public virtual ServiceLevelInfo this[int index]
+		{
+			get { return get(index); }
+		}
 	}
 }

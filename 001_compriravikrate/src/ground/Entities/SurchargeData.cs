@@ -29,6 +29,14 @@ namespace com.priravik.rate.ground.Entities
 		private string listExtraServiceTableCode = null;
 
 		// Extra Serivce Codes
+		/// <summary>
+		/// Endings of the additional-handling and oversize surcharge codes that are not summed:
+		/// only the highest of them is kept, the earlier in this order winning a tie.
+		/// </summary>
+		public const string SCODE_GROUND_SURCHARGE_CUSTOM_AHSA = "ANAC";
+		public const string SCODE_GROUND_SURCHARGE_CUSTOM_AHSW = "AHSWGT";
+		public const string SCODE_GROUND_SURCHARGE_CUSTOM_AHSD = "AHSDIM";
+		public const string SCODE_GROUND_OVERSIZE3 = RateDefs.SOS3;
 		public const string ESC_150_PLUS = "150_PLUS";
 		public const string ESC_ADDRCORR = "ADDRCORR";
 		public const string ESC_ADDRCORR2 = "ADDRCORR2";

@@ -1,6 +1,5 @@
 namespace com.priravik.rate.ground.dao {
     using com.priravik.rate.ground.Entities;
-    using com.priravik.rate.ground.common;
     using com.priravik.rate.dao;
     using com.ms.vjsharp.lang;
     

@@ -4,7 +4,6 @@ using com.priravik.rate.ground.Entities;
 using com.ms.vjsharp.cor;
 using com.ms.vjsharp.lang;
 
-[assembly: JavaAssembly("/crs/WTCGroundHDDLL/GroundClasses/EarnedDiscountDataComponent.java")]
 
 namespace com.priravik.rate.ground.dao
 {

@@ -1,9 +1,8 @@
-using ms = com.ms.vjsharp.lang;
 namespace com.priravik.rate.ground.dao
 {
+    using ms = com.ms.vjsharp.lang;
     using com.priravik.rate;
     using com.priravik.rate.dao;
-    using com.priravik.rate.dao.file;
     using com.priravik.rate.ground.Entities;
     /// <summary>
     /// Looks up one matrix discount through a repository obtained from the factory on first use.

@@ -1,5 +1,4 @@
 using System;
-using com.priravik.rate.service.external;
 using com.priravik.rate.util;
 
 namespace com.priravik.rate.service.@internal

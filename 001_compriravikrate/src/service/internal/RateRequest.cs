@@ -267,6 +267,14 @@ namespace com.priravik.rate.service.@internal
             else return false;
         }
 
+        /// <summary>
+        /// The packages as given, without the summary fallback of getUserPackages.
+        /// </summary>
+        public virtual UserPackage[] getPackages()
+        {
+            return userPackages;
+        }
+
         public virtual UserPackage[] getUserPackages()
         {
             UserPackage[] toReturn = null;

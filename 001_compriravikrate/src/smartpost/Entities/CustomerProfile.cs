@@ -5,7 +5,6 @@ using java.io;
 using java.lang;
 using java.util;
 using com.priravik.rate.ground.Entities;
-using com.priravik.rate.service.exception;
 
 namespace com.priravik.rate.smartpost.Entities
 {

@@ -1,7 +1,7 @@
-using System;
-using ms = com.ms.vjsharp.lang;
 namespace com.priravik.rate.smartpost.Entities
 {
+    using System;
+    using ms = com.ms.vjsharp.lang;
     /// <summary>
     /// A single discount row: one account, product, origin country, zone and weight band, with the
     /// percentage off and its validity dates. Dates are kept as strings.

@@ -68,5 +68,10 @@ public partial class BandPostalDataAccess
         }
         return bp;
      }    
+
+	public static BandPostal dllImport(string line)
+	{
+		throw new com.priravik.rate.RatingException(999, "BandPostalDataAccess.dllImport() unimplemented.");
+	}
 }
 }

@@ -49,5 +49,10 @@ namespace com.priravik.rate.express.dao.dll {
             }
             return BonusDiscountReturn;
         }
+
+        public static com.priravik.rate.express.Entities.BonusDiscount dllImport(string line)
+        {
+            throw new com.priravik.rate.RatingException(999, "BonusDiscountDataAccess.dllImport() unimplemented.");
+        }
     }
 }

@@ -4,10 +4,7 @@ using java.io;
 using java.sql;
 using com.priravik.rate.service;
 
-using com.priravik.rate.exception;
-using com.priravik.rate.logger;
 using com.priravik.rate.util;
-using com.priravik.rate.@internal.rating.config.index;
 using com.priravik.rate.express.Entities;
 namespace com.priravik.rate.express.dao.dll
 {
@@ -24,6 +21,11 @@ namespace com.priravik.rate.express.dao.dll
 		{
 			this.helper = null;
 			this.helper = helper;
+		}
+
+		public static BonusDiscount_dtl dllImport(string line)
+		{
+			throw new com.priravik.rate.RatingException(999, "BonusDiscount_dtlDataAccess.dllImport() unimplemented.");
 		}
 	}
 }

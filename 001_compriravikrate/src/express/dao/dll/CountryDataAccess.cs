@@ -65,5 +65,10 @@ namespace com.priravik.rate.express.dao.dll
             }
             return country;
         }
+
+        public static Country dllImport(string line)
+        {
+            throw new com.priravik.rate.RatingException(999, "CountryDataAccess.dllImport() unimplemented.");
+        }
     }
 }

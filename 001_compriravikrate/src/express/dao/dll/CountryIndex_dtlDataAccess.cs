@@ -18,5 +18,10 @@ namespace com.priravik.rate.express.dao.dll {
 		public CountryIndex_dtlDataAccess(com.priravik.rate.service.DataAccessHelper helper) {
 			this.helper = helper;
 		}
+
+		public static CountryIndex_dtl dllImport(string line)
+		{
+			throw new com.priravik.rate.RatingException(999, "CountryIndex_dtlDataAccess.dllImport() unimplemented.");
+		}
 	}
 }

@@ -32,5 +32,10 @@ namespace com.priravik.rate.express.dao.dll
 		/// Static and never assigned here, so it stays zero.
 		/// </summary>
 		private static System.Int32 MAX_NUMBER_OF_FIELDS;
+
+		public static com.priravik.rate.express.Entities.Country_dtl dllImport(string line)
+		{
+			throw new com.priravik.rate.RatingException(999, "Country_dtlDataAccess.dllImport() unimplemented.");
+		}
 	}
 }

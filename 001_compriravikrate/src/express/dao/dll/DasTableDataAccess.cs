@@ -74,5 +74,10 @@ namespace com.priravik.rate.express.dao.dll
         public override string ToString() {
             return com.ms.vjsharp.lang.ObjectImpl.jloToString(this);
         }
+
+        public static com.priravik.rate.express.Entities.DasTable dllImport(string line)
+        {
+            throw new com.priravik.rate.RatingException(999, "DasTableDataAccess.dllImport() unimplemented.");
+        }
     }
 }

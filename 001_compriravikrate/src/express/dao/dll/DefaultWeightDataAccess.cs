@@ -57,5 +57,10 @@ namespace com.priravik.rate.express.dao.dll
 			
 			return answer;
 		}
+
+		private void addToDefaultWeight(com.priravik.rate.express.Entities.DefaultWeight answer, System.String line)
+		{
+			throw new com.priravik.rate.RatingException(999, "addToDefaultWeight() unimplemented.");
+		}
 	}
 }

@@ -63,5 +63,10 @@ namespace com.priravik.rate.express.dao.dll
 
             return retVal;
         }
+
+        public static DomesticRateTable dllImport(string line)
+        {
+            throw new com.priravik.rate.RatingException(999, "DomesticRateTableDataAccess.dllImport() unimplemented.");
+        }
     }
 }

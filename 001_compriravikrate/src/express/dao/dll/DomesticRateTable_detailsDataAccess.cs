@@ -22,7 +22,7 @@ namespace com.priravik.rate.express.dao.dll {
 
 		[JavaThrownExceptions("1;java/lang/CloneNotSupportedException;")]
 		[JavaFlags(0x408005)]
-		public virtual System.Object MemberwiseClone()
+		public virtual global::System.Object MemberwiseClone()
 		{
 			com.ms.vjsharp.lang.ObjectImpl.clone(this);
 
@@ -30,9 +30,14 @@ namespace com.priravik.rate.express.dao.dll {
 		}
 
 		[JavaFlags(0x408001)]
-		public override System.String ToString()
+		public override global::System.String ToString()
 		{
 			return com.ms.vjsharp.lang.ObjectImpl.jloToString(this);
+		}
+
+		public static DomesticRateTable_details dllImport(string line)
+		{
+			throw new com.priravik.rate.RatingException(999, "DomesticRateTable_detailsDataAccess.dllImport() unimplemented.");
 		}
 	}
 }

@@ -19,5 +19,10 @@ namespace com.priravik.rate.express.dao.dll
 		{
 			this.helper = helper;
 		}
+
+		public static com.priravik.rate.express.Entities.DomesticRateTable_weightBreak dllImport(string line)
+		{
+			throw new com.priravik.rate.RatingException(999, "DomesticRateTable_weightBreakDataAccess.dllImport() unimplemented.");
+		}
 	}
 }

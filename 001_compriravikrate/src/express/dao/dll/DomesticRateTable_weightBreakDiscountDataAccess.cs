@@ -83,5 +83,10 @@ namespace com.priravik.rate.express.dao.dll
 			}
 			return record;
 		}
+
+		public static DomesticRateTable_weightBreakDiscount dllImport(string line)
+		{
+			throw new com.priravik.rate.RatingException(999, "DomesticRateTable_weightBreakDiscountDataAccess.dllImport() unimplemented.");
+		}
 	}
 }

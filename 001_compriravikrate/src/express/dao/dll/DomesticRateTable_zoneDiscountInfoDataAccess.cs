@@ -20,5 +20,10 @@ namespace com.priravik.rate.express.dao.dll
 		public  DomesticRateTable_zoneDiscountInfoDataAccess()
 		{
 		}
+
+		public static DomesticRateTable_zoneDiscountInfo dllImport(string line)
+		{
+			throw new com.priravik.rate.RatingException(999, "DomesticRateTable_zoneDiscountInfoDataAccess.dllImport() unimplemented.");
+		}
 	}
 }

@@ -1,6 +1,5 @@
 using System;
 using System.IO;
-using com.priravik.rate.express.dao.database.express;
 using System.Collections;
 using com.priravik.rate.service;
 
@@ -86,6 +85,11 @@ namespace com.priravik.rate.express.dao.dll
         public override System.String ToString()
         {
             return GetType().FullName;
+        }
+
+        public static com.priravik.rate.express.Entities.DomesticRateTable_zoneDiscountWeightBreak dllImport(string line)
+        {
+            throw new com.priravik.rate.RatingException(999, "DomesticRateTable_zoneDiscountWeightBreakDataAccess.dllImport() unimplemented.");
         }
     }
 }

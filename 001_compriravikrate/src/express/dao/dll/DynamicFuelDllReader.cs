@@ -13,5 +13,10 @@ namespace com.priravik.rate.express.dao.dll
 		public DynamicFuelDllReader()
 		{
 		}
+
+		public virtual DynamicFuel readDynamicFuelObject(string dllLine)
+		{
+			throw new com.priravik.rate.RatingException(999, "readDynamicFuelObject() unimplemented.");
+		}
 	}
 }

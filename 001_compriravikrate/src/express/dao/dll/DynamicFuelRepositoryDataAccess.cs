@@ -38,10 +38,10 @@ namespace com.priravik.rate.express.dao.dll
                 throw new RatingException(999, "DynamicFuelRepositoryDataAccess.load was passed null");
 		    }
 		
-			Hashtable tempDynamicFuel = new Hashtable();
+			java.util.HashMap tempDynamicFuel = new java.util.HashMap();
 			
 			ExcludedCountries tempExcludedCountries = new ExcludedCountries();
-			HashSet<string> tempIntraLands = new HashSet<string>();
+			java.util.HashSet tempIntraLands = new java.util.HashSet();
 		
 			try
 			{
@@ -87,14 +87,14 @@ namespace com.priravik.rate.express.dao.dll
 					else if (state.Equals(DynamicFuelDllState.INTRA_LAND_DATA))
 						// The next few lines represent a collection of service types
 						// that are IntraLand
-						tempIntraLands.Add(getIntraLandModeService(line));
+						tempIntraLands.add(getIntraLandModeService(line));
 					else if (state.Equals(DynamicFuelDllState.DYNAMIC_FUEL))
 					{
 						// Loop through the data and build a data structure.
 						DynamicFuel df = dynamicFuelDllReader.readDynamicFuelObject(line);
 						// Entries are keyed by unique id, so a later row with the same id replaces
 						// the earlier one.
-						tempDynamicFuel[df.getUniqueId()] = df;
+						tempDynamicFuel.put(df.getUniqueId(), df);
 					}
 				} //while
 			}
@@ -116,7 +116,7 @@ namespace com.priravik.rate.express.dao.dll
 					}
 					catch (IOException e)
 					{
-						logger.error(e);
+						logger.error(e.ToString());
 					}
 				}
 			}
@@ -137,5 +137,15 @@ namespace com.priravik.rate.express.dao.dll
             String[] dllLineTokens = Text.split(dllLine, '~', 3); // Only want the first 3 tokens, so send in a 3
             return FuelFreightFlavor.fromString(dllLineTokens[2]);
         }
+
+		public virtual int getExcludeHeaderServiceCode(String dllLine)
+		{
+			throw new RatingException(999, "getExcludeHeaderServiceCode() unimplemented.");
+		}
+
+		public virtual java.lang.Integer getIntraLandModeService(String dllLine)
+		{
+			throw new RatingException(999, "getIntraLandModeService() unimplemented.");
+		}
 	}
 }

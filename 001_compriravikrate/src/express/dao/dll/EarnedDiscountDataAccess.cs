@@ -5,7 +5,6 @@ using DataAccessHelper = com.priravik.rate.service.DataAccessHelper;
 using BufferedReader = java.io.BufferedReader;
 using IOException = java.io.IOException;
 using Logger = com.priravik.rate.logging.Logger;
-using RateConstants = com.priravik.rate.util.RateConstants;
 using Text = com.priravik.rate.util.Text;
 
 namespace com.priravik.rate.express.dao.dll
@@ -87,9 +86,14 @@ namespace com.priravik.rate.express.dao.dll
 		//--------------------------------------------------------
 		private DataAccessHelper helper;
 
-		private static Logger logger = LoggerFactory.getLogger();
+		private static Logger logger = Logger.getLogger(java.lang.Class.FromType(typeof(EarnedDiscountDataAccess)));
 
 		private static int MAX_NUMBER_OF_FIELDS = 2;
+
+		public static EarnedDiscount dllImport(string line)
+		{
+			throw new com.priravik.rate.RatingException(999, "EarnedDiscountDataAccess.dllImport() unimplemented.");
+		}
 	}
 
 }

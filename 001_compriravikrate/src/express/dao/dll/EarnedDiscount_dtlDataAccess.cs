@@ -15,5 +15,10 @@ namespace com.priravik.rate.express.dao.dll
         {
             this.helper = helper;
         }
+
+        public static com.priravik.rate.express.Entities.EarnedDiscount_dtl dllImport(string line)
+        {
+            throw new com.priravik.rate.RatingException(999, "EarnedDiscount_dtlDataAccess.dllImport() unimplemented.");
+        }
     }
 }

@@ -61,5 +61,10 @@ namespace com.priravik.rate.express.dao.dll
 		}
 
 		private static int MAX_NUMBER_OF_FIELDS;
+
+		public static IVATax dllImport(string line)
+		{
+			throw new com.priravik.rate.RatingException(999, "IVATaxDataAccess.dllImport() unimplemented.");
+		}
 	}
 }

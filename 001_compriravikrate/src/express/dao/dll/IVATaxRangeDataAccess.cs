@@ -26,6 +26,11 @@ namespace com.priravik.rate.express.dao.dll
 			this.helper = helper;
 		}			 
 
+
+		public static IVATaxRange dllImport(string line)
+		{
+			throw new com.priravik.rate.RatingException(999, "IVATaxRangeDataAccess.dllImport() unimplemented.");
+		}
 	}
 
 }

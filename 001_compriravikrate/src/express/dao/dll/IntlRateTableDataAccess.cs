@@ -86,5 +86,10 @@ namespace com.priravik.rate.express.dao.dll {
 		public override System.String ToString() {
 			return com.ms.vjsharp.lang.ObjectImpl.jloToString(this);
 		}
+
+		public static IntlRateTable dllImport(string line)
+		{
+			throw new com.priravik.rate.RatingException(999, "IntlRateTableDataAccess.dllImport() unimplemented.");
+		}
 	}
 }

@@ -18,5 +18,10 @@ namespace com.priravik.rate.express.dao.dll
 			this.helper = helper;
 		}
 		
+
+		public static IntlRateTable_discountBreak dllImport(string line)
+		{
+			throw new com.priravik.rate.RatingException(999, "IntlRateTable_discountBreakDataAccess.dllImport() unimplemented.");
+		}
 	}
 }

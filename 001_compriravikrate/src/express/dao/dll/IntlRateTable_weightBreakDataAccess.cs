@@ -9,7 +9,6 @@ namespace com.priravik.rate.express.dao.dll
 	using java.util;
 	using IntlRateTable_weightBreak = com.priravik.rate.express.Entities.IntlRateTable_weightBreak;
 	using Logger = com.priravik.rate.logging.Logger;
-	using ExpressDateUtils = com.priravik.rate.util.ExpressDateUtils;
 	using RatingException = com.priravik.rate.RatingException;
 	using java.lang;
 	using com.ms.vjsharp.cor;
@@ -30,15 +29,20 @@ namespace com.priravik.rate.express.dao.dll
 		}
 		[JavaFlags(4227077)]
 		[JavaThrownExceptions("1;java/lang/CloneNotSupportedException;")]
-		public virtual System.Object MemberwiseClone()
+		public virtual global::System.Object MemberwiseClone()
 		{
 			ObjectImpl.clone(this);
 			return base.MemberwiseClone();
 		}
 		[JavaFlags(4227073)]
-		public override System.String ToString()
+		public override global::System.String ToString()
 		{
 			return ObjectImpl.jloToString(this);
+		}
+
+		public static IntlRateTable_weightBreak dllImport(string line)
+		{
+			throw new com.priravik.rate.RatingException(999, "IntlRateTable_weightBreakDataAccess.dllImport() unimplemented.");
 		}
 	}
 }

@@ -5,7 +5,6 @@ using System.Collections;
 using com.priravik.rate;
 using com.priravik.rate.service;
 using com.priravik.rate.express.Entities;
-using com.priravik.rate.express.Exceptions;
 
 namespace com.priravik.rate.express.dao.dll
 {
@@ -63,6 +62,11 @@ namespace com.priravik.rate.express.dao.dll
 			{
 			}
 			return intra;
+		}
+
+		public static IntraCountryRateScale dllImport(string line)
+		{
+			throw new com.priravik.rate.RatingException(999, "IntraCountryRateScaleDataAccess.dllImport() unimplemented.");
 		}
 	}
 }

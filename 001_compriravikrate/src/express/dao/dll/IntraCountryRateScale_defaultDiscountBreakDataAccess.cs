@@ -12,5 +12,10 @@ namespace com.priravik.rate.express.dao.dll
         {
             this.helper = helper;
         }
+
+        public static com.priravik.rate.express.Entities.IntraCountryRateScale_defaultDiscountBreak dllImport(string line)
+        {
+            throw new com.priravik.rate.RatingException(999, "IntraCountryRateScale_defaultDiscountBreakDataAccess.dllImport() unimplemented.");
+        }
     }
 }

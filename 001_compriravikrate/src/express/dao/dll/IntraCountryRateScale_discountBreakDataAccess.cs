@@ -22,5 +22,10 @@ namespace com.priravik.rate.express.dao.dll
         {
             this.helper = helper;
         }
+
+        public static IntraCountryRateScale_discountBreak dllImport(string line)
+        {
+            throw new com.priravik.rate.RatingException(999, "IntraCountryRateScale_discountBreakDataAccess.dllImport() unimplemented.");
+        }
     }
 }

@@ -15,5 +15,10 @@ namespace com.priravik.rate.express.dao.dll
         {
             this.helper = helper;
         }
+
+        public static IntraCountryRateScale_weightBreak dllImport(string line)
+        {
+            throw new com.priravik.rate.RatingException(999, "IntraCountryRateScale_weightBreakDataAccess.dllImport() unimplemented.");
+        }
     }
 }

@@ -88,5 +88,10 @@ namespace com.priravik.rate.express.dao.dll
 		}
 
 		private DataAccessHelper helper;
+
+		public static LacCurCntryLoc dllImport(string line)
+		{
+			throw new com.priravik.rate.RatingException(999, "LacCurCntryLocDataAccess.dllImport() unimplemented.");
+		}
 	}
 }

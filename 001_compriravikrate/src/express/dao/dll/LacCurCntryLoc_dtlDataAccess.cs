@@ -19,5 +19,10 @@ namespace com.priravik.rate.express.dao.dll {
 			this.helper = helper;
 		}
 		public override String ToString() { return ObjectImpl.jloToString(this); }
+
+		public static LacCurCntryLoc_dtl dllImport(string line)
+		{
+			throw new com.priravik.rate.RatingException(999, "LacCurCntryLoc_dtlDataAccess.dllImport() unimplemented.");
+		}
 	} // end of LacCurCntryLoc_dtlDataAccess
 }

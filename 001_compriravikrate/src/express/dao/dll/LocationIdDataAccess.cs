@@ -56,5 +56,10 @@ namespace com.priravik.rate.express.dao.dll{
 		    }
 		    return returnMe;			
 	    }
+
+        public static LocationId dllImport(string line)
+        {
+            throw new com.priravik.rate.RatingException(999, "LocationIdDataAccess.dllImport() unimplemented.");
+        }
     }
 }

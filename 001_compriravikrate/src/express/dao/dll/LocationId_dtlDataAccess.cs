@@ -45,5 +45,10 @@ namespace com.priravik.rate.express.dao.dll
 		{
 			return ObjectImpl.jloToString(this);
 		}
+
+		public static com.priravik.rate.express.Entities.LocationId_dtl dllImport(string line)
+		{
+			throw new com.priravik.rate.RatingException(999, "LocationId_dtlDataAccess.dllImport() unimplemented.");
+		}
 	}
 }

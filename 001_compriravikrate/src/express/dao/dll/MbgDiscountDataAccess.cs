@@ -72,5 +72,10 @@ namespace com.priravik.rate.express.dao.dll
     {
       return ObjectImpl.jloToString(this);
     }
+
+      public static MbgDiscount dllImport(string line)
+      {
+          throw new com.priravik.rate.RatingException(999, "MbgDiscountDataAccess.dllImport() unimplemented.");
+      }
   }
 }

@@ -61,6 +61,11 @@ namespace com.priravik.rate.express.dao.dll
 		{
 			MAX_NUMBER_OF_FIELDS = 10;
 		}
+
+        public static Mileage dllImport(string line)
+        {
+            throw new com.priravik.rate.RatingException(999, "MileageDataAccess.dllImport() unimplemented.");
+        }
     }
 
 }

@@ -20,5 +20,10 @@ return com.ms.vjsharp.lang.ObjectImpl.jloToString(this);
 }
 private com.priravik.rate.service.DataAccessHelper helper;
 private static int MAX_NUMBER_OF_FIELDS;
+
+	public static com.priravik.rate.express.Entities.Mileage_dtl dllImport(string line)
+	{
+		throw new com.priravik.rate.RatingException(999, "Mileage_dtlDataAccess.dllImport() unimplemented.");
+	}
 }// class Mileage_dtlDataAccess
 }// namespace com.priravik.rate.express.dao.dll

@@ -81,5 +81,10 @@ namespace com.priravik.rate.express.dao.dll
 		private static int MAX_NUMBER_OF_FIELDS;
 		
 		private DataAccessHelper helper = null;
+
+		public static PostalCode dllImport(string line)
+		{
+			throw new com.priravik.rate.RatingException(999, "PostalCodeDataAccess.dllImport() unimplemented.");
+		}
 	}
 }

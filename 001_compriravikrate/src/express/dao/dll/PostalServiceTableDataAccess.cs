@@ -61,5 +61,10 @@ namespace com.priravik.rate.express.dao.dll
 
             return outTable;
         }
+
+        public static com.priravik.rate.express.Entities.PostalServiceTable dllImport(string line)
+        {
+            throw new com.priravik.rate.RatingException(999, "PostalServiceTableDataAccess.dllImport() unimplemented.");
+        }
     }
 }

@@ -3,11 +3,6 @@ namespace com.priravik.rate.express.dao.dll
 	using System;
 	using com.ms.vjsharp.cor;
 
-	using DataAccessException = com.priravik.rate.dao.DataAccessException;
-	using GeneralDataAccessException = com.priravik.rate.dao.GeneralDataAccessException;
-	using PostalServiceTable_details = com.priravik.rate.express.Entities.PostalServiceTable_details;
-	using PostalServiceTable_detailsCollection = com.priravik.rate.express.Entities.PostalServiceTable_detailsCollection;
-	using GeneralParser = com.priravik.rate.util.GeneralParser;
 	using DataAccessHelper = com.priravik.rate.service.DataAccessHelper;
 
 	/// <summary>
@@ -42,5 +37,10 @@ namespace com.priravik.rate.express.dao.dll
 			return com.ms.vjsharp.lang.ObjectImpl.jloToString(this);
 		}
 		#endregion
+
+		public static com.priravik.rate.express.Entities.PostalServiceTable_dtl dllImport(string line)
+		{
+			throw new com.priravik.rate.RatingException(999, "PostalServiceTable_dtlDataAccess.dllImport() unimplemented.");
+		}
 	}
 }

@@ -12,5 +12,10 @@ namespace com.priravik.rate.express.dao.dll
 		public PriravikLocationIdServiceTable_dtlDataAccess(DataAccessHelper helper)
 		{
 		}
+
+		public static com.priravik.rate.express.Entities.PriravikLocationIdServiceTable_dtl dllImport(string line)
+		{
+			throw new com.priravik.rate.RatingException(999, "PriravikLocationIdServiceTable_dtlDataAccess.dllImport() unimplemented.");
+		}
 	}
 }

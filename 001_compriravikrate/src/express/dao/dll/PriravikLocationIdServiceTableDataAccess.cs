@@ -72,5 +72,10 @@ namespace com.priravik.rate.express.dao.dll
         {
             return CSharp.ObjectImpl.jloToString(this);
         }
+
+        public virtual PriravikLocationIdServiceTable dllImport(string line)
+        {
+            throw new com.priravik.rate.RatingException(999, "PriravikLocationIdServiceTableDataAccess.dllImport() unimplemented.");
+        }
     }
 }

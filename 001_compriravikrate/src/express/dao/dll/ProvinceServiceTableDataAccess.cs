@@ -116,5 +116,10 @@ namespace com.priravik.rate.express.dao.dll {
             return com.ms.vjsharp.lang.ObjectImpl.jloToString(this);
         }
 		
+
+		public static ProvinceServiceTable dllImport(string line)
+		{
+			throw new com.priravik.rate.RatingException(999, "ProvinceServiceTableDataAccess.dllImport() unimplemented.");
+		}
 	}
 }

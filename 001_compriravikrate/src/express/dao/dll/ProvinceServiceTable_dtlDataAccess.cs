@@ -13,5 +13,10 @@ namespace com.priravik.rate.express.dao.dll
         public ProvinceServiceTable_dtlDataAccess(com.priravik.rate.service.DataAccessHelper helper)
         {
         }
+
+        public static com.priravik.rate.express.Entities.ProvinceServiceTable_dtl dllImport(string line)
+        {
+            throw new com.priravik.rate.RatingException(999, "ProvinceServiceTable_dtlDataAccess.dllImport() unimplemented.");
+        }
     }
 }

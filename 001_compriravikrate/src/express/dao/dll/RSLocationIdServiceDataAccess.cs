@@ -72,6 +72,11 @@ namespace com.priravik.rate.express.dao.dll
 			
 			return lIdSrvc;
 		}
+
+		public static RSLocationIdService dllImport(string line)
+		{
+			throw new com.priravik.rate.RatingException(999, "RSLocationIdServiceDataAccess.dllImport() unimplemented.");
+		}
 	}
 
 }

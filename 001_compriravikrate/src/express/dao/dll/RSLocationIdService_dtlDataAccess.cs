@@ -13,5 +13,10 @@ namespace com.priravik.rate.express.dao.dll {
 		
 		public RSLocationIdService_dtlDataAccess(DataAccessHelper helper) {}
 		public override String ToString() { return ObjectImpl.jloToString(this); }
+
+		public static RSLocationIdService_dtl dllImport(string line)
+		{
+			throw new com.priravik.rate.RatingException(999, "RSLocationIdService_dtlDataAccess.dllImport() unimplemented.");
+		}
 	} // end of RSLocationIdService_dtlDataAccess
 }

@@ -31,6 +31,11 @@ namespace com.priravik.rate.express.dao.dll
         } // end toString
 
 
+
+        public static com.priravik.rate.express.Entities.RSPostalService_dtl dllImport(string line)
+        {
+            throw new com.priravik.rate.RatingException(999, "RSPostalService_dtlDataAccess.dllImport() unimplemented.");
+        }
     }
 
 

@@ -44,5 +44,10 @@ namespace com.priravik.rate.express.dao.dll {
             }
             return RSProvinceServiceReturn;
         }
+
+        public static RSProvinceService dllImport(string line)
+        {
+            throw new com.priravik.rate.RatingException(999, "RSProvinceServiceDataAccess.dllImport() unimplemented.");
+        }
     }
 }

@@ -31,6 +31,11 @@ namespace com.priravik.rate.express.dao.dll
         } // end toString
 
 
+
+        public static com.priravik.rate.express.Entities.RSProvinceService_dtl dllImport(string line)
+        {
+            throw new com.priravik.rate.RatingException(999, "RSProvinceService_dtlDataAccess.dllImport() unimplemented.");
+        }
     }
 
 

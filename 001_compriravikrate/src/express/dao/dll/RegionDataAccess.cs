@@ -68,6 +68,11 @@ namespace com.priravik.rate.express.dao.dll
             return region;
         }
 
+
+        public static Region dllImport(string line)
+        {
+            throw new com.priravik.rate.RatingException(999, "RegionDataAccess.dllImport() unimplemented.");
+        }
     }
 
 }

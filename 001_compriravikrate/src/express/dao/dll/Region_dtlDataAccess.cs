@@ -18,6 +18,11 @@ namespace com.priravik.rate.express.dao.dll
             this.helper = helper;
         }
 
+
+        public static com.priravik.rate.express.Entities.Region_dtl dllImport(string line)
+        {
+            throw new com.priravik.rate.RatingException(999, "Region_dtlDataAccess.dllImport() unimplemented.");
+        }
     }
 
 }

@@ -31,6 +31,11 @@ namespace com.priravik.rate.express.dao.dll
         } // end toString
 
 
+
+        public static com.priravik.rate.express.Entities.Round_dtl dllImport(string line)
+        {
+            throw new com.priravik.rate.RatingException(999, "Round_dtlDataAccess.dllImport() unimplemented.");
+        }
     }
 
 

@@ -68,5 +68,10 @@ namespace com.priravik.rate.express.dao.dll
 			}
             return rsmatrix;
         }
+
+        public static Rsmatrix dllImport(string line)
+        {
+            throw new com.priravik.rate.RatingException(999, "RsmatrixDataAccess.dllImport() unimplemented.");
+        }
     }
 }

@@ -1,6 +1,6 @@
-using ms = com.ms.vjsharp.lang;
 namespace com.priravik.rate.express.dao.dll
 {
+    using ms = com.ms.vjsharp.lang;
     /// <summary>
     /// Keeps only a helper. MAX_NUMBER_OF_FIELDS is static, never set here and so stays 0.
     /// </summary>

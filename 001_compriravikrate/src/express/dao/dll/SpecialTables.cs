@@ -1,11 +1,11 @@
-using System;
-using System.Collections;
-using com.priravik.rate;
-using com.priravik.rate.express.Entities;
-using com.priravik.rate.logging;
-using com.priravik.rate.util;
-
 namespace com.priravik.rate.express.dao.dll {
+	using System;
+	using System.Collections;
+	using com.priravik.rate;
+	using com.priravik.rate.express.Entities;
+	using com.priravik.rate.logging;
+	using com.priravik.rate.util;
+	using Surcharge = com.priravik.rate.express.Entities.Surcharge;
 	/// <summary>
 	/// Provides methods used in dereferencing far tables.
 	/// </summary>
@@ -67,11 +67,11 @@ public partial class SpecialTables
 	public static void  handleDomRateTableDetails(DomesticRateTable t, System.String[] records)
 		{
 			System.String[] values = null;
-			System.Collections.ArrayList wb_array = null;
-			System.Collections.ArrayList discount_array = new System.Collections.ArrayList();
-			System.Collections.ArrayList zone_discount_array = new System.Collections.ArrayList();
+			java.util.ArrayList wb_array = null;
+			java.util.ArrayList discount_array = new java.util.ArrayList();
+			java.util.ArrayList zone_discount_array = new java.util.ArrayList();
 			DomesticRateTable_zoneDiscountInfo temp_zone_discunt_rec = null;
-			System.Collections.ArrayList zone_discount_wtbreaks = null;
+			java.util.ArrayList zone_discount_wtbreaks = null;
 		
 		
 			// Parser state: W for weight breaks, D for discounts, Z for zone discounts. H means no
@@ -110,7 +110,7 @@ public partial class SpecialTables
 					//  Any/All lines following until "DISCOUNTS" indicates a weight break scale.
 					//  Any/All lines following until "ZONE" are discounts.
 					//  Any/All remaining lines are zone discounts.
-					wb_array = new System.Collections.ArrayList();
+					wb_array = new java.util.ArrayList();
 					dtl++;
 					details[dtl] = DomesticRateTable_detailsDataAccess.dllImport(records[i]);
 					status = 'W';
@@ -141,7 +141,7 @@ public partial class SpecialTables
                                 case 'L': 
                                 case 'F': 
                                 case 'T':
-                                    wb_array.Add(wb);
+                                    wb_array.add(wb);
                                     break;
 								}
 							}
@@ -154,7 +154,7 @@ public partial class SpecialTables
 							{
 								DomesticRateTable_weightBreakDiscount distwb = DomesticRateTable_weightBreakDiscountDataAccess.dllImport(records[i]);
 								handleDiscountMinMaxWeightBreak(distwb, new System.String[]{records[i]});
-								discount_array.Add(distwb);
+								discount_array.add(distwb);
 							}
 							break;
 			
@@ -168,11 +168,11 @@ public partial class SpecialTables
 								if (zone_discount_wtbreaks != null)
 								{
 									temp_zone_discunt_rec.setWeightBreaks(new DomesticRateTable_zoneDiscountWeightBreakCollection(zone_discount_wtbreaks));
-									zone_discount_array.Add(temp_zone_discunt_rec);
+									zone_discount_array.add(temp_zone_discunt_rec);
 									// The stored record no longer needs the final flush below.
 									first_time = false;
 								}
-								zone_discount_wtbreaks = new System.Collections.ArrayList();
+								zone_discount_wtbreaks = new java.util.ArrayList();
 								temp_zone_discunt_rec = DomesticRateTable_zoneDiscountInfoDataAccess.dllImport(records[i]);
 								temp_zone_discunt_rec.setMinCharge(getDomesticZoneMinCharges(records[i]));
 								// Marks a zone record that is open and not yet stored.
@@ -181,7 +181,7 @@ public partial class SpecialTables
 							}else{
 								DomesticRateTable_zoneDiscountWeightBreak zoneDiscunt_wgtbrk = DomesticRateTable_zoneDiscountWeightBreakDataAccess.dllImport(records[i]);
 								handleDiscountAmtWeight(zoneDiscunt_wgtbrk, Text.split(records[i], '~'));
-								zone_discount_wtbreaks.Add(zoneDiscunt_wgtbrk);
+								zone_discount_wtbreaks.add(zoneDiscunt_wgtbrk);
 							}
 							break;
 					}
@@ -212,7 +212,7 @@ public partial class SpecialTables
 			if (first_time)
 			{
 				temp_zone_discunt_rec.setWeightBreaks(new DomesticRateTable_zoneDiscountWeightBreakCollection(zone_discount_wtbreaks));
-				zone_discount_array.Add(temp_zone_discunt_rec);
+				zone_discount_array.add(temp_zone_discunt_rec);
 				first_time = false;
 			}
 			
@@ -231,9 +231,9 @@ public partial class SpecialTables
 	public static void  handleIntlRateTableDetails(IntlRateTable t, System.String[] records)
 		{
 			System.String[] values = null;
-			System.Collections.ArrayList wb_array = new System.Collections.ArrayList();
+			java.util.ArrayList wb_array = new java.util.ArrayList();
 			IntlRateTable_discount discount = null;
-			System.Collections.ArrayList discount_array = null;
+			java.util.ArrayList discount_array = null;
 			System.Boolean hub;
 			System.Boolean disct;
 			System.Boolean new_dtl = false;
@@ -249,7 +249,7 @@ public partial class SpecialTables
 				{
 					IntlRateTable_weightBreak wb = IntlRateTable_weightBreakDataAccess.dllImport(records[i]);
 					if (wb != null)
-						wb_array.Add(wb);
+						wb_array.add(wb);
 				}
 				else if (hub)
 				{
@@ -263,7 +263,7 @@ public partial class SpecialTables
 					// DISCOUNT line starts a fresh list, so only the last discount block is kept.
 					discount = new IntlRateTable_discount();
 					discount.setDiscountWgtType(Text.getFirstChar(values[1]));
-					discount_array = new System.Collections.ArrayList();
+					discount_array = new java.util.ArrayList();
 					new_dtl = true;
 				}
 				else
@@ -273,7 +273,7 @@ public partial class SpecialTables
 					if (records[i] != null && records[i].Length > 0)
 					{
 						IntlRateTable_discountBreak disc_break = IntlRateTable_discountBreakDataAccess.dllImport(records[i]);
-						discount_array.Add(disc_break);
+						discount_array.add(disc_break);
 					}
 				}
 			}
@@ -299,13 +299,13 @@ public partial class SpecialTables
 	public static void  handleIntraCanadaRateTableDetails(IntraCountryRateScale t, System.String[] records)
 		{
 			System.String[] values = null;
-			System.Collections.ArrayList wb_array = new System.Collections.ArrayList();
+			java.util.ArrayList wb_array = new java.util.ArrayList();
 			IntraCountryRateScale_discount discount = null;
 			IntraCountryRateScale_dfltDiscount dfltDiscount = null;
 			IntraCountryRateScale_discount defaultDiscounts = null;
-			System.Collections.ArrayList discount_array = null;
-			System.Collections.ArrayList wb_dflt_array = null;
-			System.Collections.ArrayList defaultDiscounts_array = null;
+			java.util.ArrayList discount_array = null;
+			java.util.ArrayList wb_dflt_array = null;
+			java.util.ArrayList defaultDiscounts_array = null;
 
 			System.Boolean disct;
 			System.Boolean new_dtl = false;
@@ -324,14 +324,14 @@ public partial class SpecialTables
 				if (!disct && !new_dtl && !dfltDiscount_flag)
 				{
 					IntraCountryRateScale_weightBreak wb = IntraCountryRateScale_weightBreakDataAccess.dllImport(records[i]);
-					wb_array.Add(wb);
+					wb_array.add(wb);
 				}
 				else if (disct)
 				{
 					discount = new IntraCountryRateScale_discount();
 					discount.setDiscountWgtType(Text.getFirstChar(values[1]));
 					discount.setDiscountType(values[2]);
-					discount_array = new System.Collections.ArrayList();
+					discount_array = new java.util.ArrayList();
 					new_dtl = true;
 					discount_flag = true;
 					// DISCOUNT and DISCDFLT each switch the flags, so the two blocks may appear in
@@ -344,8 +344,8 @@ public partial class SpecialTables
 					defaultDiscounts = new IntraCountryRateScale_discount();
 					dfltDiscount.setDfltDiscountWgtType(Text.getFirstChar(values[1]));
 					defaultDiscounts.setDiscountWgtType(Text.getFirstChar(values[1]));
-					wb_dflt_array = new System.Collections.ArrayList();
-					defaultDiscounts_array = new System.Collections.ArrayList();
+					wb_dflt_array = new java.util.ArrayList();
+					defaultDiscounts_array = new java.util.ArrayList();
 					new_dtl = true;
 					defaultDiscount_flag = true;
 					discount_flag = false;
@@ -356,15 +356,15 @@ public partial class SpecialTables
 					// ordinary discount break. This fills both the dfltDiscount and
 					// defaultDiscounts views.
 					IntraCountryRateScale_defaultDiscountBreak defaultDiscount_break = IntraCountryRateScale_defaultDiscountBreakDataAccess.dllImport(records[i]);
-					wb_dflt_array.Add(defaultDiscount_break);
+					wb_dflt_array.add(defaultDiscount_break);
 					
 					IntraCountryRateScale_discountBreak disc_break = IntraCountryRateScale_discountBreakDataAccess.dllImport(records[i]);
-					defaultDiscounts_array.Add(disc_break);
+					defaultDiscounts_array.add(disc_break);
 				}
 				else if (discount_flag)
 				{
 					IntraCountryRateScale_discountBreak disc_break = IntraCountryRateScale_discountBreakDataAccess.dllImport(records[i]);
-					discount_array.Add(disc_break);
+					discount_array.add(disc_break);
 				}
 			}
       		
@@ -484,7 +484,7 @@ public partial class SpecialTables
 					case 'P':
 						k = (1 + values.Length - 5) / 3;
 						j = 0;
-						System.Collections.ArrayList o1 = new System.Collections.ArrayList();
+						java.util.ArrayList o1 = new java.util.ArrayList();
 						// For Y, N and P rows, the fields after the third come in triplets:
 						// mileage, zone, scale name. A triplet with an empty mileage is skipped.
 						for (System.Int32 l = 3; l < values.Length; l = l + 3)
@@ -500,7 +500,7 @@ public partial class SpecialTables
 								else
 									s.setZone('\0');
 								s.setRatescale( values[l + 2]);
-								o1.Add(s);
+								o1.add(s);
 							}
 						}
 						Rsmatrix_Other o2 = new Rsmatrix_Other();
@@ -605,5 +605,20 @@ public partial class SpecialTables
 		}
 
 
+
+		public static void handleDiscountMinMaxWeightBreak(DomesticRateTable_weightBreakDiscount t, System.String[] records)
+		{
+			throw new com.priravik.rate.RatingException(999, "handleDiscountMinMaxWeightBreak() unimplemented.");
+		}
+
+		public static void handleDiscountAmtWeight(DomesticRateTable_zoneDiscountWeightBreak t, System.String[] values)
+		{
+			throw new com.priravik.rate.RatingException(999, "handleDiscountAmtWeight() unimplemented.");
+		}
+
+		public static long[] getDomesticZoneMinCharges(System.String record)
+		{
+			throw new com.priravik.rate.RatingException(999, "getDomesticZoneMinCharges() unimplemented.");
+		}
 	}
 }

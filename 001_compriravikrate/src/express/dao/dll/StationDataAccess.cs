@@ -95,6 +95,11 @@ namespace com.priravik.rate.express.dao.dll
         } // end toString
 
 
+
+        public static com.priravik.rate.express.Entities.Station dllImport(string line)
+        {
+            throw new com.priravik.rate.RatingException(999, "StationDataAccess.dllImport() unimplemented.");
+        }
     }
 
 

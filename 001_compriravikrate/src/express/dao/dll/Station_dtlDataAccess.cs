@@ -11,5 +11,10 @@ namespace com.priravik.rate.express.dao.dll
 		{
 			this.helper = helper;
 		}
+
+		public static com.priravik.rate.express.Entities.Station_dtl dllImport(string line)
+		{
+			throw new com.priravik.rate.RatingException(999, "Station_dtlDataAccess.dllImport() unimplemented.");
+		}
 	}
 }

@@ -1,14 +1,12 @@
-using ArrayList = java.util.ArrayList;
-using BufferedReader = java.io.BufferedReader;
-using IOException = java.io.IOException;
-using com.ms.vjsharp;
-using com.priravik.rate.express.Entities;
-using DataAccessHelper = com.priravik.rate.service.DataAccessHelper;
-using RateConstants = com.priravik.rate.util.RateConstants;
-using Text = com.priravik.rate.util.Text;
-
 namespace com.priravik.rate.express.dao.dll
 {
+	using ArrayList = java.util.ArrayList;
+	using BufferedReader = java.io.BufferedReader;
+	using IOException = java.io.IOException;
+	using com.ms.vjsharp;
+	using com.priravik.rate.express.Entities;
+	using DataAccessHelper = com.priravik.rate.service.DataAccessHelper;
+	using Text = com.priravik.rate.util.Text;
 	public partial class SurchargeDataAccess
 	{
 		//--------------------------------------------------------
@@ -95,6 +93,11 @@ namespace com.priravik.rate.express.dao.dll
 		private DataAccessHelper helper;
 
 		private static int MAX_NUMBER_OF_FIELDS = 2;
+
+		public static Surcharge dllImport(string line)
+		{
+			throw new com.priravik.rate.RatingException(999, "SurchargeDataAccess.dllImport() unimplemented.");
+		}
 	}
 
 }

@@ -5,7 +5,6 @@ using java.lang;
 using java.util;
 using com.priravik.rate.express.Entities;
 using com.priravik.rate.service;
-using com.priravik.rate.service.impl;
 
 namespace com.priravik.rate.express.dao.dll
 {
@@ -23,6 +22,11 @@ namespace com.priravik.rate.express.dao.dll
 		{
 			this.helper = null;
 			this.helper = helper;
+		}
+
+		public static Surcharge_Fuel dllImport(string line)
+		{
+			throw new com.priravik.rate.RatingException(999, "Surcharge_FuelDataAccess.dllImport() unimplemented.");
 		}
 	}
 }

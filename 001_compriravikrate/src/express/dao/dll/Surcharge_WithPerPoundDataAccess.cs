@@ -1,4 +1,3 @@
-using com.priravik.rate.lib.data;
 using com.priravik.rate.service;
 using com.priravik.rate.util;
 using com.ms.vjsharp.lang;
@@ -18,6 +17,11 @@ namespace com.priravik.rate.express.dao.dll
         {
             this.helper = null;
             this.helper = helper;
+        }
+
+        public static com.priravik.rate.express.Entities.Surcharge_WithPerPound dllImport(string line)
+        {
+            throw new com.priravik.rate.RatingException(999, "Surcharge_WithPerPoundDataAccess.dllImport() unimplemented.");
         }
     }
 }

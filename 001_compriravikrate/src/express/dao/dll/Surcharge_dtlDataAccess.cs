@@ -23,5 +23,10 @@ namespace com.priravik.rate.express.dao.dll
         {
             this.helper = helper;
         }
+
+        public static Surcharge_dtl dllImport(string line)
+        {
+            throw new com.priravik.rate.RatingException(999, "Surcharge_dtlDataAccess.dllImport() unimplemented.");
+        }
     }
 }

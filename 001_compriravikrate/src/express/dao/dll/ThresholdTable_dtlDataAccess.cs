@@ -17,5 +17,10 @@ namespace com.priravik.rate.express.dao.dll
 
 			this.helper = helper;
 		}
+
+		public static com.priravik.rate.express.Entities.ThresholdTable_dtl dllImport(string line)
+		{
+			throw new com.priravik.rate.RatingException(999, "ThresholdTable_dtlDataAccess.dllImport() unimplemented.");
+		}
 	}
 }

@@ -74,5 +74,10 @@ namespace com.priravik.rate.express.dao.dll
 		{
 			return ObjectImpl.jloToString(this);
 		}
+
+		public static ZoneSegment dllImport(string line)
+		{
+			throw new com.priravik.rate.RatingException(999, "ZoneSegmentDataAccess.dllImport() unimplemented.");
+		}
 	}
 }

@@ -36,5 +36,10 @@ namespace com.priravik.rate.express.dao.dll
         {
             return com.ms.vjsharp.lang.ObjectImpl.jloToString(this);
         }
+
+		public static com.priravik.rate.express.Entities.ZoneSegment_dtl dllImport(string line)
+		{
+			throw new com.priravik.rate.RatingException(999, "ZoneSegment_dtlDataAccess.dllImport() unimplemented.");
+		}
 	}
 }

@@ -12,5 +12,10 @@ namespace com.priravik.rate.express.dao.dll
 		{
 			this.helper = helper;
 		}
+
+		public static com.priravik.rate.express.Entities.MbgDiscount_dtl dllImport(string line)
+		{
+			throw new com.priravik.rate.RatingException(999, "MbgDiscount_dtlDataAccess.dllImport() unimplemented.");
+		}
 	}
 }

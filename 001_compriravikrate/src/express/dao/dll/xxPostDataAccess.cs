@@ -47,5 +47,10 @@ namespace com.priravik.rate.express.dao.dll {
             }
             return xxPostReturn;
         }
+
+        public static xxPost dllImport(string line)
+        {
+            throw new com.priravik.rate.RatingException(999, "xxPostDataAccess.dllImport() unimplemented.");
+        }
     }
 }

@@ -16,5 +16,10 @@ namespace com.priravik.rate.express.dao.dll
 		{
 			this.helper = helper;
 		}
+
+		public static com.priravik.rate.express.Entities.xxPostal_dtl dllImport(string line)
+		{
+			throw new com.priravik.rate.RatingException(999, "xxPostal_dtlDataAccess.dllImport() unimplemented.");
+		}
 	}
 }

@@ -27,12 +27,12 @@ namespace com.priravik.rate.express.dao.dll.file
 		{
 			System.String file = new StringBuffer().append(dah.getDataDirectory()).append("/").append(meterNumber).append("/").append(objectName).ToString();
 			
-            BufferedReader br = null;
+            System.IO.StreamReader br = null;
             try
             {
-                br = new BufferedReader(new FileReader(file));
+                br = new System.IO.StreamReader(file);
             }
-            catch (FileNotFoundException fnfe)
+            catch (System.IO.IOException fnfe)
             {
                 // A missing file becomes RatingException 502 naming the object, meter and account.
                 throw new RatingException(502, new StringBuffer().append(" Unable to load ").append(objectName).append(" for meterNbr: ").append(meterNumber).append(" acct: ").append(accountNumber).ToString(), fnfe);

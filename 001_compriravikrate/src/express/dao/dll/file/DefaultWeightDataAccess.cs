@@ -17,7 +17,7 @@ namespace com.priravik.rate.express.dao.dll.file {
         /// the account number and the cause. Parsing of the open reader is handed to the non-file
         /// DefaultWeightDataAccess.
         /// </summary>
-        public virtual System.Object load(string meterNumber, string accountNumber, string objectName) {
+        public virtual global::System.Object load(string meterNumber, string accountNumber, string objectName) {
             string file = new StringBuffer().append(dah.getDataDirectory()).append("/").append(meterNumber).append("/").append(objectName).ToString();
             BufferedReader br = null;
             try {

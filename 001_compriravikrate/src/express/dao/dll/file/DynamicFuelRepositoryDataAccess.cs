@@ -1,7 +1,7 @@
-using System;
-using ms = com.ms.vjsharp.lang;
 namespace com.priravik.rate.express.dao.dll.file
 {
+    using System;
+    using ms = com.ms.vjsharp.lang;
     using java.io;
     using com.priravik.rate.express.dao;
     using com.priravik.rate.express.dao.dll;
@@ -23,15 +23,15 @@ namespace com.priravik.rate.express.dao.dll.file
         public virtual object load(string meterNumber, string accountNumber, string objectName)
         {
             String fileLocation;
-            BufferedReader br;
+            System.IO.StreamReader br;
             // Path is dataDirectory/meterNumber/objectName, for example "data/1234/fuel.dat".
             fileLocation = new java.lang.StringBuffer().append(dah.getDataDirectory()).append("/").append(meterNumber).append("/").append(objectName).ToString();
             br = null;
             try
             {
-                br = new BufferedReader(new FileReader(fileLocation));
+                br = new System.IO.StreamReader(fileLocation);
             }
-            catch (FileNotFoundException e)
+            catch (System.IO.IOException e)
             {
                 // A missing file becomes a RatingException with code 502 naming the object, meter
                 // and account.

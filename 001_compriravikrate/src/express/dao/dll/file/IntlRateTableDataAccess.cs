@@ -23,13 +23,13 @@ namespace com.priravik.rate.express.dao.dll.file
                 objectName += ".tbl";
 
             String path = dah.getDataDirectory() + "/" + meterNumber + "/" + objectName;
-            StreamReader r = null;
+            java.io.BufferedReader r = null;
 
             try
             {
                 // Any failure to open, including a missing file or directory, becomes
                 // RatingException 502 naming the object, meter and account.
-                r = new StreamReader(new FileStream(path, FileMode.Open, FileAccess.Read));
+                r = new java.io.BufferedReader(new java.io.FileReader(path));
             }
             catch (Exception e)
             {

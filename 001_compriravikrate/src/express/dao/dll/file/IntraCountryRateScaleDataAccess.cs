@@ -24,10 +24,10 @@ namespace com.priravik.rate.express.dao.dll.file {
 
 			String path = dah.getDataDirectory() + "/" + meterNumber + "/" + objectName;
 
-			java.io.BufferedReader bufferedReader = null;
+			System.IO.StreamReader bufferedReader = null;
 			try {
-				bufferedReader = new java.io.BufferedReader(new java.io.FileReader(path));
-			} catch (java.io.FileNotFoundException ex) {
+				bufferedReader = new System.IO.StreamReader(path);
+			} catch (System.IO.IOException ex) {
 				throw new RatingException(502, " Unable to load " + objectName + " for meterNbr: " + meterNumber + " acct: " + accountNumber, ex);
 			}
 

@@ -7,7 +7,6 @@ using com.priravik.rate.service;
 using com.priravik.rate.util;
 using com.priravik.rate.express.Entities;
 using com.priravik.rate.express.dao.dll;
-using com.priravik.rate.express.helper;
 
 namespace com.priravik.rate.express.dao.dll.file
 {
@@ -29,7 +28,7 @@ namespace com.priravik.rate.express.dao.dll.file
 	{
 		private HashMap postalHash;
 		private DataAccessHelper dah;
-		public const System.String CACHE_OPAODA_POSTAL_FILE_HASH = "POSTAL_FILE_HASH";
+		public const global::System.String CACHE_OPAODA_POSTAL_FILE_HASH = "POSTAL_FILE_HASH";
 		
 		public OpaOdaPostalDataAccessFileImpl(DataAccessHelper dah):base(dah)
 		{
@@ -40,7 +39,7 @@ namespace com.priravik.rate.express.dao.dll.file
 		
 		[JavaThrownExceptions("1;com/priravik/rate/RatingException;")]
 		[JavaFlags(0x4)]
-		public virtual ArrayList getOpaOdaPostalCollectionFromFile(System.String filename, System.String key, bool validateOnly)
+		public virtual ArrayList getOpaOdaPostalCollectionFromFile(global::System.String filename, global::System.String key, bool validateOnly)
 		{
 			if (!validateOnly && key == null)
 				return null;
@@ -68,7 +67,7 @@ namespace com.priravik.rate.express.dao.dll.file
 			ArrayList postalEntries = new ArrayList();
 			if (validateOnly)
 			{
-				System.String line;
+				global::System.String line;
 				try
 				{
 					postalFile.seek(0);
@@ -93,10 +92,10 @@ namespace com.priravik.rate.express.dao.dll.file
 					// The stored value is a byte offset captured from the file pointer, not a line
 					// count, so seek lands directly on the first line for the key.
 					postalFile.seek(lineNumber.longValue());
-					System.String line = null;
+					global::System.String line = null;
 					// Reading stops at the first line without the key prefix, which requires the
 					// lines for each key to be contiguous in the file.
-					while ((line = postalFile.readLine()) != null && line.StartsWith(key, System.StringComparison.Ordinal))
+					while ((line = postalFile.readLine()) != null && line.StartsWith(key, global::System.StringComparison.Ordinal))
 					{
 						OpaOdaPostal postal = new OpaOdaPostal(line);
 						postalEntries.add(postal);
@@ -131,8 +130,8 @@ namespace com.priravik.rate.express.dao.dll.file
 		/// </summary>
 		public static void  clearPostalCache(DataAccessHelper dah)
 		{
-			System.Object cacheLock = dah.getCache();
-			System.Threading.Monitor.Enter(cacheLock);
+			global::System.Object cacheLock = dah.getCache();
+			global::System.Threading.Monitor.Enter(cacheLock);
 			try
 			{
 				HashMap postalHash = (HashMap) dah.getCache().get(CACHE_OPAODA_POSTAL_FILE_HASH);
@@ -145,20 +144,20 @@ namespace com.priravik.rate.express.dao.dll.file
 			}
 			finally
 			{
-				System.Threading.Monitor.Exit(cacheLock);
+				global::System.Threading.Monitor.Exit(cacheLock);
 			}
 		}
 		
 		[JavaThrownExceptions("1;com/priravik/rate/RatingException;")]
 		public static void  initPostalHashToCache(DataAccessHelper dah)
 		{
-			System.String filename = dah.getDataDirectory() + "/" + postalTableFilename;
+			global::System.String filename = dah.getDataDirectory() + "/" + postalTableFilename;
 			HashMap postalHash = new HashMap();
 			BufferedRaf postalFile = null;
 			long lineNumber = 0;
-			System.String line = "";
-			System.Object cacheLock = dah.getCache();
-			System.Threading.Monitor.Enter(cacheLock);
+			global::System.String line = "";
+			global::System.Object cacheLock = dah.getCache();
+			global::System.Threading.Monitor.Enter(cacheLock);
 			try
 			{
 				try
@@ -189,9 +188,9 @@ namespace com.priravik.rate.express.dao.dll.file
 						int idx4 = idx3 <= 0?0:line.IndexOf('~', idx3 + 1);
 						int idx5 = idx4 <= 0?0:line.IndexOf('~', idx4 + 1);
 						int idx6 = idx5 <= 0?0:line.IndexOf('~', idx5 + 1);
-						System.String recordKeyPrefix1 = line.Substring(0, idx4);
-						System.String recordKeyPrefix2 = line.Substring(0, idx5);
-						System.String recordKeyPrefix3 = line.Substring(0, idx6);
+						global::System.String recordKeyPrefix1 = line.Substring(0, idx4);
+						global::System.String recordKeyPrefix2 = line.Substring(0, idx5);
+						global::System.String recordKeyPrefix3 = line.Substring(0, idx6);
 						if (!recordKeyPrefix1.Equals("") && !postalHash.containsKey(recordKeyPrefix1))
 							postalHash.put(recordKeyPrefix1, new java.lang.Long(lineNumber));
 						// The longer prefixes are indexed only when the field they add is not
@@ -229,7 +228,7 @@ namespace com.priravik.rate.express.dao.dll.file
 			}
 			finally
 			{
-				System.Threading.Monitor.Exit(cacheLock);
+				global::System.Threading.Monitor.Exit(cacheLock);
 			}
 		}
 		
@@ -238,11 +237,11 @@ namespace com.priravik.rate.express.dao.dll.file
 		/// <returns>arraylist of postal</returns>
 		[JavaThrownExceptions("1;com/priravik/rate/RatingException;")]
 		[JavaFlags(0x4)]
-		public override ArrayList getPostalsByKey(System.String key)
+		public override ArrayList getPostalsByKey(global::System.String key)
 		{
 			// Parsed results are cached for each key in a nested "OAPOSTAL" cache; misses are not
 			// cached, so they reread the file every time.
-			System.String cacheName = "OAPOSTAL";
+			global::System.String cacheName = "OAPOSTAL";
 			Cache CACHE = (Cache) this.cache.get(cacheName);
 			if (CACHE == null)
 			{

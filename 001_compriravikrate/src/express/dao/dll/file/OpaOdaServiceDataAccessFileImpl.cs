@@ -1,7 +1,6 @@
 using System;
 using com.priravik.rate.cache;
 using com.priravik.rate.express.Entities;
-using com.priravik.rate.express.stubs;
 using com.priravik.rate.service;
 using com.priravik.rate.util;
 using com.ms.vjsharp.lang;

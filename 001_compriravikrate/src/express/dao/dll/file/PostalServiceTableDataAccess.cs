@@ -22,13 +22,13 @@ namespace com.priravik.rate.express.dao.dll.@file {
 			// in the error message.
 			String baseFileName =  dah.getDataDirectory() + "/" + meterNumber + "/" + objectName;
 			
-			java.io.BufferedReader stream = null;
+			System.IO.StreamReader stream = null;
 			
 			try
 			{    
-				stream = new java.io.BufferedReader(new java.io.FileReader(baseFileName));
+				stream = new System.IO.StreamReader(baseFileName);
 			}
-			catch (java.io.FileNotFoundException fe)
+			catch (System.IO.IOException fe)
 			{
 				// A missing file becomes error 502 carrying meter and account.
 				throw new RatingException(502, " Unable to load " + objectName + " for meterNbr: " + meterNumber + " acct: " + accountNumber, fe);

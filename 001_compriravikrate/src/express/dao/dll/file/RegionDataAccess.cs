@@ -24,15 +24,15 @@ namespace com.priravik.rate.express.dao.dll.@file
 		public virtual System.Object load(System.String meterNumber, System.String accountNumber, System.String objectName)
 		{
 			System.String objectPath = dah.getDataDirectory() + "/" + meterNumber + "/" + objectName;
-			java.io.BufferedReader stream = null;
+			System.IO.StreamReader stream = null;
 			try
 			{
-				stream = new java.io.BufferedReader((java.io.Reader) new java.io.FileReader(objectPath));
+				stream = new System.IO.StreamReader(objectPath);
 			}
-			catch (java.io.FileNotFoundException e)
+			catch (System.IO.IOException e)
 			{
                 com.priravik.rate.RatingException tmpException;
-				java.io.FileNotFoundException fnfEx = e;
+				System.IO.IOException fnfEx = e;
 				// A missing file becomes RatingException 502 naming the object, meter and account.
 				tmpException = new com.priravik.rate.RatingException(502, " Unable to load " + objectName + " for meterNbr: " + meterNumber + " acct: " + accountNumber, fnfEx);
 				throw tmpException;

@@ -31,7 +31,7 @@ namespace com.priravik.rate.express.dao.dll.@file
 		public virtual System.Object load(System.String meterNumber, System.String accountNumber, System.String objectName)
 		{
 			System.String fileName;
-			BufferedReader br = null;
+			System.IO.StreamReader br = null;
 			
 				// The file sits straight under the data directory, with no meter subfolder.
 				fileName = dah.getDataDirectory() + "/" + objectName;
@@ -45,9 +45,9 @@ namespace com.priravik.rate.express.dao.dll.@file
 				{
 					return null;
 				}
-				br = new BufferedReader(new FileReader(fileName));
+				br = new System.IO.StreamReader(fileName);
 			}
-			catch (FileNotFoundException fnfe)
+			catch (System.IO.IOException fnfe)
 			{
 				throw new RatingException(502, " Unable to load " + objectName + " for meterNbr: " + meterNumber + " acct: " + accountNumber, fnfe);
 			}

@@ -25,7 +25,7 @@ namespace com.priravik.rate.express.dao.dll.file
         {
             // The path is built as data directory / meter number / object name.
             System.String filepath = dah.getDataDirectory() + "/" + meterNumber +"/" + objectName;	
-            StreamReader in_Renamed = null;
+            java.io.BufferedReader in_Renamed = null;
 			try
 			{
                 // The trailing separator keeps a sibling folder whose name merely begins with the
@@ -36,11 +36,11 @@ namespace com.priravik.rate.express.dao.dll.file
                 // such as ones containing "..".
                 if (!fullPath.StartsWith(baseDirectory, System.StringComparison.OrdinalIgnoreCase))
                 {
-                    throw new System.IO.IOException("Path is outside the data directory: " + filepath);
+                    throw new java.io.IOException("Path is outside the data directory: " + filepath);
                 }
-                in_Renamed = new StreamReader(fullPath);
+                in_Renamed = new java.io.BufferedReader(new java.io.FileReader(fullPath));
             }
-            catch (System.IO.IOException e)
+            catch (java.io.IOException e)
 			{
 				// Both the path check and open failures surface as RatingException code 502.
 				throw new RatingException(502, " Unable to load " + objectName + " for meterNbr: " + meterNumber + " acct: " + accountNumber, e);
