@@ -27,7 +27,7 @@ namespace com.priravik.rate.cache {
 		// the object to synchronize on
 		private  object @lock = new object();
 		// for logging
-		private static  Logger logger;
+		private static  Logger logger = Logger.getLogger(java.lang.Class.FromType(typeof(QueueCacheBase)).getName());
 		/// <summary>
 		/// Used only as the logging category, so two caches with the same name log under the same
 		/// label.

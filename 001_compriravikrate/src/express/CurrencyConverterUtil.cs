@@ -12,7 +12,7 @@ namespace com.priravik.rate.express {
     /// passes through unchanged at a ratio of 1.
     /// </summary>
     public class CurrencyConverterUtil {
-        private static Logger logger;
+        private static Logger logger = Logger.getLogger(java.lang.Class.FromType(typeof(CurrencyConverterUtil)).getName());
         public long ratedRatio;
         public string tableCurrency;
         public string ratedCurrency;

@@ -25,7 +25,7 @@ namespace com.priravik.rate.express
 			public Customer customer ;
 		}
 
-		public static com.priravik.rate.logging.Logger logger;
+		public static com.priravik.rate.logging.Logger logger = com.priravik.rate.logging.Logger.getLogger(java.lang.Class.FromType(typeof(ExpressEngine)).getName());
 		public ExpressRounding er = null;
 		public int internalServiceType = 0;
 
@@ -606,8 +606,9 @@ namespace com.priravik.rate.express
 				volume = volume = com.ms.vjsharp.util.Utilities.doubleToLong(volume * .061);
 			}
 			// This is integer division, so the remainder is dropped before any rounding. For
-			// example, a volume of 1000 with a divisor of 166 gives 6.
-			weight.setAmount(volume / divisor);
+			// example, a volume of 1000 with a divisor of 166 gives 6. The result is in pounds
+			// whatever unit was entered, so toKG below converts it.
+			weight = new Weight(volume / divisor, "LBS");
 			//DConvert is broken, because of it kgAmount divide was done prior it. 
 			// Changed kgAmount calculations order So now its -
 			//  1. LB calculations

@@ -22,7 +22,7 @@ namespace com.priravik.rate.ground {
     /// the repository factory, so one instance can serve many rates.
     /// </summary>
     public class GroundSurcharger {
-        private static Logger logger;
+        private static Logger logger = Logger.getLogger(java.lang.Class.FromType(typeof(GroundSurcharger)).getName());
         private static readonly string[] fuelSurchargeIncludeList;
         private static string FS_WAIVED;
         private static string FS_FIXED;

@@ -33,7 +33,7 @@ namespace com.priravik.rate.ground
 	public class ImportData
 	{
 		private const int blocksize = 32768;
-		private static com.priravik.rate.logging.Logger logger = null;
+		private static com.priravik.rate.logging.Logger logger = com.priravik.rate.logging.Logger.getLogger(java.lang.Class.FromType(typeof(ImportData)).getName());
 
 
 		[JavaThrownExceptions("1;com/priravik/rate/RatingException;")]

@@ -39,7 +39,7 @@ namespace com.priravik.rate.ground
 		public const string CAP_TYPE_ADULT_SIG = "ADULT_SIG";
 
 		//! the error logger
-		private static Logger logger;
+		private static Logger logger = Logger.getLogger(java.lang.Class.FromType(typeof(SurchargeMap)).getName());
 		
 		//! the surcharge map
 		private static readonly String[][] mapData;

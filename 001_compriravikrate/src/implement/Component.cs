@@ -563,7 +563,7 @@ namespace com.priravik.rate.implement
 
 		//~class fields & methods
 
-		private static com.priravik.rate.logging.Logger logger = null;
+		private static com.priravik.rate.logging.Logger logger = com.priravik.rate.logging.Logger.getLogger(java.lang.Class.FromType(typeof(Component)).getName());
 		
 		//~instance fields
 		

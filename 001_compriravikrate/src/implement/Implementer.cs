@@ -15,7 +15,7 @@ namespace com.priravik.rate.implement
     public abstract class Implementer
     {
         [com.ms.vjsharp.cor.JavaFlags(12)]
-        public static Logger logger;
+        public static Logger logger = Logger.getLogger(java.lang.Class.FromType(typeof(Implementer)).getName());
     
         [com.ms.vjsharp.cor.JavaFlags(4)]
         public ArrayList notes;

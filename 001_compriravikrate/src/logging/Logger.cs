@@ -16,7 +16,7 @@ namespace com.priravik.rate.logging{
 	public partial class Logger
 	{
         /// <summary>
-        /// Shared by every Logger instance; it is not set anywhere in this class.
+        /// Shared by every Logger instance; initLogger sets it.
         /// </summary>
         private static System.String logFilename;
         /// <summary>

@@ -8,7 +8,7 @@ namespace com.priravik.rate.service
 {
 	public partial class DasTierTable : java.io.Serializable
 	{
-		private static Logger logger = null;
+		private static Logger logger = Logger.getLogger(java.lang.Class.FromType(typeof(DasTierTable)).getName());
 		
 		private const long serialVersionUID = 1L;
 		public const int TIER_DAS = 1;

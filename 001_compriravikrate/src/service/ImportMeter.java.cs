@@ -5,7 +5,7 @@ namespace com.priravik.rate.service
 	
 	public class ImportMeter
 	{
-		private static com.priravik.rate.logging.Logger logger;
+		private static com.priravik.rate.logging.Logger logger = com.priravik.rate.logging.Logger.getLogger(java.lang.Class.FromType(typeof(ImportMeter)).getName());
 		public const int TYPE_GROUND_RATE = 71;
 		public const int TYPE_GROUND_FUEL = 70;
 		public const int TYPE_SP_RATE = 83;

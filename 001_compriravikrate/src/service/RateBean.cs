@@ -27,7 +27,7 @@ namespace com.priravik.rate.service
 	[JavaInterfaces("1;com/priravik/rate/RateInterface;")]
 	public partial class RateBean : RateInterface
 	{
-		private static Logger logger;
+		private static Logger logger = Logger.getLogger(java.lang.Class.FromType(typeof(RateBean)).getName());
 
 		public static ZipToZoneCollection getListZoneTable()
 		{
@@ -207,8 +207,6 @@ namespace com.priravik.rate.service
 			c2c = null;
 			modeSelector = null;
 
-			// logger is assigned two lines below, so this call relies on it having been set by an
-			// earlier instance.
 			logger.debug("RateBean default constructor");
 			startTime = java.lang.System.currentTimeMillis();
 			logger = Logger.getLogger(java.lang.Class.FromType(typeof(RateBean)).getName());

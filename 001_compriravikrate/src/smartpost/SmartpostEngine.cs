@@ -24,7 +24,7 @@ namespace com.priravik.rate.smartpost
 	public class SmartpostEngine:Rater
 	{
 		[JavaFlags(12)]
-		public static Logger logger;
+		public static Logger logger = Logger.getLogger(java.lang.Class.FromType(typeof(SmartpostEngine)).getName());
 		private DataAccessConnection smartpostConnection;
 		[JavaFlags(0)]
 		public ExpressRounding er = null;

@@ -11,7 +11,7 @@ namespace com.priravik.rate.dao.cached
 	public class GroundBaseRateRepository : com.priravik.rate.dao.GroundBaseRateRepository, CachedDataRepository
 	{
 
-		private static com.priravik.rate.logging.Logger logger = null;
+		private static com.priravik.rate.logging.Logger logger = com.priravik.rate.logging.Logger.getLogger(java.lang.Class.FromType(typeof(GroundBaseRateRepository)).getName());
 		private com.priravik.rate.dao.GroundBaseRateRepository groundBaseRateRepository = null;
 		private com.priravik.rate.cache.Cache listCache = null;
 		private com.priravik.rate.cache.Cache accountCache = null;

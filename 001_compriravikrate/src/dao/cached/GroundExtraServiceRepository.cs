@@ -26,7 +26,7 @@ namespace com.priravik.rate.dao.cached
 		private com.priravik.rate.cache.Cache accountCache;
 		
 		private ListOrRetail listOrRetail;
-		private static com.priravik.rate.logging.Logger logger;
+		private static com.priravik.rate.logging.Logger logger = com.priravik.rate.logging.Logger.getLogger(java.lang.Class.FromType(typeof(GroundExtraServiceRepository)).getName());
 		public GroundExtraServiceRepository(com.priravik.rate.dao.GroundExtraServiceRepository _groundExtraServiceRepository, com.priravik.rate.cache.Cache _listCache, com.priravik.rate.cache.Cache _accountCache, ListOrRetail _listOrRetail)
 		{
 			// The field initialisers run before the assignments below, so the last values set are

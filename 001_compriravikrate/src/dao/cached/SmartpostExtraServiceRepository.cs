@@ -21,7 +21,7 @@ namespace com.priravik.rate.dao.cached
         private Cache listCache;
         private Cache accountCache;
         private ListOrRetail listOrRetail;
-        private static Logger logger;
+        private static Logger logger = Logger.getLogger(java.lang.Class.FromType(typeof(SmartpostExtraServiceRepository)).getName());
 
         public SmartpostExtraServiceRepository(com.priravik.rate.dao.SmartpostExtraServiceRepository _smartpostExtraServiceRepository, Cache _listCache, Cache _accountCache, ListOrRetail _listOrRetail)
         {

@@ -87,7 +87,7 @@ namespace com.priravik.rate.dao.file
 		private static int listCacheSize = 0;
 		private static long listCacheTtl = 0;
 		private static bool disableListCache = false;
-		private static Logger logger;
+		private static Logger logger = Logger.getLogger(java.lang.Class.FromType(typeof(FileDataAccessConnection)).getName());
 		private System.String configurationType;
 		
 		/// <summary> Sets up configuration-type-specific caches, and sets static data

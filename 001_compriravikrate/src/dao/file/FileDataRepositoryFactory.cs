@@ -2,9 +2,43 @@ namespace com.priravik.rate.dao.file {
     using com.priravik.rate.service.@internal;
     [com.ms.vjsharp.cor.JavaInterfaces("1;com/priravik/rate/dao/DataRepositoryFactory;")]
     public class FileDataRepositoryFactory : DataRepositoryFactory {
-        private static readonly java.util.ArrayList CACHED_REPOSITORIES;
+        // The dao repositories that have a caching twin in dao.cached, by interface name.
+        private static readonly java.util.ArrayList CACHED_REPOSITORIES = new java.util.ArrayList(java.util.Arrays.asList(new string[] {
+            "com.priravik.rate.dao.GroundBaseDiscountRepository",
+            "com.priravik.rate.dao.GroundBaseRateRepository",
+            "com.priravik.rate.dao.GroundClearanceEntryFeeRepository",
+            "com.priravik.rate.dao.GroundClearanceEntryFeeWaiverRepository",
+            "com.priravik.rate.dao.GroundCountryStateZipRepository",
+            "com.priravik.rate.dao.GroundCustomerProfileRepository",
+            "com.priravik.rate.dao.GroundEarnedDiscountRepository",
+            "com.priravik.rate.dao.GroundExtraServiceRepository",
+            "com.priravik.rate.dao.GroundFuelSurchargeRepository",
+            "com.priravik.rate.dao.GroundIndexedListFuelRepository",
+            "com.priravik.rate.dao.GroundMatrixDiscountRepository",
+            "com.priravik.rate.dao.GroundMinimumChargeRepository",
+            "com.priravik.rate.dao.GroundMultiWeightEnabledRepository",
+            "com.priravik.rate.dao.GroundMultiWeightRepository",
+            "com.priravik.rate.dao.GroundMultiweightRateRepository",
+            "com.priravik.rate.dao.GroundOversizeExceptionsRepository",
+            "com.priravik.rate.dao.GroundServiceLevelInfoRepository",
+            "com.priravik.rate.dao.GroundTaxRepository",
+            "com.priravik.rate.dao.GroundZoneRepository",
+            "com.priravik.rate.dao.SmartpostAccountFuelRepository",
+            "com.priravik.rate.dao.SmartpostBaseDiscountRepository",
+            "com.priravik.rate.dao.SmartpostBaseRateRepository",
+            "com.priravik.rate.dao.SmartpostCustomerProfileRepository",
+            "com.priravik.rate.dao.SmartpostEarnedDiscountRepository",
+            "com.priravik.rate.dao.SmartpostExtraServiceRepository",
+            "com.priravik.rate.dao.SmartpostHubConfigRepository",
+            "com.priravik.rate.dao.SmartpostHubDetailRepository",
+            "com.priravik.rate.dao.SmartpostIndexedListFuelRepository",
+            "com.priravik.rate.dao.SmartpostMatrixDiscountRepository",
+            "com.priravik.rate.dao.SmartpostMinimumChargeRepository",
+            "com.priravik.rate.dao.SmartpostOversizeExceptionsRepository",
+            "com.priravik.rate.dao.SmartpostZoneRepository",
+        }));
         
-        private static com.priravik.rate.logging.Logger logger;
+        private static com.priravik.rate.logging.Logger logger = com.priravik.rate.logging.Logger.getLogger(java.lang.Class.FromType(typeof(FileDataRepositoryFactory)).getName());
         
         private FileDataAccessConnection dataAccessConnection;
         

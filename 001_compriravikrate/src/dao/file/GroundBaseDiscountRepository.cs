@@ -6,7 +6,7 @@ namespace com.priravik.rate.dao.file
     public partial class GroundBaseDiscountRepository : com.priravik.rate.dao.GroundBaseDiscountRepository
     {
         private FileDataAccessConnection dataAccessConnection = null;
-        private static com.priravik.rate.logging.Logger logger;
+        private static com.priravik.rate.logging.Logger logger = com.priravik.rate.logging.Logger.getLogger(java.lang.Class.FromType(typeof(GroundBaseDiscountRepository)).getName());
         private const String BASE_FILENAME = "base_discount";
 
         public GroundBaseDiscountRepository(FileDataAccessConnection _dataAccessConnection)

@@ -6,7 +6,7 @@ namespace com.priravik.rate.dao.@file
 	public partial class GroundBaseRateRepository:com.priravik.rate.dao.GroundBaseRateRepository
 	{
 		private FileDataAccessConnection dataAccessConnection;
-		private static com.priravik.rate.logging.Logger logger;
+		private static com.priravik.rate.logging.Logger logger = com.priravik.rate.logging.Logger.getLogger(java.lang.Class.FromType(typeof(GroundBaseRateRepository)).getName());
 
 		private const String BASE_FILENAME = "base_rate";
 

@@ -15,7 +15,7 @@ namespace com.priravik.rate.dao.file
 	public partial class GroundClearanceEntryFeeRepository:com.priravik.rate.dao.GroundClearanceEntryFeeRepository
 	{
 		private FileDataAccessConnection dataAccessConnection;
-		private static com.priravik.rate.logging.Logger logger;
+		private static com.priravik.rate.logging.Logger logger = com.priravik.rate.logging.Logger.getLogger(java.lang.Class.FromType(typeof(GroundClearanceEntryFeeRepository)).getName());
 		
 		private const System.String BASE_FILENAME = "clrnc_entr_fee";
 		

@@ -6,7 +6,7 @@ namespace com.priravik.rate.dao.file
     public partial class GroundClearanceEntryFeeWaiverRepository : com.priravik.rate.dao.GroundClearanceEntryFeeWaiverRepository
     {
         private FileDataAccessConnection dataAccessConnection = null;
-        private static com.priravik.rate.logging.Logger logger;
+        private static com.priravik.rate.logging.Logger logger = com.priravik.rate.logging.Logger.getLogger(java.lang.Class.FromType(typeof(GroundClearanceEntryFeeWaiverRepository)).getName());
         private const String BASE_FILENAME = "clrnc_entr_fee_waivr";
 
         public GroundClearanceEntryFeeWaiverRepository(FileDataAccessConnection _dataAccessConnection)

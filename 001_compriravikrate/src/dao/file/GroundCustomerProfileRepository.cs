@@ -13,7 +13,7 @@ namespace com.priravik.rate.dao.file
     public partial class GroundCustomerProfileRepository : GroundCustomerProfileRepositoryBase, com.priravik.rate.dao.GroundCustomerProfileRepository, ListCustomerProfileRepository
     {
         private FileDataAccessConnection dataAccessConnection;
-        private static Logger logger;
+        private static Logger logger = Logger.getLogger(java.lang.Class.FromType(typeof(GroundCustomerProfileRepository)).getName());
         private const string BASE_FILENAME = "ground_customer_profile";
 
         public GroundCustomerProfileRepository(FileDataAccessConnection _dataAccessConnection)

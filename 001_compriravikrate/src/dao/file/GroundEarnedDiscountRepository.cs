@@ -7,7 +7,7 @@ namespace com.priravik.rate.dao.file
     public partial class GroundEarnedDiscountRepository : com.priravik.rate.dao.GroundEarnedDiscountRepository
     {
         private FileDataAccessConnection dataAccessConnection = null;
-        private static com.priravik.rate.logging.Logger logger;
+        private static com.priravik.rate.logging.Logger logger = com.priravik.rate.logging.Logger.getLogger(java.lang.Class.FromType(typeof(GroundEarnedDiscountRepository)).getName());
         private const String BASE_FILENAME = "earned_discount";
 
         public GroundEarnedDiscountRepository(FileDataAccessConnection _dataAccessConnection)

@@ -15,7 +15,7 @@ namespace com.priravik.rate.dao.file {
 	{
 		private  FileDataAccessConnection dataAccessConnection = null;
 
-		private static com.priravik.rate.logging.Logger logger;
+		private static com.priravik.rate.logging.Logger logger = com.priravik.rate.logging.Logger.getLogger(java.lang.Class.FromType(typeof(GroundExtraServiceRepository)).getName());
 
 		private const  global::System.String BASE_FILENAME = "ground_extra_service";
 

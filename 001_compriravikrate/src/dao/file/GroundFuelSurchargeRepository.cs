@@ -12,7 +12,7 @@ namespace com.priravik.rate.dao.@file {
 	{
 		
 		private FileDataAccessConnection dataAccessConnection;
-		private static Logger logger;
+		private static Logger logger = Logger.getLogger(java.lang.Class.FromType(typeof(GroundFuelSurchargeRepository)).getName());
 		
 		private const String BASE_FILENAME = "ground_fuel_surcharge";
 		

@@ -9,7 +9,7 @@ namespace com.priravik.rate.dao.file
     {
         #region private variables
         private FileDataAccessConnection dataAccessConnection = null;
-        private static Logger logger;
+        private static Logger logger = Logger.getLogger(java.lang.Class.FromType(typeof(GroundMatrixDiscountRepository)).getName());
         #endregion
 
         public GroundMatrixDiscountRepository(FileDataAccessConnection _dataAccessConnection)

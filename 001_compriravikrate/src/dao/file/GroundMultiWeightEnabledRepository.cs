@@ -6,7 +6,7 @@ namespace com.priravik.rate.dao.file
     public partial class GroundMultiWeightEnabledRepository : com.priravik.rate.dao.GroundMultiWeightEnabledRepository
     {
         private FileDataAccessConnection dataAccessConnection;
-        private static com.priravik.rate.logging.Logger logger;
+        private static com.priravik.rate.logging.Logger logger = com.priravik.rate.logging.Logger.getLogger(java.lang.Class.FromType(typeof(GroundMultiWeightEnabledRepository)).getName());
 
         /// <summary>
         /// The connection is stored as given, even if null.

@@ -7,7 +7,7 @@ namespace com.priravik.rate.dao.file
 	public partial class GroundMultiWeightRepository : System.Object, com.priravik.rate.dao.GroundMultiWeightRepository
 	{
 		private FileDataAccessConnection dataAccessConnection;
-		private static com.priravik.rate.logging.Logger logger;
+		private static com.priravik.rate.logging.Logger logger = com.priravik.rate.logging.Logger.getLogger(java.lang.Class.FromType(typeof(GroundMultiWeightRepository)).getName());
 		private const System.String BASE_FILENAME = "multi_weight";
 		
 		public GroundMultiWeightRepository(FileDataAccessConnection _dataAccessConnection)

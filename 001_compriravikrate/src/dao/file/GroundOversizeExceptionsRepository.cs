@@ -6,7 +6,7 @@ namespace com.priravik.rate.dao.@file
 	public partial class GroundOversizeExceptionsRepository:com.priravik.rate.dao.GroundOversizeExceptionsRepository
 	{
 		private FileDataAccessConnection dataAccessConnection;
-		private static com.priravik.rate.logging.Logger logger;
+		private static com.priravik.rate.logging.Logger logger = com.priravik.rate.logging.Logger.getLogger(java.lang.Class.FromType(typeof(GroundOversizeExceptionsRepository)).getName());
 
 		private const String BASE_FILENAME = "oversize_exceptions";
 

@@ -9,7 +9,7 @@ namespace com.priravik.rate.dao.@file
 	public partial class GroundTaxRepository:com.priravik.rate.dao.GroundTaxRepository
 	{
 		private FileDataAccessConnection dataAccessConnection;
-		private static com.priravik.rate.logging.Logger logger;
+		private static com.priravik.rate.logging.Logger logger = com.priravik.rate.logging.Logger.getLogger(java.lang.Class.FromType(typeof(GroundTaxRepository)).getName());
 
 		private const String BASE_FILENAME = "ground_tax";
 

@@ -12,7 +12,7 @@ namespace com.priravik.rate.dao.file
 	public partial class GroundZoneRepository : GroundZoneRepositoryBase, com.priravik.rate.dao.GroundZoneRepository
 	{
         private FileDataAccessConnection dataAccessConnection = null;
-        private static Logger logger = null;
+        private static Logger logger = Logger.getLogger(java.lang.Class.FromType(typeof(GroundZoneRepository)).getName());
         private const String BASE_FILENAME_DOM = "zip_to_zone";
         private const String BASE_FILENAME_INTL = "international_zip_to_zone";
 

@@ -54,7 +54,7 @@ public override String ToString(){
 return com.ms.vjsharp.lang.ObjectImpl.jloToString(this);
 }
 private com.priravik.rate.dao.@file.FileDataAccessConnection dataAccessConnection;
-private static com.priravik.rate.logging.Logger logger;
+private static com.priravik.rate.logging.Logger logger = com.priravik.rate.logging.Logger.getLogger(java.lang.Class.FromType(typeof(SmartpostBaseRateRepository)).getName());
 private const String BASE_FILENAME="smartpost_base_rate";
 }// class SmartpostBaseRateRepository
 }// namespace com.priravik.rate.dao.file

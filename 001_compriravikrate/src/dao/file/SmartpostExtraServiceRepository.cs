@@ -6,7 +6,7 @@ namespace com.priravik.rate.dao.@file
 	public partial class SmartpostExtraServiceRepository : com.priravik.rate.dao.SmartpostExtraServiceRepository
 	{
 		private FileDataAccessConnection dataAccessConnection;
-		private static com.priravik.rate.logging.Logger logger;
+		private static com.priravik.rate.logging.Logger logger = com.priravik.rate.logging.Logger.getLogger(java.lang.Class.FromType(typeof(SmartpostExtraServiceRepository)).getName());
 
 		private const String BASE_FILENAME = "smartpost_extra_service";
 

@@ -8,7 +8,7 @@ namespace com.priravik.rate.dao.file
     public partial class SmartpostHubConfigRepository : com.priravik.rate.dao.SmartpostHubConfigRepository
     {
         private FileDataAccessConnection dataAccessConnection;
-        private static com.priravik.rate.logging.Logger logger;
+        private static com.priravik.rate.logging.Logger logger = com.priravik.rate.logging.Logger.getLogger(java.lang.Class.FromType(typeof(SmartpostHubConfigRepository)).getName());
         private const string BASE_FILENAME = "smartpost_hub_config_tbl";
 
         public SmartpostHubConfigRepository(FileDataAccessConnection _dataAccessConnection)

@@ -7,7 +7,7 @@ namespace com.priravik.rate.dao.@file
 public partial class SmartpostMatrixDiscountRepository : com.priravik.rate.dao.SmartpostMatrixDiscountRepository
 {
     private FileDataAccessConnection dataAccessConnection = null;
-    private static com.priravik.rate.logging.Logger logger = null;
+    private static com.priravik.rate.logging.Logger logger = com.priravik.rate.logging.Logger.getLogger(java.lang.Class.FromType(typeof(SmartpostMatrixDiscountRepository)).getName());
 
     private const string BASE_FILENAME  = "smartpost_matrix_discount";
 

@@ -41,7 +41,7 @@ namespace com.priravik.rate.dao.file
 
 		private const System.String BASE_FILENAME = "smartpost_minimum_charge";
 		private FileDataAccessConnection dataAccessConnection;
-		private static com.priravik.rate.logging.Logger logger = null;
+		private static com.priravik.rate.logging.Logger logger = com.priravik.rate.logging.Logger.getLogger(java.lang.Class.FromType(typeof(SmartpostMinimumChargeRepository)).getName());
 
 		//Helper methods
 

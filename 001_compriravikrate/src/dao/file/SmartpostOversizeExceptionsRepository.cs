@@ -10,7 +10,7 @@ namespace com.priravik.rate.dao.file
 	{
 		private FileDataAccessConnection dataAccessConnection = null;
 
-		private static Logger logger;
+		private static Logger logger = Logger.getLogger(java.lang.Class.FromType(typeof(SmartpostOversizeExceptionsRepository)).getName());
 
 		private const string BASE_FILENAME = "smartpost_bal_ovr_exception";
 		public SmartpostOversizeExceptionsRepository(FileDataAccessConnection _dataAccessConnection) : base()

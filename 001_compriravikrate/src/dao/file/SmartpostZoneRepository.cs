@@ -10,7 +10,7 @@ namespace com.priravik.rate.dao.file
 	public partial class SmartpostZoneRepository : SmartpostZoneRepositoryBase, com.priravik.rate.dao.SmartpostZoneRepository
 	{
 		private FileDataAccessConnection dataAccessConnection;
-		private static com.priravik.rate.logging.Logger logger;
+		private static com.priravik.rate.logging.Logger logger = com.priravik.rate.logging.Logger.getLogger(java.lang.Class.FromType(typeof(SmartpostZoneRepository)).getName());
 		private const string BASE_FILENAME = "smartpost_zip_zone";
 		public SmartpostZoneRepository(FileDataAccessConnection _dataAccessConnection)
 		{

@@ -178,7 +178,7 @@ namespace com.priravik.rate.express.Entities
 			return (IntlRateTable_weightBreak[]) intlRateTable_weightBreakList.toArray(new IntlRateTable_weightBreak[0]);
 		}
 		
-		public static com.priravik.rate.logging.Logger logger;
+		public static com.priravik.rate.logging.Logger logger = com.priravik.rate.logging.Logger.getLogger(java.lang.Class.FromType(typeof(IntlRateTable_weightBreakCollection)).getName());
 	}
 	
 }

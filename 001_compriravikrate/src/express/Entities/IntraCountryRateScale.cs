@@ -8,7 +8,7 @@ namespace com.priravik.rate.express.Entities
 		private const long serialVersionUID = 1L;
 
 		private String rateScale = null;
-		public static Logger logger;
+		public static Logger logger = Logger.getLogger(java.lang.Class.FromType(typeof(IntraCountryRateScale)).getName());
 		private char discountFlag;
 		private char hwDiscountFlag;
 		private String startDate = null;

@@ -22,7 +22,7 @@ namespace com.priravik.rate.ground.dao{
         /// </summary>
         private static java.util.ArrayList stack;
         private static java.lang.Boolean StackSync;
-        private static Logger logger;
+        private static Logger logger = Logger.getLogger(java.lang.Class.FromType(typeof(DataAccessHelper)).getName());
         private bool neverClose;
         private System.Object cdsConn;
         public java.util.Properties props;

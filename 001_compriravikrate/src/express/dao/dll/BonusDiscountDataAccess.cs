@@ -5,7 +5,7 @@ namespace com.priravik.rate.express.dao.dll {
     using com.priravik.rate.logging;
     public partial class BonusDiscountDataAccess {
         private com.priravik.rate.service.DataAccessHelper helper;
-        private static Logger logger;
+        private static Logger logger = Logger.getLogger(java.lang.Class.FromType(typeof(BonusDiscountDataAccess)).getName());
         public BonusDiscountDataAccess(com.priravik.rate.service.DataAccessHelper helper) {
             this.helper = null;
             this.helper = helper;

@@ -13,7 +13,7 @@ namespace com.priravik.rate.express.dao.dll
 	/// </summary>
 	public  class DomesticRateTable_zoneDiscountInfoDataAccess
 	{
-		private static Logger logger;
+		private static Logger logger = Logger.getLogger(java.lang.Class.FromType(typeof(DomesticRateTable_zoneDiscountInfoDataAccess)).getName());
 		
 		private static int MAX_NUMBER_OF_FIELDS;
 		

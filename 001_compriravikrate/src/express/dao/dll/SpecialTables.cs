@@ -17,7 +17,7 @@ public partial class SpecialTables
 		/// <summary>
 		/// Shared by every caller, since the field is static and public.
 		/// </summary>
-		public static Logger logger;
+		public static Logger logger = Logger.getLogger(java.lang.Class.FromType(typeof(SpecialTables)).getName());
 		/// <summary>
 		/// Index of the field holding the DAS tier in a surcharge row. When the table is not
 		/// one-rate, this field is left out of the waiver percents.

@@ -9,7 +9,7 @@ namespace com.priravik.rate.express.dao.dll
   public class ThresholdTableDataAccess
   {
     private DataAccessHelper helper;
-    private static com.priravik.rate.logging.Logger logger;
+    private static com.priravik.rate.logging.Logger logger = com.priravik.rate.logging.Logger.getLogger(java.lang.Class.FromType(typeof(ThresholdTableDataAccess)).getName());
 
     public ThresholdTableDataAccess(DataAccessHelper helper)
     {

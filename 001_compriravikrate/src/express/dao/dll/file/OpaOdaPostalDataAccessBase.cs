@@ -16,7 +16,7 @@ namespace com.priravik.rate.express.dao.dll.file {
     [JavaInterfaces("1;com/priravik/rate/express/dao/OpaOdaPostalDataAccessInterface;")]
     public abstract class OpaOdaPostalDataAccessBase : OpaOdaPostalDataAccessInterface {
         [JavaFlags(12)]
-        public static Logger logger;
+        public static Logger logger = Logger.getLogger(java.lang.Class.FromType(typeof(OpaOdaPostalDataAccessBase)).getName());
         [JavaFlags(4)]
         public Cache cache;
         [JavaFlags(4)]

@@ -19,7 +19,7 @@ namespace com.priravik.rate.express.dao.dll.file
 		/// recently built subclass.
 		/// </summary>
 		[JavaFlags(12)]
-		public static Logger logger;
+		public static Logger logger = Logger.getLogger(java.lang.Class.FromType(typeof(OpaOdaServiceDataAccessBase)).getName());
 		[JavaFlags(4)]
 		public Cache cache = null;
 		[JavaFlags(4)]
