@@ -71,13 +71,19 @@ namespace com.priravik.rate.service
 			smartpostDataAccessConnection = new FileDataAccessConnection(properties, SMARTPOST_CONFIGURATION_TYPE);
 			smartpostEngine = new SmartpostEngine(smartpostDataAccessConnection);
 			c2c = new C2cHelper(properties);
+			initOpaOdaIntoCache();
 		}
 
 		private RateResponse timedGetRate(RateRequest request)
 		{
 			Rater engine = getRateEngine(request, expressDah);
 			if (engine == expressEngine)
+			{
+				// Implemented express tables sit in the folder of the meter without its leading
+				// zeros.
+				request.setMeterNumber(stripLeadingZeros(request.getMeterNumber()));
 				return expressEngine.getRate(expressDah, request);
+			}
 			return engine.getRate(request);
 		}
 
