@@ -297,7 +297,7 @@ namespace java.util
 	public abstract class AbstractSet : AbstractCollection, Set
 	{
 		public override bool Equals(object o) => o is Set s && s.size() == size() && s.toArray().All(contains);
-		public override int GetHashCode() => toArray().Sum(o => o == null ? 0 : (long)o.GetHashCode()).GetHashCode();
+		public override int GetHashCode() { int h = 0; foreach (object o in toArray()) h = unchecked(h + (o?.GetHashCode() ?? 0)); return h; }
 	}
 
 	[Serializable]
