@@ -24,10 +24,8 @@ namespace com.priravik.rate.ground
 	using java.util.zip;
 
 	/* imports for commonalities */
-	using dll = com.priravik.rate.ground.dao.dll;
 	using com.priravik.rate;
 	using com.priravik.rate.service;
-	using com.priravik.rate.vo;
 	using com.priravik.rate.ground.dao;
 
 
@@ -35,7 +33,7 @@ namespace com.priravik.rate.ground
 	public class ImportData
 	{
 		private const int blocksize = 32768;
-		private static com.priravik.rate.logging.Logger logger = null;
+		private static com.priravik.rate.logging.Logger logger = com.priravik.rate.logging.Logger.getLogger(java.lang.Class.FromType(typeof(ImportData)).getName());
 
 
 		[JavaThrownExceptions("1;com/priravik/rate/RatingException;")]

@@ -8,6 +8,8 @@ namespace com.priravik.rate.implement
 	using com.priravik.rate.logging;
 	using com.priravik.rate.util;
 	using com.priravik.rate.dao;
+	using com.priravik.rate.timer;
+	using DllHeader = com.priravik.rate.service.DllHeader;
 
 	/// <summary>
 	/// Expands one packed component file into one file per rating table and records error
@@ -561,7 +563,7 @@ namespace com.priravik.rate.implement
 
 		//~class fields & methods
 
-		private static com.priravik.rate.logging.Logger logger = null;
+		private static com.priravik.rate.logging.Logger logger = com.priravik.rate.logging.Logger.getLogger(java.lang.Class.FromType(typeof(Component)).getName());
 		
 		//~instance fields
 		

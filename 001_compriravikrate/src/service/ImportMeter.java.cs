@@ -5,7 +5,7 @@ namespace com.priravik.rate.service
 	
 	public class ImportMeter
 	{
-		private static com.priravik.rate.logging.Logger logger;
+		private static com.priravik.rate.logging.Logger logger = com.priravik.rate.logging.Logger.getLogger(java.lang.Class.FromType(typeof(ImportMeter)).getName());
 		public const int TYPE_GROUND_RATE = 71;
 		public const int TYPE_GROUND_FUEL = 70;
 		public const int TYPE_SP_RATE = 83;
@@ -465,7 +465,7 @@ namespace com.priravik.rate.service
 				ImportMeter dmt = new ImportMeter(args[4][0], args[0]);
 				DllHeader header = dmt.importMeter(args[1], args[2], args[3], args[4][0], args[5]);
 				java.lang.System.@out.println("header is:");
-				java.lang.System.@out.println(header);
+				java.lang.System.@out.println(header.ToString());
 			}
 		}
 		

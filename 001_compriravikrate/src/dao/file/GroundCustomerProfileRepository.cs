@@ -10,10 +10,10 @@ namespace com.priravik.rate.dao.file
     /// Reads per-account ground customer profiles stored as files under the data directory, one
     /// file per account and origin country.
     /// </summary>
-    public class GroundCustomerProfileRepository : GroundCustomerProfileRepositoryBase, com.priravik.rate.dao.GroundCustomerProfileRepository, ListCustomerProfileRepository
+    public partial class GroundCustomerProfileRepository : GroundCustomerProfileRepositoryBase, com.priravik.rate.dao.GroundCustomerProfileRepository, ListCustomerProfileRepository
     {
         private FileDataAccessConnection dataAccessConnection;
-        private static Logger logger;
+        private static Logger logger = Logger.getLogger(java.lang.Class.FromType(typeof(GroundCustomerProfileRepository)).getName());
         private const string BASE_FILENAME = "ground_customer_profile";
 
         public GroundCustomerProfileRepository(FileDataAccessConnection _dataAccessConnection)

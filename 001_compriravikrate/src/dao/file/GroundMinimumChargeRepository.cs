@@ -1,6 +1,5 @@
 using System;
 using com.priravik.rate.ground.Entities;
-using com.priravik.rate.ground.diskdata;
 using com.priravik.rate.logging;
 
 namespace com.priravik.rate.dao.@file {
@@ -13,7 +12,7 @@ namespace com.priravik.rate.dao.@file {
 	{
 		
 		private FileDataAccessConnection dataAccessConnection;
-		private static Logger logger;
+		private static Logger logger = Logger.getLogger(java.lang.Class.FromType(typeof(GroundMinimumChargeRepository)).getName());
 		
 		private const String BASE_FILENAME = "minimum_charge";
 		

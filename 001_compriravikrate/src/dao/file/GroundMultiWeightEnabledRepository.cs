@@ -3,10 +3,10 @@ namespace com.priravik.rate.dao.file
     /// <summary>
     /// File-backed repository that only holds its connection and exposes no lookups of its own.
     /// </summary>
-    public class GroundMultiWeightEnabledRepository : com.priravik.rate.dao.GroundMultiWeightEnabledRepository
+    public partial class GroundMultiWeightEnabledRepository : com.priravik.rate.dao.GroundMultiWeightEnabledRepository
     {
         private FileDataAccessConnection dataAccessConnection;
-        private static com.priravik.rate.logging.Logger logger;
+        private static com.priravik.rate.logging.Logger logger = com.priravik.rate.logging.Logger.getLogger(java.lang.Class.FromType(typeof(GroundMultiWeightEnabledRepository)).getName());
 
         /// <summary>
         /// The connection is stored as given, even if null.

@@ -6,10 +6,10 @@ namespace com.priravik.rate.dao.@file
 	/// <summary>
 	/// One shared tax table for all accounts, so the file path takes no account number.
 	/// </summary>
-	public class GroundTaxRepository:com.priravik.rate.dao.GroundTaxRepository
+	public partial class GroundTaxRepository:com.priravik.rate.dao.GroundTaxRepository
 	{
 		private FileDataAccessConnection dataAccessConnection;
-		private static com.priravik.rate.logging.Logger logger;
+		private static com.priravik.rate.logging.Logger logger = com.priravik.rate.logging.Logger.getLogger(java.lang.Class.FromType(typeof(GroundTaxRepository)).getName());
 
 		private const String BASE_FILENAME = "ground_tax";
 

@@ -5,7 +5,7 @@ namespace com.priravik.rate.express.dao.dll {
     using com.priravik.rate.logging;
     public partial class BonusDiscountDataAccess {
         private com.priravik.rate.service.DataAccessHelper helper;
-        private static Logger logger;
+        private static Logger logger = Logger.getLogger(java.lang.Class.FromType(typeof(BonusDiscountDataAccess)).getName());
         public BonusDiscountDataAccess(com.priravik.rate.service.DataAccessHelper helper) {
             this.helper = null;
             this.helper = helper;
@@ -48,6 +48,11 @@ namespace com.priravik.rate.express.dao.dll {
             } catch (IOException) {
             }
             return BonusDiscountReturn;
+        }
+
+        public static com.priravik.rate.express.Entities.BonusDiscount dllImport(string line)
+        {
+            throw new com.priravik.rate.RatingException(999, "BonusDiscountDataAccess.dllImport() unimplemented.");
         }
     }
 }

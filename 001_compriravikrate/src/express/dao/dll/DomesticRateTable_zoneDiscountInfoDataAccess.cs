@@ -13,12 +13,17 @@ namespace com.priravik.rate.express.dao.dll
 	/// </summary>
 	public  class DomesticRateTable_zoneDiscountInfoDataAccess
 	{
-		private static Logger logger;
+		private static Logger logger = Logger.getLogger(java.lang.Class.FromType(typeof(DomesticRateTable_zoneDiscountInfoDataAccess)).getName());
 		
 		private static int MAX_NUMBER_OF_FIELDS;
 		
 		public  DomesticRateTable_zoneDiscountInfoDataAccess()
 		{
+		}
+
+		public static DomesticRateTable_zoneDiscountInfo dllImport(string line)
+		{
+			throw new com.priravik.rate.RatingException(999, "DomesticRateTable_zoneDiscountInfoDataAccess.dllImport() unimplemented.");
 		}
 	}
 }

@@ -9,7 +9,7 @@ namespace com.priravik.rate.express.dao.dll
   public partial class MbgDiscountDataAccess
   {
     private DataAccessHelper helper;
-    private static com.priravik.rate.logging.Logger logger;
+    private static com.priravik.rate.logging.Logger logger = com.priravik.rate.logging.Logger.getLogger(java.lang.Class.FromType(typeof(MbgDiscountDataAccess)).getName());
 
     public MbgDiscountDataAccess(DataAccessHelper helper)
     {
@@ -72,5 +72,10 @@ namespace com.priravik.rate.express.dao.dll
     {
       return ObjectImpl.jloToString(this);
     }
+
+      public static MbgDiscount dllImport(string line)
+      {
+          throw new com.priravik.rate.RatingException(999, "MbgDiscountDataAccess.dllImport() unimplemented.");
+      }
   }
 }
