@@ -3,12 +3,12 @@ using com.priravik.nxgen.ictl.v1.util;
 namespace com.priravik.nxgen.ictl.v1.util
 {
 	[com.ms.vjsharp.cor.JavaFlags(1056)]
-	public abstract class Cryptobet
+	public abstract class Cryptobet : PolicyUtilityLib.Cryptobet
 	{
 		[com.ms.vjsharp.cor.JavaFlags(1024)]
-		public abstract string encrypt(string plain);
+		public abstract override string encrypt(string plain);
 		[com.ms.vjsharp.cor.JavaFlags(1024)]
-		public abstract string decrypt(string crypted);
+		public abstract override string decrypt(string crypted);
 
 		[com.ms.vjsharp.cor.JavaFlags(28)]
 		public static readonly int MODULUS;
@@ -27,6 +27,21 @@ namespace com.priravik.nxgen.ictl.v1.util
 		private static readonly string CHAR_STRING;
 		private static readonly char[] CHAR_ARRAY;
 		private static readonly int DEFAULT;
+
+		// The alphabet is the one of the twin cipher in PolicyUtilityLib, followed by the delimiters
+		// and the wildcard the manifest rules are written with (",", ";", " "), which it lacks.
+		static Cryptobet()
+		{
+			char[] twin = new char[PolicyUtilityLib.Cryptobet.MODULUS];
+			for (int i = 0; i < twin.Length; i++)
+			{
+				twin[i] = PolicyUtilityLib.Cryptobet.i2c(i);
+			}
+			CHAR_STRING = new string(twin) + ",; ";
+			CHAR_ARRAY = CHAR_STRING.ToCharArray();
+			MODULUS = CHAR_STRING.Length;
+			DEFAULT = PolicyUtilityLib.Cryptobet.c2i('\0');
+		}
 
 		[com.ms.vjsharp.cor.JavaFlags(4)]
 		public Cryptobet() : base()

@@ -30,6 +30,8 @@ namespace com.priravik.nxgen.ictl.v1.util
 		public const string WILDCARD = " ";
 		[com.ms.vjsharp.cor.JavaFlags(24)]
 		public const string NOTXID = "NOTXID";
+		public const string ICTL_DBG_LEV = APPLICATIONID_ICTL + DBG;
+		public const string VERSION_DELIMITER = ".";
 		[com.ms.vjsharp.cor.JavaFlags(24)]
 		public const char INITIATIVE_DELIMITER = '.';
 		public const string FATAL = "FATAL";
@@ -165,6 +167,17 @@ namespace com.priravik.nxgen.ictl.v1.util
 				result[count++] = tokenizer.nextToken();
 			}
 			return result;
+		}
+
+		[com.ms.vjsharp.cor.JavaFlags(8)]
+		public static string valuesCharToString(RuleType[] values)
+		{
+			StringBuffer sb = new StringBuffer();
+			for (int i = 0; i < values.Length; i++)
+			{
+				sb.append(values[i].getType());
+			}
+			return sb.ToString();
 		}
 
 		[com.ms.vjsharp.cor.JavaFlags(8)]

@@ -183,33 +183,33 @@ namespace com.priravik.nxgen.ictl.v1.util
 			// matching method, which also receives that character.
 			switch (tmpRule[0])
 			{
-				case 'A':
+				case 'E':
 					updateEnumRule(tmpRule);
 					decodedRuleList.Add(tmpRule);
 					break;
 
-				case 'B': 
+				case 'N': 
 					updateIndexRule(tmpRule);
 					decodedRuleList.Add(tmpRule);
 					break;
 
-				case 'C': 
+				case '_': 
 					updateClientData( tmpRule);
 					decodedRuleList.Add(tmpRule);
 					break;
 
-				case 'D': 
+				case 'C': 
 					updateManifestStatus(tmpRule);
 					decodedRuleList.Add(tmpRule);
 					break;
 
-				case 'E':
+				case 'V':
 					updateDefaultManifest(tmpRule);
 					decodedRuleList.Add(tmpRule);
 					break;
 					
 				default:
-					// Any first character other than A to E is only logged, and only when a logger
+					// Any first character other than E, N, _, C or V is only logged, and only when a logger
 					// with error output is active; the rule is otherwise dropped and never added
 					// to decodedRuleList.
 					handleReject(tmpRule);
@@ -265,7 +265,7 @@ namespace com.priravik.nxgen.ictl.v1.util
 			System.Collections.IEnumerator iter = manifestIndexRuleList.GetEnumerator();
 			string delimiter = "";
 			// manifestIndexRuleList can hold ManifestIndexRule objects from
-			// update(DecodedManifest) as well as raw strings from 'B' rules. Both kinds are joined
+			// update(DecodedManifest) as well as raw strings from 'N' rules. Both kinds are joined
 			// with ';', and a raw string is appended as it was received.
 			while (iter.MoveNext())
 			{
@@ -335,13 +335,13 @@ namespace com.priravik.nxgen.ictl.v1.util
 		/**
 		 * <pre>
 		 * Parse the rules from Strings.
-		 * Rule Character 'A'.
+		 * Rule Character 'E'.
 		 * The second character is the enum rule type, the rest of the rule
 		 * is a comma separated list of values for that type.
 		 * ex. 
 		 * Rule Type: initiativeType
 		 * Rule Character: ManifestEnumRuleType.INITIATIVE_RULE_TYPE (I)
-		 * A Ixxxxxx
+		 * E Ixxxxxx
 		 * </pre>
 		 */ 
 		private void updateEnumRule(System.String rule) 
@@ -418,8 +418,8 @@ namespace com.priravik.nxgen.ictl.v1.util
 		/**
 		 * <pre>
 		 * Parse the rules from Strings.
-		 * Rule Character 'B'.
-		 * B[majorVersion],[minorVersion],[initiativeTypeIndex],[businessDomainTypeIndex], ... FORCED-INDEX
+		 * Rule Character 'N'.
+		 * N[majorVersion],[minorVersion],[initiativeTypeIndex],[businessDomainTypeIndex], ... FORCED-INDEX
 		 * Several index rules are separated by ';'.
 		 * </pre> 
 		 */ 
@@ -434,7 +434,7 @@ namespace com.priravik.nxgen.ictl.v1.util
 			}
 
 			// Each ';' segment is stored as a raw string. The first segment still starts with the
-			// 'B' rule character.
+			// 'N' rule character.
 			System.String[] ruleList = IctlConst.split(rule, RULE_DELIMITER);
 			for (int i = 0; i < ruleList.Length; i++)
 			{
@@ -445,9 +445,9 @@ namespace com.priravik.nxgen.ictl.v1.util
 		/**
 		 * <pre>
 		 * Parse the rules from Strings.
-		 * Rule Character 'C'.
+		 * Rule Character '_'.
 		 * The value of the data characters will be Rule_Character + local rule value.
-		 * C[rulemeterNumber],[companyId],[softwareId],[softwareRelease],
+		 * _[rulemeterNumber],[companyId],[softwareId],[softwareRelease],
 		 * [clientProductId],[clientProductVersion],[middlewareProductId],
 		 * [middlewareProductVersion],[integratorId],[region],[cspCredentialKey],
 		 * [userCredentialKey]
@@ -464,7 +464,7 @@ namespace com.priravik.nxgen.ictl.v1.util
 			}
 
 			System.String[] ruleList = IctlConst.split(rule, RULE_DELIMITER);
-			// Every 'C' rule replaces the whole ClientDetail, so fields that are not in the latest
+			// Every '_' rule replaces the whole ClientDetail, so fields that are not in the latest
 			// rule become unset.
 			clientDetail = new com.priravik.nxgen.ictl.v1.ientities.ClientDetail();
 			for (int i = 0; i < ruleList.Length; i++)
@@ -529,10 +529,10 @@ namespace com.priravik.nxgen.ictl.v1.util
 		/**
 		 * <pre>
 		 * Parse the rules from Strings.
-		 * Rule Character 'D'.
-		 * D[manifestStatus]
+		 * Rule Character 'C'.
+		 * C[manifestStatus]
 		 * ex.
-		 * Rule: DValid
+		 * Rule: CValid
 		 * </pre>
 		 */ 
 		private void updateManifestStatus(System.String rule) 
@@ -544,17 +544,17 @@ namespace com.priravik.nxgen.ictl.v1.util
 						ICTLDBG,
 						UNCLASSDOT + method);
 			}
-			// Only the leading 'D' is removed, so a rule that is just "D" sets an empty status.
+			// Only the leading 'C' is removed, so a rule that is just "C" sets an empty status.
 			manifestStatus = new ManifestStatusType(rule.Substring(1));
 		} // end of updateManifestStatus(String)
 
 		/**
 		 * <pre>
 		 * Parse the rules from Strings.
-		 * Rule Character 'E'.
-		 * E[true/false]
+		 * Rule Character 'V'.
+		 * V[true/false]
 		 * ex.
-		 * Rule: Etrue
+		 * Rule: Vtrue
 		 * </pre>
 		 */ 
 		private void updateDefaultManifest(System.String rule) 
@@ -866,6 +866,11 @@ namespace com.priravik.nxgen.ictl.v1.util
 			return dm;
 		}
 
+		private ManifestIndexRule getIndexRule(System.String rule)
+		{
+			return new ManifestIndexRule(rule);
+		}
+
 		private DecodedManifestRule getDecodedManifestRule(int[] indexValues)
 		{
 			DecodedManifestRule dec = new DecodedManifestRule();
@@ -888,7 +893,7 @@ namespace com.priravik.nxgen.ictl.v1.util
 			// A missing forced index defaults to "false".
 			System.String forced = indexValues[FORCED_INDEX] >= forcedList.Count ? 
 				"false" : (System.String)forcedList[indexValues[FORCED_INDEX]];
-			// The comparison ignores case, matching how 'E' rules are read.
+			// The comparison ignores case, matching how 'V' rules are read.
 			dec.setForced(System.String.Equals(forced, "true", System.StringComparison.OrdinalIgnoreCase));
 			return dec;
 		}

@@ -10,7 +10,7 @@ namespace com.priravik.nxgen.ictl.v1.valueList {
 	public class InitiativeBusinessDomainValueList {
 		public const String _GENERATION_ = "value list for InitiativeBusinessDomain (1.0) from Initiative Control (ictl 1.0) from DOM-Versions-1-10.xml 1.10.1.7";
 
-		private static readonly String[] values = {"EXPRESS", "GROUND", "SMARTPOST", "FXF", "CORP", "AIR_CARGO"};
+		private static readonly String[] values = {"LABELING", "RATING", "ROUTING", "SEGMENT_ASSIGNMENT", "SHIPPING"};
 		private static readonly java.util.Set valueSet = java.util.Collections.synchronizedSet(new java.util.HashSet(java.util.Arrays.asList(values)));
 
 		private InitiativeBusinessDomainValueList() {

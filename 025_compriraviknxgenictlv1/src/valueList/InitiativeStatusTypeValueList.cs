@@ -10,7 +10,7 @@ namespace com.priravik.nxgen.ictl.v1.valueList {
 	public class InitiativeStatusTypeValueList {
 		public const String _GENERATION_ = "value list for InitiativeStatusType (1.0) from Initiative Control (ictl 1.0) from DOM-Versions-1-10.xml 1.10.1.7";
 
-		private static readonly String[] values = {"TESTING", "QAING", "PREPING", "STAGEING", "PRODUCTION", "HALTED"};
+		private static readonly String[] values = {"DISABLED", "ENABLED", "INVALID"};
 		private static readonly java.util.Set valueSet = java.util.Collections.synchronizedSet(new java.util.HashSet(java.util.Arrays.asList(values)));
 
 		private InitiativeStatusTypeValueList() {

@@ -69,5 +69,9 @@ namespace com.priravik.nxgen.common.util {
         /// </summary>
         private Const() {
         }
+        static Const() {
+            NOT_SEVERITY_LEVELS = new string[] {sSUCCESS, sNOTE, sWARNING, sERROR, sFAILURE};
+            severityFirstLetters = "SNWEF";
+        }
     }
 }
