@@ -6,7 +6,6 @@ using java.lang;
 using java.util;
 using com.ms.vjsharp.javautil;
 using java.math;
-using com.altetor.cs.extxfj.jdbc;
 using java.io;
 using java.text;
 

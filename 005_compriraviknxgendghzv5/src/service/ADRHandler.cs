@@ -5,7 +5,6 @@ using NglInterface = com.priravik.nxgen.ngl.v2.ientities.NglInterface;
 using DghzException = com.priravik.nxgen.dghz.v5.utils.DghzException;
 using DataTypeUtils = com.priravik.nxgen.dghz.v5.utils.DataTypeUtils;
 using DghzConstants = com.priravik.nxgen.dghz.v5.utils.DghzConstants;
-using DocErrHanConstants = com.priravik.nxgen.dghz.v5.utils.DocErrHanConstants;
 using FileUtils = com.priravik.nxgen.dghz.v5.utils.FileUtils;
 
 using BufferedReader = java.io.BufferedReader;

@@ -11,7 +11,8 @@ namespace com.priravik.nxgen.dghz.v5.service
 	using Hashtable = java.util.Hashtable;
 	using SimpleDateFormat = java.text.SimpleDateFormat;
 	using Localization = com.priravik.nxgen.dghz.v5.ientities.Localization;
-	using ConfigurationManager = com.priravik.nxgen.@base.v3.config.ConfigurationManager;
+	using VersionId = com.priravik.nxgen.dghz.v5.ientities.VersionId;
+	using LoadDataReply = com.priravik.nxgen.@base.v2.ientities.LoadDataReply;
 	using DataTypeUtils = com.priravik.nxgen.dghz.v5.utils.DataTypeUtils;
 	using MapDghzBase = com.priravik.nxgen.dghz.v5.mapping.MapDghzBase;
 	

@@ -2,17 +2,9 @@ using System;
 namespace com.priravik.nxgen.dghz.v5.service
 {
 	using com.priravik.nxgen.dghz.v5.ientities;
-	using com.priravik.nxgen.dghz.v5.util;
 	using com.priravik.nxgen.dghz.v5.valueList;
-	using NglBusinessRuleActivity = com.priravik.nxgen.dghz.v0.enity.NglBusinessRuleActivity;
-	using NglBusinessRuleActivityAttribute = com.priravik.nxgen.dghz.v0.enity.NglBusinessRuleActivityAttribute;
-	using NglReferences = com.priravik.nxgen.dghz.v0.enity.NglReferences;
 	using com.priravik.nxgen.dghz.v5.utils;
-	using ResultStatusType = com.priravik.ws.dghz.v5.wsenums.ResultStatusType;
-	using com.priravik.nxgen.@base.v3.persistence;
 	using com.priravik.nxgen.@base.v3.service;
-	using Dghz_SPPersist = com.priravik.nxgen.dghz.v0.persist.Dghz_SPPersist;
-	using Dghz_SPPersist_7_0 = com.priravik.nxgen.dghz.v0.persist.Dghz_SPPersist_7_0;
 	using com.ms.vjsharp.cor;
 	using com.ms.vjsharp.lang;
     

@@ -8,7 +8,6 @@ using java.lang;
 using java.util;
 using java.text;
 using com.priravik.nxgen.dghz.v5.ientities;
-using com.priravik.nxgen.dghz.v5.exceptions;
 using com.priravik.nxgen.dghz.v5.utils;
 using com.priravik.nxgen.dghz.v5.valueList;
 
@@ -19,6 +18,12 @@ using com.priravik.nxgen.dghz.v5.mapping;
 using com.priravik.nxgen.@base.v2.ientities;
 using com.ms.vjsharp.util;
 using com.ms.vjsharp.net;
+using VersionId = com.priravik.nxgen.dghz.v5.ientities.VersionId;
+using ClientDetail = com.priravik.nxgen.dghz.v5.ientities.ClientDetail;
+using TransactionDetail = com.priravik.nxgen.dghz.v5.ientities.TransactionDetail;
+using NotificationParameter = com.priravik.nxgen.dghz.v5.ientities.NotificationParameter;
+using LoadResourceDetail = com.priravik.nxgen.@base.v2.ientities.LoadResourceDetail;
+using LoadResourceParameter = com.priravik.nxgen.@base.v2.ientities.LoadResourceParameter;
 
 namespace com.priravik.nxgen.dghz.v5.service{
     /**

@@ -7,6 +7,7 @@ namespace com.priravik.nxgen.dghz.v5.service
 {
     using com.priravik.nxgen.ngl.v2.ientities;
     using com.priravik.nxgen.sac.v2.ientities;
+    using NotificationParameter = com.priravik.nxgen.dghz.v5.ientities.NotificationParameter;
     using java.util;
 
     //Common logic to create a hazardous commodity lookup reply object; receives processed data from to builder service for a specific regulation.
@@ -94,7 +95,7 @@ namespace com.priravik.nxgen.dghz.v5.service
                     hazDetail.setSpecialProvisions(dotHMDataHolder.getSpecialProvisions());
                     hazDetail.setPackagingExceptions(dotHMDataHolder.getExceptions());
                     hazDetail.setNonBulkPackaging(dotHMDataHolder.getNonbulk());
-                    hazDetail.setGroundCriteria(dotHMDataHolder.getFxgPosition());
+                    hazDetail.setGroundCriteria(dotHMDataHolder.getEvbetoPosition());
                     hazDetail.setGroundRestrictions(dotHMDataHolder.getRestrictions());
                     hazDetail.setAdditionalOperationsGuidelines(dotHMDataHolder.getAdditionalOpsGuidelines());
                     hazComs[row] = hazDetail;

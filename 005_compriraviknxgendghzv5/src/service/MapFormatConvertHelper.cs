@@ -5,6 +5,7 @@ using com.priravik.nxgen.dghz.v5.utils;
 namespace com.priravik.nxgen.dghz.v5.service
 {
     using com.priravik.nxgen.ngl.v2.ientities;
+    using Notification = com.priravik.nxgen.dghz.v5.ientities.Notification;
     using java.util;
 
     //Common logic to create an instance of DghzErrorHolder.

@@ -12,8 +12,8 @@ public class Severity : java.lang.Comparable
 {
 
 	  /// <summary>
-	  /// These fields are never assigned in this file, so they stay null unless set elsewhere in
-	  /// the class.
+	  /// The five severities, ranked SUCCESS lowest to FAILURE highest; severityMap finds one by
+	  /// its name.
 	  /// </summary>
 	  public static readonly Severity SUCCESS;
 	  public static readonly Severity NOTE;
@@ -25,6 +25,19 @@ public class Severity : java.lang.Comparable
 
 	  private int severity;
 	  private System.String desc;
+
+	  static Severity()
+	  {
+		SUCCESS = new Severity(0, "SUCCESS");
+		NOTE = new Severity(1, "NOTE");
+		WARNING = new Severity(2, "WARNING");
+		ERROR = new Severity(3, "ERROR");
+		FAILURE = new Severity(4, "FAILURE");
+		severityMap = new java.util.HashMap();
+		Severity[] all = getSeverities();
+		for (int i = 0; i < all.Length; i++)
+			severityMap.put(all[i].desc, all[i]);
+	  }
 
 	  private Severity(int severity, System.String desc)
 	  {

@@ -65,6 +65,15 @@ public class DataTypeUtils
     }
 
     /// <summary>
+    /// Utility method to round a double half-up to the given number of decimal places
+    /// </summary>
+    public static double roundUp(double a, int scale)
+    {
+        BigDecimal c = new BigDecimal(java.lang.Double.toString(a));
+        return c.setScale(scale, BigDecimal.ROUND_HALF_UP).doubleValue();
+    }
+
+    /// <summary>
     /// Utility method to check that a double is zero or positive
     /// </summary>
     /// <param name="fieldName">a String with the name of the field to be used in the message
