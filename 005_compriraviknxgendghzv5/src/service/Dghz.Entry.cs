@@ -227,6 +227,10 @@ namespace com.priravik.nxgen.dghz.v5.service
 			{
 				reply = validateAirPackages(request, reply, dghzErr);
 			}
+			else if (StringImpl.equalsIgnoreCase(regulation, "ADR"))
+			{
+				reply = validateAdrPackages(request, reply, dghzErr);
+			}
 			else
 			{
 				reply = validateGroundPackages(request, reply);
@@ -378,6 +382,90 @@ namespace com.priravik.nxgen.dghz.v5.service
 					dryIce.setUnits("KG");
 					dryIce.setValue(dryIceKg);
 					validatedPackage.setDryIceWeight(dryIce);
+				}
+				validatedPackages[pkginx] = validatedPackage;
+			}
+			reply.setPackages(validatedPackages);
+			if (dghzErr.errExists)
+				return setDghzError(reply, dghzErr, dghzErr.errhContext, classMethod);
+			getLogger().info("Leaving method", "0", classMethod);
+			return reply;
+		}
+
+		/// <summary>
+		/// Validates the packages against the ADR table: each commodity must match exactly one ADR
+		/// entry by UN id (and proper shipping name, packing group and classes when given); the
+		/// validated commodity carries the entry's data and its ADR mass points, from the entry's
+		/// transport category and the commodity's quantity.
+		/// </summary>
+		private HazardousCommoditiesValidationReply validateAdrPackages(HazardousCommoditiesValidationRequest request, HazardousCommoditiesValidationReply reply, DghzErrorHolder dghzErr)
+		{
+			System.String classMethod = className + ".validateAdrPackages";
+			getLogger().info("Inside method", "0", classMethod);
+			ValidationReplyHelper replyFormatter = new ValidationReplyHelper(dghzErrors, dghzServiceId, dghzMode, getSac(), noteHelper, getLogger());
+			int numPackages = request.getPackages().Length;
+			ValidatedHazardousCommodityPackage[] validatedPackages = new ValidatedHazardousCommodityPackage[numPackages];
+			for (int pkginx = 0; pkginx < numPackages; pkginx++)
+			{
+				HazardousCommodityPackage pkg = request.getPackages()[pkginx];
+				if (pkg == null)
+				{
+					noteHelper.setDghzErr("019", noteHelper.newMultipleNoteParam(new System.String[] { "PACKAGE_INDEX" }, new System.String[] { StringImpl.valueOf(pkginx + 1) }), "ERROR", dghzErr);
+					continue;
+				}
+				editFieldHelper.verifyContainerSize(request, dghzErr, pkginx);
+				if (pkg.getContainers() == null || pkg.getContainers().Length == 0)
+					continue;
+				ValidatedHazardousCommodityPackage validatedPackage = replyFormatter.beginSetupPkg(pkg, pkginx, dghzErr, true);
+				for (int continx = 0; continx < pkg.getContainers().Length; continx++)
+				{
+					if (pkg.getContainers()[continx] == null)
+						continue;
+					editFieldHelper.verifyCommodityArraySize(request, dghzErr, pkginx, continx);
+					HazardousCommodityContent[] commodities = pkg.getContainers()[continx].getHazardousCommodities();
+					for (int comminx = 0; commodities != null && comminx < commodities.Length; comminx++)
+					{
+						if (commodities[comminx] == null || commodities[comminx].getDescription() == null)
+							continue;
+						HazardousCommodityDescription described = commodities[comminx].getDescription();
+						editFieldHelper.verifyUnIdForHCV(described.getId(), dghzErr, pkginx, continx, comminx);
+						if (DataTypeUtils.isStrNullOrEmpty(described.getId()))
+							continue;
+						System.String classes = DataTypeUtils.isStrNullOrEmpty(described.getHazardClass()) ? ""
+							: StringImpl.trim(described.getHazardClass()) + (described.getSubsidiaryClasses() == null ? "" : createADRSubHazClassString(described.getSubsidiaryClasses()));
+						java.util.ArrayList matches = adrHandler.getADRMatches(StringImpl.toUpperCase(StringImpl.trim(described.getId())),
+							StringImpl.trim(DataTypeUtils.convertNullString(described.getProperShippingName())),
+							StringImpl.trim(DataTypeUtils.convertNullString(described.getPackingGroup())), classes);
+						NotificationParameter[] position = noteHelper.newMultipleNoteParam(new System.String[] { "COMMODITY_INDEX", "CONTAINER_INDEX", "PACKAGE_INDEX" },
+							new System.String[] { StringImpl.valueOf(comminx + 1), StringImpl.valueOf(continx + 1), StringImpl.valueOf(pkginx + 1) });
+						if (matches == null || matches.size() == 0)
+						{
+							noteHelper.setDghzErr("015", position, "ERROR", dghzErr);
+							continue;
+						}
+						if (matches.size() > 1)
+						{
+							noteHelper.setDghzErr("010", position, "ERROR", dghzErr);
+							continue;
+						}
+						ADRHolder entry = (ADRHolder) matches.get(0);
+						reply.setDataVersion(entry.getDataVersion());
+						ValidatedHazardousCommodityDescription description = new ValidatedHazardousCommodityDescription();
+						description.setId(entry.getUnId());
+						description.setProperShippingName(entry.getProperShippingName());
+						description.setProperShippingNameAndDescription(entry.getProperShippingName());
+						description.setPackingGroup(entry.getPackingGroup());
+						description.setHazardClass(entry.getHazClass());
+						if (!DataTypeUtils.isStrNullOrEmpty(entry.getSubHazClass()))
+							description.setSubsidiaryClasses(formatADRHazClassSubsidiaries(entry.getSubHazClass()));
+						description.setTunnelRestrictionCode(entry.getTunnelCode());
+						description.setTechnicalName(described.getTechnicalName());
+						ValidatedHazardousCommodityContent content = validatedPackage.getContainers()[continx].getHazardousCommodities()[comminx];
+						content.setDescription(description);
+						if (commodities[comminx].getQuantity() != null && !DataTypeUtils.isStrNullOrEmpty(entry.getTransportCategory()))
+							content.setMassPoints(calculateADRMassPoints(java.lang.Integer.parseInt(StringImpl.trim(entry.getTransportCategory())),
+								StringImpl.trim(commodities[comminx].getQuantity().getUnits()), commodities[comminx].getQuantity().getAmount()));
+					}
 				}
 				validatedPackages[pkginx] = validatedPackage;
 			}

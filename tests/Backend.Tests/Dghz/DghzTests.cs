@@ -78,9 +78,15 @@ namespace Backend.Tests.Dghz
 
 		private HazardousCommoditiesValidationReply ValidateGround(params HazardousCommodityContent[] commodities)
 		{
+			return Validate("DOT", "PRIRAVIK_GROUND", "US", commodities);
+		}
+
+		private HazardousCommoditiesValidationReply Validate(string regulation, string serviceType, string country, params HazardousCommodityContent[] commodities)
+		{
 			Address us = new Address();
-			us.setCountryCode("US");
+			us.setCountryCode(country);
 			DangerousGoodsContainer container = new DangerousGoodsContainer();
+			container.setContainerType("FIBERBOARD_BOX");
 			container.setHazardousCommodities(commodities);
 			HazardousCommodityPackage package = new HazardousCommodityPackage();
 			package.setOptions(new string[] { "HAZARDOUS_MATERIALS" });
@@ -90,8 +96,8 @@ namespace Backend.Tests.Dghz
 			request.setTransactionDetail(new TransactionDetail());
 			request.setVersion(Version());
 			request.setApplicationId("dghzclient");
-			request.setRegulation("DOT");
-			request.setServiceType("PRIRAVIK_GROUND");
+			request.setRegulation(regulation);
+			request.setServiceType(serviceType);
 			request.setOrigin(us);
 			request.setDestination(us);
 			request.setPackages(new HazardousCommodityPackage[] { package });
@@ -131,6 +137,35 @@ namespace Backend.Tests.Dghz
 			Notification note = incompatible.getNotifications()[0];
 			Assert.Equal("013", note.getCode());
 			Assert.Equal("Commodities 1 and 2 of package 1 are not compatible.", note.getMessage());
+		}
+
+		[Fact]
+		public void AirValidationTakesTheIataPackingDataAndRefusesAQuantityOverTheLimit()
+		{
+			HazardousCommodityContent acetone = Commodity("1090", "II", "353", 2, "L");
+			acetone.getDescription().setHazardClass("3");
+			HazardousCommodityContent acid = Commodity("1830", "II", "851", 1, "L");
+			acid.getDescription().setHazardClass("8");
+			HazardousCommoditiesValidationReply valid = Validate("IATA", "PRIORITY_OVERNIGHT", "US", acetone, acid);
+			Assert.Equal("SUCCESS", valid.getHighestSeverity());
+			Assert.Equal("ACCESSIBLE", valid.getPackages()[0].getAccessibility());
+			Assert.Equal(1.4, valid.getPackages()[0].getContainers()[0].getQValue(), 3);
+
+			acetone.getQuantity().setAmount(10);
+			HazardousCommoditiesValidationReply tooMuch = Validate("IATA", "PRIORITY_OVERNIGHT", "US", acetone, acid);
+			Assert.Equal("087", tooMuch.getNotifications()[0].getCode());
+			Assert.Equal("Commodity 1 of container 1 of package 1 exceeds the maximum quantity allowed.", tooMuch.getNotifications()[0].getMessage());
+		}
+
+		[Fact]
+		public void AdrValidationGivesTheMassPointsOfTheTransportCategory()
+		{
+			HazardousCommoditiesValidationReply reply = Validate("ADR", "INTERNATIONAL_GROUND", "GB", Commodity("1203", "II", null, 20, "L"));
+
+			Assert.Equal("SUCCESS", reply.getHighestSeverity());
+			ValidatedHazardousCommodityContent petrol = reply.getPackages()[0].getContainers()[0].getHazardousCommodities()[0];
+			Assert.Equal("PETROL", petrol.getDescription().getProperShippingName());
+			Assert.Equal(60.0, (double) petrol.getMassPoints());
 		}
 
 		[Fact]
