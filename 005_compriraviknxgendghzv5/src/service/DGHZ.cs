@@ -153,7 +153,7 @@ namespace com.priravik.nxgen.dghz.v5.service
 				if (DataTypeUtils.isStrNullOrEmpty(hazClass1))
 				{
 					// ERROR
-					noteHelper.setDghzErr("083", noteHelper.newMultipleNoteParam(new System.String[]{"COMMODITY_INDEX", "CONTAINER_INDEX", "PACKAGE_INDEX"}, new System.String[]{com.ms.vjsharp.lang.StringImpl.valueOf(compHazClasses[i].getCommodityNbr()), com.ms.vjsharp.lang.StringImpl.valueOf(compHazClasses[i].getContainerNbr()), com.ms.vjsharp.lang.StringImpl.valueOf((pkginx + 1))}), "ERROR", dghzErr);
+					noteHelper.setDghzErr("083", noteHelper.newMultipleNoteParam(new System.String[]{"COMMODITY_INDEX", "CONTAINER_INDEX", "PACKAGE_INDEX"}, new System.String[]{com.ms.vjsharp.lang.StringImpl.valueOf(compHazClasses[i].getCommodityNbr() + 1), com.ms.vjsharp.lang.StringImpl.valueOf(compHazClasses[i].getContainerNbr() + 1), com.ms.vjsharp.lang.StringImpl.valueOf((pkginx + 1))}), "ERROR", dghzErr);
 					// A commodity with no hazard class is reported and then skipped as the first
 					// member of a pair. It still hits line 148 when it is the second member.
 					successfulPkg = false;
@@ -172,7 +172,7 @@ namespace com.priravik.nxgen.dghz.v5.service
 						if (DataTypeUtils.isStrNullOrEmpty(hazClass2))
 						{
 							// ERROR
-							noteHelper.setDghzErr("083", noteHelper.newMultipleNoteParam(new System.String[]{"COMMODITY_INDEX", "CONTAINER_INDEX", "PACKAGE_INDEX"}, new System.String[]{com.ms.vjsharp.lang.StringImpl.valueOf(compHazClasses[j].getCommodityNbr()), com.ms.vjsharp.lang.StringImpl.valueOf(compHazClasses[j].getContainerNbr()), com.ms.vjsharp.lang.StringImpl.valueOf((pkginx + 1))}), "ERROR", dghzErr);
+							noteHelper.setDghzErr("083", noteHelper.newMultipleNoteParam(new System.String[]{"COMMODITY_INDEX", "CONTAINER_INDEX", "PACKAGE_INDEX"}, new System.String[]{com.ms.vjsharp.lang.StringImpl.valueOf(compHazClasses[j].getCommodityNbr() + 1), com.ms.vjsharp.lang.StringImpl.valueOf(compHazClasses[j].getContainerNbr() + 1), com.ms.vjsharp.lang.StringImpl.valueOf((pkginx + 1))}), "ERROR", dghzErr);
 							successfulPkg = false;
 						}
 						else

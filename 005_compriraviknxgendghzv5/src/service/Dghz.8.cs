@@ -84,7 +84,7 @@ namespace com.priravik.nxgen.dghz.v5.service
 					if(defClass == 0){
 						noteHelper.setDghzErr("015",
 							noteHelper.newMultipleNoteParam(new string[]{"COMMODITY_INDEX","CONTAINER_INDEX","PACKAGE_INDEX"}, 
-							new string[]{System.Convert.ToString(holdHazClasses[i].getCommodityNbr()),System.Convert.ToString(holdHazClasses[i].getContainerNbr()),System.Convert.ToString(pkginx+1)}),
+							new string[]{System.Convert.ToString(holdHazClasses[i].getCommodityNbr()+1),System.Convert.ToString(holdHazClasses[i].getContainerNbr()+1),System.Convert.ToString(pkginx+1)}),
 							"ERROR", 
 							dghzErr);
 						successfulPkg = false;}
@@ -102,7 +102,7 @@ namespace com.priravik.nxgen.dghz.v5.service
 							if(j == 0){
 								noteHelper.setDghzErr("015",
 									noteHelper.newMultipleNoteParam(new string[]{"COMMODITY_INDEX","CONTAINER_INDEX","PACKAGE_INDEX"}, 
-									new string[]{System.Convert.ToString(localHolder[nextInt].getCommodityNbr()),System.Convert.ToString(localHolder[nextInt].getContainerNbr()),System.Convert.ToString(pkginx+1)}),
+									new string[]{System.Convert.ToString(localHolder[nextInt].getCommodityNbr()+1),System.Convert.ToString(localHolder[nextInt].getContainerNbr()+1),System.Convert.ToString(pkginx+1)}),
 									"ERROR", 
 									dghzErr);
 								successfulPkg = false;

@@ -137,6 +137,11 @@ namespace Backend.Tests.Dghz
 			Notification note = incompatible.getNotifications()[0];
 			Assert.Equal("013", note.getCode());
 			Assert.Equal("Commodities 1 and 2 of package 1 are not compatible.", note.getMessage());
+
+			HazardousCommoditiesValidationReply offTable = ValidateGround(
+				Commodity("1090", "II", null, 1, "L"), Commodity("1851", "II", null, 1, "L"));
+			Assert.Equal("015", offTable.getNotifications()[0].getCode());
+			Assert.Equal("Commodity 2 of container 1 of package 1 has no entry.", offTable.getNotifications()[0].getMessage());
 		}
 
 		[Fact]
