@@ -3,6 +3,8 @@ using System.IO;
 using com.priravik.nxgen.dghz.v5.ientities;
 using com.priravik.nxgen.dghz.v5.service;
 using Base = com.priravik.nxgen.@base.v2.ientities;
+using IctlUtil = com.priravik.nxgen.ictl.v1.util;
+using com.priravik.nxgen.dghz.v5.mapping;
 using Xunit;
 
 namespace Backend.Tests.Dghz
@@ -78,10 +80,10 @@ namespace Backend.Tests.Dghz
 
 		private HazardousCommoditiesValidationReply ValidateGround(params HazardousCommodityContent[] commodities)
 		{
-			return Validate("DOT", "PRIRAVIK_GROUND", "US", commodities);
+			return Validate("DOT", "PRIRAVIK_GROUND", "US", new ClientDetail(), commodities);
 		}
 
-		private HazardousCommoditiesValidationReply Validate(string regulation, string serviceType, string country, params HazardousCommodityContent[] commodities)
+		private HazardousCommoditiesValidationReply Validate(string regulation, string serviceType, string country, ClientDetail client, params HazardousCommodityContent[] commodities)
 		{
 			Address us = new Address();
 			us.setCountryCode(country);
@@ -92,7 +94,7 @@ namespace Backend.Tests.Dghz
 			package.setOptions(new string[] { "HAZARDOUS_MATERIALS" });
 			package.setContainers(new DangerousGoodsContainer[] { container });
 			HazardousCommoditiesValidationRequest request = new HazardousCommoditiesValidationRequest();
-			request.setClientDetail(new ClientDetail());
+			request.setClientDetail(client);
 			request.setTransactionDetail(new TransactionDetail());
 			request.setVersion(Version());
 			request.setApplicationId("dghzclient");
@@ -151,21 +153,42 @@ namespace Backend.Tests.Dghz
 			acetone.getDescription().setHazardClass("3");
 			HazardousCommodityContent acid = Commodity("1830", "II", "851", 1, "L");
 			acid.getDescription().setHazardClass("8");
-			HazardousCommoditiesValidationReply valid = Validate("IATA", "PRIORITY_OVERNIGHT", "US", acetone, acid);
+			HazardousCommoditiesValidationReply valid = Validate("IATA", "PRIORITY_OVERNIGHT", "US", new ClientDetail(), acetone, acid);
 			Assert.Equal("SUCCESS", valid.getHighestSeverity());
 			Assert.Equal("ACCESSIBLE", valid.getPackages()[0].getAccessibility());
 			Assert.Equal(1.4, valid.getPackages()[0].getContainers()[0].getQValue(), 3);
 
 			acetone.getQuantity().setAmount(10);
-			HazardousCommoditiesValidationReply tooMuch = Validate("IATA", "PRIORITY_OVERNIGHT", "US", acetone, acid);
+			HazardousCommoditiesValidationReply tooMuch = Validate("IATA", "PRIORITY_OVERNIGHT", "US", new ClientDetail(), acetone, acid);
 			Assert.Equal("087", tooMuch.getNotifications()[0].getCode());
 			Assert.Equal("Commodity 1 of container 1 of package 1 exceeds the maximum quantity allowed.", tooMuch.getNotifications()[0].getMessage());
 		}
 
 		[Fact]
+		public void AirValidationAsksInitiativeControlWhetherClass1NeedsItsNetExplosiveDetail()
+		{
+			HazardousCommodityContent fireworks = Commodity("0336", null, "135", 2, "KG");
+			fireworks.getDescription().setHazardClass("1.4G");
+			HazardousCommoditiesValidationReply required = Validate("IATA", "PRIORITY_OVERNIGHT", "US", new ClientDetail(), fireworks);
+			Assert.Equal("149", required.getNotifications()[0].getCode());
+
+			ClientDetail client = new ClientDetail();
+			client.setMeterNumber("123456789");
+			IctlUtil.DecodedManifestRule rule = new IctlUtil.DecodedManifestRule();
+			rule.setInitiativeId("NEM.CLASS1_DG");
+			rule.setDomain("SHIPPING");
+			rule.setServiceId("dghz");
+			rule.setStatus("ENABLED");
+			IctlUtil.DecodedManifest manifest = new IctlUtil.DecodedManifest(new IctlUtil.DecodedManifestVersion(1, 0),
+				new IctlUtil.DecodedManifestRule[] { rule }, MapDghzIctl.toIctl(client), "VALID");
+			client.setInitiativeManifest(MapDghzIctl.fromIctl(IctlUtil.InitiativeManifestEncoder.encode(manifest, null)));
+			Assert.Equal("SUCCESS", Validate("IATA", "PRIORITY_OVERNIGHT", "US", client, fireworks).getHighestSeverity());
+		}
+
+		[Fact]
 		public void AdrValidationGivesTheMassPointsOfTheTransportCategory()
 		{
-			HazardousCommoditiesValidationReply reply = Validate("ADR", "INTERNATIONAL_GROUND", "GB", Commodity("1203", "II", null, 20, "L"));
+			HazardousCommoditiesValidationReply reply = Validate("ADR", "INTERNATIONAL_GROUND", "GB", new ClientDetail(), Commodity("1203", "II", null, 20, "L"));
 
 			Assert.Equal("SUCCESS", reply.getHighestSeverity());
 			ValidatedHazardousCommodityContent petrol = reply.getPackages()[0].getContainers()[0].getHazardousCommodities()[0];
