@@ -273,7 +273,7 @@ namespace com.priravik.nxgen.dghz.v5.service
 					continue;
 				}
 				editFieldHelper.verifyContainerSize(request, dghzErr, pkginx);
-				if (pkg.getContainers() == null || pkg.getContainers().Length == 0)
+				if (pkg.getContainers() == null || pkg.getContainers().Length == 0 || hasNullContainer(pkg, pkginx, dghzErr))
 					continue;
 				ValidatedHazardousCommodityPackage validatedPackage = replyFormatter.beginSetupPkg(pkg, pkginx, dghzErr, false);
 				System.String[] holdDescriptors = new System.String[] { "", "", "", "", "", "" };
@@ -283,8 +283,6 @@ namespace com.priravik.nxgen.dghz.v5.service
 				for (int continx = 0; continx < pkg.getContainers().Length; continx++)
 				{
 					DangerousGoodsContainer container = pkg.getContainers()[continx];
-					if (container == null)
-						continue;
 					editFieldHelper.verifyCommodityArraySize(request, dghzErr, pkginx, continx);
 					HazardousCommodityContent[] commodities = container.getHazardousCommodities();
 					if (commodities == null)
@@ -414,13 +412,11 @@ namespace com.priravik.nxgen.dghz.v5.service
 					continue;
 				}
 				editFieldHelper.verifyContainerSize(request, dghzErr, pkginx);
-				if (pkg.getContainers() == null || pkg.getContainers().Length == 0)
+				if (pkg.getContainers() == null || pkg.getContainers().Length == 0 || hasNullContainer(pkg, pkginx, dghzErr))
 					continue;
 				ValidatedHazardousCommodityPackage validatedPackage = replyFormatter.beginSetupPkg(pkg, pkginx, dghzErr, true);
 				for (int continx = 0; continx < pkg.getContainers().Length; continx++)
 				{
-					if (pkg.getContainers()[continx] == null)
-						continue;
 					editFieldHelper.verifyCommodityArraySize(request, dghzErr, pkginx, continx);
 					HazardousCommodityContent[] commodities = pkg.getContainers()[continx].getHazardousCommodities();
 					for (int comminx = 0; commodities != null && comminx < commodities.Length; comminx++)
@@ -474,6 +470,23 @@ namespace com.priravik.nxgen.dghz.v5.service
 				return setDghzError(reply, dghzErr, dghzErr.errhContext, classMethod);
 			getLogger().info("Leaving method", "0", classMethod);
 			return reply;
+		}
+
+		/// <summary>
+		/// Reports each missing container of a package (074, as the ground validation does).
+		/// </summary>
+		private bool hasNullContainer(HazardousCommodityPackage pkg, int pkginx, DghzErrorHolder dghzErr)
+		{
+			bool found = false;
+			for (int continx = 0; continx < pkg.getContainers().Length; continx++)
+			{
+				if (pkg.getContainers()[continx] != null)
+					continue;
+				noteHelper.setDghzErr("074", noteHelper.newMultipleNoteParam(new System.String[] { "CONTAINER_INDEX", "PACKAGE_INDEX" },
+					new System.String[] { StringImpl.valueOf(continx + 1), StringImpl.valueOf(pkginx + 1) }), "ERROR", dghzErr);
+				found = true;
+			}
+			return found;
 		}
 
 		/// <summary>
@@ -592,6 +605,9 @@ namespace com.priravik.nxgen.dghz.v5.service
 			bool adr = false, dot = false, iata = false;
 			for (int i = 0; i < parameters.Length; i++)
 			{
+				// verifyLoadResourceDetail passes over a parameter without id, and so does the load.
+				if (DataTypeUtils.isStrNullOrEmpty(parameters[i].getId()))
+					continue;
 				System.String id = StringImpl.trim(parameters[i].getId());
 				System.String newFile = StringImpl.trim(parameters[i].getValue());
 				System.String liveName = StringImpl.equalsIgnoreCase(id, "ADR") ? adrFileName
