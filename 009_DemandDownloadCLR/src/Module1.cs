@@ -60,15 +60,22 @@ namespace DemandDownloadCLR
 		internal static void ReadCommStatus(BackgroundWorker reader, BackgroundWorker download)
 		{
 			string shown = null;
-			while (download.IsBusy && !reader.CancellationPending)
+			int shownPercent = -1;
+			bool running = true;
+			while (running)
 			{
+				// Read once more after the download ends, so that its last status is shown.
+				running = download.IsBusy && !reader.CancellationPending;
 				string text = DemandDownload.CommText;
-				if (text != shown)
+				int percent = DemandDownload.CommPercent;
+				if (text != shown || percent != shownPercent)
 				{
 					shown = text;
-					reader.ReportProgress(DemandDownload.CommPercent, text);
+					shownPercent = percent;
+					reader.ReportProgress(percent, text);
 				}
-				Thread.Sleep(50);
+				if (running)
+					Thread.Sleep(50);
 			}
 		}
 	}

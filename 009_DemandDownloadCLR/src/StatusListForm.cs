@@ -56,6 +56,7 @@ namespace DemandDownloadCLR
 			ClientSize = new Size(420, 330);
 			FormBorderStyle = FormBorderStyle.FixedDialog;
 			ControlBox = false;
+			AcceptButton = btnOk;
 			StartPosition = FormStartPosition.CenterScreen;
 			Shown += StatusListForm_Show;
 		}

@@ -62,7 +62,7 @@ namespace PriraVik.CALBEREN
                 SetComm(0, error.ErrorMsg);
                 return status;
             }
-            for (int percent = 0; percent < 100; percent += 25)
+            for (int percent = 0; percent < 100; percent += 10)
             {
                 SetComm(percent, doing + " for meter " + meter.MeterNumber);
                 Thread.Sleep(100);
