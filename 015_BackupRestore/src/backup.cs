@@ -71,8 +71,6 @@ namespace BackupRestore
             MeterData.StartInfo.RedirectStandardOutput = true;
             MeterData.StartInfo.UseShellExecute = false;
             MeterData.StartInfo.CreateNoWindow = true;
-            // This path is not quoted, unlike in backupDatabase, so a path with spaces may not
-            // launch.
             MeterData.StartInfo.FileName = @exe;
 
             foreach (string table in ConfigTables)
@@ -139,7 +137,7 @@ namespace BackupRestore
             string[] dblist = getDBinfo(install + xmlparser.getInfo("//VERSION/SERVERINI")[0], 2);
             string user = dblist[0];
             string host = dblist[1];
-            string exe = "\"" + dblist[2] + "\"";
+            string exe = dblist[2];
             string pass = dblist[3];
 
             //pull database tables

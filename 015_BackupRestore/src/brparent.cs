@@ -335,7 +335,7 @@ namespace BackupRestore
             string[] dblist = getDBinfo(installDir + xmlparser.getInfo("//VERSION/SERVERINI")[0], 2);
             string user = dblist[0];
             string host = dblist[1];
-            string exe = "\"" + dblist[2] + "\"";
+            string exe = dblist[2];
             string pass = dblist[3];
 
             System.Diagnostics.Process proc = new System.Diagnostics.Process();

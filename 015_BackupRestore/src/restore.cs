@@ -425,7 +425,7 @@ namespace BackupRestore
             w.ReportProgress(0, "Stopping Services...");
             stopServices(loggy);
             //Temporary Database restore
-            if (restorefiles[3] == 1 && access == 2)
+            if (restorefiles[2] == 1 && access == 2)
             {
                 System.Threading.Thread.Sleep(500);
                 log.write("Restoring Temporary Database");
@@ -449,7 +449,7 @@ namespace BackupRestore
                 restoreSystem();
 
             }
-            if (restorefiles[2] == 1)
+            if (restorefiles[3] == 1)
             {
                 System.Threading.Thread.Sleep(500);
                 //Rate Files
@@ -655,7 +655,7 @@ namespace BackupRestore
         {
             //Load in Meter Files from the backup
             DirectoryInfo dircheck = new DirectoryInfo(inputfolder + @"/MeterConfig");
-            foreach (FileInfo file in dircheck.GetFiles("^[*.csv]"))
+            foreach (FileInfo file in Array.FindAll(dircheck.GetFiles(), delegate(FileInfo f) { return f.Extension != ".csv"; }))
             {
                 log.write("Restoring " + file);
                 String pathLocation = xmlparser.getInfo("//VERSION/RESTORE/METER/FILES/" + file.Name)[0];
@@ -757,7 +757,7 @@ namespace BackupRestore
         #region filecopy
         public void fileCopy(String filein, String fileout)
         {
-                if (!overwritefiles.Exists(delegate(String s) { return s.ToLower() == filein.ToLower(); }))
+                if (!overwritefiles.Exists(delegate(String s) { return s.ToLower() == Path.GetFileName(filein).ToLower(); }))
                 {
                     dumpfile(filein, fileout);
                 }

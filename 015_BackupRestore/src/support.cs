@@ -126,7 +126,7 @@ namespace BackupRestore
                 dbbackup.StartInfo.RedirectStandardOutput = true;
                 dbbackup.StartInfo.UseShellExecute = false;
                 dbbackup.StartInfo.CreateNoWindow = true;
-                dbbackup.StartInfo.FileName = "\"" + dbbackuploc + "\"";
+                dbbackup.StartInfo.FileName = dbbackuploc;
                 dbbackup.StartInfo.Arguments = "-c \"UID=" + userid + ";pwd=" + pass + ";dsn=" + dsn + "\" -y -q \"" + output + "/Ship Database Active/Active/\"";
                 string temploc = dbbackup.StartInfo.FileName + " " + dbbackup.StartInfo.Arguments.Replace(pass, "PASSWORD");
                 log.write("Running " + temploc);

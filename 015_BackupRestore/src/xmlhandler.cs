@@ -161,21 +161,10 @@ namespace BackupRestore
       string _nodename = "//DATA/OVERWRITEFILES";
       
       System.Xml.XmlNode nodes = config.SelectSingleNode(_nodename);
+      // Each child names one file that a restore copies as it is.
       foreach (System.Xml.XmlNode node in nodes.ChildNodes)
       {
-        string sqlquery = "";
-        foreach (System.Xml.XmlNode child in node.LastChild.ChildNodes)
-        {
-          sqlquery = sqlquery + "SELECT * FROM " + child.Attributes["table"].Value + " WHERE " + child.Attributes["column"].Value + " IN (";
-          foreach (System.Xml.XmlNode child2 in node.FirstChild.ChildNodes)
-          {
-            sqlquery = sqlquery + "(SELECT " + child.Attributes["column"].Value + " FROM " + child2.Attributes["table"].Value + " WHERE status = 3) || ";
-          }
-          sqlquery = sqlquery.Remove(sqlquery.Length - 3, 3);
-          sqlquery = sqlquery + ")";
-          retvallist.Add(sqlquery);
-          sqlquery = "";
-        }
+        retvallist.Add(node.InnerText);
       }
 
       return retvallist;

@@ -178,3 +178,27 @@ int SetEvent(void *event)
 {
     return event != NULL;
 }
+
+/* GetShortPathName / GetLongPathName (the backup program's path calls): this file system has no 8.3 names,
+ * so an existing path is its own short and long form. Backslashes are read as folder separators. Returns
+ * the length copied, the size needed when the buffer is too small, or 0 when the path does not exist. */
+#include <sys/stat.h>
+
+static unsigned int same_path(const char *path, char *buf, unsigned int size)
+{
+    struct stat st;
+    char *local, *p;
+    unsigned int n;
+    if (!path) return 0;
+    local = strdup(path);
+    for (p = local; *p; p++) if (*p == '\\') *p = '/';
+    if (stat(local, &st) != 0) { free(local); return 0; }
+    n = (unsigned int)strlen(local);
+    if (!buf || n + 1 > size) { free(local); return n + 1; }
+    memcpy(buf, local, n + 1);
+    free(local);
+    return n;
+}
+
+unsigned int GetShortPathName(const char *path, char *buf, unsigned int size) { return same_path(path, buf, size); }
+unsigned int GetLongPathName(const char *path, char *buf, unsigned int size) { return same_path(path, buf, size); }
