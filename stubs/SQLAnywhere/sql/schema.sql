@@ -402,7 +402,16 @@ CREATE TABLE ShipmentHistory (
     TrackingNumber VARCHAR(32),
     ShipmentType VARCHAR(16),
     ShipDate DATETIME,
+    Status INT,
     PRIMARY KEY (MeterNbr, TrackingNumber)
+);
+
+-- Shipments each meter holds that await the end-of-day close (the backup program's close check).
+CREATE TABLE OpenShipments (
+    MeterNumber INT,
+    Express INT,
+    Ground INT,
+    PRIMARY KEY (MeterNumber)
 );
 
 INSERT INTO SystemSettings (MasterMeterNbr, BackupTime, BackupToDir1, BackupToDir2, MasterAcctNbr) VALUES (0, '02:00:00', '', '', '');

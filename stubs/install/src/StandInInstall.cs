@@ -48,6 +48,7 @@ namespace StandIn
             string database = Path.Combine(installDir, DatabaseFile);
             CreateDatabase(database);
             WriteRegistry(installDir);
+            BackupRestoreInstall.Run(installDir, database);
             WriteAppSettings(configFile, "DBF=" + database);
         }
 
