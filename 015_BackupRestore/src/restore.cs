@@ -67,7 +67,7 @@ namespace BackupRestore
             tarparser.untar(backup);
 
             //Read the backup info file from the start folder
-            String path = PathCombine(backupFolder, "backup");
+            String path = PathCombine(backupFolder, "Backup");
             log.write("Reading Backup Info");
             String[] backupInfo = readInfo(path);
             System.Threading.Thread.Sleep(500);
