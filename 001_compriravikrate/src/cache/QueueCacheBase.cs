@@ -272,7 +272,7 @@ namespace com.priravik.rate.cache {
 				{
 					key = it.next();
 					
-					if (global::System.Type.GetType("global::System.String").IsInstanceOfType(key))
+					if (key is global::System.String)
 					{
 						theKey = (global::System.String) key;
 						if (theKey.IndexOf(keyPattern.ToLower()) > - 1)
@@ -389,7 +389,7 @@ namespace com.priravik.rate.cache {
 		{
 			// Only string keys are folded to lower case; any other key type must match exactly
 			// through its own equals.
-			if (global::System.Type.GetType("global::System.String").IsInstanceOfType(key))
+			if (key is global::System.String)
 			{
 				key = ((global::System.String) key).ToLower();
 			}

@@ -126,5 +126,22 @@ namespace com.priravik.rate.dao
 
             return parts;
 		}
+
+		/// <summary> Reads the rows of a FILE-mode table: one row a line, its fields separated by
+		/// '~' in the field order of the entity the reader builds. Blank lines are skipped, short
+		/// rows are padded with empty fields, and a table file that does not exist has no rows.
+		/// </summary>
+		public static System.Collections.Generic.List<System.String[]> readRows(System.String filename, int fieldCount)
+		{
+			System.Collections.Generic.List<System.String[]> rows = new System.Collections.Generic.List<System.String[]>();
+			if (!System.IO.File.Exists(filename))
+				return rows;
+			foreach (System.String line in System.IO.File.ReadAllLines(filename))
+			{
+				if (line.Trim().Length > 0)
+					rows.Add(Text.split(line, '~', fieldCount));
+			}
+			return rows;
+		}
 	}
 }

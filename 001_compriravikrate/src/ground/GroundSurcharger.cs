@@ -23,13 +23,13 @@ namespace com.priravik.rate.ground {
     /// </summary>
     public class GroundSurcharger {
         private static Logger logger = Logger.getLogger(java.lang.Class.FromType(typeof(GroundSurcharger)).getName());
-        private static readonly string[] fuelSurchargeIncludeList;
-        private static string FS_WAIVED;
-        private static string FS_FIXED;
-        private static string FS_DECR;
-        private static string FS_CAP;
-        private static string FS_SUB;
-        private static string FS_INDEX;
+        private static readonly string[] fuelSurchargeIncludeList = new string[] { "USRS", "CARS", "SFHDUSRS", "SUSDAS", "SUSAK", "SUSCA", "SUSHI", "SCACAA0K", "SCACAA0P", "SCACAA0R", "SCACAA2V", "SHIHI" };
+        private static string FS_WAIVED = "WAIVED";
+        private static string FS_FIXED = "FIXED";
+        private static string FS_DECR = "P_DECR";
+        private static string FS_CAP = "CAP";
+        private static string FS_SUB = "P_SUB";
+        private static string FS_INDEX = "INDEX_DT";
         private DataRepositoryFactory dataRepositoryFactory;
 
         public GroundSurcharger(DataRepositoryFactory dataRepositoryFactory) {

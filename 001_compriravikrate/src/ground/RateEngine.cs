@@ -3178,6 +3178,22 @@ namespace com.priravik.rate.ground
         }
 
         /// <summary>
+        /// US Central time under its Windows id, or under its IANA id where the system knows only
+        /// those (Mono on Linux).
+        /// </summary>
+        public static TimeZoneInfo centralTimeZone()
+        {
+            try
+            {
+                return TimeZoneInfo.FindSystemTimeZoneById("Central Standard Time");
+            }
+            catch (TimeZoneNotFoundException)
+            {
+                return TimeZoneInfo.FindSystemTimeZoneById("America/Chicago");
+            }
+        }
+
+        /// <summary>
         /// Determines if an account number has multiweight enabled
         /// </summary>
         /// <param name="accountNumber">The account number</param>
@@ -3712,7 +3728,7 @@ namespace com.priravik.rate.ground
                 {
                     // The current date is always taken in US Central time,
                     // regardless of origin.
-		            DateTime newCal = TimeZoneInfo.ConvertTimeBySystemTimeZoneId(DateTime.UtcNow, "Central Standard Time");
+		            DateTime newCal = TimeZoneInfo.ConvertTimeFromUtc(DateTime.UtcNow, RateEngine.centralTimeZone());
                     this.currentDate = newCal.ToString("yyyyMMdd", System.Globalization.CultureInfo.InvariantCulture);
                 }
 	            return this.currentDate;

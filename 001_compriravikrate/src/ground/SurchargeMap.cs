@@ -41,8 +41,24 @@ namespace com.priravik.rate.ground
 		//! the error logger
 		private static Logger logger = Logger.getLogger(java.lang.Class.FromType(typeof(SurchargeMap)).getName());
 		
-		//! the surcharge map
-		private static readonly String[][] mapData;
+		//! the surcharge map, read from the surcharge_map.txt resource of this assembly: one row a
+		//! line, '~'-separated, in the column order of SurchargeMapEntry
+		private static readonly String[][] mapData = loadMapData();
+
+		private static String[][] loadMapData()
+		{
+			System.Collections.Generic.List<String[]> rows = new System.Collections.Generic.List<String[]>();
+			using (System.IO.StreamReader reader = new System.IO.StreamReader(typeof(SurchargeMap).Assembly.GetManifestResourceStream("com.priravik.rate.ground.surcharge_map.txt")))
+			{
+				String line;
+				while ((line = reader.ReadLine()) != null)
+				{
+					if (line.Trim().Length > 0)
+						rows.Add(Text.split(line, '~', 13));
+				}
+			}
+			return rows.ToArray();
+		}
 
 		//! Return a SurchargeMapEntry for the given surcharge code.	
 		public static SurchargeMapEntry getSurchargeInfo(String countryCode, String companyCode, String surchargeCode)

@@ -211,7 +211,7 @@ namespace com.priravik.rate.smartpost
 			// compares with the rule dates as plain strings.
 			if (effectiveDate == null || effectiveDate.Equals(""))
 			{
-				System.TimeZoneInfo tz = System.TimeZoneInfo.FindSystemTimeZoneById("Central Standard Time");
+				System.TimeZoneInfo tz = com.priravik.rate.ground.RateEngine.centralTimeZone();
 				effectiveDate = System.TimeZoneInfo.ConvertTimeFromUtc(DateTime.UtcNow, tz).ToString("yyyyMMdd");
 			}
 			

@@ -445,7 +445,7 @@ namespace com.priravik.rate.smartpost
 						dim.height = (int)java.lang.Math.round(dim.height / 2.54);
 						dim.width = (int)java.lang.Math.round(dim.width / 2.54);
 						dim.length = (int)java.lang.Math.round(dim.length / 2.54);
-						dim.unitOfMeasure = "LBS";
+						dim.unitOfMeasure = "IN";
 					}
 					int[] sortedDims = new int[3];
 					sortedDims[0] = dim.length;

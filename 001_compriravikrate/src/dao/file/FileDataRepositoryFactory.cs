@@ -23,6 +23,7 @@ namespace com.priravik.rate.dao.file {
             "com.priravik.rate.dao.GroundServiceLevelInfoRepository",
             "com.priravik.rate.dao.GroundTaxRepository",
             "com.priravik.rate.dao.GroundZoneRepository",
+            "com.priravik.rate.dao.RateDateSpanRepository",
             "com.priravik.rate.dao.SmartpostAccountFuelRepository",
             "com.priravik.rate.dao.SmartpostBaseDiscountRepository",
             "com.priravik.rate.dao.SmartpostBaseRateRepository",
@@ -240,10 +241,11 @@ namespace com.priravik.rate.dao.file {
         }
         
         [com.ms.vjsharp.cor.JavaThrownExceptions("1;com/priravik/rate/RatingException;")]
-        public virtual RateDateSpanRepository getRateDateSpanRepository() {
-            // Date spans are not available from files; this always throws RatingException, like
-            // the multi-weight rate lookup.
-            throw new RatingException("Configuration Error: getRateDateSpanRepository was called from FILE datalayer");
+        public virtual com.priravik.rate.dao.RateDateSpanRepository getRateDateSpanRepository() {
+            com.priravik.rate.dao.RateDateSpanRepository a = new RateDateSpanRepository(dataAccessConnection);
+            if (usesCache(java.lang.Class.FromType(typeof(com.priravik.rate.dao.RateDateSpanRepository))))
+                return new com.priravik.rate.dao.cached.RateDateSpanRepository(a, dataAccessConnection.getListCache());
+            return a;
         }
         
         [com.ms.vjsharp.cor.JavaThrownExceptions("1;com/priravik/rate/RatingException;")]

@@ -40,12 +40,12 @@ namespace com.priravik.rate.dao.@file
 		}
 
 		/// <summary>
-		/// Example: origin US, destination CA, table A gives shared\base_rate-US-CA-A.txt.
+		/// Example: origin US, destination CA, table A gives shared/base_rate-US-CA-A.txt.
 		/// </summary>
 		private String buildFilename(String originCountryCode, String destinationCountryCode, String ratingTableCode) 
 		{
 
-			return dataAccessConnection.getDataDirectory() + "\\" + "shared" + "\\" + BASE_FILENAME + "-" + originCountryCode + "-" + destinationCountryCode + "-" + ratingTableCode + ".txt";
+			return dataAccessConnection.getDataDirectory() + System.IO.Path.DirectorySeparatorChar + "shared" + System.IO.Path.DirectorySeparatorChar + BASE_FILENAME + "-" + originCountryCode + "-" + destinationCountryCode + "-" + ratingTableCode + ".txt";
 
 		}
 

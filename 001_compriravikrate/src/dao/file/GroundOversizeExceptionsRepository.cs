@@ -40,12 +40,12 @@ namespace com.priravik.rate.dao.@file
 		}
 
 		/// <summary>
-		/// One file per account: &lt;data dir&gt;\&lt;account&gt;\oversize_exceptions.txt.
+		/// One file per account: &lt;data dir&gt;/&lt;account&gt;/oversize_exceptions.txt.
 		/// </summary>
 		private String buildFilename(String accountNumber) 
 		{
 
-			return dataAccessConnection.getDataDirectory() + "\\" + accountNumber + "\\" + BASE_FILENAME + ".txt";
+			return dataAccessConnection.getDataDirectory() + System.IO.Path.DirectorySeparatorChar + accountNumber + System.IO.Path.DirectorySeparatorChar + BASE_FILENAME + ".txt";
 
 		}
 

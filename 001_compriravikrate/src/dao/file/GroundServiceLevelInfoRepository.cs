@@ -6,7 +6,7 @@ namespace com.priravik.rate.dao.file
 	/// Ground service level information from shared/service_level_info.txt, keyed by the service
 	/// level code (origin country, destination country, service and variation).
 	/// </summary>
-	public class GroundServiceLevelInfoRepository : com.priravik.rate.dao.GroundServiceLevelInfoRepository
+	public partial class GroundServiceLevelInfoRepository : com.priravik.rate.dao.GroundServiceLevelInfoRepository
 	{
 		private const string BASE_FILENAME = "service_level_info";
 		private FileDataAccessConnection dataAccessConnection;
@@ -20,11 +20,6 @@ namespace com.priravik.rate.dao.file
 		{
 			java.util.Hashtable all = getAllServiceLevelInfo();
 			return all == null ? null : all.get(sliCode) as ServiceLevelInfo;
-		}
-
-		public virtual java.util.Hashtable getAllServiceLevelInfo()
-		{
-			throw new RatingException(999, "getAllServiceLevelInfo() unimplemented.");
 		}
 
 		public static FilenameParameters getParametersFromPath(string path)

@@ -27,7 +27,7 @@ namespace com.priravik.rate.dao.@file
 		private String buildFilename() 
 		{
 
-			return dataAccessConnection.getDataDirectory() + "\\" + "shared" + "\\" + BASE_FILENAME + ".txt";
+			return dataAccessConnection.getDataDirectory() + System.IO.Path.DirectorySeparatorChar + "shared" + System.IO.Path.DirectorySeparatorChar + BASE_FILENAME + ".txt";
 
 		}
 

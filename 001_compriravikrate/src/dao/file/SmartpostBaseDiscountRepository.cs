@@ -6,7 +6,7 @@ namespace com.priravik.rate.dao.file
 	/// Smartpost base discounts of an account from
 	/// &lt;account&gt;/smartpost_base_discount-&lt;service&gt;-&lt;country&gt;.txt, keyed by zone.
 	/// </summary>
-	public class SmartpostBaseDiscountRepository : com.priravik.rate.dao.SmartpostBaseDiscountRepository
+	public partial class SmartpostBaseDiscountRepository : com.priravik.rate.dao.SmartpostBaseDiscountRepository
 	{
 		private const string BASE_FILENAME = "smartpost_base_discount";
 		private FileDataAccessConnection dataAccessConnection;
@@ -20,11 +20,6 @@ namespace com.priravik.rate.dao.file
 		{
 			java.util.Hashtable all = getAllBaseDiscounts(accountNumber, serviceCode, countryCode);
 			return all == null ? null : all.get(com.ms.vjsharp.lang.StringImpl.valueOf(zoneNumber)) as SmartpostBaseDiscount;
-		}
-
-		public virtual java.util.Hashtable getAllBaseDiscounts(string accountNumber, string serviceCode, string countryCode)
-		{
-			throw new RatingException(999, "getAllBaseDiscounts() unimplemented.");
 		}
 
 		public static FilenameParameters getParametersFromPath(string path)

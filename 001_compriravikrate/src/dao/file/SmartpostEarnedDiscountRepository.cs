@@ -28,8 +28,8 @@ namespace com.priravik.rate.dao.file
 		}
 		
 		/// <summary>
-		/// The discount table is keyed by service code. Returns null when there is no table, the
-		/// table is empty, or the entry is not an EarnedDiscount.
+		/// The discounts of the service are keyed by discount type. Returns null when there is no
+		/// table, the table is empty, or the entry is not an EarnedDiscount.
 		/// </summary>
 		[JavaThrownExceptions("1;com/priravik/rate/RatingException;")]
 		public virtual EarnedDiscount getEarnedDiscount(System.String accountNumber, System.String serviceCode, EarnedDiscountType earnedDiscountType)
@@ -38,7 +38,7 @@ namespace com.priravik.rate.dao.file
 			java.util.Hashtable all = getAllEarnedDiscounts(accountNumber, serviceCode);
 			if (all != null && !all.isEmpty())
 			{
-				System.Object adata = all.get(serviceCode);
+				System.Object adata = all.get(earnedDiscountType.getType());
 				if (adata != null && adata is EarnedDiscount)
 				{
 					ed = (EarnedDiscount) adata;

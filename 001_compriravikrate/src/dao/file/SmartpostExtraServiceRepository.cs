@@ -44,7 +44,7 @@ namespace com.priravik.rate.dao.@file
 		/// </summary>
 		private String buildFilename(String extraServiceTableCode, String originCountryCode, String destinationCountryCode)
 		{
-			return dataAccessConnection.getDataDirectory() + "\\" + "shared" + "\\" + BASE_FILENAME + "-" + extraServiceTableCode + "-" + originCountryCode + "-" + destinationCountryCode + ".txt";
+			return dataAccessConnection.getDataDirectory() + System.IO.Path.DirectorySeparatorChar + "shared" + System.IO.Path.DirectorySeparatorChar + BASE_FILENAME + "-" + extraServiceTableCode + "-" + originCountryCode + "-" + destinationCountryCode + ".txt";
 		}
 
 		/// <summary>

@@ -5,7 +5,7 @@ namespace com.priravik.rate.dao.file
 	/// <summary>
 	/// Smartpost hub details from shared/smartpost_master_hub.txt, keyed by hub id.
 	/// </summary>
-	public class SmartpostHubDetailRepository : com.priravik.rate.dao.SmartpostHubDetailRepository
+	public partial class SmartpostHubDetailRepository : com.priravik.rate.dao.SmartpostHubDetailRepository
 	{
 		private const string BASE_FILENAME = "smartpost_master_hub";
 		private FileDataAccessConnection dataAccessConnection;
@@ -19,11 +19,6 @@ namespace com.priravik.rate.dao.file
 		{
 			java.util.Hashtable all = getAllHubDetails();
 			return all == null ? null : all.get(com.ms.vjsharp.lang.StringImpl.valueOf(hubId)) as HubDetail;
-		}
-
-		public virtual java.util.Hashtable getAllHubDetails()
-		{
-			throw new RatingException(999, "getAllHubDetails() unimplemented.");
 		}
 
 		public static FilenameParameters getParametersFromPath(string path)

@@ -38,7 +38,7 @@ namespace com.priravik.rate.ground.dao
 		public static readonly GroundDiscountType[] ALL_GROUND_DISCOUNT_TYPES;
 		public static readonly System.String[] ALL_EXTRA_SERVICE_CODES;
 		
-		public static readonly OversizeExceptionType[] GROUND_OVERSIZE_EXCEPTION_TYPES;
+		public static readonly OversizeExceptionType[] GROUND_OVERSIZE_EXCEPTION_TYPES = new OversizeExceptionType[] { OversizeExceptionType.OV1, OversizeExceptionType.OV2, OversizeExceptionType.OV3 };
 
 		[JavaFlags(4227077)]
 		[JavaThrownExceptions("1;java/lang/CloneNotSupportedException;")]

@@ -10,6 +10,7 @@ namespace com.priravik.rate.smartpost.Entities
 	[Serializable()]
 	public class MinimumCharge : java.io.Serializable
 	{
+		private int zoneNum;
 		private int minimumRate;
 		private double offsetAmount;
 		private double offsetPercent;
@@ -17,6 +18,16 @@ namespace com.priravik.rate.smartpost.Entities
 		private double zoneWeightWeight;
 		private int zoneWeightZone;
 		private System.String freezeDate;
+
+		public virtual int getZoneNum()
+		{
+			return zoneNum;
+		}
+
+		public virtual void setZoneNum(int value)
+		{
+			zoneNum = value;
+		}
 
 		public virtual int getMinimumRate()
 		{
