@@ -23,7 +23,7 @@ namespace com.priravik.rate.ground {
     /// </summary>
     public class GroundSurcharger {
         private static Logger logger = Logger.getLogger(java.lang.Class.FromType(typeof(GroundSurcharger)).getName());
-        private static readonly string[] fuelSurchargeIncludeList = new string[] { "USRS", "CARS", "SFHDUSRS", "SUSDAS", "SUSAK", "SUSCA", "SUSHI", "SCACAA0K", "SCACAA0P", "SCACAA0R", "SCACAA2V", "SHIHI" };
+        private static readonly string[] fuelSurchargeIncludeList = new string[] { "USRS", "CARS", "SFHDUSRS", "SUSDAS", "SUSAK", "SUSCA", "SUSHI", "SCACAA0K", "SCACAA0P", "SCACAA0R", "SCACAA2V", "SHIHI", "USAHSWGT", "USAHSDIM", "USFHDAHSWGT", "USFHDAHSDIM", "CAAHSWGT", "CAAHSDIM", "SOS3" };
         private static string FS_WAIVED = "WAIVED";
         private static string FS_FIXED = "FIXED";
         private static string FS_DECR = "P_DECR";
