@@ -124,14 +124,17 @@ namespace Backend.Tests.Rate
             request.setHubId(5379);
             RateResponse response = bean.getRate(request);
 
-            // The hub's zip (431) is zone 4 to 606, where the shipper's own zip would be zone 5;
-            // 8.12 less the 10% base discount is 7.31, plus 7.5% fuel (0.55).
+            // The hub's zip (431) is zone 4 to 606, where the shipper's own zip would be zone 5.
+            // 8.12 less the 10% base discount (0.81) and the earned discount: the grace period
+            // ended in May, so the 3% earned rule applies (0.24); 7.07 plus 7.5% fuel (0.53).
             com.priravik.rate.Rate rate = response.getActualRate();
             PackageRate package = rate.getPackageRates()[0];
             Assert.Equal("4", rate.getRateZone());
             Assert.Equal(8.12, package.getBaseCharge(), 2);
-            Assert.Equal(7.31, package.getNetFreight(), 2);
-            Assert.Equal(7.86, rate.getTotalNetCharge(), 2);
+            Assert.Equal("EARNED", package.getDiscounts()[1].getType());
+            Assert.Equal(0.24, package.getDiscounts()[1].getAmount(), 2);
+            Assert.Equal(7.07, package.getNetFreight(), 2);
+            Assert.Equal(7.60, rate.getTotalNetCharge(), 2);
         }
 
         [Fact]

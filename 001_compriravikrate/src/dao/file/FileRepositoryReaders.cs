@@ -620,14 +620,17 @@ namespace com.priravik.rate.dao.file
 
 	public partial class SmartpostEarnedDiscountRepository
 	{
-		// accountNumber~productCode~discountCode~discountPct~discountAmt~startDate~endDate~lastUpdate,
-		// the rows of the product keyed by discount code (EarnedDiscountType: GRACEPERIOD or EARNEDDISCOUNT)
+		private static readonly EarnedDiscountType[] EARNED_DISCOUNT_TYPES = new EarnedDiscountType[] { EarnedDiscountType.GRACE, EarnedDiscountType.EARNED };
+
+		// accountNumber~productCode~discountCode~discountPct~discountAmt~startDate~endDate~lastUpdate
+		// (discountCode GRACE or EARNED, as SmartpostDiscounter prices them), the rows of the
+		// product keyed by their EarnedDiscountType (GRACEPERIOD or EARNEDDISCOUNT)
 		public virtual Hashtable getAllEarnedDiscounts(string accountNumber, string serviceCode)
 		{
 			Hashtable table = new Hashtable();
 			foreach (string[] f in FileDataHelper.readRows(buildFilename(accountNumber), 8))
 			{
-				if (!f[1].Equals(serviceCode))
+				if (!f[1].Equals(serviceCode) || f[2].Length == 0)
 					continue;
 				EarnedDiscount e = new EarnedDiscount();
 				e.setAccountNumber(f[0]);
@@ -638,7 +641,11 @@ namespace com.priravik.rate.dao.file
 				e.setStartDate(f[5]);
 				e.setEndDate(f[6]);
 				e.setLastUpdate(f[7]);
-				table.put(f[2], e);
+				foreach (EarnedDiscountType type in EARNED_DISCOUNT_TYPES)
+				{
+					if (type.getType().StartsWith(f[2]))
+						table.put(type.getType(), e);
+				}
 			}
 			return table;
 		}
