@@ -2,8 +2,8 @@
 // Every table is the text service.ImportMeter and implement.Component write from a rate
 // component: one row a line, its fields separated by '~' in the field order of the entity the
 // reader builds (FileDataHelper.readRows). The field order is written down once, at each reader.
-// Dates are compared as text, so they are written as the callers compare them: yyyyMMdd, except
-// the indexed list fuel dates, which are yyyy-MM-dd.
+// Dates are written as the callers compare them: yyyyMMdd, except the dates of the indexed list
+// fuel tables and of the rate date spans, which are yyyy-MM-dd.
 namespace com.priravik.rate.dao.file
 {
 	using java.util;
