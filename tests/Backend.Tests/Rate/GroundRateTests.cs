@@ -102,6 +102,20 @@ namespace Backend.Tests.Rate
         }
 
         [Fact]
+        public void GroundMinimumChargeIsTheZoneWeightRateOfTheRateYear()
+        {
+            RateResponse response = bean.getRate(Request("FXG", "60601", Package(5, 10, 8, 6)));
+
+            // 10.85 less 20% is 8.68, under the account's minimum: the 5 lb zone 2 rate of the
+            // table of the ship date's rate year (2026), 9.10; then 5.63% fuel (0.51).
+            com.priravik.rate.Rate rate = response.getActualRate();
+            PackageRate package = rate.getPackageRates()[0];
+            Assert.Equal(10.85, package.getBaseCharge(), 2);
+            Assert.Equal(9.10, package.getNetFreight(), 2);
+            Assert.Equal(9.61, rate.getTotalNetCharge(), 2);
+        }
+
+        [Fact]
         public void HomeDeliveryAddsTheResidentialChargeAndListFuel()
         {
             RateResponse response = bean.getRate(Request("FXH", "60601", Package(5, 10, 8, 6)));

@@ -4,8 +4,9 @@ using Text = com.priravik.rate.util.Text;
 namespace com.priravik.rate.dao.file
 {
 	/// <summary>
-	/// Rate years by date span from shared/rate_date_span.txt, which the minimum charges with a
-	/// zone weight read to pick the base-rate table of a year.
+	/// Rate years by date span from 000000000/rate_date_span.txt, which the minimum charges with a
+	/// zone weight read to pick the base-rate table of a year. It is list data: ImportMeter and
+	/// Component put the tables of a list component that are not shared tables there.
 	/// </summary>
 	public class RateDateSpanRepository : com.priravik.rate.dao.RateDateSpanRepository
 	{
@@ -35,7 +36,7 @@ namespace com.priravik.rate.dao.file
 		{
 			java.util.Hashtable table = new java.util.Hashtable();
 			int row = 0;
-			foreach (string[] f in FileDataHelper.readRows(dataAccessConnection.getDataDirectory() + System.IO.Path.DirectorySeparatorChar + "shared" + System.IO.Path.DirectorySeparatorChar + BASE_FILENAME + ".txt", 3))
+			foreach (string[] f in FileDataHelper.readRows(dataAccessConnection.getDataDirectory() + System.IO.Path.DirectorySeparatorChar + "000000000" + System.IO.Path.DirectorySeparatorChar + BASE_FILENAME + ".txt", 3))
 			{
 				row++;
 				RateDateSpan span = new RateDateSpan();
