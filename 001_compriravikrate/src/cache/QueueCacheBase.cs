@@ -389,7 +389,7 @@ namespace com.priravik.rate.cache {
 		{
 			// Only string keys are folded to lower case; any other key type must match exactly
 			// through its own equals.
-			if (global::System.Type.GetType("global::System.String").IsInstanceOfType(key))
+			if (key is global::System.String)
 			{
 				key = ((global::System.String) key).ToLower();
 			}

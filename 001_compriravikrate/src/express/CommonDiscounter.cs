@@ -8,8 +8,8 @@ namespace com.priravik.rate.express
 	/// <summary> Abstract class that sets up methods for domestic and international discounters</summary>
 	public abstract class CommonDiscounter
 	{
-		public static System.String BD_INTL_EXPORT_MARKETED_PRODUCTS;
-		public static System.String BD_INTL_IMPORT_MARKETED_PRODUCTS;
+		public static System.String BD_INTL_EXPORT_MARKETED_PRODUCTS = ExpressDefaults.getString("bdIntlExportMarketedProducts");
+		public static System.String BD_INTL_IMPORT_MARKETED_PRODUCTS = ExpressDefaults.getString("bdIntlImportMarketedProducts");
 		private const int SUNDAY = 1;
 		private const int MONDAY = 2;
 		private const int TUESDAY = 3;

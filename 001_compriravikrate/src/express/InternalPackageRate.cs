@@ -23,7 +23,7 @@ namespace com.priravik.rate.express
         /// Service codes in this list are left out of the special-services string that compareTo
         /// builds.
         /// </summary>
-        private static readonly int[] codesToIgnoreForMulitplier;
+        private static readonly int[] codesToIgnoreForMulitplier = ExpressDefaults.getInts("codesToIgnoreForMultiplier");
 
         /// <summary>
         /// This is the rated weight after unit conversion but before band or weight-break rounding.

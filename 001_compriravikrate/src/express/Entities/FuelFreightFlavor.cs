@@ -13,9 +13,10 @@ namespace com.priravik.rate.express.Entities
 		/// These fields are declared without initializers here; fromString relies on them being set
 		/// before it runs.
 		/// </summary>
-		public static readonly FuelFreightFlavor FREIGHT_WITH_HAL_AND_DROPOFF;
-		public static readonly FuelFreightFlavor FREIGHT;
-		public static readonly FuelFreightFlavor NON_FREIGHT;
+		// The names are the flavor letters of the fuel lookup keys (DynamicFuelRepository.getFreightFlavor).
+		public static readonly FuelFreightFlavor FREIGHT_WITH_HAL_AND_DROPOFF = new FuelFreightFlavor("E");
+		public static readonly FuelFreightFlavor FREIGHT = new FuelFreightFlavor("A");
+		public static readonly FuelFreightFlavor NON_FREIGHT = new FuelFreightFlavor("");
 
 		private FuelFreightFlavor(System.String name)
 		{

@@ -12,10 +12,11 @@ namespace com.priravik.rate.express.Entities
         /// The type works as a fixed set of named instances, because the constructor is private.
         /// </summary>
         private readonly String name;
-        public static readonly FuelRegionType DOMESTIC;
-        public static readonly FuelRegionType INTERNATIONAL;
-        public static readonly FuelRegionType PR_NORTHBOUND;
-        public static readonly FuelRegionType PR_SOUTHBOUND;
+        // The names are the region letters of the fuel lookup keys (DynamicFuelRepository.getProductSpecificRegionKey).
+        public static readonly FuelRegionType DOMESTIC = new FuelRegionType("D");
+        public static readonly FuelRegionType INTERNATIONAL = new FuelRegionType("I");
+        public static readonly FuelRegionType PR_NORTHBOUND = new FuelRegionType("N");
+        public static readonly FuelRegionType PR_SOUTHBOUND = new FuelRegionType("S");
         private FuelRegionType(String name)
         {
             this.name = name;

@@ -56,7 +56,23 @@ return base.MemberwiseClone();
 public override String ToString(){
 return com.ms.vjsharp.lang.ObjectImpl.jloToString(this);
 }
-private static java.util.HashMap twoByTwoTable;
+private static java.util.HashMap twoByTwoTable = loadTwoByTwoTable();
+// ServiceConversionTable.txt (shipped in the assembly): one line per service code + packaging
+// type, key~domestic~international~intracountry~puertorico~onerate internal service types
+// (0 = not offered on that lane).
+private static java.util.HashMap loadTwoByTwoTable(){
+java.util.HashMap table = new java.util.HashMap();
+System.IO.Stream s = typeof(ServiceConversionTable).Assembly.GetManifestResourceStream("ServiceConversionTable.txt");
+using(System.IO.StreamReader r = new System.IO.StreamReader(s)){
+String line;
+while((line = r.ReadLine()) != null){
+String[] f = line.Trim().Split('~');
+if(f.Length < 6 || f[0].StartsWith("#")) continue;
+table.put(f[0], new int[]{ int.Parse(f[1]), int.Parse(f[2]), int.Parse(f[3]), int.Parse(f[4]), int.Parse(f[5]) });
+}
+}
+return table;
+}
 private const int DOMESTIC=0x0;
 private const int INTERNATIONAL=0x1;
 private const int INTRACOUNTRY=0x2;

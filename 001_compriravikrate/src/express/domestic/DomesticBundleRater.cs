@@ -19,7 +19,7 @@ namespace com.priravik.rate.express.domestic
 
 		private const long mult = 100000;		// move 5 decimal places right
 		private const long half = 50000;		// half of mult
-		private static int maxBundleSize;
+		private static int maxBundleSize = ExpressDefaults.getInt("maxBundleSize");
 		/// <summary>
 		/// dr is set from the rater passed to the constructor and is cast to DomesticRater. Passing
 		/// any other ExpressRater throws an InvalidCastException.

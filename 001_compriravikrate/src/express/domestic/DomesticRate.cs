@@ -195,19 +195,23 @@ namespace com.priravik.rate.express.domestic
 		}
 		/// <summary>
 		/// Opens the domestic rate table of the rate scale, for list rating under the fixed meter
-		/// "9999999" as the matrix is.
+		/// "9999999" as the matrix is. The cached table is shared, so this rate works on a copy
+		/// that carries the discount zone of the given zone.
 		/// </summary>
 		public virtual com.priravik.rate.express.Entities.DomesticRateTable loadRateTable(String rscale, com.priravik.rate.express.Util util, int zone)
 		{
-			return (com.priravik.rate.express.Entities.DomesticRateTable)util.openTable(rscale, java.lang.Class.FromType(typeof(com.priravik.rate.express.dao.DomesticRateTableDataComponent)), true, 202, rater.isList() ? "9999999" : util.meterNumber);
+			com.priravik.rate.express.Entities.DomesticRateTable table = new com.priravik.rate.express.Entities.DomesticRateTable((com.priravik.rate.express.Entities.DomesticRateTable)util.openTable(rscale, java.lang.Class.FromType(typeof(com.priravik.rate.express.dao.DomesticRateTableDataComponent)), true, 202, rater.isList() ? "9999999" : util.meterNumber));
+			table.setDiscountZoneNumber(getDiscountZone(zone));
+			return table;
 		}
 
 		/// <summary>
-		/// The zone of a repo matrix row, from the mileage between origin and destination.
+		/// The zone of a repo matrix row: the zone digit of the destination's three-digit ZIP row
+		/// in the mileage table.
 		/// </summary>
 		private int findZoneForRepo()
 		{
-			throw new com.priravik.rate.RatingException(999, "findZoneForRepo() unimplemented.");
+			return findZoneInMileage();
 		}
 
 		public virtual void getZone()

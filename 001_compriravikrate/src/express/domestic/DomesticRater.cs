@@ -9,7 +9,7 @@ namespace com.priravik.rate.express.domestic
     using java.util;
     public class DomesticRater : com.priravik.rate.express.ExpressRater
     {
-        private static int[] maxPuertoRicoPackageWeight;
+        private static int[] maxPuertoRicoPackageWeight = ExpressDefaults.getInts("maxPuertoRicoPackageWeight");
         [com.ms.vjsharp.cor.JavaFlags(0)]
         public com.priravik.rate.express.Entities.ZoneSegment zoneSegment;
         [com.ms.vjsharp.cor.JavaFlags(0)]
@@ -21,7 +21,7 @@ namespace com.priravik.rate.express.domestic
         [com.ms.vjsharp.cor.JavaFlags(4)]
         public com.priravik.rate.express.domestic.DomesticSurcharger surcharger;
         public string originalCustAcctNbr;
-        private static readonly object[] paramountInfo;
+        private static readonly object[] paramountInfo = ExpressDefaults.getStrings("paramountInfo");
         [com.ms.vjsharp.cor.JavaThrownExceptions("1;com/priravik/rate/RatingException;")]
         public DomesticRater(com.priravik.rate.express.Util util, com.priravik.rate.service.@internal.RateRequest request) : base(util, request)
         {

@@ -50,9 +50,14 @@ namespace com.priravik.rate.express.dao.dll {
             return BonusDiscountReturn;
         }
 
-        public static com.priravik.rate.express.Entities.BonusDiscount dllImport(string line)
-        {
-            throw new com.priravik.rate.RatingException(999, "BonusDiscountDataAccess.dllImport() unimplemented.");
-        }
+        /// <summary>Record layout: the BonusDiscount fields below, in this order, `~`-separated.</summary>
+		private static readonly string[] FIELDS = {
+			"AccountNumber", "StartDate", "EndDate", "BdDisabledFlag"
+		};
+
+		public static com.priravik.rate.express.Entities.BonusDiscount dllImport(string line)
+		{
+			return (com.priravik.rate.express.Entities.BonusDiscount)RecordFields.fill(new com.priravik.rate.express.Entities.BonusDiscount(), line, FIELDS);
+		}
     }
 }

@@ -23,9 +23,16 @@ namespace com.priravik.rate.express.dao.dll
 			this.helper = helper;
 		}
 
+		/// <summary>Record layout: the BonusDiscount_dtl fields below, in this order, `~`-separated.</summary>
+		private static readonly string[] FIELDS = {
+			"DllServiceCode", "AlphaCode", "TypeCode", "MarketedProductCode", "Country", "KeyRangeBegin",
+			"KeyRangeEnd", "SequenceNumber", "ExpirationDate", "StartDate", "EndDate", "DiscountPercent",
+			"DiscountAmount"
+		};
+
 		public static BonusDiscount_dtl dllImport(string line)
 		{
-			throw new com.priravik.rate.RatingException(999, "BonusDiscount_dtlDataAccess.dllImport() unimplemented.");
+			return (BonusDiscount_dtl)RecordFields.fill(new BonusDiscount_dtl(), line, FIELDS);
 		}
 	}
 }

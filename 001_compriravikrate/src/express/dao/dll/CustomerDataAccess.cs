@@ -58,9 +58,36 @@ namespace com.priravik.rate.express.dao.dll
 			return customer;
 		}
 
+		/// <summary>
+		/// cust.tbl record: the Customer fields in the entity's order, `~`-separated (flags as Y/N,
+		/// dates yyyyMMdd); a shorter record leaves the trailing fields at their defaults.
+		/// </summary>
+		private static readonly string[] FIELDS = {
+			"SundayDeliveryFlag", "HolidayDeliveryFlag", "SpecialDeliveryFlag", "AccountNumber", "StartDate",
+			"EndDate", "LocalRevenueBand", "NationalRevenueBand", "CashOnlyFlag", "EdiCustomerFlag",
+			"MeterRatingFlag", "BillToAccountNumber", "MinimumBundleWeight", "MaximumBundleWeight",
+			"BestHundredWghtFlag", "OversizeMinimumWeight", "HundredWeightFlag", "HundredPoundWeight", "SpecialFlags",
+			"MinimumIpfWeight", "Flags", "MaximumIntlDiscFlag", "CfsLocation", "CfsZip", "CfsOriginLocation",
+			"DomMaximumDcv", "IntlMaximumDcv", "Flags1", "LineHaulChargeFlag", "ZoneFlag", "DomesticDimDivisor",
+			"IntlDimDivisor", "_5150LbsMaxWghtFlg", "SosMaxWeight", "RatingCurrency", "IntlDimDivisor1", "GsaFlag",
+			"ServicesFlags", "DomHvywghtDimDivisor", "IntraCanadaCpeScale", "BundleByReferenceOn",
+			"BundleByRefSortLng", "IesIndicator", "DesIndicator", "PuertoRicoDimDivisor", "YUnknown", "SpecialFlags1",
+			"Shipment5lbMinimum", "PurpleCwtMinimum", "LessthanCCFootdomesticDimDivisor",
+			"LessthanCCFootpuertoRicoDimDivisor", "NatbAddrLine1", "NatbAddrLine2", "NatbCity", "NatbState",
+			"NatbPOEnabled", "NatbESEnabled", "NatbSOEnabled", "NatbF1Enabled", "NatbF2Enabled", "NatbF0Enabled",
+			"NatbXSEnabled", "NatbF3Enabled", "NatbGroundEnabled", "NatbGrndHomeDelEnabled", "OverSizeMinWeight",
+			"NriFlag", "GaaFlag", "MinimumShipmentWeight", "AveragePackageWeight", "MultiplierProtectionFlag",
+			"IEFMinimum", "SmartPostEnabled", "SmartPostCustomerId", "PickupCarrierDesignation", "DomesticBoxMBW",
+			"DomesticBoxMBWUom", "DomesticTubeMBW", "DomesticTubeMBWUom", "IntraCountryBoxMBW",
+			"IntraCountryBoxMBWUom", "IntraCountryTubeMBW", "IntraCountryTubeMBWUom", "IntlBoxMBW", "IntlBoxMBWUom",
+			"IntlTubeMBW", "IntlTubeMBWUom", "UspsDeliveryConfirmation", "SmartPostReturnsEligible",
+			"Priravik1dExpress", "Priravik1dGround", "AlcoholFlag", "NatbE2AMEnabled", "NatbFOFreightEnabled",
+			"IntraUKDomesticFreightShippingFlag", "IntraUKDomesticShippingFlag", "intraUKFranchiseeShippingFlag",
+			"IntraUKDGShippingFlag", "ADRNumber", "SameDayServiceFlag", "SameDayCityServiceFlag" };
+
 		public static Customer dllImport(string line)
 		{
-			throw new com.priravik.rate.RatingException(999, "CustomerDataAccess.dllImport() unimplemented.");
+			return (Customer)RecordFields.fill(new Customer(), line, FIELDS);
 		}
 	}
 }

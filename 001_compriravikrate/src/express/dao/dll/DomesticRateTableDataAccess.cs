@@ -64,9 +64,16 @@ namespace com.priravik.rate.express.dao.dll
             return retVal;
         }
 
-        public static DomesticRateTable dllImport(string line)
-        {
-            throw new com.priravik.rate.RatingException(999, "DomesticRateTableDataAccess.dllImport() unimplemented.");
-        }
+        /// <summary>
+		/// The first record of a domestic rate table is already its first scale header, which
+		/// SpecialTables.handleDomRateTableDetails reads (with the account and dates); the table
+		/// itself takes no field from it.
+		/// </summary>
+		private static readonly string[] FIELDS = {};
+
+		public static DomesticRateTable dllImport(string line)
+		{
+			return (DomesticRateTable)RecordFields.fill(new DomesticRateTable(), line, FIELDS);
+		}
     }
 }

@@ -35,9 +35,18 @@ namespace com.priravik.rate.express.dao.dll {
 			return com.ms.vjsharp.lang.ObjectImpl.jloToString(this);
 		}
 
+		/// <summary>Record layout (a scale header: its first two fields are the same two-letter scale code):
+		/// the DomesticRateTable_details fields below, in this order, `~`-separated; dates yyyyMMdd,
+		/// charges in cents, weights in pounds.</summary>
+		private static readonly string[] FIELDS = {
+			"PrimaryRatescale", "HvywtRatescale", "ServiceType", "ServiceType2", "BeginDate", "EndDate",
+			"AccountNumber", "BestDiscIndicator", "MinimumCharge", "MinimumWeight", "UnusedFlag", "UnusedFlag1",
+			"RatingEnableFlag", "OverSizeMinWeight", "AveragePackageWeightMinimum", "ShipmentWeightMinimum"
+		};
+
 		public static DomesticRateTable_details dllImport(string line)
 		{
-			throw new com.priravik.rate.RatingException(999, "DomesticRateTable_detailsDataAccess.dllImport() unimplemented.");
+			return (DomesticRateTable_details)RecordFields.fill(new DomesticRateTable_details(), line, FIELDS);
 		}
 	}
 }

@@ -20,9 +20,15 @@ namespace com.priravik.rate.express.dao.dll
 			this.helper = helper;
 		}
 
+		/// <summary>Record layout: the DomesticRateTable_weightBreak fields below, in this order, `~`-separated.</summary>
+		private static readonly string[] FIELDS = {
+			"WgtBreak", "AccumAmt", "Increment", "RatingType", "PrimaryDiscMethod", "AlternateDiscMethod",
+			"HubDiscMethod"
+		};
+
 		public static com.priravik.rate.express.Entities.DomesticRateTable_weightBreak dllImport(string line)
 		{
-			throw new com.priravik.rate.RatingException(999, "DomesticRateTable_weightBreakDataAccess.dllImport() unimplemented.");
+			return (com.priravik.rate.express.Entities.DomesticRateTable_weightBreak)RecordFields.fill(new com.priravik.rate.express.Entities.DomesticRateTable_weightBreak(), line, FIELDS);
 		}
 	}
 }

@@ -84,9 +84,14 @@ namespace com.priravik.rate.express.dao.dll
 			return record;
 		}
 
+		/// <summary>Record layout: the DomesticRateTable_weightBreakDiscount fields below, in this order, `~`-separated.</summary>
+		private static readonly string[] FIELDS = {
+			"DiscountId"
+		};
+
 		public static DomesticRateTable_weightBreakDiscount dllImport(string line)
 		{
-			throw new com.priravik.rate.RatingException(999, "DomesticRateTable_weightBreakDiscountDataAccess.dllImport() unimplemented.");
+			return (DomesticRateTable_weightBreakDiscount)RecordFields.fill(new DomesticRateTable_weightBreakDiscount(), line, FIELDS);
 		}
 	}
 }

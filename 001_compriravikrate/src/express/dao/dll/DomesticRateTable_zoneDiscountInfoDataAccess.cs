@@ -21,9 +21,14 @@ namespace com.priravik.rate.express.dao.dll
 		{
 		}
 
+		/// <summary>Record layout: the DomesticRateTable_zoneDiscountInfo fields below, in this order, `~`-separated.</summary>
+		private static readonly string[] FIELDS = {
+			"ZoneID", "ZoneNumber", "FixedFuelPct", "FuelCapPct", "GlobalFuelIndicator"
+		};
+
 		public static DomesticRateTable_zoneDiscountInfo dllImport(string line)
 		{
-			throw new com.priravik.rate.RatingException(999, "DomesticRateTable_zoneDiscountInfoDataAccess.dllImport() unimplemented.");
+			return (DomesticRateTable_zoneDiscountInfo)RecordFields.fill(new DomesticRateTable_zoneDiscountInfo(), line, FIELDS);
 		}
 	}
 }

@@ -87,9 +87,14 @@ namespace com.priravik.rate.express.dao.dll
             return GetType().FullName;
         }
 
-        public static com.priravik.rate.express.Entities.DomesticRateTable_zoneDiscountWeightBreak dllImport(string line)
-        {
-            throw new com.priravik.rate.RatingException(999, "DomesticRateTable_zoneDiscountWeightBreakDataAccess.dllImport() unimplemented.");
-        }
+        /// <summary>Record layout: the DomesticRateTable_zoneDiscountWeightBreak fields below, in this order, `~`-separated.</summary>
+		private static readonly string[] FIELDS = {
+			"DiscountType", "DiscountMethod", "DefaultDiscount", "RebateAmount"
+		};
+
+		public static com.priravik.rate.express.Entities.DomesticRateTable_zoneDiscountWeightBreak dllImport(string line)
+		{
+			return (com.priravik.rate.express.Entities.DomesticRateTable_zoneDiscountWeightBreak)RecordFields.fill(new com.priravik.rate.express.Entities.DomesticRateTable_zoneDiscountWeightBreak(), line, FIELDS);
+		}
     }
 }

@@ -14,9 +14,27 @@ namespace com.priravik.rate.express.dao.dll
 		{
 		}
 
+		/// <summary>
+		/// Fuel row: originCountryCode~regionType~dllServiceCode~freightFlavor~jetFuelPercent~landFuelPercent
+		/// (region D, I, N or S; flavor empty, A or E; service 0 for the overall row of the region;
+		/// percents in hundredths of a percent, 1250 = 12.5%).
+		/// </summary>
 		public virtual DynamicFuel readDynamicFuelObject(string dllLine)
 		{
-			throw new com.priravik.rate.RatingException(999, "readDynamicFuelObject() unimplemented.");
+			string[] f = com.priravik.rate.util.Text.split(dllLine.Trim(), '~', 6);
+			DynamicFuel df = new DynamicFuel();
+			df.setOriginCountryCode(f[0].Trim().ToUpper());
+			FuelRegionType[] regions = { FuelRegionType.DOMESTIC, FuelRegionType.INTERNATIONAL, FuelRegionType.PR_NORTHBOUND, FuelRegionType.PR_SOUTHBOUND };
+			foreach (FuelRegionType region in regions)
+				if (region.ToString().Equals(f[1].Trim().ToUpper()))
+					df.setRegionType(region);
+			if (df.getRegionType() == null)
+				throw new com.priravik.rate.RatingException(999, "Invalid fuel region: " + f[1]);
+			df.setDllServiceCode(com.priravik.rate.util.Text.parseInt(f[2].Trim(), 0));
+			df.setFreightFlavor(FuelFreightFlavor.fromString(f[3]));
+			df.setJetFuelPercent(com.priravik.rate.util.Text.parseLong(f[4].Trim(), 0));
+			df.setLandFuelPercent(com.priravik.rate.util.Text.parseLong(f[5].Trim(), 0));
+			return df;
 		}
 	}
 }

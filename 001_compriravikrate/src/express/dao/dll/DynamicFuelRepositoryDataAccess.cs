@@ -138,14 +138,18 @@ namespace com.priravik.rate.express.dao.dll
             return FuelFreightFlavor.fromString(dllLineTokens[2]);
         }
 
+		/// <summary> Exclude header: EXC~serviceCode~freightFlavor. </summary>
 		public virtual int getExcludeHeaderServiceCode(String dllLine)
 		{
-			throw new RatingException(999, "getExcludeHeaderServiceCode() unimplemented.");
+			if (dllLine == null)
+				throw new RatingException(999, "DynamicFuelRepositoryDataAccess.getExcludeHeaderServiceCode was passed a null");
+			return Text.parseInt(Text.split(dllLine, '~', 3)[1].Trim());
 		}
 
+		/// <summary> Intra-land data line: one service code. </summary>
 		public virtual java.lang.Integer getIntraLandModeService(String dllLine)
 		{
-			throw new RatingException(999, "getIntraLandModeService() unimplemented.");
+			return new java.lang.Integer(Text.parseInt(dllLine.Trim()));
 		}
 	}
 }

@@ -90,9 +90,14 @@ namespace com.priravik.rate.express.dao.dll
 
 		private static int MAX_NUMBER_OF_FIELDS = 2;
 
+		/// <summary>Record layout: the EarnedDiscount fields below, in this order, `~`-separated.</summary>
+		private static readonly string[] FIELDS = {
+			"AccountNumber", "StartDate", "EndDate", "EdEnabledFlag"
+		};
+
 		public static EarnedDiscount dllImport(string line)
 		{
-			throw new com.priravik.rate.RatingException(999, "EarnedDiscountDataAccess.dllImport() unimplemented.");
+			return (EarnedDiscount)RecordFields.fill(new EarnedDiscount(), line, FIELDS);
 		}
 	}
 

@@ -16,9 +16,17 @@ namespace com.priravik.rate.express.dao.dll
             this.helper = helper;
         }
 
-        public static com.priravik.rate.express.Entities.EarnedDiscount_dtl dllImport(string line)
-        {
-            throw new com.priravik.rate.RatingException(999, "EarnedDiscount_dtlDataAccess.dllImport() unimplemented.");
-        }
+        /// <summary>Record layout: the EarnedDiscount_dtl fields below, in this order, `~`-separated.</summary>
+		private static readonly string[] FIELDS = {
+			"DllServiceCode", "StateOrCountryCode", "RateExpirationDate", "GraceDiscountStartDate",
+			"GraceDiscountEndDate", "GraceDiscountPercentage", "EarnedDiscountStartDate",
+			"EarnedDiscountEndDate", "EarnedDiscountPercentage", "EarnedDiscountAmount",
+			"EarnedDiscountMinimumAmount"
+		};
+
+		public static com.priravik.rate.express.Entities.EarnedDiscount_dtl dllImport(string line)
+		{
+			return (com.priravik.rate.express.Entities.EarnedDiscount_dtl)RecordFields.fill(new com.priravik.rate.express.Entities.EarnedDiscount_dtl(), line, FIELDS);
+		}
     }
 }

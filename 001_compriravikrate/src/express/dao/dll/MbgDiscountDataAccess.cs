@@ -73,9 +73,14 @@ namespace com.priravik.rate.express.dao.dll
       return ObjectImpl.jloToString(this);
     }
 
-      public static MbgDiscount dllImport(string line)
-      {
-          throw new com.priravik.rate.RatingException(999, "MbgDiscountDataAccess.dllImport() unimplemented.");
-      }
+      /// <summary>Record layout: the MbgDiscount fields below, in this order, `~`-separated.</summary>
+		private static readonly string[] FIELDS = {
+			"AccountNumber", "StartDate", "EndDate", "MbgEnabledFlag"
+		};
+
+		public static MbgDiscount dllImport(string line)
+		{
+			return (MbgDiscount)RecordFields.fill(new MbgDiscount(), line, FIELDS);
+		}
   }
 }

@@ -62,10 +62,15 @@ namespace com.priravik.rate.express.dao.dll
 			MAX_NUMBER_OF_FIELDS = 10;
 		}
 
-        public static Mileage dllImport(string line)
-        {
-            throw new com.priravik.rate.RatingException(999, "MileageDataAccess.dllImport() unimplemented.");
-        }
+        /// <summary>Record layout: the Mileage fields below, in this order, `~`-separated.</summary>
+		private static readonly string[] FIELDS = {
+			"AccountNumber", "StartDate", "EndDate"
+		};
+
+		public static Mileage dllImport(string line)
+		{
+			return (Mileage)RecordFields.fill(new Mileage(), line, FIELDS);
+		}
     }
 
 }

@@ -21,9 +21,14 @@ return com.ms.vjsharp.lang.ObjectImpl.jloToString(this);
 private com.priravik.rate.service.DataAccessHelper helper;
 private static int MAX_NUMBER_OF_FIELDS;
 
-	public static com.priravik.rate.express.Entities.Mileage_dtl dllImport(string line)
-	{
-		throw new com.priravik.rate.RatingException(999, "Mileage_dtlDataAccess.dllImport() unimplemented.");
-	}
+	/// <summary>Record layout: the Mileage_dtl fields below, in this order, `~`-separated.</summary>
+		private static readonly string[] FIELDS = {
+			"Mileage", "Zone"
+		};
+
+		public static com.priravik.rate.express.Entities.Mileage_dtl dllImport(string line)
+		{
+			return (com.priravik.rate.express.Entities.Mileage_dtl)RecordFields.fill(new com.priravik.rate.express.Entities.Mileage_dtl(), line, FIELDS);
+		}
 }// class Mileage_dtlDataAccess
 }// namespace com.priravik.rate.express.dao.dll

@@ -69,9 +69,15 @@ namespace com.priravik.rate.express.dao.dll
             return rsmatrix;
         }
 
-        public static Rsmatrix dllImport(string line)
-        {
-            throw new com.priravik.rate.RatingException(999, "RsmatrixDataAccess.dllImport() unimplemented.");
-        }
+        /// <summary>Record layout: the Rsmatrix fields below, in this order, `~`-separated.</summary>
+		private static readonly string[] FIELDS = {
+			"AccountNumber", "StartDate", "EndDate", "ServiceFlags", "_200Unknown", "_050Unknown",
+			"CurrencyCode", "GsaFlag", "ShipMinimum", "PurpleMinimum", "HwtFlag"
+		};
+
+		public static Rsmatrix dllImport(string line)
+		{
+			return (Rsmatrix)RecordFields.fill(new Rsmatrix(), line, FIELDS);
+		}
     }
 }

@@ -606,19 +606,48 @@ public partial class SpecialTables
 
 
 
+		/// <summary>
+		/// DISCOUNTS record: discountId~min1~max1~min2~max2..., the weight range of each
+		/// discount break in pairs after the id.
+		/// </summary>
 		public static void handleDiscountMinMaxWeightBreak(DomesticRateTable_weightBreakDiscount t, System.String[] records)
 		{
-			throw new com.priravik.rate.RatingException(999, "handleDiscountMinMaxWeightBreak() unimplemented.");
+			System.String[] values = Text.split(records[0].Trim(), '~');
+			int n = (values.Length - 1) / 2;
+			long[] min = new long[n];
+			long[] max = new long[n];
+			for (int i = 0; i < n; i++)
+			{
+				min[i] = Text.parseLong(values[1 + 2 * i], 0);
+				max[i] = Text.parseLong(values[2 + 2 * i], 0);
+			}
+			t.setWeightBreakMin(min);
+			t.setWeightBreakMax(max);
 		}
 
+		/// <summary>
+		/// Zone discount weight-break record: discountType~discountMethod~defaultDiscount~rebateAmount
+		/// followed by the discount amount of each discount break.
+		/// </summary>
 		public static void handleDiscountAmtWeight(DomesticRateTable_zoneDiscountWeightBreak t, System.String[] values)
 		{
-			throw new com.priravik.rate.RatingException(999, "handleDiscountAmtWeight() unimplemented.");
+			long[] amounts = new long[System.Math.Max(0, values.Length - 4)];
+			for (int i = 4; i < values.Length; i++)
+				amounts[i - 4] = Text.parseLong(values[i].Trim(), 0);
+			t.setDiscountAmounts(amounts);
 		}
 
+		/// <summary>
+		/// ZONE record: ZONE~zoneNumber~fixedFuelPct~fuelCapPct~globalFuelIndicator followed by
+		/// the minimum charges.
+		/// </summary>
 		public static long[] getDomesticZoneMinCharges(System.String record)
 		{
-			throw new com.priravik.rate.RatingException(999, "getDomesticZoneMinCharges() unimplemented.");
+			System.String[] values = Text.split(record.Trim(), '~');
+			long[] minCharges = new long[System.Math.Max(0, values.Length - 5)];
+			for (int i = 5; i < values.Length; i++)
+				minCharges[i - 5] = Text.parseLong(values[i].Trim(), 0);
+			return minCharges;
 		}
 	}
 }

@@ -96,10 +96,15 @@ namespace com.priravik.rate.express.dao.dll
 
 
 
-        public static com.priravik.rate.express.Entities.Station dllImport(string line)
-        {
-            throw new com.priravik.rate.RatingException(999, "StationDataAccess.dllImport() unimplemented.");
-        }
+        /// <summary>Record layout: the Station fields below, in this order, `~`-separated.</summary>
+		private static readonly string[] FIELDS = {
+			"AccountNumber", "StartDate", "EndDate", "Version"
+		};
+
+		public static com.priravik.rate.express.Entities.Station dllImport(string line)
+		{
+			return (com.priravik.rate.express.Entities.Station)RecordFields.fill(new com.priravik.rate.express.Entities.Station(), line, FIELDS);
+		}
     }
 
 

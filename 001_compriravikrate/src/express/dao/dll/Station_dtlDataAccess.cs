@@ -12,9 +12,14 @@ namespace com.priravik.rate.express.dao.dll
 			this.helper = helper;
 		}
 
+		/// <summary>Record layout: the Station_dtl fields below, in this order, `~`-separated.</summary>
+		private static readonly string[] FIELDS = {
+			"MetroZipcode", "Mileage"
+		};
+
 		public static com.priravik.rate.express.Entities.Station_dtl dllImport(string line)
 		{
-			throw new com.priravik.rate.RatingException(999, "Station_dtlDataAccess.dllImport() unimplemented.");
+			return (com.priravik.rate.express.Entities.Station_dtl)RecordFields.fill(new com.priravik.rate.express.Entities.Station_dtl(), line, FIELDS);
 		}
 	}
 }

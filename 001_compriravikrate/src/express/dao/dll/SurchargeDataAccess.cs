@@ -94,9 +94,14 @@ namespace com.priravik.rate.express.dao.dll
 
 		private static int MAX_NUMBER_OF_FIELDS = 2;
 
+		/// <summary>Record layout: the Surcharge fields below, in this order, `~`-separated.</summary>
+		private static readonly string[] FIELDS = {
+			"AccountNumber", "StartDate", "EndDate", "ProductFlags", "MatContractedInd", "PrIndicator"
+		};
+
 		public static Surcharge dllImport(string line)
 		{
-			throw new com.priravik.rate.RatingException(999, "SurchargeDataAccess.dllImport() unimplemented.");
+			return (Surcharge)RecordFields.fill(new Surcharge(), line, FIELDS);
 		}
 	}
 

@@ -35,9 +35,15 @@ namespace com.priravik.rate.express.dao.dll {
 			return com.ms.vjsharp.lang.ObjectImpl.jloToString(this);
 		}
 
+		/// <summary>Record layout: the Surcharge_AKHI fields below, in this order, `~`-separated.</summary>
+		private static readonly string[] FIELDS = {
+			"SurchargeCode", "ProductCode", "SurchargeAmount", "DiscountWaiverPercent", "PerPoundRuralCharge",
+			"PerPoundMetroCharge"
+		};
+
 		public static Surcharge_AKHI dllImport(string line)
 		{
-			throw new com.priravik.rate.RatingException(999, "Surcharge_AKHIDataAccess.dllImport() unimplemented.");
+			return (Surcharge_AKHI)RecordFields.fill(new Surcharge_AKHI(), line, FIELDS);
 		}
 	}
 }

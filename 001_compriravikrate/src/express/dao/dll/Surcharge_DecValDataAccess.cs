@@ -7,9 +7,15 @@ namespace com.priravik.rate.express.dao.dll
 	/// </summary>
 	public class Surcharge_DecValDataAccess
 	{
+		/// <summary>Record layout: the Surcharge_DecVal fields below, in this order, `~`-separated.</summary>
+		private static readonly string[] FIELDS = {
+			"SurchargeCode", "DecValChgPerHundred", "MinDecValCharge", "MaxDecValAmount",
+			"DiscountWaiverPercent", "MinDecValAmount"
+		};
+
 		public static Surcharge_DecVal dllImport(string line)
 		{
-			throw new com.priravik.rate.RatingException(999, "Surcharge_DecValDataAccess.dllImport() unimplemented.");
+			return (Surcharge_DecVal)RecordFields.fill(new Surcharge_DecVal(), line, FIELDS);
 		}
 	}
 }

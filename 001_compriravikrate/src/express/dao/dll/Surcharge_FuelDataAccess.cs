@@ -24,9 +24,14 @@ namespace com.priravik.rate.express.dao.dll
 			this.helper = helper;
 		}
 
+		/// <summary>Record layout: the Surcharge_Fuel fields below, in this order, `~`-separated.</summary>
+		private static readonly string[] FIELDS = {
+			"SurchargeCode", "ProductCode", "SurchargeAmount", "DiscountWaiverPercent", "BilledWeight"
+		};
+
 		public static Surcharge_Fuel dllImport(string line)
 		{
-			throw new com.priravik.rate.RatingException(999, "Surcharge_FuelDataAccess.dllImport() unimplemented.");
+			return (Surcharge_Fuel)RecordFields.fill(new Surcharge_Fuel(), line, FIELDS);
 		}
 	}
 }

@@ -19,9 +19,15 @@ namespace com.priravik.rate.express.dao.dll
             this.helper = helper;
         }
 
-        public static com.priravik.rate.express.Entities.Surcharge_WithPerPound dllImport(string line)
-        {
-            throw new com.priravik.rate.RatingException(999, "Surcharge_WithPerPoundDataAccess.dllImport() unimplemented.");
-        }
+        /// <summary>Record layout: the Surcharge_WithPerPound fields below, in this order, `~`-separated.</summary>
+		private static readonly string[] FIELDS = {
+			"SurchargeCode", "ProductCode", "SurchargeAmount", "DiscountWaiverPercent", "PerPoundCharge",
+			"NotUsed1"
+		};
+
+		public static com.priravik.rate.express.Entities.Surcharge_WithPerPound dllImport(string line)
+		{
+			return (com.priravik.rate.express.Entities.Surcharge_WithPerPound)RecordFields.fill(new com.priravik.rate.express.Entities.Surcharge_WithPerPound(), line, FIELDS);
+		}
     }
 }

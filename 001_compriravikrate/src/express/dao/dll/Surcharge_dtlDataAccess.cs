@@ -24,9 +24,14 @@ namespace com.priravik.rate.express.dao.dll
             this.helper = helper;
         }
 
-        public static Surcharge_dtl dllImport(string line)
-        {
-            throw new com.priravik.rate.RatingException(999, "Surcharge_dtlDataAccess.dllImport() unimplemented.");
-        }
+        /// <summary>Record layout: the Surcharge_dtl fields below, in this order, `~`-separated.</summary>
+		private static readonly string[] FIELDS = {
+			"SurchargeCode", "ProductCode", "SurchargeAmount", "DiscountWaiverPercent", "NotUsed1", "NotUsed2"
+		};
+
+		public static Surcharge_dtl dllImport(string line)
+		{
+			return (Surcharge_dtl)RecordFields.fill(new Surcharge_dtl(), line, FIELDS);
+		}
     }
 }

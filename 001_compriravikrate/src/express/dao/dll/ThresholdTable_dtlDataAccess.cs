@@ -18,9 +18,16 @@ namespace com.priravik.rate.express.dao.dll
 			this.helper = helper;
 		}
 
+		/// <summary>Record layout: the ThresholdTable_dtl fields below, in this order, `~`-separated.</summary>
+		private static readonly string[] FIELDS = {
+			"CompanyCode", "CountryCode", "SurchargeType", "Service", "OriginCountry", "TdPrUsIndicator",
+			"EffectiveDate", "ExpirationDate", "DimLengthMaxCm", "DimLengthMaxIn", "DimLengthMinCm",
+			"DimLengthMinIn", "DimWidthMinCm", "DimWidthMinIn", "WeightThresholdKg", "WeightThresholdLb"
+		};
+
 		public static com.priravik.rate.express.Entities.ThresholdTable_dtl dllImport(string line)
 		{
-			throw new com.priravik.rate.RatingException(999, "ThresholdTable_dtlDataAccess.dllImport() unimplemented.");
+			return (com.priravik.rate.express.Entities.ThresholdTable_dtl)RecordFields.fill(new com.priravik.rate.express.Entities.ThresholdTable_dtl(), line, FIELDS);
 		}
 	}
 }

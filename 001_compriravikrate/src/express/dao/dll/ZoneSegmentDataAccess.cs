@@ -75,9 +75,16 @@ namespace com.priravik.rate.express.dao.dll
 			return ObjectImpl.jloToString(this);
 		}
 
+		/// <summary>Record layout: the ZoneSegment fields below, in this order, `~`-separated.</summary>
+		private static readonly string[] FIELDS = {
+			"AccountNumber", "StartDate", "EndDate", "DomesticDimDivisor", "HeavyWghtDimDivisor",
+			"PuertoRicoDimDivisor", "IntlDimDivisor", "LessthanCCFootdomesticDimDivisor",
+			"LessthanCCFootpuertoRicoDimDivisor"
+		};
+
 		public static ZoneSegment dllImport(string line)
 		{
-			throw new com.priravik.rate.RatingException(999, "ZoneSegmentDataAccess.dllImport() unimplemented.");
+			return (ZoneSegment)RecordFields.fill(new ZoneSegment(), line, FIELDS);
 		}
 	}
 }

@@ -37,9 +37,16 @@ namespace com.priravik.rate.express.dao.dll
             return com.ms.vjsharp.lang.ObjectImpl.jloToString(this);
         }
 
+		/// <summary>Record layout: the ZoneSegment_dtl fields below, in this order, `~`-separated.</summary>
+		private static readonly string[] FIELDS = {
+			"DimDivisorType", "LessThanCCFootDimDivisorType", "FreightFlag", "Service", "RatingType",
+			"DimDivisorFactor", "LessthanCCFootdimDivisorFactor", "PrNorthDimDivisor", "PrNorthLtcfDimDivisor",
+			"PrNorthDimDivisorType", "PrNorthLtcfDimDivisorType"
+		};
+
 		public static com.priravik.rate.express.Entities.ZoneSegment_dtl dllImport(string line)
 		{
-			throw new com.priravik.rate.RatingException(999, "ZoneSegment_dtlDataAccess.dllImport() unimplemented.");
+			return (com.priravik.rate.express.Entities.ZoneSegment_dtl)RecordFields.fill(new com.priravik.rate.express.Entities.ZoneSegment_dtl(), line, FIELDS);
 		}
 	}
 }

@@ -13,9 +13,18 @@ namespace com.priravik.rate.express.dao.dll
 			this.helper = helper;
 		}
 
+		/// <summary>Record layout: the MbgDiscount_dtl fields below, in this order, `~`-separated.</summary>
+		private static readonly string[] FIELDS = {
+			"DllServiceCode", "Country", "DiscountPercentMonday", "DiscountAmountMonday",
+			"DiscountPercentTuesday", "DiscountAmountTuesday", "DiscountPercentWednesday",
+			"DiscountAmountWednesday", "DiscountPercentThursday", "DiscountAmountThursday",
+			"DiscountPercentFriday", "DiscountAmountFriday", "DiscountPercentSaturday",
+			"DiscountAmountSaturday", "DiscountPercentSunday", "DiscountAmountSunday"
+		};
+
 		public static com.priravik.rate.express.Entities.MbgDiscount_dtl dllImport(string line)
 		{
-			throw new com.priravik.rate.RatingException(999, "MbgDiscount_dtlDataAccess.dllImport() unimplemented.");
+			return (com.priravik.rate.express.Entities.MbgDiscount_dtl)RecordFields.fill(new com.priravik.rate.express.Entities.MbgDiscount_dtl(), line, FIELDS);
 		}
 	}
 }
