@@ -364,9 +364,18 @@ namespace com.priravik.rate.express.dao.dll
 			return ObjectImpl.jloToString(this);
 		}
 
+		/// <summary>Record layout: the PostalCode_dtl fields below, in this order, `~`-separated.</summary>
+		private static readonly string[] FIELDS = {
+			"CountryCode", "Pstdig", "Begpst", "Endpst", "IpRatescale", "CpkRatescale", "OlRatescale",
+			"IesRatescale", "IpfsRatescale", "FilRatescale", "FipRatescale", "FiRatescale", "_10kgBox",
+			"_25kgBox", "HvywtDiscFlag", "DocDiscFalg", "IeRatescale", "IefAtaRatescale", "IefDtaRatescale",
+			"IefAtdRatescale", "IefDtdRatescale", "IpfAtaRatescale", "IpfDtaRatescale", "IpfAtdRatescale",
+			"IpfDtdRatescale"
+		};
+
 		public static PostalCode_dtl dllImport(string line)
 		{
-			throw new com.priravik.rate.RatingException(999, "PostalCode_dtlDataAccess.dllImport() unimplemented.");
+			return (PostalCode_dtl)RecordFields.fill(new PostalCode_dtl(), line, FIELDS);
 		}
 	}
 }
@@ -861,9 +870,15 @@ namespace com.priravik.rate.express.dao.dll
 			return ObjectImpl.jloToString(this);
 		}
 
+		/// <summary>Record layout: the CountryIndex fields below, in this order, `~`-separated.</summary>
+		private static readonly string[] FIELDS = {
+			"StartDate", "EndDate", "AccountNumber", "NUnknown", "CpkWeightLimit", "CpkWeightTypeLbKg",
+			"RatingCurrency"
+		};
+
 		public static CountryIndex dllImport(string line)
 		{
-			throw new com.priravik.rate.RatingException(999, "CountryIndexDataAccess.dllImport() unimplemented.");
+			return (CountryIndex)RecordFields.fill(new CountryIndex(), line, FIELDS);
 		}
 	}
 }

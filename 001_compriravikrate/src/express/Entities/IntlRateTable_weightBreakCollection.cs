@@ -43,8 +43,9 @@ namespace com.priravik.rate.express.Entities
 		/// above.
 		/// </summary>
 		/// <summary>
-		/// The break that holds realWeight: the lowest cut-off at or above it. A weight above
-		/// every cut-off stays on the highest break. The list is left sorted by cut-off.
+		/// The break that holds realWeight (in tenths; breaks are in whole units): the highest
+		/// break at or below it, or the lowest break for a weight below every break. The list is
+		/// left sorted by break.
 		/// </summary>
 		public virtual IntlRateTable_weightBreak getWeightBreak(long realWeight)
 		{
@@ -52,9 +53,10 @@ namespace com.priravik.rate.express.Entities
 			IntlRateTable_weightBreak wb = null;
 			for (int i = 0; i < theList.size(); i++)
 			{
-				wb = (IntlRateTable_weightBreak) theList.get(i);
-				if (wb.getWgtBreak() >= realWeight)
+				IntlRateTable_weightBreak next = (IntlRateTable_weightBreak) theList.get(i);
+				if (wb != null && next.getWgtBreak() * 10 > realWeight)
 					break;
+				wb = next;
 			}
 			return wb;
 		}

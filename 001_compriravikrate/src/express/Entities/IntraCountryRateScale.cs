@@ -142,8 +142,9 @@ namespace com.priravik.rate.express.Entities
 		/// the top of the table the last break is kept, because there is no next one.
 		/// </summary>
 		/// <summary>
-		/// The break that holds realWeight: the lowest cut-off at or above it. A weight above
-		/// every cut-off stays on the highest break. The list is left sorted by cut-off.
+		/// The break that holds realWeight (in tenths; breaks are in whole units): the highest
+		/// break at or below it, or the lowest break for a weight below every break. The list is
+		/// left sorted by break.
 		/// </summary>
 		public virtual IntraCountryRateScale_weightBreak getWeightBreak(long realWeight)
 		{
@@ -152,9 +153,10 @@ namespace com.priravik.rate.express.Entities
 			IntraCountryRateScale_weightBreak weightBreak = null;
 			for (int i = 0; i < weightBreakList.size(); i++)
 			{
-				weightBreak = (IntraCountryRateScale_weightBreak)weightBreakList.get(i);
-				if (weightBreak.getWgtBreak() >= realWeight)
+				IntraCountryRateScale_weightBreak next = (IntraCountryRateScale_weightBreak)weightBreakList.get(i);
+				if (weightBreak != null && next.getWgtBreak() * 10 > realWeight)
 					break;
+				weightBreak = next;
 			}
 			return weightBreak;
 		}

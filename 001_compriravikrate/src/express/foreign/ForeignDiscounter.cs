@@ -428,6 +428,21 @@ namespace com.priravik.rate.express.foreign
             } // end if(MinimumChargeDifferencial > 0)
         }
 
+        /// <summary>
+        /// Puts the gathered discounts and rebates on the package, with their totals.
+        /// </summary>
+        public virtual void setDiscountsAndRebates()
+        {
+            pkgRate.discounts = (Discount[])discounts.toArray(new Discount[0]);
+            pkgRate.rebates = (Discount[])rebates.toArray(new Discount[0]);
+            pkgRate.totalFreightDiscount = 0;
+            for (int i = 0; i < pkgRate.discounts.Length; i++)
+                pkgRate.totalFreightDiscount += pkgRate.discounts[i].amount;
+            pkgRate.rebate = 0;
+            for (int i = 0; i < pkgRate.rebates.Length; i++)
+                pkgRate.rebate += pkgRate.rebates[i].amount;
+        }
+
         [com.ms.vjsharp.cor.JavaFlags(4)]
         public virtual void addDiscount(long amount, long percentage, String desc, String currencyCode)
         {

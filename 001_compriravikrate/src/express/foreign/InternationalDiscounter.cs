@@ -181,9 +181,28 @@ namespace com.priravik.rate.express.foreign
             applyMinimumCharge(minCharge);
         }
 
+        /// <summary>
+        /// The rate table's volume discount for the billing weight (per weight unit when the base
+        /// charge came from the unit rate, else for the bracket), the earned discount, the bonus
+        /// discount and the IPFS discounts, gathered onto the package with their rebates.
+        /// </summary>
         public override void applyDiscounts()
         {
-            throw new RatingException(999, "applyDiscounts() unimplemented.");
+            com.priravik.rate.express.Entities.IntlRateTable_discount tableDiscount = intlRate.rateTable.getDiscount();
+            if (tableDiscount != null && tableDiscount.getDiscountBreaks() != null && tableDiscount.getDiscountBreaks().size() > 0)
+            {
+                com.priravik.rate.express.Entities.DiscountBreak db = new com.priravik.rate.express.Entities.DiscountBreak(tableDiscount.getDiscountBreaks().getDiscountBreak(pkgRate.billingWeight.amount));
+                if (("" + 25).Equals(pkgRate.rateMethod))
+                    applyUnitDiscount(db, intlRate.rateTable.getWeightBreaks().getWeightBreak(pkgRate.billingWeight.amount).getIncrement(), intlRate.currencyCode);
+                else
+                    applyBracketDiscount(db, intlRate.currencyCode);
+            }
+            applyEarnedDiscount(intlRate.edTable, intlRate.currencyCode);
+            com.priravik.rate.service.@internal.Discount bonus = calculateBonusDiscount(intlRate.rater.request, intlRate.internalServiceCode, intlRate.rateZone, pkgRate.baseCharge);
+            if (bonus != null && bonus.amount > 0)
+                discounts.add(bonus);
+            applyIPFSDiscounts();
+            setDiscountsAndRebates();
         }
     }
 

@@ -70,9 +70,26 @@ namespace com.priravik.rate.express.foreign
             applyMinimumCharge(((IntraCountryRate)this.rate).rateTable.getMinimumCharge());
         }
 
+        /// <summary>
+        /// The rate scale's discount break for the rated weight (its dollar discount capped by
+        /// getFlatDiscount), the earned discount and the bonus discount, gathered onto the package
+        /// with their rebates.
+        /// </summary>
         public override void applyDiscounts()
         {
-            throw new RatingException(999, "applyDiscounts() unimplemented.");
+            IntraCountryRate intraRate = (IntraCountryRate)this.rate;
+            IntraCountryRateScale_discountBreak tableBreak = intraRate.rateTable.getDiscountBreak(pkgRate.billingWeight.amount);
+            if (tableBreak != null)
+            {
+                DiscountBreak db = new DiscountBreak(tableBreak, pkgRate.billingWeight.amount);
+                db.dollarDiscount = getFlatDiscount(pkgRate.billingWeight.toExternal(), db.dollarDiscount);
+                applyBracketDiscount(db, intraRate.currencyCode);
+            }
+            applyEarnedDiscount(intraRate.edTable, intraRate.currencyCode);
+            com.priravik.rate.service.@internal.Discount bonus = calculateBonusDiscount(intraRate.rater.request, intraRate.internalServiceCode, intraRate.rateZone, pkgRate.baseCharge);
+            if (bonus != null && bonus.amount > 0)
+                discounts.add(bonus);
+            setDiscountsAndRebates();
         }
     }
 }

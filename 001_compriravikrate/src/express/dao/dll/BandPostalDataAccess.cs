@@ -69,9 +69,14 @@ public partial class BandPostalDataAccess
         return bp;
      }    
 
-	public static BandPostal dllImport(string line)
-	{
-		throw new com.priravik.rate.RatingException(999, "BandPostalDataAccess.dllImport() unimplemented.");
-	}
+	/// <summary>Record layout: the BandPostal fields below, in this order, `~`-separated.</summary>
+		private static readonly string[] FIELDS = {
+			"StartDate", "EndDate", "AccountNumber"
+		};
+
+		public static BandPostal dllImport(string line)
+		{
+			return (BandPostal)RecordFields.fill(new BandPostal(), line, FIELDS);
+		}
 }
 }

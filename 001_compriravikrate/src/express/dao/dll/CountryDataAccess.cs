@@ -66,9 +66,14 @@ namespace com.priravik.rate.express.dao.dll
             return country;
         }
 
-        public static Country dllImport(string line)
-        {
-            throw new com.priravik.rate.RatingException(999, "CountryDataAccess.dllImport() unimplemented.");
-        }
+        /// <summary>Record layout: the Country fields below, in this order, `~`-separated.</summary>
+		private static readonly string[] FIELDS = {
+			"StartDate", "EndDate", "AccountNumber", "RegionCode"
+		};
+
+		public static Country dllImport(string line)
+		{
+			return (Country)RecordFields.fill(new Country(), line, FIELDS);
+		}
     }
 }

@@ -19,9 +19,17 @@ namespace com.priravik.rate.express.dao.dll {
 			this.helper = helper;
 		}
 
+		/// <summary>Record layout: the CountryIndex_dtl fields below, in this order, `~`-separated.</summary>
+		private static readonly string[] FIELDS = {
+			"CountryCode", "IpRatescale", "CpkRatescale", "OlRatescale", "IesRatescale", "IpfsRatescale",
+			"FilRatescale", "FipRatescale", "FiRatescale", "_10kgBox", "_25kgBox", "HvywtDiscFlag",
+			"DocDiscFalg", "IeRatescale", "IefAtaRatescale", "IefDtaRatescale", "IefAtdRatescale",
+			"IefDtdRatescale", "IpfAtaRatescale", "IpfDtaRatescale", "IpfAtdRatescale", "IpfDtdRatescale"
+		};
+
 		public static CountryIndex_dtl dllImport(string line)
 		{
-			throw new com.priravik.rate.RatingException(999, "CountryIndex_dtlDataAccess.dllImport() unimplemented.");
+			return (CountryIndex_dtl)RecordFields.fill(new CountryIndex_dtl(), line, FIELDS);
 		}
 	}
 }

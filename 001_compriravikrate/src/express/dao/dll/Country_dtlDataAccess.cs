@@ -33,9 +33,15 @@ namespace com.priravik.rate.express.dao.dll
 		/// </summary>
 		private static System.Int32 MAX_NUMBER_OF_FIELDS;
 
+		/// <summary>Record layout: the Country_dtl fields below, in this order, `~`-separated.</summary>
+		private static readonly string[] FIELDS = {
+			"CountryCode", "CountryName", "CurrencyCode", "IpdServiceFlag", "CountryLevelFlag",
+			"IpfsServiceFlag", "IesServiceFlag", "IedServiceFlag", "IefServiceFlag"
+		};
+
 		public static com.priravik.rate.express.Entities.Country_dtl dllImport(string line)
 		{
-			throw new com.priravik.rate.RatingException(999, "Country_dtlDataAccess.dllImport() unimplemented.");
+			return (com.priravik.rate.express.Entities.Country_dtl)RecordFields.fill(new com.priravik.rate.express.Entities.Country_dtl(), line, FIELDS);
 		}
 	}
 }

@@ -87,9 +87,30 @@ namespace com.priravik.rate.express.dao.dll {
 			return com.ms.vjsharp.lang.ObjectImpl.jloToString(this);
 		}
 
+		/// <summary>Record layout: the IntlRateTable fields below, in this order, `~`-separated.</summary>
+		private static readonly string[] FIELDS = {
+			"CurrencyRoundingFactorFromDLL", "PriorityAlertFlat", "PriorityAlertUnit", "PriorityAlertPlusFlat",
+			"PriorityAlertPlusUnit", "PriorityAlertWaiver", "PriorityAlertPlusWaiver", "OffshoreWaiver",
+			"SaturdayPickupWaiver", "TableName", "ServiceCode", "ListRateDifferencial", "SpecRateScale",
+			"StartDate", "EndDate", "AccountNumber", "MinimumCharge", "HeavyWgtBase", "WeightCode",
+			"CurrencyCode", "DropoffDisc", "IdgCharge", "AdgCharge", "FuelCharge", "OffshoreCharge",
+			"SatPuChg", "SatDlvChg", "IesPerPieceMinimum", "FuelWaiver", "H3Pickup", "OdaCharge", "OdaRate",
+			"OpaRate", "OpaMinCharge", "OpaWaiver", "MaxDiscount", "DeclValRate", "DeclValBase",
+			"DeclValWaiver", "DeclValMax", "MaxIntlDiscFlag", "DeclValLb", "_100_200Minimum", "IpfsPickupChg",
+			"IpfsDropMaximum", "IpfsDropFlat", "IpfsDropUnitAmt", "IpfsHalMaximum", "IpfsHalFlat",
+			"IpfsHalUnitAmt", "IpfsBsoMaximum", "IpfsBsoFlat", "IpfsBsoUnitAmt", "IdgPerLbs", "IdgWaiver",
+			"AdgPerLbs", "AdgWaiver", "OwlCharge", "OwlWaiver", "RatingEnableFlag", "OdaWaiver", "DcvMinimum",
+			"DspSurcharge", "DspWaiver", "DeaSurcharge", "DeaWaiver", "XptSurcharge", "XptWaiver",
+			"CrntSurcharge", "CrntWaiver", "NbdSurcharge", "NbdWaiver", "EbWaiver", "SatDelWaiver",
+			"TpcWaiver", "TpcSurcharge", "DryIceSurcharge", "DryIcewaiver", "ResiFee", "ResiWaiver",
+			"AhsWeightSurcharge", "AhsWeightWaiver", "AhsDimSurcharge", "AhsDimWaiver", "AhsPkgSurcharge",
+			"AhsPkgWaiver", "AhsFreightSurcharge", "AhsFreightWaiver", "DryIcePerWeight", "FuelCapPercentage",
+			"GlobalFuelIndicator"
+		};
+
 		public static IntlRateTable dllImport(string line)
 		{
-			throw new com.priravik.rate.RatingException(999, "IntlRateTableDataAccess.dllImport() unimplemented.");
+			return (IntlRateTable)RecordFields.fill(new IntlRateTable(), line, FIELDS);
 		}
 	}
 }

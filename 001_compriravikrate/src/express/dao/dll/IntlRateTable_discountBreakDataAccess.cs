@@ -19,9 +19,14 @@ namespace com.priravik.rate.express.dao.dll
 		}
 		
 
+		/// <summary>Record layout: the IntlRateTable_discountBreak fields below, in this order, `~`-separated.</summary>
+		private static readonly string[] FIELDS = {
+			"WgtMinimum", "DiscFlat", "DiscPct", "RebAmt", "RebPct", "ZonedMin"
+		};
+
 		public static IntlRateTable_discountBreak dllImport(string line)
 		{
-			throw new com.priravik.rate.RatingException(999, "IntlRateTable_discountBreakDataAccess.dllImport() unimplemented.");
+			return (IntlRateTable_discountBreak)RecordFields.fill(new IntlRateTable_discountBreak(), line, FIELDS);
 		}
 	}
 }

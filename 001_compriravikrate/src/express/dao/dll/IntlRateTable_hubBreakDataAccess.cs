@@ -32,10 +32,15 @@ namespace com.priravik.rate.express.dao.dll
 
 
 
-        public static com.priravik.rate.express.Entities.IntlRateTable_hubBreak dllImport(string line)
-        {
-            throw new com.priravik.rate.RatingException(999, "IntlRateTable_hubBreakDataAccess.dllImport() unimplemented.");
-        }
+        /// <summary>Record layout: HUB, then the IntlRateTable_hubBreak fields below, in this order, `~`-separated.</summary>
+		private static readonly string[] FIELDS = {
+			"", "DollDisc", "PercentDisc", "DollReb", "PctReb"
+		};
+
+		public static com.priravik.rate.express.Entities.IntlRateTable_hubBreak dllImport(string line)
+		{
+			return (com.priravik.rate.express.Entities.IntlRateTable_hubBreak)RecordFields.fill(new com.priravik.rate.express.Entities.IntlRateTable_hubBreak(), line, FIELDS);
+		}
     }
 
 

@@ -40,9 +40,14 @@ namespace com.priravik.rate.express.dao.dll
 			return ObjectImpl.jloToString(this);
 		}
 
+		/// <summary>Record layout: the IntlRateTable_weightBreak fields below, in this order, `~`-separated.</summary>
+		private static readonly string[] FIELDS = {
+			"WgtBreak", "AccumAmt", "Increment", "IncrUnit"
+		};
+
 		public static IntlRateTable_weightBreak dllImport(string line)
 		{
-			throw new com.priravik.rate.RatingException(999, "IntlRateTable_weightBreakDataAccess.dllImport() unimplemented.");
+			return (IntlRateTable_weightBreak)RecordFields.fill(new IntlRateTable_weightBreak(), line, FIELDS);
 		}
 	}
 }

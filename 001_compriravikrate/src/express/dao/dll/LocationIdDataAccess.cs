@@ -57,9 +57,15 @@ namespace com.priravik.rate.express.dao.dll{
 		    return returnMe;			
 	    }
 
-        public static LocationId dllImport(string line)
-        {
-            throw new com.priravik.rate.RatingException(999, "LocationIdDataAccess.dllImport() unimplemented.");
-        }
+        /// <summary>Record layout: the LocationId fields below, in this order, `~`-separated.</summary>
+		private static readonly string[] FIELDS = {
+			"StartDate", "EndDate", "AccountNumber", "NUnknown", "CpkWeightLimit", "CpkWeightTypeLbKg",
+			"RatingCurrency"
+		};
+
+		public static LocationId dllImport(string line)
+		{
+			return (LocationId)RecordFields.fill(new LocationId(), line, FIELDS);
+		}
     }
 }

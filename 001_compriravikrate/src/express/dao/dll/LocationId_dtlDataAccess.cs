@@ -46,9 +46,18 @@ namespace com.priravik.rate.express.dao.dll
 			return ObjectImpl.jloToString(this);
 		}
 
+		/// <summary>Record layout: the LocationId_dtl fields below, in this order, `~`-separated.</summary>
+		private static readonly string[] FIELDS = {
+			"CountryCode", "LocId", "IpRatescale", "CpkRatescale", "OlRatescale", "IesRatescale",
+			"IpfsRatescale", "FilRatescale", "FipRatescale", "FiRatescale", "_10kgBox", "_25kgBox",
+			"HvywtDiscFlag", "DocDiscFalg", "IeRatescale", "IefAtaRatescale", "IefDtaRatescale",
+			"IefAtdRatescale", "IefDtdRatescale", "IpfAtaRatescale", "IpfDtaRatescale", "IpfAtdRatescale",
+			"IpfDtdRatescale"
+		};
+
 		public static com.priravik.rate.express.Entities.LocationId_dtl dllImport(string line)
 		{
-			throw new com.priravik.rate.RatingException(999, "LocationId_dtlDataAccess.dllImport() unimplemented.");
+			return (com.priravik.rate.express.Entities.LocationId_dtl)RecordFields.fill(new com.priravik.rate.express.Entities.LocationId_dtl(), line, FIELDS);
 		}
 	}
 }

@@ -82,9 +82,14 @@ namespace com.priravik.rate.express.dao.dll
 		
 		private DataAccessHelper helper = null;
 
+		/// <summary>Record layout: the PostalCode fields below, in this order, `~`-separated.</summary>
+		private static readonly string[] FIELDS = {
+			"StartDate", "EndDate", "AccountNumber", "CpWeightLimit", "CpkWeightTypeLbKg", "RatingCurrency"
+		};
+
 		public static PostalCode dllImport(string line)
 		{
-			throw new com.priravik.rate.RatingException(999, "PostalCodeDataAccess.dllImport() unimplemented.");
+			return (PostalCode)RecordFields.fill(new PostalCode(), line, FIELDS);
 		}
 	}
 }
