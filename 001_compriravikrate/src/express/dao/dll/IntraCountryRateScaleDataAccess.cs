@@ -64,9 +64,39 @@ namespace com.priravik.rate.express.dao.dll
 			return intra;
 		}
 
+		/// <summary>Record layout: the IntraCountryRateScale fields below, in this order, `~`-separated.</summary>
+		private static readonly string[] FIELDS = {
+			"RateScale", "DiscountFlag", "HwDiscountFlag", "StartDate", "EndDate", "AccountNumber",
+			"RatingEnableFlag", "MinimumCharge", "HeavyWeightBase", "WeightCode", "CurrencyCode",
+			"IdgUnitRate", "IdgSurcharge", "IdgFreeWeight", "FuelChargePercent", "FuelWaiver",
+			"SaturdayPickup", "SaturdayDelivery", "NonAcct", "AddrCorrction", "OpaBase", "OdaBase",
+			"OdaRatePerWeight", "MaximumDiscount", "DeclaredValueRate", "DeclaredValueBase",
+			"DeclaredValueWaiver", "DeclaredValueIncrement", "ServiceOption", "DeclaredValuePerLbs_UNUSED",
+			"Cpk1Rate", "Cpk1Minimum", "Cpk2Rate", "Cpk2Minimum", "OlRate", "OlMinmum", "OpaPerUnit",
+			"OpaFreeWeight", "OdaFreeWeight", "DeclaredValueMinimum", "GstPercent", "PstPercent", "PstMaxRate",
+			"OdaWaiver", "OpaWaiver", "PCVAmount", "PCVMinimumCharge", "PCVWaiver", "ADGSurcharge",
+			"ADGUnitRate", "ADGFreeWeight", "SaturdayPickupUnitRate", "SaturdayPickupFreeWeight",
+			"SaturdayDeliveryUnitRate", "SaturdayDeliveryFreeWeight", "ResiFee", "ResiWaiver", "OversizeFee",
+			"OversizeWaiver", "OverweightMinimumFee", "OverweightWaiver", "OverweightUnitRate", "IdgWaiver",
+			"AdgWaiver", "SaturdayPickupWaiver", "SaturdayDeliveryWaiver", "LandFuelWaiver",
+			"DeliveryOnAcceptanceFee", "DeliveryOnAcceptanceWaiver", "DryIceBase", "DryIceWaiver",
+			"DryIcePerLbs", "PriorityAlertFlat", "PriorityAlertUnit", "PriorityAlertPlusFlat",
+			"PriorityAlertPlusUnit", "PriorityAlertWaiver", "PriorityAlertPlusWaiver", "ExtraSurfaceUnit",
+			"ExtraSurfaceMaximum", "ExtraSurfaceWaiver", "WaybillMinimum", "WaybillWaiver",
+			"FreightToCollectMinimum", "FreightToCollectWaiver", "FreightOnValueOwnRiskPercentage",
+			"FreightOnValueOwnRiskMinimum", "FreightOnValueOwnRiskWaiver",
+			"FreightOnValueCarrierRiskPercentage", "FreightOnValueCarrierRiskMinimum",
+			"FreightOnValueCarrierRiskWaiver", "CollectOnDeliveryMinimum", "CollectOnDeliveryWaiver",
+			"SpecialDeliveryUnit", "SpecialDeliveryMinimum", "SpecialDeliveryWaiver", "SundayDeliveryUnit",
+			"SundayDeliveryMinimum", "SundayDeliveryWaiver", "HolidayDeliveryUnit", "HolidayDeliveryMinimum",
+			"HolidayDeliveryWaiver", "HoldAtLocationUnit", "HoldAtLocationWaiver",
+			"CurrencyRoundingFactorFromDLL", "FDGUnit", "FDGFlat", "FDGUnitWaiver", "LDGUnit", "LDGFlat",
+			"LDGUnitWaiver", "FuelCapPercentage", "GlobalFuelIndicator"
+		};
+
 		public static IntraCountryRateScale dllImport(string line)
 		{
-			throw new com.priravik.rate.RatingException(999, "IntraCountryRateScaleDataAccess.dllImport() unimplemented.");
+			return (IntraCountryRateScale)RecordFields.fill(new IntraCountryRateScale(), line, FIELDS);
 		}
 	}
 }

@@ -13,9 +13,16 @@ namespace com.priravik.rate.express.dao.dll
             this.helper = helper;
         }
 
-        public static com.priravik.rate.express.Entities.IntraCountryRateScale_defaultDiscountBreak dllImport(string line)
-        {
-            throw new com.priravik.rate.RatingException(999, "IntraCountryRateScale_defaultDiscountBreakDataAccess.dllImport() unimplemented.");
-        }
+        /// <summary>Record layout: the IntraCountryRateScale_defaultDiscountBreak fields below, in this order, `~`-separated.</summary>
+		private static readonly string[] FIELDS = {
+			"BeginWeight", "EndWeight", "DollarDiscount", "PctDiscount", "DollarRebate", "PctRebate",
+			"MinimumCharge", "HWDollarDiscount", "HWPctDiscount", "HWDollarRebate", "HWPctRebate",
+			"HWMinimumCharge", "DiscWeightMin"
+		};
+
+		public static com.priravik.rate.express.Entities.IntraCountryRateScale_defaultDiscountBreak dllImport(string line)
+		{
+			return (com.priravik.rate.express.Entities.IntraCountryRateScale_defaultDiscountBreak)RecordFields.fill(new com.priravik.rate.express.Entities.IntraCountryRateScale_defaultDiscountBreak(), line, FIELDS);
+		}
     }
 }

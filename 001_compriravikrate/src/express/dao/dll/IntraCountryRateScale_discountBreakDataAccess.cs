@@ -23,9 +23,16 @@ namespace com.priravik.rate.express.dao.dll
             this.helper = helper;
         }
 
-        public static IntraCountryRateScale_discountBreak dllImport(string line)
-        {
-            throw new com.priravik.rate.RatingException(999, "IntraCountryRateScale_discountBreakDataAccess.dllImport() unimplemented.");
-        }
+        /// <summary>Record layout: the IntraCountryRateScale_discountBreak fields below, in this order, `~`-separated.</summary>
+		private static readonly string[] FIELDS = {
+			"BeginWeight", "EndWeight", "DollarDiscount", "PctDiscount", "DollarRebate", "PctRebate",
+			"MinimumCharge", "HWDollarDiscount", "HWPctDiscount", "HWDollarRebate", "HWPctRebate",
+			"HWMinimumCharge", "DiscWeightMin"
+		};
+
+		public static IntraCountryRateScale_discountBreak dllImport(string line)
+		{
+			return (IntraCountryRateScale_discountBreak)RecordFields.fill(new IntraCountryRateScale_discountBreak(), line, FIELDS);
+		}
     }
 }

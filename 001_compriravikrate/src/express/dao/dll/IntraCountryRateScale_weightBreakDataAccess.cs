@@ -16,9 +16,14 @@ namespace com.priravik.rate.express.dao.dll
             this.helper = helper;
         }
 
-        public static IntraCountryRateScale_weightBreak dllImport(string line)
-        {
-            throw new com.priravik.rate.RatingException(999, "IntraCountryRateScale_weightBreakDataAccess.dllImport() unimplemented.");
-        }
+        /// <summary>Record layout: the IntraCountryRateScale_weightBreak fields below, in this order, `~`-separated.</summary>
+		private static readonly string[] FIELDS = {
+			"WgtBreak", "AccumAmt", "Increment", "IncrUnit"
+		};
+
+		public static IntraCountryRateScale_weightBreak dllImport(string line)
+		{
+			return (IntraCountryRateScale_weightBreak)RecordFields.fill(new IntraCountryRateScale_weightBreak(), line, FIELDS);
+		}
     }
 }

@@ -33,8 +33,14 @@ namespace com.priravik.rate.express.dao.dll {
             return table;
         }
 
-        public static RSPostalService dllImport(string line) {
-            throw new RatingException(999, "RSPostalServiceDataAccess.dllImport() unimplemented.");
-        }
+        /// <summary>Record layout: the RSPostalService fields below, in this order, `~`-separated.</summary>
+		private static readonly string[] FIELDS = {
+			"AccountNumber", "StartDate", "EndDate"
+		};
+
+		public static RSPostalService dllImport(string line)
+		{
+			return (RSPostalService)RecordFields.fill(new RSPostalService(), line, FIELDS);
+		}
     }
 }

@@ -32,10 +32,24 @@ namespace com.priravik.rate.express.dao.dll
 
 
 
-        public static com.priravik.rate.express.Entities.RSPostalService_dtl dllImport(string line)
-        {
-            throw new com.priravik.rate.RatingException(999, "RSPostalService_dtlDataAccess.dllImport() unimplemented.");
-        }
+        /// <summary>Record layout: the postal range, then the rate scale name of each service, `~`-separated.</summary>
+		private static readonly string[] FIELDS = {
+			"BeginningPostalCode", "EndPostalCode", "P1RateScaleName", "CpkRateScaleName", "OlRateScaleName",
+			"FoRateScaleName", "FpRateScaleName", "FlRateScaleName", "EsRateScaleName", "EpRateScaleName",
+			"ElRateScaleName", "F1AARateScaleName", "FlDDRateScaleName", "FlADRateScaleName",
+			"FlDARateScaleName", "StandardOvernightRatescaleName", "StandardOvernightLetterRatescaleName",
+			"StandardOvernightPakRatescaleName", "ExpressSaverRatescaleName", "ExpressSaverPakRatescaleName",
+			"ExpressSaverLetterRatescaleName", "F2AARateScaleName", "F2DDRateScaleName", "F2ADRateScaleName",
+			"F2DARateScaleName", "StandardOvernightAfternoonCustomerOwnedRatescaleName",
+			"StandardOvernightAfternoonPakRatescaleName", "SameDayCityCustomerOwnedRatescaleName",
+			"SameDayCityLetterRatescaleName", "SameDayCityPakRatescaleName",
+			"SameDayCustomerOwnedRatescaleName", "SameDayLetterRatescaleName", "SameDayPakRatescaleName"
+		};
+
+		public static com.priravik.rate.express.Entities.RSPostalService_dtl dllImport(string line)
+		{
+			return (com.priravik.rate.express.Entities.RSPostalService_dtl)RecordFields.fill(new com.priravik.rate.express.Entities.RSPostalService_dtl(), line, FIELDS);
+		}
     }
 
 

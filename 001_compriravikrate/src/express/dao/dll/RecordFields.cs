@@ -7,8 +7,9 @@ namespace com.priravik.rate.express.dao.dll
 	/// <summary>
 	/// Fills an entity from one `~`-separated table record: field i goes to the setter
 	/// "set" + names[i] of the entity, converted to the setter's parameter type (text, number,
-	/// one character, or a Y/N flag). A record shorter than the list leaves the remaining
-	/// fields at the entity's defaults; an empty name skips that field.
+	/// one character, or a Y/N flag). A record shorter than the list is padded with empty
+	/// fields, as Text.split pads a record to its minimum number of fields (empty text, zero,
+	/// blank, N); an empty name skips that field.
 	/// </summary>
 	public class RecordFields
 	{
@@ -26,7 +27,7 @@ namespace com.priravik.rate.express.dao.dll
 
 		public static object fill(object entity, string[] values, int first, string[] names)
 		{
-			for (int i = 0; i < names.Length && first + i < values.Length; i++)
+			for (int i = 0; i < names.Length; i++)
 			{
 				if (names[i].Length == 0)
 					continue;
@@ -36,7 +37,7 @@ namespace com.priravik.rate.express.dao.dll
 						setter = m;
 				if (setter == null)
 					throw new RatingException(999, entity.GetType().Name + " has no set" + names[i]);
-				setter.Invoke(entity, new object[] { convert(values[first + i], setter.GetParameters()[0].ParameterType) });
+				setter.Invoke(entity, new object[] { convert(first + i < values.Length ? values[first + i] : "", setter.GetParameters()[0].ParameterType) });
 			}
 			return entity;
 		}
