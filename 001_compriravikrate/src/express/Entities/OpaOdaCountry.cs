@@ -180,11 +180,45 @@ namespace com.priravik.rate.express.Entities
 		}
 
 		/// <summary>
-		/// Parses one record of the table file.
+		/// Parses one record of country_tbl.tbl: company~country~surchargeType~effectiveDate~
+		/// expirationDate~postalLengthMatch~international~intraCountry~postalActive~stateActive~
+		/// allCountry (Y/N flags)~payorCountry~serviceClass~tdPrIndicator. The first three fields
+		/// are the key it is looked up by.
 		/// </summary>
 		public OpaOdaCountry(string line)
 		{
-			throw new com.priravik.rate.RatingException(999, "OpaOdaCountry(line) unimplemented.");
+			if (line == null)
+				throw new com.priravik.rate.RatingException(-48, "OpaOdaCountry: line was null");
+			string[] fields = com.priravik.rate.util.Text.split(line, '~');
+			if (fields.Length < 14)
+				throw new com.priravik.rate.RatingException(-48, "OpaOdaCountry: line did not contain all correct fields: " + line);
+			dllString = line;
+			companyCode = fields[0].ToUpper();
+			countryCode = fields[1].ToUpper();
+			surchargeType = fields[2].ToUpper();
+			effectiveDate = fields[3];
+			if (effectiveDate.Length != 8)
+				throw new com.priravik.rate.RatingException(-48, "OpaOdaCountry: effectiveDate not valid: " + effectiveDate);
+			expirationDate = fields[4];
+			postalLengthMatch = com.priravik.rate.util.Text.parseInt(fields[5].Trim(), 0);
+			aq = parseFlag(fields[6], "isInternational");
+			ar = parseFlag(fields[7], "isIntraCountry");
+			at = parseFlag(fields[8], "isPostalActive");
+			au = parseFlag(fields[9], "isStateActive");
+			av = parseFlag(fields[10], "isAllCountry");
+			payorCountry = fields[11].ToUpper();
+			serviceClass = fields[12].ToUpper();
+			tdPrIndicator = fields[13].ToUpper();
+		}
+
+		/// <summary> A Y or N flag of an OPA/ODA record, in either case; anything else is invalid. </summary>
+		public static bool parseFlag(string value, string name)
+		{
+			if (string.Equals(value, "Y", System.StringComparison.OrdinalIgnoreCase))
+				return true;
+			if (string.Equals(value, "N", System.StringComparison.OrdinalIgnoreCase))
+				return false;
+			throw new com.priravik.rate.RatingException(-48, "OpaOda " + name + " field invalid: " + value);
 		}
 	}
 }

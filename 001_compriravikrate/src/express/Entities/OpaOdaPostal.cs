@@ -175,11 +175,32 @@ namespace com.priravik.rate.express.Entities
 		}
 
 		/// <summary>
-		/// Parses one record of the table file.
+		/// Parses one record of postal_tbl.tbl: company~country~type~service~city~state~
+		/// beginPostal~endPostal~effectiveDate~expirationDate~international(Y/N)~intraCountry(Y/N)~
+		/// tierLevel. The first four, five and six fields are the keys the postal index is built on.
 		/// </summary>
 		public OpaOdaPostal(string line)
 		{
-			throw new com.priravik.rate.RatingException(999, "OpaOdaPostal(line) unimplemented.");
+			if (line == null)
+				throw new com.priravik.rate.RatingException(-48, "OpaOdaPostal: line was null");
+			string[] fields = com.priravik.rate.util.Text.split(line, '~');
+			if (fields.Length < 13)
+				throw new com.priravik.rate.RatingException(-48, "OpaOdaPostal: line did not contain all correct fields: " + line);
+			companyCode = fields[0].ToUpper();
+			countryCode = fields[1].ToUpper();
+			opaOdaType = fields[2].ToUpper();
+			serviceType = fields[3].ToUpper();
+			cityName = fields[4].ToUpper();
+			stateCode = fields[5].ToUpper();
+			beginPostal = fields[6].ToUpper();
+			endPostal = fields[7].ToUpper();
+			effectiveDate = fields[8];
+			if (effectiveDate.Length != 8)
+				throw new com.priravik.rate.RatingException(-48, "OpaOdaPostal: effectiveDate not valid: " + effectiveDate);
+			expirationDate = fields[9];
+			international = OpaOdaCountry.parseFlag(fields[10], "isInternational");
+			intraCountry = OpaOdaCountry.parseFlag(fields[11], "isIntraCountry");
+			tierLevel = com.priravik.rate.util.Text.parseInt(fields[12].Trim(), 0);
 		}
 	}
 }

@@ -75,9 +75,13 @@ namespace com.priravik.rate.express.dao.dll
             return com.ms.vjsharp.lang.ObjectImpl.jloToString(this);
         }
 
-        public static com.priravik.rate.express.Entities.DasTable dllImport(string line)
-        {
-            throw new com.priravik.rate.RatingException(999, "DasTableDataAccess.dllImport() unimplemented.");
-        }
+        /// <summary>Record layout: the DasTable fields below, in this order, `~`-separated.</summary>
+		private static readonly string[] FIELDS = {
+		};
+
+		public static com.priravik.rate.express.Entities.DasTable dllImport(string line)
+		{
+			return (com.priravik.rate.express.Entities.DasTable)RecordFields.fill(new com.priravik.rate.express.Entities.DasTable(), line, FIELDS);
+		}
     }
 }

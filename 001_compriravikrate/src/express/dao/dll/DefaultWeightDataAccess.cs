@@ -58,9 +58,32 @@ namespace com.priravik.rate.express.dao.dll
 			return answer;
 		}
 
+		/// <summary>
+		/// wgtmc3po.tbl record: type (D domestic, I international, C intra-country)~packaging
+		/// code~weight~unit of measure. The default line and blank lines add nothing.
+		/// </summary>
 		private void addToDefaultWeight(com.priravik.rate.express.Entities.DefaultWeight answer, System.String line)
 		{
-			throw new com.priravik.rate.RatingException(999, "addToDefaultWeight() unimplemented.");
+			System.String[] fields = com.priravik.rate.util.Text.split(line.Trim(), '~');
+			if (fields.Length < 4 || fields[0].StartsWith("default"))
+				return;
+			int weight = com.priravik.rate.util.Text.parseInt(fields[2].Trim(), -1);
+			if (weight < 0)
+				throw new RatingException(502, "Invalid default weight record: " + line);
+			switch (fields[0].Trim().ToUpper())
+			{
+				case "D":
+					answer.addDomesticWeight(fields[1].Trim(), weight, fields[3].Trim());
+					break;
+				case "I":
+					answer.addInternationalWeight(fields[1].Trim(), weight, fields[3].Trim());
+					break;
+				case "C":
+					answer.addIntraCountryWeight(fields[1].Trim(), weight, fields[3].Trim());
+					break;
+				default:
+					throw new RatingException(502, "Invalid default weight record: " + line);
+			}
 		}
 	}
 }

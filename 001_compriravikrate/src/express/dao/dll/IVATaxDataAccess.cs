@@ -62,9 +62,14 @@ namespace com.priravik.rate.express.dao.dll
 
 		private static int MAX_NUMBER_OF_FIELDS;
 
+		/// <summary>Record layout: the IVATax fields below, in this order, `~`-separated.</summary>
+		private static readonly string[] FIELDS = {
+			"NonBorderTaxPct"
+		};
+
 		public static IVATax dllImport(string line)
 		{
-			throw new com.priravik.rate.RatingException(999, "IVATaxDataAccess.dllImport() unimplemented.");
+			return (IVATax)RecordFields.fill(new IVATax(), line, FIELDS);
 		}
 	}
 }

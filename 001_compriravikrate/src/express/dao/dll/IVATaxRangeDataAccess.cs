@@ -27,9 +27,14 @@ namespace com.priravik.rate.express.dao.dll
 		}			 
 
 
+		/// <summary>Record layout: the IVATaxRange fields below, in this order, `~`-separated.</summary>
+		private static readonly string[] FIELDS = {
+			"FromPostal", "ToPostal", "EffectiveDate", "TaxPct"
+		};
+
 		public static IVATaxRange dllImport(string line)
 		{
-			throw new com.priravik.rate.RatingException(999, "IVATaxRangeDataAccess.dllImport() unimplemented.");
+			return (IVATaxRange)RecordFields.fill(new IVATaxRange(), line, FIELDS);
 		}
 	}
 

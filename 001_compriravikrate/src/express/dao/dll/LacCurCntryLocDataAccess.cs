@@ -89,9 +89,13 @@ namespace com.priravik.rate.express.dao.dll
 
 		private DataAccessHelper helper;
 
+		/// <summary>Record layout: the LacCurCntryLoc fields below, in this order, `~`-separated.</summary>
+		private static readonly string[] FIELDS = {
+		};
+
 		public static LacCurCntryLoc dllImport(string line)
 		{
-			throw new com.priravik.rate.RatingException(999, "LacCurCntryLocDataAccess.dllImport() unimplemented.");
+			return (LacCurCntryLoc)RecordFields.fill(new LacCurCntryLoc(), line, FIELDS);
 		}
 	}
 }

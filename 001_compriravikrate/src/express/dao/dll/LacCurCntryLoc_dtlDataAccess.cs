@@ -20,9 +20,14 @@ namespace com.priravik.rate.express.dao.dll {
 		}
 		public override String ToString() { return ObjectImpl.jloToString(this); }
 
+		/// <summary>Record layout: the LacCurCntryLoc_dtl fields below, in this order, `~`-separated.</summary>
+		private static readonly string[] FIELDS = {
+			"CurrencyType", "CountryCode"
+		};
+
 		public static LacCurCntryLoc_dtl dllImport(string line)
 		{
-			throw new com.priravik.rate.RatingException(999, "LacCurCntryLoc_dtlDataAccess.dllImport() unimplemented.");
+			return (LacCurCntryLoc_dtl)RecordFields.fill(new LacCurCntryLoc_dtl(), line, FIELDS);
 		}
 	} // end of LacCurCntryLoc_dtlDataAccess
 }

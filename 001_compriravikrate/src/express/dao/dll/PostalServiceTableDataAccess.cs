@@ -62,9 +62,14 @@ namespace com.priravik.rate.express.dao.dll
             return outTable;
         }
 
-        public static com.priravik.rate.express.Entities.PostalServiceTable dllImport(string line)
-        {
-            throw new com.priravik.rate.RatingException(999, "PostalServiceTableDataAccess.dllImport() unimplemented.");
-        }
+        /// <summary>Record layout: the PostalServiceTable fields below, in this order, `~`-separated.</summary>
+		private static readonly string[] FIELDS = {
+			"AccountNumber", "StartDate", "EndDate"
+		};
+
+		public static com.priravik.rate.express.Entities.PostalServiceTable dllImport(string line)
+		{
+			return (com.priravik.rate.express.Entities.PostalServiceTable)RecordFields.fill(new com.priravik.rate.express.Entities.PostalServiceTable(), line, FIELDS);
+		}
     }
 }

@@ -38,9 +38,23 @@ namespace com.priravik.rate.express.dao.dll
 		}
 		#endregion
 
+		/// <summary>Record layout: the PostalServiceTable_dtl key fields, then the rate scale name of each service, `~`-separated.</summary>
+		private static readonly string[] FIELDS = {
+			"BeginningPostalCode", "EndPostalCode", "SameDayCityCustomerOwnedRatescaleName",
+			"SameDayCityLetterRatescaleName", "SameDayCustomerOwnedRatescaleName",
+			"SameDayLetterRatescaleName", "StandardOvernightAfternoonCustomerOwnedRatescaleName",
+			"StandardOvernightAfternoonPakRatescaleName", "StandardOvernightPakRatescaleName",
+			"ExpressSaverRatescaleName", "ExpressSaverPakRatescaleName", "ExpressSaverLetterRatescaleName",
+			"F2AARateScaleName", "F2DDRateScaleName", "F2ADRateScaleName", "F2DARateScaleName",
+			"StandardOvernightRatescaleName", "StandardOvernightLetterRatescaleName", "P1RateScaleName",
+			"CpkRateScaleName", "OlRateScaleName", "FoRateScaleName", "FpRateScaleName", "FlRateScaleName",
+			"EsRateScaleName", "EpRateScaleName", "ElRateScaleName", "F1AARateScaleName", "FlDDRateScaleName",
+			"FlADRateScaleName", "FlDARateScaleName", "SameDayCityPakRatescaleName", "SameDayPakRatescaleName"
+		};
+
 		public static com.priravik.rate.express.Entities.PostalServiceTable_dtl dllImport(string line)
 		{
-			throw new com.priravik.rate.RatingException(999, "PostalServiceTable_dtlDataAccess.dllImport() unimplemented.");
+			return (com.priravik.rate.express.Entities.PostalServiceTable_dtl)RecordFields.fill(new com.priravik.rate.express.Entities.PostalServiceTable_dtl(), line, FIELDS);
 		}
 	}
 }

@@ -13,9 +13,24 @@ namespace com.priravik.rate.express.dao.dll
 		{
 		}
 
+		/// <summary>Record layout: the PriraVikLocationIdServiceTable_dtl key fields, then the rate scale name of each service, `~`-separated.</summary>
+		private static readonly string[] FIELDS = {
+			"Locid", "SameDayCityCustomerOwnedRatescaleName", "SameDayCityLetterRatescaleName",
+			"SameDayCustomerOwnedRatescaleName", "SameDayLetterRatescaleName",
+			"StandardOvernightAfternoonCustomerOwnedRatescaleName",
+			"StandardOvernightAfternoonPakRatescaleName", "StandardOvernightPakRatescaleName",
+			"ExpressSaverRatescaleName", "ExpressSaverPakRatescaleName", "ExpressSaverLetterRatescaleName",
+			"F2AARateScaleName", "F2DDRateScaleName", "F2ADRateScaleName", "F2DARateScaleName",
+			"StandardOvernightRatescaleName", "StandardOvernightLetterRatescaleName", "P1RateScaleName",
+			"CpkRateScaleName", "OlRateScaleName", "FoRateScaleName", "FpRateScaleName", "FlRateScaleName",
+			"UnknownRateScaleName", "EsRateScaleName", "EpRateScaleName", "ElRateScaleName",
+			"F1AARateScaleName", "FlDDRateScaleName", "FlADRateScaleName", "FlDARateScaleName",
+			"SameDayCityPakRatescaleName", "SameDayPakRatescaleName"
+		};
+
 		public static com.priravik.rate.express.Entities.PriravikLocationIdServiceTable_dtl dllImport(string line)
 		{
-			throw new com.priravik.rate.RatingException(999, "PriravikLocationIdServiceTable_dtlDataAccess.dllImport() unimplemented.");
+			return (com.priravik.rate.express.Entities.PriravikLocationIdServiceTable_dtl)RecordFields.fill(new com.priravik.rate.express.Entities.PriravikLocationIdServiceTable_dtl(), line, FIELDS);
 		}
 	}
 }

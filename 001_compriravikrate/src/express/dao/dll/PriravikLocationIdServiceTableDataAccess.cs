@@ -73,9 +73,12 @@ namespace com.priravik.rate.express.dao.dll
             return CSharp.ObjectImpl.jloToString(this);
         }
 
+        /// <summary>Record layout: the PriravikLocationIdServiceTable fields below, in this order, `~`-separated.</summary>
+        private static readonly string[] FIELDS = { "AccountNumber", "StartDate", "EndDate" };
+
         public virtual PriravikLocationIdServiceTable dllImport(string line)
         {
-            throw new com.priravik.rate.RatingException(999, "PriravikLocationIdServiceTableDataAccess.dllImport() unimplemented.");
+            return (PriravikLocationIdServiceTable)RecordFields.fill(new PriravikLocationIdServiceTable(), line, FIELDS);
         }
     }
 }

@@ -117,9 +117,14 @@ namespace com.priravik.rate.express.dao.dll {
         }
 		
 
+		/// <summary>Record layout: the ProvinceServiceTable fields below, in this order, `~`-separated.</summary>
+		private static readonly string[] FIELDS = {
+			"AccountNumber", "StartDate", "EndDate"
+		};
+
 		public static ProvinceServiceTable dllImport(string line)
 		{
-			throw new com.priravik.rate.RatingException(999, "ProvinceServiceTableDataAccess.dllImport() unimplemented.");
+			return (ProvinceServiceTable)RecordFields.fill(new ProvinceServiceTable(), line, FIELDS);
 		}
 	}
 }

@@ -14,9 +14,24 @@ namespace com.priravik.rate.express.dao.dll
         {
         }
 
-        public static com.priravik.rate.express.Entities.ProvinceServiceTable_dtl dllImport(string line)
-        {
-            throw new com.priravik.rate.RatingException(999, "ProvinceServiceTable_dtlDataAccess.dllImport() unimplemented.");
-        }
+        /// <summary>Record layout: the ProvinceServiceTable_dtl key fields, then the rate scale name of each service, `~`-separated.</summary>
+		private static readonly string[] FIELDS = {
+			"ProvinceCode", "ProvinceName", "HstEligibleFlag", "HstPercentage", "RateRegion",
+			"SameDayCityCustomerOwnedRatescaleName", "SameDayCityLetterRatescaleName",
+			"SameDayCustomerOwnedRatescaleName", "SameDayLetterRatescaleName",
+			"StandardOvernightAfternoonCustomerOwnedRatescaleName",
+			"StandardOvernightAfternoonPakRatescaleName", "StandardOvernightPakRatescaleName",
+			"ExpressSaverRatescaleName", "ExpressSaverPakRatescaleName", "ExpressSaverLetterRatescaleName",
+			"F2AARateScaleName", "F2DDRateScaleName", "F2ADRateScaleName", "F2DARateScaleName",
+			"P1RateScaleName", "CpkRateScaleName", "OlRateScaleName", "FoRateScaleName", "FpRateScaleName",
+			"FlRateScaleName", "EsRateScaleName", "EpRateScaleName", "ElRateScaleName", "F1AARateScaleName",
+			"FlDDRateScaleName", "FlADRateScaleName", "FlDARateScaleName", "StandardOvernightRatescaleName",
+			"StandardOvernightLetterRatescaleName", "SameDayCityPakRatescaleName", "SameDayPakRatescaleName"
+		};
+
+		public static com.priravik.rate.express.Entities.ProvinceServiceTable_dtl dllImport(string line)
+		{
+			return (com.priravik.rate.express.Entities.ProvinceServiceTable_dtl)RecordFields.fill(new com.priravik.rate.express.Entities.ProvinceServiceTable_dtl(), line, FIELDS);
+		}
     }
 }

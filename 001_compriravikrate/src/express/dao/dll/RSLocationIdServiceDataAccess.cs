@@ -73,9 +73,14 @@ namespace com.priravik.rate.express.dao.dll
 			return lIdSrvc;
 		}
 
+		/// <summary>Record layout: the RSLocationIdService fields below, in this order, `~`-separated.</summary>
+		private static readonly string[] FIELDS = {
+			"AccountNumber", "StartDate", "EndDate"
+		};
+
 		public static RSLocationIdService dllImport(string line)
 		{
-			throw new com.priravik.rate.RatingException(999, "RSLocationIdServiceDataAccess.dllImport() unimplemented.");
+			return (RSLocationIdService)RecordFields.fill(new RSLocationIdService(), line, FIELDS);
 		}
 	}
 

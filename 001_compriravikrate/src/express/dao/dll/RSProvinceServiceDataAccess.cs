@@ -45,9 +45,14 @@ namespace com.priravik.rate.express.dao.dll {
             return RSProvinceServiceReturn;
         }
 
-        public static RSProvinceService dllImport(string line)
-        {
-            throw new com.priravik.rate.RatingException(999, "RSProvinceServiceDataAccess.dllImport() unimplemented.");
-        }
+        /// <summary>Record layout: the RSProvinceService fields below, in this order, `~`-separated.</summary>
+		private static readonly string[] FIELDS = {
+			"AccountNumber", "StartDate", "EndDate"
+		};
+
+		public static RSProvinceService dllImport(string line)
+		{
+			return (RSProvinceService)RecordFields.fill(new RSProvinceService(), line, FIELDS);
+		}
     }
 }

@@ -32,10 +32,25 @@ namespace com.priravik.rate.express.dao.dll
 
 
 
-        public static com.priravik.rate.express.Entities.RSProvinceService_dtl dllImport(string line)
-        {
-            throw new com.priravik.rate.RatingException(999, "RSProvinceService_dtlDataAccess.dllImport() unimplemented.");
-        }
+        /// <summary>Record layout: the RSProvinceService_dtl key fields, then the rate scale name of each service, `~`-separated.</summary>
+		private static readonly string[] FIELDS = {
+			"ProvinceCode", "HstEligibleFlag", "HstPercentage", "RateRegion",
+			"SameDayCityCustomerOwnedRatescaleName", "SameDayCityLetterRatescaleName",
+			"SameDayCustomerOwnedRatescaleName", "SameDayLetterRatescaleName",
+			"StandardOvernightAfternoonCustomerOwnedRatescaleName",
+			"StandardOvernightAfternoonPakRatescaleName", "StandardOvernightPakRatescaleName",
+			"ExpressSaverRatescaleName", "ExpressSaverPakRatescaleName", "ExpressSaverLetterRatescaleName",
+			"F2AARateScaleName", "F2DDRateScaleName", "F2ADRateScaleName", "F2DARateScaleName",
+			"StandardOvernightRatescaleName", "StandardOvernightLetterRatescaleName", "P1RateScaleName",
+			"CpkRateScaleName", "OlRateScaleName", "FoRateScaleName", "FpRateScaleName", "FlRateScaleName",
+			"EsRateScaleName", "EpRateScaleName", "ElRateScaleName", "F1AARateScaleName", "FlDDRateScaleName",
+			"FlADRateScaleName", "FlDARateScaleName", "SameDayCityPakRatescaleName", "SameDayPakRatescaleName"
+		};
+
+		public static com.priravik.rate.express.Entities.RSProvinceService_dtl dllImport(string line)
+		{
+			return (com.priravik.rate.express.Entities.RSProvinceService_dtl)RecordFields.fill(new com.priravik.rate.express.Entities.RSProvinceService_dtl(), line, FIELDS);
+		}
     }
 
 

@@ -69,10 +69,15 @@ namespace com.priravik.rate.express.dao.dll
         }
 
 
-        public static Region dllImport(string line)
-        {
-            throw new com.priravik.rate.RatingException(999, "RegionDataAccess.dllImport() unimplemented.");
-        }
+        /// <summary>Record layout: the Region fields below, in this order, `~`-separated.</summary>
+		private static readonly string[] FIELDS = {
+			"AccountNumber", "StartDate", "EndDate"
+		};
+
+		public static Region dllImport(string line)
+		{
+			return (Region)RecordFields.fill(new Region(), line, FIELDS);
+		}
     }
 
 }

@@ -19,10 +19,15 @@ namespace com.priravik.rate.express.dao.dll
         }
 
 
-        public static com.priravik.rate.express.Entities.Region_dtl dllImport(string line)
-        {
-            throw new com.priravik.rate.RatingException(999, "Region_dtlDataAccess.dllImport() unimplemented.");
-        }
+        /// <summary>Record layout: the Region_dtl fields below, in this order, `~`-separated.</summary>
+		private static readonly string[] FIELDS = {
+			"State", "ZipCode"
+		};
+
+		public static com.priravik.rate.express.Entities.Region_dtl dllImport(string line)
+		{
+			return (com.priravik.rate.express.Entities.Region_dtl)RecordFields.fill(new com.priravik.rate.express.Entities.Region_dtl(), line, FIELDS);
+		}
     }
 
 }

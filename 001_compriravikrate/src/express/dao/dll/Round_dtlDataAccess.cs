@@ -32,10 +32,15 @@ namespace com.priravik.rate.express.dao.dll
 
 
 
-        public static com.priravik.rate.express.Entities.Round_dtl dllImport(string line)
-        {
-            throw new com.priravik.rate.RatingException(999, "Round_dtlDataAccess.dllImport() unimplemented.");
-        }
+        /// <summary>Record layout: the Round_dtl fields below, in this order, `~`-separated.</summary>
+		private static readonly string[] FIELDS = {
+			"CurrencyType", "DecimalPos", "ReturnDecimalPlaces", "RoundingMethod", "DecimalPosAfterRounding"
+		};
+
+		public static com.priravik.rate.express.Entities.Round_dtl dllImport(string line)
+		{
+			return (com.priravik.rate.express.Entities.Round_dtl)RecordFields.fill(new com.priravik.rate.express.Entities.Round_dtl(), line, FIELDS);
+		}
     }
 
 

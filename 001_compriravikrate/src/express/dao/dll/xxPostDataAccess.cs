@@ -48,9 +48,15 @@ namespace com.priravik.rate.express.dao.dll {
             return xxPostReturn;
         }
 
-        public static xxPost dllImport(string line)
-        {
-            throw new com.priravik.rate.RatingException(999, "xxPostDataAccess.dllImport() unimplemented.");
-        }
+        /// <summary>Record layout: the xxPost fields below, in this order, `~`-separated.</summary>
+		private static readonly string[] FIELDS = {
+			"StartDate", "EndDate", "AccountNumber", "CustomerPackingEnabled", "EnvelopEnabled", "PakEnabled",
+			"Box10KgEnabled", "Box25KgEnabled"
+		};
+
+		public static xxPost dllImport(string line)
+		{
+			return (xxPost)RecordFields.fill(new xxPost(), line, FIELDS);
+		}
     }
 }

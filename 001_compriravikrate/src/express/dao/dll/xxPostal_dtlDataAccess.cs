@@ -17,9 +17,14 @@ namespace com.priravik.rate.express.dao.dll
 			this.helper = helper;
 		}
 
+		/// <summary>Record layout: the xxPostal_dtl fields below, in this order, `~`-separated.</summary>
+		private static readonly string[] FIELDS = {
+			"BeginPostalCode", "EndPostalCode", "StartDate", "EndDate", "BandNumber"
+		};
+
 		public static com.priravik.rate.express.Entities.xxPostal_dtl dllImport(string line)
 		{
-			throw new com.priravik.rate.RatingException(999, "xxPostal_dtlDataAccess.dllImport() unimplemented.");
+			return (com.priravik.rate.express.Entities.xxPostal_dtl)RecordFields.fill(new com.priravik.rate.express.Entities.xxPostal_dtl(), line, FIELDS);
 		}
 	}
 }
