@@ -1,0 +1,122 @@
+using System;
+using System.IO;
+using com.priravik.rate;
+using com.priravik.rate.service;
+using Xunit;
+
+namespace Backend.Tests.Rate
+{
+    /// <summary>
+    /// Express rates through RateBean over the data directory shipped with 001
+    /// (001_compriravikrate/data: meter 1234567, account 123456789, list tables under 9999999).
+    /// </summary>
+    public class ExpressRateTests
+    {
+        static readonly string DataDirectory = FindDataDirectory();
+
+        static string FindDataDirectory()
+        {
+            for (var dir = new DirectoryInfo(AppDomain.CurrentDomain.BaseDirectory); dir != null; dir = dir.Parent)
+            {
+                string candidate = Path.Combine(dir.FullName, "001_compriravikrate", "data");
+                if (Directory.Exists(candidate))
+                    return candidate;
+            }
+            throw new DirectoryNotFoundException("001_compriravikrate/data");
+        }
+
+        static RateResponse Rate(string origin, string destination, string meter, string rateType, params Weight[] weights)
+        {
+            var request = new RateRequest();
+            request.setService("01");
+            request.setBaseServiceCd("01");
+            request.setPackagingType("01");
+            string[] o = origin.Split(':'), d = destination.Split(':');
+            var from = new Location(o[1], o[0]);
+            from.setStateOrProvinceCode(o[2]);
+            var to = new Location(d[1], d[0]);
+            to.setStateOrProvinceCode(d.Length > 2 ? d[2] : "");
+            request.setOrigin(from);
+            request.setDestination(to);
+            request.setMeterNumber(meter);
+            request.setShipperAccountNumber("123456789");
+            request.setShipDate("20260115");
+            request.setRateType(rateType);
+            var packages = new UserPackage[weights.Length];
+            for (int i = 0; i < weights.Length; i++)
+            {
+                packages[i] = new UserPackage(weights[i], new Dimension());
+                packages[i].setPackageCount(1);
+            }
+            request.setUserPackages(packages);
+            var props = new java.util.Properties();
+            props.put("data.directory", DataDirectory);
+            return new RateBean(props).getRate(request);
+        }
+
+        static void AssertPackage(PackageRate p, double baseCharge, double discount, double netFreight, double fuel)
+        {
+            Assert.Equal(baseCharge, p.getBaseCharge(), 2);
+            Assert.Equal(discount, p.getTotalFreightDiscount(), 2);
+            Assert.Equal(netFreight, p.getNetFreight(), 2);
+            Assert.Equal("24", p.getSurcharges()[0].getCode());
+            Assert.Equal(fuel, p.getSurcharges()[0].getAmount(), 2);
+            Assert.Equal(netFreight + fuel, p.getNetCharge(), 2);
+        }
+
+        [Fact]
+        public void DomesticTwoPackagesGetAccountAndListRates()
+        {
+            // Zone 2 (mileage row of ZIP 010) picks scale PO2: $25.00 for the first pound and
+            // $2.50 a pound above it (list: $30.00 and $3.00). The account has a 10% earned
+            // discount; fuel is 12.5% of the net freight, rounded half up to the cent.
+            RateResponse response = Rate("US:38017:TN", "US:01001:MA", "1234567", "01",
+                new Weight(10, "LBS"), new Weight(5, "LBS"));
+            com.priravik.rate.Rate[] rates = response.getRateList();
+            Assert.Equal(2, rates.Length);
+
+            Assert.Equal("PAYOR ACCOUNT PACKAGE", rates[0].getRateType());
+            AssertPackage(rates[0].getPackageRates()[0], 47.50, 4.75, 42.75, 5.34);
+            AssertPackage(rates[0].getPackageRates()[1], 35.00, 3.50, 31.50, 3.94);
+            Assert.Equal(74.25, rates[0].getTotalNetFreight(), 2);
+            Assert.Equal(8.25, rates[0].getTotalFreightDiscount(), 2);
+            Assert.Equal(9.28, rates[0].getTotalSurcharges(), 2);
+            Assert.Equal(83.53, rates[0].getTotalNetCharge(), 2);
+
+            Assert.Equal("PAYOR LIST PACKAGE", rates[1].getRateType());
+            AssertPackage(rates[1].getPackageRates()[0], 57.00, 0, 57.00, 7.13);
+            AssertPackage(rates[1].getPackageRates()[1], 42.00, 0, 42.00, 5.25);
+            Assert.Equal(111.38, rates[1].getTotalNetCharge(), 2);
+        }
+
+        [Fact]
+        public void InternationalRateUsesTheCountryIndexScale()
+        {
+            // indextbl sends DE to scale EA (EA0101 for the priority service): $60.00 for the
+            // first pound and $5.00 a pound above it, a 20% volume discount and 15% fuel.
+            com.priravik.rate.Rate rate = Rate("US:38017:TN", "DE:10115", "1234567", "", new Weight(10, "LBS")).getActualRate();
+            Assert.Equal("PAYOR ACCOUNT", rate.getRateType());
+            Assert.Equal("EA0101", rate.getRateScale());
+            AssertPackage(rate.getPackageRates()[0], 105.00, 21.00, 84.00, 12.60);
+            Assert.Equal(96.60, rate.getTotalNetCharge(), 2);
+        }
+
+        [Fact]
+        public void IntraCanadaRateUsesThePostalRangeScale()
+        {
+            // rspostal sends H0A0A0-H9Z9Z9 to courier pak scale QA (QA0202): $20.00 for the first
+            // kilogram and $4.00 a kilogram above it, a 10% discount and 10% fuel, in CAD.
+            com.priravik.rate.Rate rate = Rate("CA:M5V3L9:ON", "CA:H3B4W8:QC", "1234567", "", new Weight(5, "KGS")).getActualRate();
+            Assert.Equal("QA0202", rate.getRateScale());
+            Assert.Equal("CAD", rate.getCurrencyCode());
+            AssertPackage(rate.getPackageRates()[0], 36.00, 3.60, 32.40, 3.24);
+        }
+
+        [Fact]
+        public void UnknownMeterIsRejectedWithTheCustomerTableCode()
+        {
+            var e = Assert.Throws<RatingException>(() => Rate("US:38017:TN", "US:01001:MA", "7654321", "", new Weight(10, "LBS")));
+            Assert.Equal(1027, e.getErrorCode());
+        }
+    }
+}
