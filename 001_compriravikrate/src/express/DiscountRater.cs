@@ -870,10 +870,10 @@ namespace com.priravik.rate.express.dao.dll
 			return ObjectImpl.jloToString(this);
 		}
 
-		/// <summary>Record layout: the CountryIndex fields below, in this order, `~`-separated.</summary>
+		/// <summary>Record layout (header record): four fields, start date, end date and account at the positions implement.ExpressFile reads the dates from (4 and 5), then the rest; `~`-separated, empty names are fields this entity does not keep.</summary>
 		private static readonly string[] FIELDS = {
-			"StartDate", "EndDate", "AccountNumber", "NUnknown", "CpkWeightLimit", "CpkWeightTypeLbKg",
-			"RatingCurrency"
+			"NUnknown", "CpkWeightLimit", "CpkWeightTypeLbKg", "RatingCurrency", "StartDate", "EndDate",
+			"AccountNumber"
 		};
 
 		public static CountryIndex dllImport(string line)

@@ -17,7 +17,9 @@ namespace com.priravik.rate.express.dao.dll
 		/// <summary>
 		/// Fuel row: originCountryCode~regionType~dllServiceCode~freightFlavor~jetFuelPercent~landFuelPercent
 		/// (region D, I, N or S; flavor empty, A or E; service 0 for the overall row of the region;
-		/// percents in hundredths of a percent, 1250 = 12.5%).
+		/// percents in hundredths of a percent, 1250 = 12.5%). The table's dated header line
+		/// (0~0~0~0~startDate~endDate~account, where implement.ExpressFile reads the dates) starts
+		/// with a digit, so the loader takes it for a header.
 		/// </summary>
 		public virtual DynamicFuel readDynamicFuelObject(string dllLine)
 		{

@@ -90,9 +90,9 @@ namespace com.priravik.rate.express.dao.dll
 
 		private static int MAX_NUMBER_OF_FIELDS = 2;
 
-		/// <summary>Record layout: the EarnedDiscount fields below, in this order, `~`-separated.</summary>
+		/// <summary>Record layout (header record): four fields, start date, end date and account at the positions implement.ExpressFile reads the dates from (4 and 5), then the rest; `~`-separated, empty names are fields this entity does not keep.</summary>
 		private static readonly string[] FIELDS = {
-			"AccountNumber", "StartDate", "EndDate", "EdEnabledFlag"
+			"EdEnabledFlag", "", "", "", "StartDate", "EndDate", "AccountNumber"
 		};
 
 		public static EarnedDiscount dllImport(string line)

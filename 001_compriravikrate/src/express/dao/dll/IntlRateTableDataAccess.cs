@@ -87,12 +87,12 @@ namespace com.priravik.rate.express.dao.dll {
 			return com.ms.vjsharp.lang.ObjectImpl.jloToString(this);
 		}
 
-		/// <summary>Record layout: the IntlRateTable fields below, in this order, `~`-separated.</summary>
+		/// <summary>Record layout (header record): four fields, start date, end date and account at the positions implement.ExpressFile reads the dates from (4 and 5), then the rest; `~`-separated, empty names are fields this entity does not keep.</summary>
 		private static readonly string[] FIELDS = {
 			"CurrencyRoundingFactorFromDLL", "PriorityAlertFlat", "PriorityAlertUnit", "PriorityAlertPlusFlat",
-			"PriorityAlertPlusUnit", "PriorityAlertWaiver", "PriorityAlertPlusWaiver", "OffshoreWaiver",
-			"SaturdayPickupWaiver", "TableName", "ServiceCode", "ListRateDifferencial", "SpecRateScale",
-			"StartDate", "EndDate", "AccountNumber", "MinimumCharge", "HeavyWgtBase", "WeightCode",
+			"StartDate", "EndDate", "AccountNumber", "PriorityAlertPlusUnit", "PriorityAlertWaiver",
+			"PriorityAlertPlusWaiver", "OffshoreWaiver", "SaturdayPickupWaiver", "TableName", "ServiceCode",
+			"ListRateDifferencial", "SpecRateScale", "MinimumCharge", "HeavyWgtBase", "WeightCode",
 			"CurrencyCode", "DropoffDisc", "IdgCharge", "AdgCharge", "FuelCharge", "OffshoreCharge",
 			"SatPuChg", "SatDlvChg", "IesPerPieceMinimum", "FuelWaiver", "H3Pickup", "OdaCharge", "OdaRate",
 			"OpaRate", "OpaMinCharge", "OpaWaiver", "MaxDiscount", "DeclValRate", "DeclValBase",

@@ -82,9 +82,10 @@ namespace com.priravik.rate.express.dao.dll
 		
 		private DataAccessHelper helper = null;
 
-		/// <summary>Record layout: the PostalCode fields below, in this order, `~`-separated.</summary>
+		/// <summary>Record layout (header record): four fields, start date, end date and account at the positions implement.ExpressFile reads the dates from (4 and 5), then the rest; `~`-separated, empty names are fields this entity does not keep.</summary>
 		private static readonly string[] FIELDS = {
-			"StartDate", "EndDate", "AccountNumber", "CpWeightLimit", "CpkWeightTypeLbKg", "RatingCurrency"
+			"CpWeightLimit", "CpkWeightTypeLbKg", "RatingCurrency", "", "StartDate", "EndDate",
+			"AccountNumber"
 		};
 
 		public static PostalCode dllImport(string line)

@@ -73,8 +73,10 @@ namespace com.priravik.rate.express.dao.dll
             return CSharp.ObjectImpl.jloToString(this);
         }
 
-        /// <summary>Record layout: the PriravikLocationIdServiceTable fields below, in this order, `~`-separated.</summary>
-        private static readonly string[] FIELDS = { "AccountNumber", "StartDate", "EndDate" };
+        /// <summary>Record layout (header record): four fields, start date, end date and account at the positions implement.ExpressFile reads the dates from (4 and 5), then the rest; `~`-separated, empty names are fields this entity does not keep.</summary>
+        private static readonly string[] FIELDS = {
+        	"", "", "", "", "StartDate", "EndDate", "AccountNumber"
+        };
 
         public virtual PriravikLocationIdServiceTable dllImport(string line)
         {

@@ -69,9 +69,9 @@ namespace com.priravik.rate.express.dao.dll
         }
 
 
-        /// <summary>Record layout: the Region fields below, in this order, `~`-separated.</summary>
+        /// <summary>Record layout (header record): four fields, start date, end date and account at the positions implement.ExpressFile reads the dates from (4 and 5), then the rest; `~`-separated, empty names are fields this entity does not keep.</summary>
 		private static readonly string[] FIELDS = {
-			"AccountNumber", "StartDate", "EndDate"
+			"", "", "", "", "StartDate", "EndDate", "AccountNumber"
 		};
 
 		public static Region dllImport(string line)

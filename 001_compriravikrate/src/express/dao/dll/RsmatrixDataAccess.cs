@@ -69,10 +69,10 @@ namespace com.priravik.rate.express.dao.dll
             return rsmatrix;
         }
 
-        /// <summary>Record layout: the Rsmatrix fields below, in this order, `~`-separated.</summary>
+        /// <summary>Record layout (header record): four fields, start date, end date and account at the positions implement.ExpressFile reads the dates from (4 and 5), then the rest; `~`-separated, empty names are fields this entity does not keep.</summary>
 		private static readonly string[] FIELDS = {
-			"AccountNumber", "StartDate", "EndDate", "ServiceFlags", "_200Unknown", "_050Unknown",
-			"CurrencyCode", "GsaFlag", "ShipMinimum", "PurpleMinimum", "HwtFlag"
+			"ServiceFlags", "_200Unknown", "_050Unknown", "CurrencyCode", "StartDate", "EndDate",
+			"AccountNumber", "GsaFlag", "ShipMinimum", "PurpleMinimum", "HwtFlag"
 		};
 
 		public static Rsmatrix dllImport(string line)

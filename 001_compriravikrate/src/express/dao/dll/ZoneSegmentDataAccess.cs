@@ -75,10 +75,10 @@ namespace com.priravik.rate.express.dao.dll
 			return ObjectImpl.jloToString(this);
 		}
 
-		/// <summary>Record layout: the ZoneSegment fields below, in this order, `~`-separated.</summary>
+		/// <summary>Record layout (header record): four fields, start date, end date and account at the positions implement.ExpressFile reads the dates from (4 and 5), then the rest; `~`-separated, empty names are fields this entity does not keep.</summary>
 		private static readonly string[] FIELDS = {
-			"AccountNumber", "StartDate", "EndDate", "DomesticDimDivisor", "HeavyWghtDimDivisor",
-			"PuertoRicoDimDivisor", "IntlDimDivisor", "LessthanCCFootdomesticDimDivisor",
+			"DomesticDimDivisor", "HeavyWghtDimDivisor", "PuertoRicoDimDivisor", "IntlDimDivisor", "StartDate",
+			"EndDate", "AccountNumber", "LessthanCCFootdomesticDimDivisor",
 			"LessthanCCFootpuertoRicoDimDivisor"
 		};
 
