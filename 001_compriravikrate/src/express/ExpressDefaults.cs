@@ -11,7 +11,7 @@ namespace com.priravik.rate.express
 		private static System.Collections.Generic.Dictionary<string, string> load()
 		{
 			var map = new System.Collections.Generic.Dictionary<string, string>();
-			using (var r = new System.IO.StreamReader(typeof(ExpressDefaults).Assembly.GetManifestResourceStream("express.defaults")))
+			using (var r = new System.IO.StreamReader(typeof(ExpressDefaults).Assembly.GetManifestResourceStream("com.priravik.rate.express.express.defaults")))
 			{
 				string line;
 				while ((line = r.ReadLine()) != null)

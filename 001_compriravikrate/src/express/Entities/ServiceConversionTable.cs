@@ -62,7 +62,7 @@ private static java.util.HashMap twoByTwoTable = loadTwoByTwoTable();
 // (0 = not offered on that lane).
 private static java.util.HashMap loadTwoByTwoTable(){
 java.util.HashMap table = new java.util.HashMap();
-System.IO.Stream s = typeof(ServiceConversionTable).Assembly.GetManifestResourceStream("ServiceConversionTable.txt");
+System.IO.Stream s = typeof(ServiceConversionTable).Assembly.GetManifestResourceStream("com.priravik.rate.express.Entities.ServiceConversionTable.txt");
 using(System.IO.StreamReader r = new System.IO.StreamReader(s)){
 String line;
 while((line = r.ReadLine()) != null){
