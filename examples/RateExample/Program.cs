@@ -65,7 +65,7 @@ namespace RateExample
             }
             catch (RatingException e)
             {
-                Console.WriteLine("rejected: " + e.getMessage());
+                Console.WriteLine("rejected (" + e.getErrorCode() + "): " + e.getMessage());
                 return 1;
             }
         }
@@ -92,10 +92,11 @@ namespace RateExample
             Console.WriteLine("{0}: net freight {1:0.00}, discount {2:0.00}, surcharges {3:0.00}, net charge {4:0.00} {5} (scale {6}, zone {7})",
                 rate.getRateType(), rate.getTotalNetFreight(), rate.getTotalFreightDiscount(), rate.getTotalSurcharges(),
                 rate.getTotalNetCharge(), rate.getCurrencyCode(), rate.getRateScale(), rate.getRateZone());
+            int n = 0;
             foreach (PackageRate pr in rate.getPackageRates())
             {
                 Console.WriteLine("  package {0}: billed {1} {2}, base {3:0.00}, discount {4:0.00}, net freight {5:0.00}, net charge {6:0.00}",
-                    pr.getId(), pr.getBillingWeight().getAmount(), pr.getBillingWeight().getUnitOfMeasure(),
+                    ++n, pr.getBillingWeight().getAmount(), pr.getBillingWeight().getUnitOfMeasure(),
                     pr.getBaseCharge(), pr.getTotalFreightDiscount(), pr.getNetFreight(), pr.getNetCharge());
                 foreach (com.priravik.rate.Surcharge sc in pr.getSurcharges())
                     Console.WriteLine("    surcharge {0} {1}: {2:0.00}", sc.getCode(), sc.getDescription(), sc.getAmount());
