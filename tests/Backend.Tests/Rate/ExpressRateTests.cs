@@ -27,6 +27,11 @@ namespace Backend.Tests.Rate
 
         static RateResponse Rate(string origin, string destination, string meter, string rateType, params Weight[] weights)
         {
+            return Rate(origin, destination, meter, rateType, "20260115", weights);
+        }
+
+        static RateResponse Rate(string origin, string destination, string meter, string rateType, string shipDate, params Weight[] weights)
+        {
             var request = new RateRequest();
             request.setService("01");
             request.setBaseServiceCd("01");
@@ -40,7 +45,7 @@ namespace Backend.Tests.Rate
             request.setDestination(to);
             request.setMeterNumber(meter);
             request.setShipperAccountNumber("123456789");
-            request.setShipDate("20260115");
+            request.setShipDate(shipDate);
             request.setRateType(rateType);
             var packages = new UserPackage[weights.Length];
             for (int i = 0; i < weights.Length; i++)
@@ -117,6 +122,14 @@ namespace Backend.Tests.Rate
         {
             var e = Assert.Throws<RatingException>(() => Rate("US:38017:TN", "US:01001:MA", "7654321", "", new Weight(10, "LBS")));
             Assert.Equal(1027, e.getErrorCode());
+        }
+
+        [Fact]
+        public void ShipDateAfterTheCustomerRecordIsRejectedAsExpired()
+        {
+            // cust.tbl of meter 1234567 runs from 20250101 to 20271231.
+            var e = Assert.Throws<RatingException>(() => Rate("US:38017:TN", "US:01001:MA", "1234567", "", "20280105", new Weight(10, "LBS")));
+            Assert.Equal(503, e.getErrorCode());
         }
     }
 }
