@@ -50,9 +50,14 @@ namespace com.priravik.rate.express.dao.dll {
             return BonusDiscountReturn;
         }
 
-        public static com.priravik.rate.express.Entities.BonusDiscount dllImport(string line)
-        {
-            throw new com.priravik.rate.RatingException(999, "BonusDiscountDataAccess.dllImport() unimplemented.");
-        }
+        /// <summary>Record layout (header record): four fields, start date, end date and account at the positions implement.ExpressFile reads the dates from (4 and 5), then the rest; `~`-separated, empty names are fields this entity does not keep.</summary>
+		private static readonly string[] FIELDS = {
+			"BdDisabledFlag", "", "", "", "StartDate", "EndDate", "AccountNumber"
+		};
+
+		public static com.priravik.rate.express.Entities.BonusDiscount dllImport(string line)
+		{
+			return (com.priravik.rate.express.Entities.BonusDiscount)RecordFields.fill(new com.priravik.rate.express.Entities.BonusDiscount(), line, FIELDS);
+		}
     }
 }

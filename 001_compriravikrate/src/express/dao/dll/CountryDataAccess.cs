@@ -66,9 +66,14 @@ namespace com.priravik.rate.express.dao.dll
             return country;
         }
 
-        public static Country dllImport(string line)
-        {
-            throw new com.priravik.rate.RatingException(999, "CountryDataAccess.dllImport() unimplemented.");
-        }
+        /// <summary>Record layout (header record): four fields, start date, end date and account at the positions implement.ExpressFile reads the dates from (4 and 5), then the rest; `~`-separated, empty names are fields this entity does not keep.</summary>
+		private static readonly string[] FIELDS = {
+			"RegionCode", "", "", "", "StartDate", "EndDate", "AccountNumber"
+		};
+
+		public static Country dllImport(string line)
+		{
+			return (Country)RecordFields.fill(new Country(), line, FIELDS);
+		}
     }
 }

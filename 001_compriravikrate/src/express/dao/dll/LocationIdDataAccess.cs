@@ -57,9 +57,15 @@ namespace com.priravik.rate.express.dao.dll{
 		    return returnMe;			
 	    }
 
-        public static LocationId dllImport(string line)
-        {
-            throw new com.priravik.rate.RatingException(999, "LocationIdDataAccess.dllImport() unimplemented.");
-        }
+        /// <summary>Record layout (header record): four fields, start date, end date and account at the positions implement.ExpressFile reads the dates from (4 and 5), then the rest; `~`-separated, empty names are fields this entity does not keep.</summary>
+		private static readonly string[] FIELDS = {
+			"NUnknown", "CpkWeightLimit", "CpkWeightTypeLbKg", "RatingCurrency", "StartDate", "EndDate",
+			"AccountNumber"
+		};
+
+		public static LocationId dllImport(string line)
+		{
+			return (LocationId)RecordFields.fill(new LocationId(), line, FIELDS);
+		}
     }
 }

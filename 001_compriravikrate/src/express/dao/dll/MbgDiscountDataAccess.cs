@@ -73,9 +73,14 @@ namespace com.priravik.rate.express.dao.dll
       return ObjectImpl.jloToString(this);
     }
 
-      public static MbgDiscount dllImport(string line)
-      {
-          throw new com.priravik.rate.RatingException(999, "MbgDiscountDataAccess.dllImport() unimplemented.");
-      }
+      /// <summary>Record layout (header record): four fields, start date, end date and account at the positions implement.ExpressFile reads the dates from (4 and 5), then the rest; `~`-separated, empty names are fields this entity does not keep.</summary>
+		private static readonly string[] FIELDS = {
+			"MbgEnabledFlag", "", "", "", "StartDate", "EndDate", "AccountNumber"
+		};
+
+		public static MbgDiscount dllImport(string line)
+		{
+			return (MbgDiscount)RecordFields.fill(new MbgDiscount(), line, FIELDS);
+		}
   }
 }

@@ -62,10 +62,15 @@ namespace com.priravik.rate.express.dao.dll
 			MAX_NUMBER_OF_FIELDS = 10;
 		}
 
-        public static Mileage dllImport(string line)
-        {
-            throw new com.priravik.rate.RatingException(999, "MileageDataAccess.dllImport() unimplemented.");
-        }
+        /// <summary>Record layout (header record): four fields, start date, end date and account at the positions implement.ExpressFile reads the dates from (4 and 5), then the rest; `~`-separated, empty names are fields this entity does not keep.</summary>
+		private static readonly string[] FIELDS = {
+			"", "", "", "", "StartDate", "EndDate", "AccountNumber"
+		};
+
+		public static Mileage dllImport(string line)
+		{
+			return (Mileage)RecordFields.fill(new Mileage(), line, FIELDS);
+		}
     }
 
 }

@@ -33,8 +33,14 @@ namespace com.priravik.rate.express.dao.dll {
             return table;
         }
 
-        public static RSPostalService dllImport(string line) {
-            throw new RatingException(999, "RSPostalServiceDataAccess.dllImport() unimplemented.");
-        }
+        /// <summary>Record layout (header record): four fields, start date, end date and account at the positions implement.ExpressFile reads the dates from (4 and 5), then the rest; `~`-separated, empty names are fields this entity does not keep.</summary>
+		private static readonly string[] FIELDS = {
+			"", "", "", "", "StartDate", "EndDate", "AccountNumber"
+		};
+
+		public static RSPostalService dllImport(string line)
+		{
+			return (RSPostalService)RecordFields.fill(new RSPostalService(), line, FIELDS);
+		}
     }
 }

@@ -69,10 +69,15 @@ namespace com.priravik.rate.express.dao.dll
         }
 
 
-        public static Region dllImport(string line)
-        {
-            throw new com.priravik.rate.RatingException(999, "RegionDataAccess.dllImport() unimplemented.");
-        }
+        /// <summary>Record layout (header record): four fields, start date, end date and account at the positions implement.ExpressFile reads the dates from (4 and 5), then the rest; `~`-separated, empty names are fields this entity does not keep.</summary>
+		private static readonly string[] FIELDS = {
+			"", "", "", "", "StartDate", "EndDate", "AccountNumber"
+		};
+
+		public static Region dllImport(string line)
+		{
+			return (Region)RecordFields.fill(new Region(), line, FIELDS);
+		}
     }
 
 }

@@ -69,9 +69,15 @@ namespace com.priravik.rate.express.dao.dll
             return rsmatrix;
         }
 
-        public static Rsmatrix dllImport(string line)
-        {
-            throw new com.priravik.rate.RatingException(999, "RsmatrixDataAccess.dllImport() unimplemented.");
-        }
+        /// <summary>Record layout (header record): four fields, start date, end date and account at the positions implement.ExpressFile reads the dates from (4 and 5), then the rest; `~`-separated, empty names are fields this entity does not keep.</summary>
+		private static readonly string[] FIELDS = {
+			"ServiceFlags", "_200Unknown", "_050Unknown", "CurrencyCode", "StartDate", "EndDate",
+			"AccountNumber", "GsaFlag", "ShipMinimum", "PurpleMinimum", "HwtFlag"
+		};
+
+		public static Rsmatrix dllImport(string line)
+		{
+			return (Rsmatrix)RecordFields.fill(new Rsmatrix(), line, FIELDS);
+		}
     }
 }

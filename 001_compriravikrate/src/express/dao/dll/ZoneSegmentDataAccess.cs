@@ -75,9 +75,16 @@ namespace com.priravik.rate.express.dao.dll
 			return ObjectImpl.jloToString(this);
 		}
 
+		/// <summary>Record layout (header record): four fields, start date, end date and account at the positions implement.ExpressFile reads the dates from (4 and 5), then the rest; `~`-separated, empty names are fields this entity does not keep.</summary>
+		private static readonly string[] FIELDS = {
+			"DomesticDimDivisor", "HeavyWghtDimDivisor", "PuertoRicoDimDivisor", "IntlDimDivisor", "StartDate",
+			"EndDate", "AccountNumber", "LessthanCCFootdomesticDimDivisor",
+			"LessthanCCFootpuertoRicoDimDivisor"
+		};
+
 		public static ZoneSegment dllImport(string line)
 		{
-			throw new com.priravik.rate.RatingException(999, "ZoneSegmentDataAccess.dllImport() unimplemented.");
+			return (ZoneSegment)RecordFields.fill(new ZoneSegment(), line, FIELDS);
 		}
 	}
 }
