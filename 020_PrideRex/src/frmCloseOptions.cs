@@ -28,7 +28,7 @@ namespace PrideRex
 
         private AutoClose _autoClose;
 
-        private AccessPrivilegeList _accessLevel = AccessPrivilegeList.R;
+        private AccessPrivilegeList _accessLevel = AccessPrivilegeList.User;
         
 
         dbGARLATO errorlogging = new dbGARLATO();
@@ -112,8 +112,8 @@ namespace PrideRex
 
             {
                 ddCloseMeterNumbers.DataSource = _alAutoClose;
-                ddCloseMeterNumbers.DisplayMember = Convert.ToString(AutoCloseColumns.MeterNumber);
-                ddCloseMeterNumbers.ValueMember = Convert.ToString(AutoCloseColumns.MeterNumber);
+                ddCloseMeterNumbers.DisplayMember = Convert.ToString(AutoCloseColumns.MeterNbr);
+                ddCloseMeterNumbers.ValueMember = Convert.ToString(AutoCloseColumns.MeterNbr);
             }
         }
 

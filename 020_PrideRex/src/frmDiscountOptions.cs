@@ -74,9 +74,9 @@ namespace PrideRex
             {
                 // Only an exact 'Y' checks a box; any other character leaves it unchecked.
                 chkExcludeED.Checked = (_customer.ExcludeED[((int)_shipmentType)] == 'Y') ? true : false;
-                if (_shipmentType == ShipmentTypeList.optEXPR)
+                if (_shipmentType == ShipmentTypeList.Express)
                 {
-                    // The bonus box is hidden in the designer and shown only for optEXPR.
+                    // The bonus box is hidden in the designer and shown only for Express.
                     chkExcludeBD.Visible = true;
                     chkExcludeBD.Checked = (_customer.ExcludeBD[((int)_shipmentType)] == 'Y') ? true : false;
                 }
@@ -122,7 +122,7 @@ namespace PrideRex
                 // Each string must be longer than the type's integer value or the StringBuilder
                 // indexer throws, and this handler does not catch it.
                 strbExcludeED[((int)_shipmentType)] = chkExcludeED.Checked ? 'Y' : 'N';
-                if (_shipmentType == ShipmentTypeList.optEXPR)
+                if (_shipmentType == ShipmentTypeList.Express)
                 {
                     strbExcludeBD[((int)_shipmentType)] = chkExcludeBD.Checked ? 'Y' : 'N';
                 }

@@ -46,7 +46,7 @@ namespace PrideRex
         DataTable ReconcileStatusDataTable;
         ZenviRia.SystemSettingsTblDataComponent ssdc = new SystemSettingsTblDataComponent();
         private Customer _customer1;
-        private AccessPrivilegeList _accessLevel = AccessPrivilegeList.NoAccess;
+        private AccessPrivilegeList _accessLevel = AccessPrivilegeList.UserView;
         private frmMain _frmmain;
         private dbGARLATO errorlogging = new dbGARLATO();
         private bool indexChanged = false;
@@ -382,9 +382,9 @@ namespace PrideRex
                 ddReconcileMeterNumbers.Items.Clear();
                 if (CustomerDataset != null && CustomerDataset.Tables.Count > 0 && CustomerDataset.Tables[0].Rows.Count > 0)
                 {
-                    ddReconcileMeterNumbers.ValueMember = DorreVel.CustomerColumns.Meter_Nbr.ToString();
+                    ddReconcileMeterNumbers.ValueMember = DorreVel.CustomerColumns.MeterNbr.ToString();
 
-                    ddReconcileMeterNumbers.DisplayMember = DorreVel.CustomerColumns.Meter_Nbr.ToString();
+                    ddReconcileMeterNumbers.DisplayMember = DorreVel.CustomerColumns.MeterNbr.ToString();
                     ddReconcileMeterNumbers.DataSource = CustomerDataset.Tables[0];
                     if (systemSettingsTbl.MasterMeterNbr.ToString().Length > 0)
                     {
@@ -417,8 +417,8 @@ namespace PrideRex
             {
                 ArrayList countrylist = countrydc.getCountries();
                 txtreconcileCountry.DataSource = countrylist;
-                txtreconcileCountry.DisplayMember = DorreVel.CountryColumns.Full_Name.ToString();
-                txtreconcileCountry.ValueMember = DorreVel.CountryColumns.Cntry_Cd.ToString();
+                txtreconcileCountry.DisplayMember = DorreVel.CountryColumns.CountryName.ToString();
+                txtreconcileCountry.ValueMember = DorreVel.CountryColumns.CountryCode.ToString();
                 txtreconcileCountry.SelectedValue = _customer.OrigCntryCd;
             }
             catch (Exception ex)

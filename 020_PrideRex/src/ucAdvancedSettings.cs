@@ -144,8 +144,8 @@ namespace PrideRex
             {
                 case AccessPrivilegeList.Developer:
                 case AccessPrivilegeList.Support:
-                case AccessPrivilegeList.SuperDev:
-                case AccessPrivilegeList.Admin:
+                case AccessPrivilegeList.Field:
+                case AccessPrivilegeList.Adra:
                     DeveloperSuportLevel();
                     break;
                 case AccessPrivilegeList.User:

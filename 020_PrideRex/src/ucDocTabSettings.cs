@@ -336,7 +336,7 @@ namespace PrideRex
                     // DisplayMember and ValueMember are set before DataSource so the new binding
                     // uses the ValuePair columns from the start.
                     ddl_DocTabTitles.DisplayMember = ValuePairColumns.Text.ToString();
-                    ddl_DocTabTitles.ValueMember = ValuePairColumns.ID.ToString();
+                    ddl_DocTabTitles.ValueMember = ValuePairColumns.Key.ToString();
                     ddl_DocTabTitles.DataSource = docTabFields;
                 }
             }
@@ -442,7 +442,7 @@ namespace PrideRex
                 // value stored as the string "Y" does not equal a char, so it sets the tax flag
                 // false. If the origin is missing from the table, intraCountryTax keeps whatever
                 // value it had before.
-                Hashtable htInt = (Hashtable)intraCountry.getDetails(Convert.ToInt32(IntraCountryFlags.RateTax));
+                Hashtable htInt = (Hashtable)intraCountry.getDetails(Convert.ToInt32(IntraCountryFlags.IntraCountryTax));
 
                 foreach (DictionaryEntry dictn in htInt)
                 {

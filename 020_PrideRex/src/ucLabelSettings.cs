@@ -22,7 +22,7 @@ namespace PrideRex
 		private DorreVel.Customer _customer;
 		private Hashtable htPrinterLabelStock = new Hashtable();
 		private DataSet _dsRNL;
-        private ZenviRia.AccessPrivilegeList _accessLevel = ZenviRia.AccessPrivilegeList.ADMIN;
+        private ZenviRia.AccessPrivilegeList _accessLevel = ZenviRia.AccessPrivilegeList.User;
 		private DorreVel.GARLATORegistry _registry;
         private PrivaRix.dbGARLATO errorlogging = new PrivaRix.dbGARLATO();
 
@@ -174,9 +174,9 @@ namespace PrideRex
 			// This runs after PopulateFields, so the access level decides the masking checkbox and
 			// overrides the value just read from _registry. Changing Checked raises
 			// CheckedChanged, which writes "Y" or "N" into _registry when it is set.
-			if (_accessLevel == AccessPrivilegeList.ADMIN || _accessLevel == AccessPrivilegeList.AEMT ||
-				_accessLevel == AccessPrivilegeList.BILLADMIN || _accessLevel == AccessPrivilegeList.BILLVIEW ||
-				_accessLevel == AccessPrivilegeList.COLLECTIONUSER || _accessLevel == AccessPrivilegeList.NONE)
+			if (_accessLevel == AccessPrivilegeList.User || _accessLevel == AccessPrivilegeList.UserView ||
+				_accessLevel == AccessPrivilegeList.User || _accessLevel == AccessPrivilegeList.UserView ||
+				_accessLevel == AccessPrivilegeList.User || _accessLevel == AccessPrivilegeList.UserView)
 			{
 				chkMaskSenderAccountNumber.Checked = true;
 			}
@@ -185,7 +185,7 @@ namespace PrideRex
 				chkMaskSenderAccountNumber.Checked = false;
 			}
 			// ADMIN and AEMT get masking checked but hidden, so they cannot clear it here.
-			if (_accessLevel == AccessPrivilegeList.ADMIN || _accessLevel == AccessPrivilegeList.AEMT)
+			if (_accessLevel == AccessPrivilegeList.User || _accessLevel == AccessPrivilegeList.UserView)
 			{
 				chkMaskSenderAccountNumber.Visible = false;
 			}

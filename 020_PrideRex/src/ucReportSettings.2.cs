@@ -144,7 +144,7 @@ namespace PrideRex
                             // the key before the lookup. Setting it fails if the table already
                             // holds duplicate report codes.
                             DataColumn[] primaryKeyColumns = new DataColumn[1];
-                            primaryKeyColumns[0] = reportDataSet.Tables[0].Columns[ReportsColumns.ReportCode.ToString()];
+                            primaryKeyColumns[0] = reportDataSet.Tables[0].Columns[ReportsColumns.Code.ToString()];
                             reportDataSet.Tables[0].PrimaryKey = primaryKeyColumns;
                             if (rptobj != null)
                             {
@@ -154,14 +154,14 @@ namespace PrideRex
                                 if (rptrow == null)
                                 {
                                     DataRow newRow = reportDataSet.Tables[0].NewRow();
-                                    newRow[ReportsColumns.ReportsMeterNumberVarChar.ToString()] = rptobj.MeterNumber;
-                                    newRow[ReportsColumns.GARLATOPrinter.ToString()] = rptobj.Printer;
-                                    newRow[ReportsColumns.ReportCode.ToString()] = rptobj.Code;
-                                    newRow[ReportsColumns.GARLATODestinationDirectory.ToString()] = rptobj.Directory;
-                                    newRow[ReportsColumns.ReportCopies.ToString()] = rptobj.Copies;
+                                    newRow[ReportsColumns.MeterNumber.ToString()] = rptobj.MeterNumber;
+                                    newRow[ReportsColumns.Printer.ToString()] = rptobj.Printer;
+                                    newRow[ReportsColumns.Code.ToString()] = rptobj.Code;
+                                    newRow[ReportsColumns.Directory.ToString()] = rptobj.Directory;
+                                    newRow[ReportsColumns.Copies.ToString()] = rptobj.Copies;
                                     // Default value shud be for PrintCloseReportT=0.
                                     rptobj.PrintCloseReportInd = "0";
-                                    newRow[ReportsColumns.PrintCloseReportT.ToString()] = rptobj.PrintCloseReportInd;
+                                    newRow[ReportsColumns.PrintCloseReportInd.ToString()] = rptobj.PrintCloseReportInd;
                                     reportDataSet.Tables[0].Rows.Add(newRow);
                                 }
                             }
@@ -212,7 +212,7 @@ namespace PrideRex
                         {
                             Reports rptobj = ReportData;
                             DataColumn[] primaryKeyColumns = new DataColumn[1];
-                            primaryKeyColumns[0] = reportDataSet.Tables[0].Columns[ReportsColumns.ReportCode.ToString()];
+                            primaryKeyColumns[0] = reportDataSet.Tables[0].Columns[ReportsColumns.Code.ToString()];
                             reportDataSet.Tables[0].PrimaryKey = primaryKeyColumns;
                             if (rptobj != null)
                             {
@@ -220,14 +220,14 @@ namespace PrideRex
                                 if (rptrow == null)
                                 {
                                     DataRow newRow = reportDataSet.Tables[0].NewRow();
-                                    newRow[ReportsColumns.ReportsMeterNumberVarChar.ToString()] = rptobj.MeterNumber;
-                                    newRow[ReportsColumns.GARLATOPrinter.ToString()] = rptobj.Printer;
-                                    newRow[ReportsColumns.ReportCode.ToString()] = rptobj.Code;
-                                    newRow[ReportsColumns.GARLATODestinationDirectory.ToString()] = rptobj.Directory;
-                                    newRow[ReportsColumns.ReportCopies.ToString()] = rptobj.Copies;
+                                    newRow[ReportsColumns.MeterNumber.ToString()] = rptobj.MeterNumber;
+                                    newRow[ReportsColumns.Printer.ToString()] = rptobj.Printer;
+                                    newRow[ReportsColumns.Code.ToString()] = rptobj.Code;
+                                    newRow[ReportsColumns.Directory.ToString()] = rptobj.Directory;
+                                    newRow[ReportsColumns.Copies.ToString()] = rptobj.Copies;
                                     // Default value shud be for PrintCloseReportT=0.
                                     rptobj.PrintCloseReportInd = "0";
-                                    newRow[ReportsColumns.PrintCloseReportT.ToString()] = rptobj.PrintCloseReportInd;
+                                    newRow[ReportsColumns.PrintCloseReportInd.ToString()] = rptobj.PrintCloseReportInd;
                                     reportDataSet.Tables[0].Rows.Add(newRow);
                                 }
                             }
@@ -283,7 +283,7 @@ namespace PrideRex
                         {
                             Reports rptobj = ReportData;
                             DataColumn[] primaryKeyColumns = new DataColumn[1];
-                            primaryKeyColumns[0] = reportDataSet.Tables[0].Columns[ReportsColumns.ReportCode.ToString()];
+                            primaryKeyColumns[0] = reportDataSet.Tables[0].Columns[ReportsColumns.Code.ToString()];
                             reportDataSet.Tables[0].PrimaryKey = primaryKeyColumns;
                             if (rptobj != null)
                             {
@@ -291,14 +291,14 @@ namespace PrideRex
                                 if (rptrow == null)
                                 {
                                     DataRow newRow = reportDataSet.Tables[0].NewRow();
-                                    newRow[ReportsColumns.ReportsMeterNumberVarChar.ToString()] = rptobj.MeterNumber;
-                                    newRow[ReportsColumns.GARLATOPrinter.ToString()] = rptobj.Printer;
-                                    newRow[ReportsColumns.ReportCode.ToString()] = rptobj.Code;
-                                    newRow[ReportsColumns.GARLATODestinationDirectory.ToString()] = rptobj.Directory;
-                                    newRow[ReportsColumns.ReportCopies.ToString()] = rptobj.Copies;
+                                    newRow[ReportsColumns.MeterNumber.ToString()] = rptobj.MeterNumber;
+                                    newRow[ReportsColumns.Printer.ToString()] = rptobj.Printer;
+                                    newRow[ReportsColumns.Code.ToString()] = rptobj.Code;
+                                    newRow[ReportsColumns.Directory.ToString()] = rptobj.Directory;
+                                    newRow[ReportsColumns.Copies.ToString()] = rptobj.Copies;
                                     // Default value shud be for PrintCloseReportT=0.
                                     rptobj.PrintCloseReportInd = "0";
-                                    newRow[ReportsColumns.PrintCloseReportT.ToString()] = rptobj.PrintCloseReportInd;
+                                    newRow[ReportsColumns.PrintCloseReportInd.ToString()] = rptobj.PrintCloseReportInd;
                                     reportDataSet.Tables[0].Rows.Add(newRow);
                                 }
                             }
@@ -333,7 +333,7 @@ namespace PrideRex
                         {
                             Reports rptobj = ReportData;
                             DataColumn[] primaryKeyColumns = new DataColumn[1];
-                            primaryKeyColumns[0] = reportDataSet.Tables[0].Columns[ReportsColumns.ReportCode.ToString()];
+                            primaryKeyColumns[0] = reportDataSet.Tables[0].Columns[ReportsColumns.Code.ToString()];
                             reportDataSet.Tables[0].PrimaryKey = primaryKeyColumns;
                             if (rptobj != null)
                             {
@@ -341,14 +341,14 @@ namespace PrideRex
                                 if (rptrow == null)
                                 {
                                     DataRow newRow = reportDataSet.Tables[0].NewRow();
-                                    newRow[ReportsColumns.ReportsMeterNumberVarChar.ToString()] = rptobj.MeterNumber;
-                                    newRow[ReportsColumns.GARLATOPrinter.ToString()] = rptobj.Printer;
-                                    newRow[ReportsColumns.ReportCode.ToString()] = rptobj.Code;
-                                    newRow[ReportsColumns.GARLATODestinationDirectory.ToString()] = rptobj.Directory;
-                                    newRow[ReportsColumns.ReportCopies.ToString()] = rptobj.Copies;
+                                    newRow[ReportsColumns.MeterNumber.ToString()] = rptobj.MeterNumber;
+                                    newRow[ReportsColumns.Printer.ToString()] = rptobj.Printer;
+                                    newRow[ReportsColumns.Code.ToString()] = rptobj.Code;
+                                    newRow[ReportsColumns.Directory.ToString()] = rptobj.Directory;
+                                    newRow[ReportsColumns.Copies.ToString()] = rptobj.Copies;
                                     // Default value shud be for PrintCloseReportT=0.
                                     rptobj.PrintCloseReportInd = "0";
-                                    newRow[ReportsColumns.PrintCloseReportT.ToString()] = rptobj.PrintCloseReportInd;
+                                    newRow[ReportsColumns.PrintCloseReportInd.ToString()] = rptobj.PrintCloseReportInd;
                                     reportDataSet.Tables[0].Rows.Add(newRow);
                                 }
                             }

@@ -34,9 +34,9 @@ namespace PrideRex
             DataView dv = null;
             // Builds the filter expression with the meter number unquoted, for example
             // "MeterNo=1234". The row filter therefore compares it as a number.
-            string expression = ((DorreVel.ICTLStatusColumns)DorreVel.ICTLStatusColumns.MeterNo).ToString() + "=" + _customer.MeterNbr;
+            string expression = ((DorreVel.ICTLStatusColumns)DorreVel.ICTLStatusColumns.MeterNumber).ToString() + "=" + _customer.MeterNbr;
 
-            dv = new DataView(dicitlfield, expression, ((DorreVel.ICTLStatusColumns)DorreVel.ICTLStatusColumns.MeterNo).ToString(), DataViewRowState.CurrentRows);
+            dv = new DataView(dicitlfield, expression, ((DorreVel.ICTLStatusColumns)DorreVel.ICTLStatusColumns.MeterNumber).ToString(), DataViewRowState.CurrentRows);
 
             if (dv != null)
             {

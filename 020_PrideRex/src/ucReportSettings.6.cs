@@ -503,8 +503,8 @@ namespace PrideRex
                     // The meter number is added to the filter text without quotes, so the filter
                     // compares the ICTLMeterNumber column with it as a number or as a column
                     // expression, not as quoted text.
-                    String expression = ICTLStatusColumns.ICTLMeterNumber.ToString() + "=" + _customer.MeterNbr;
-                    dvIctl = new DataView(dtbl, expression, ICTLStatusColumns.ICTLMeterNumber.ToString(), DataViewRowState.CurrentRows);
+                    String expression = ICTLStatusColumns.MeterNumber.ToString() + "=" + _customer.MeterNbr;
+                    dvIctl = new DataView(dtbl, expression, ICTLStatusColumns.MeterNumber.ToString(), DataViewRowState.CurrentRows);
 
                     // DataView is created on the line above, so this test always passes.
                     if (dvIctl != null)
@@ -529,7 +529,7 @@ namespace PrideRex
                     // never shown.
                     if (ictlSettings.ictlTreeView.Nodes["Dangerous Goods"].Nodes["DG Data Upload Mode"].Nodes["HAZARD1.SHIPPING.FDXG"].Checked)
                     {
-                        if (frm.tvReports.Nodes[0].Nodes["sGround"].Nodes["sGDGDSHazmatReport"].Checked || tvList.SelectedNode.Name == "nGDGDSHazmatReport")
+                        if (frm.tvReports.Nodes[0].Nodes["sGround"].Nodes["sGDGDSHazmatReport"].Checked || tvList.SelectedNode.Name == "nGDGDSGroundHazmatReport")
                         {
                             report.Code = "082";
                             repDM.updateReportsDetail(report, _dsReport, bCopyPrintOptions);

@@ -2,19 +2,11 @@ using System;
 using System.Windows.Forms;
 using System.ServiceProcess;
 using ZenviRia;
-using Priravik.CALBEREN.CallAdmn;
 using PriraVik.SD.Entities;
-using PriraVik.SD.Integration.Entities;
-using PriraVik.SD.Integration.Service;
 using System.Collections.Generic;
-using PriraVik.SD.Integration.BizLayer;
-using PriraVik.SD.Integration.GlobalConstants;
-using PriraVik.SD.Entities.GlobalConstants;
-using PriraVik.SD.Integration.PersistenceLayer.DataAccess;
 using System.Data.SqlClient;
 using System.Security.Cryptography;
 using System.Text;
-using ZenviRia.Classes;
 
 namespace PrideRex
 {

@@ -147,7 +147,7 @@ namespace PrideRex
         /// <summary>
         /// Until AccessLevel is set, Load applies the low-user restrictions.
         /// </summary>
-        private AccessPrivilegeList _accessLevel = AccessPrivilegeList.FRS_LOW_USER;
+        private AccessPrivilegeList _accessLevel = AccessPrivilegeList.User;
         /// <summary>
         /// Define access level of the configuration tool
         /// </summary>
@@ -322,8 +322,8 @@ namespace PrideRex
                 // Time zone values are standard names, matching what PopulateFields selects and
                 // UpdateCustomerData stores.
                 ddlTimeZones.DataSource = timezones;
-                ddlTimeZones.DisplayMember = Win32TimeZoneColumns.TimeZoneDisplayName.ToString();
-                ddlTimeZones.ValueMember = Win32TimeZoneColumns.StandardName.ToString();
+                ddlTimeZones.DisplayMember = Win32TimeZoneColumns.DisplayName.ToString();
+                ddlTimeZones.ValueMember = Win32TimeZoneColumns.Key.ToString();
             }
             catch (Exception ex)
             {
@@ -342,8 +342,8 @@ namespace PrideRex
                 ddlCountry.DataSource = countries;
                 // The shown text is CountryCd; the value is FixCountryCd, which OrigCntryCd is
                 // compared to.
-                ddlCountry.DisplayMember = CountryColumns.CountryCd.ToString();
-                ddlCountry.ValueMember = CountryColumns.FixCountryCd.ToString();
+                ddlCountry.DisplayMember = CountryColumns.CountryDisplay.ToString();
+                ddlCountry.ValueMember = CountryColumns.CountryCode.ToString();
             }
             catch (Exception ex)
             {
@@ -374,8 +374,8 @@ namespace PrideRex
                 if (populate_states.Count > 0)
                 {
                     ddlState.DataSource = populate_states;
-                    ddlState.DisplayMember = StateColumns.StCntryCode.ToString();
-                    ddlState.ValueMember = StateColumns.FixStateCode.ToString();
+                    ddlState.DisplayMember = StateColumns.StateDisplay.ToString();
+                    ddlState.ValueMember = StateColumns.StateCode.ToString();
                     ddlState.DropDownStyle = ComboBoxStyle.DropDownList; // ie31732
                 }
                 else
@@ -526,23 +526,23 @@ namespace PrideRex
             // are.
             switch (this._accessLevel)
             {
-                case AccessPrivilegeList.FRS_LOW_USER:
+                case AccessPrivilegeList.User:
                     UserLevel();
                     break;
-                case AccessPrivilegeList.DEVELOPER:
+                case AccessPrivilegeList.Developer:
                     DeveloperLevel();
                     break;
-                case AccessPrivilegeList.IGD_USER:
+                case AccessPrivilegeList.Support:
                     DeveloperLevel();
                     break;
-                case AccessPrivilegeList.AUTOCLOSE_USER:
+                case AccessPrivilegeList.Adra:
                     DeveloperLevel();
                     break;
-                case AccessPrivilegeList.FRS_NORMAL_USER:
+                case AccessPrivilegeList.Field:
                     FieldLevel();
                     break;
                     
-               case AccessPrivilegeList.FRS_ELEVATED_USER:
+               case AccessPrivilegeList.UserView:
                     UserLevel();
                     break;
             }
@@ -554,7 +554,7 @@ namespace PrideRex
             // Only developers see the auto-confirm checkbox, and only for a meter with NATBFlag
             // "Y" and a CA origin or country code. It starts checked, which enables the time and
             // interval boxes.
-            if (this._accessLevel == AccessPrivilegeList.DEVELOPER)
+            if (this._accessLevel == AccessPrivilegeList.Developer)
             {
                 //TD7033_Change2_start
                 if (_customer != null && _customer.NATBFlag == "Y") //TD7643
@@ -577,7 +577,7 @@ namespace PrideRex
             // The origin location ID box always starts locked and opens only through
             // chkOriginLocID.
             txtOriginLocID.Enabled = false;
-            if (_accessLevel == AccessPrivilegeList.FRS_LOW_USER)
+            if (_accessLevel == AccessPrivilegeList.User)
             {
                 chkOriginLocID.Visible = false;
                 chkOriginLocID.Checked = false;
@@ -591,13 +591,13 @@ namespace PrideRex
                 chkOriginLocID.Checked = false;
             }
             //Code Changes related to defect-1020
-            if (_accessLevel == AccessPrivilegeList.FRS_ELEVATED_USER)
+            if (_accessLevel == AccessPrivilegeList.UserView)
             {
                 // UserLevel hides this button, so elevated users get it back here.
                 btnCloseOptions.Visible = true;
             }
            
-            if (_accessLevel == AccessPrivilegeList.IGD_USER)
+            if (_accessLevel == AccessPrivilegeList.Support)
             {
                 // IGD users get developer rights except changing the country.
                 ddlCountry.Enabled = false;
@@ -1066,7 +1066,7 @@ namespace PrideRex
                     _sysSetTbl.BackupToDir1 = _serverINI.BackupToDir1;
                     _sysSetTbl.BackupToDir2 = _serverINI.BackupToDir2;
                     string message = "";
-                    sysSetDC2.ChangeMasterMeter(_sysSetTbl, _customer, _registry, ref message);
+                    sysSetDC2.ChangeMasterMeter(_sysSetTbl, _customer, _registry, out message);
                     // An empty message from ChangeMasterMeter marks the meter "V"; any message
                     // marks it "C".
                     _customer.MeterVerifiedFlag = (message == "" ? "V" : "C");
