@@ -98,6 +98,12 @@ namespace PrideRex
         /// </summary>
         public void PopulateMeters(string meterNumber)
         {
+            // A meter deleted on the shipper tab is saved at once: the customer component builds a
+            // meter's ICTL, reconcile and report tables only while no deletion is pending.
+            if (_dsCustomers.GetChanges(DataRowState.Deleted) != null)
+            {
+                cdc.updateAllCustomers(_dsCustomers);
+            }
             ddlMeters.Items.Clear();
             foreach (DataRow dr in _dsCustomers.Tables[0].Rows)
             {

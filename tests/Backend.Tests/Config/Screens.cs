@@ -34,9 +34,19 @@ namespace Backend.Tests.Config
             return main;
         }
 
+        /// <summary>A control by name, with the tab it sits on brought forward as a user would.</summary>
         public static T Get<T>(Control root, string name) where T : Control
         {
-            return (T)root.Controls.Find(name, true)[0];
+            T control = (T)root.Controls.Find(name, true)[0];
+            for (Control c = control.Parent; c != null; c = c.Parent)
+            {
+                if (c is TabPage && ((TabControl)c.Parent).SelectedTab != c)
+                {
+                    ((TabControl)c.Parent).SelectedTab = (TabPage)c;
+                    Application.DoEvents();
+                }
+            }
+            return control;
         }
 
         public static void Click(Control root, string button)
@@ -80,6 +90,14 @@ namespace Backend.Tests.Config
             timer.Start();
             return timer;
         }
+
+        /// <summary>Answers the message boxes a click opens (Yes, or OK).</summary>
+        public static IDisposable AnswerMessages()
+        {
+            return Answer<NoDialog>(delegate { });
+        }
+
+        private sealed class NoDialog : Form { }
 
         private static bool HasButton(Form form, string text)
         {
