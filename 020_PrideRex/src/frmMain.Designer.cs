@@ -71,7 +71,7 @@ namespace PrideRex
             this.mnuCommWindows});
             this.mnuMain.Location = new System.Drawing.Point(0, 0);
             this.mnuMain.Name = "mnuMain";
-            this.mnuMain.Size = new System.Drawing.Size(644, 24);
+            this.mnuMain.Size = new System.Drawing.Size(744, 24);
             this.mnuMain.TabIndex = 0;
             // 
             // mnuOptions
@@ -175,7 +175,7 @@ namespace PrideRex
             this.tabMain.Location = new System.Drawing.Point(12, 62);
             this.tabMain.Name = "tabMain";
             this.tabMain.SelectedIndex = 0;
-            this.tabMain.Size = new System.Drawing.Size(620, 515);
+            this.tabMain.Size = new System.Drawing.Size(720, 590);
             this.tabMain.TabIndex = 4;
             // 
             // tpShipperSettings
@@ -250,7 +250,7 @@ namespace PrideRex
             // 
             // btnApply
             // 
-            this.btnApply.Location = new System.Drawing.Point(395, 587);
+            this.btnApply.Location = new System.Drawing.Point(495, 662);
             this.btnApply.Name = "btnApply";
             this.btnApply.Size = new System.Drawing.Size(75, 23);
             this.btnApply.TabIndex = 5;
@@ -259,7 +259,7 @@ namespace PrideRex
             // 
             // btnApplyAndExit
             // 
-            this.btnApplyAndExit.Location = new System.Drawing.Point(476, 587);
+            this.btnApplyAndExit.Location = new System.Drawing.Point(576, 662);
             this.btnApplyAndExit.Name = "btnApplyAndExit";
             this.btnApplyAndExit.Size = new System.Drawing.Size(75, 23);
             this.btnApplyAndExit.TabIndex = 6;
@@ -268,7 +268,7 @@ namespace PrideRex
             // 
             // btnExit
             // 
-            this.btnExit.Location = new System.Drawing.Point(557, 587);
+            this.btnExit.Location = new System.Drawing.Point(657, 662);
             this.btnExit.Name = "btnExit";
             this.btnExit.Size = new System.Drawing.Size(75, 23);
             this.btnExit.TabIndex = 7;
@@ -277,7 +277,7 @@ namespace PrideRex
             // 
             // frmMain
             // 
-            this.ClientSize = new System.Drawing.Size(644, 622);
+            this.ClientSize = new System.Drawing.Size(744, 697);
             this.Controls.Add(this.mnuMain);
             this.Controls.Add(this.lbMeter);
             this.Controls.Add(this.ddlMeters);

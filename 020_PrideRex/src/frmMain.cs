@@ -331,7 +331,16 @@ namespace PrideRex
         private void mnuEditCommWindow_DropDownOpening(object sender, EventArgs e)
         {
             mnuEditCommWindow.DropDownItems.Clear();
-            List<MaintWindow> windows = new IntegrationLib().GetMaintWindows();
+            List<MaintWindow> windows = new List<MaintWindow>();
+            try
+            {
+                windows = new IntegrationLib().GetMaintWindows();
+            }
+            catch (Exception ex)
+            {
+                // The software-distribution agent is not running or not reachable.
+                errorlogging.LogException("frmMain.cs::mnuEditCommWindow_DropDownOpening()::Exception message is " + ex.Message.ToString());
+            }
             foreach (MaintWindow window in windows)
             {
                 ToolStripMenuItem item = new ToolStripMenuItem(window.TheWindowType + " " + String.Format("{0:HHmm}-{1:HHmm}", window.ScheduleTimes[0].StartTime, window.ScheduleTimes[0].EndTime));

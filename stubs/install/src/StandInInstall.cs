@@ -80,6 +80,9 @@ namespace StandIn
             settings.TimeLapseToForceUpload = "24";
             settings.CommLogRetention = "7";
             settings.TrackingFileRetention = "7";
+            settings.EPDIFileRetention = "7";
+            settings.GCIUFileRetention = "7";
+            settings.LabelBufferRetention = "3";
             settings.ForceCloseDisable = "N";
             settings.UseNewAirb = "Y";
             settings.ICTLEnabled = "Y";
