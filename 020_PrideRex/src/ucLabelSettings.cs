@@ -184,7 +184,7 @@ namespace PrideRex
 			{
 				chkMaskSenderAccountNumber.Checked = false;
 			}
-			// ADMIN and AEMT get masking checked but hidden, so they cannot clear it here.
+			// User and UserView get masking checked but hidden, so they cannot clear it here.
 			if (_accessLevel == AccessPrivilegeList.User || _accessLevel == AccessPrivilegeList.UserView)
 			{
 				chkMaskSenderAccountNumber.Visible = false;

@@ -33,7 +33,7 @@ namespace PrideRex
             DataTable dicitlfield = _customer.ICTLFlags1;
             DataView dv = null;
             // Builds the filter expression with the meter number unquoted, for example
-            // "MeterNo=1234". The row filter therefore compares it as a number.
+            // "MeterNumber=1234". The row filter therefore compares it as a number.
             string expression = ((DorreVel.ICTLStatusColumns)DorreVel.ICTLStatusColumns.MeterNumber).ToString() + "=" + _customer.MeterNbr;
 
             dv = new DataView(dicitlfield, expression, ((DorreVel.ICTLStatusColumns)DorreVel.ICTLStatusColumns.MeterNumber).ToString(), DataViewRowState.CurrentRows);

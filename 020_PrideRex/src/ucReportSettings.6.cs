@@ -501,7 +501,7 @@ namespace PrideRex
                     DataTable dtbl = _customer.ICTLFlags1;
                     DataView dvIctl = null;
                     // The meter number is added to the filter text without quotes, so the filter
-                    // compares the ICTLMeterNumber column with it as a number or as a column
+                    // compares the MeterNumber column with it as a number or as a column
                     // expression, not as quoted text.
                     String expression = ICTLStatusColumns.MeterNumber.ToString() + "=" + _customer.MeterNbr;
                     dvIctl = new DataView(dtbl, expression, ICTLStatusColumns.MeterNumber.ToString(), DataViewRowState.CurrentRows);

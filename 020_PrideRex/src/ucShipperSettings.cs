@@ -340,7 +340,7 @@ namespace PrideRex
             {
                 ArrayList countries = cdc.getCountries();
                 ddlCountry.DataSource = countries;
-                // The shown text is CountryCd; the value is FixCountryCd, which OrigCntryCd is
+                // The shown text is CountryDisplay; the value is CountryCode, which OrigCntryCd is
                 // compared to.
                 ddlCountry.DisplayMember = CountryColumns.CountryDisplay.ToString();
                 ddlCountry.ValueMember = CountryColumns.CountryCode.ToString();
@@ -521,8 +521,8 @@ namespace PrideRex
         /// </summary>
        public void EnableControls()
         {
-            // LOW and ELEVATED users get UserLevel. DEVELOPER, IGD and AUTOCLOSE get
-            // DeveloperLevel. NORMAL gets FieldLevel. Any other value leaves the controls as they
+            // User and UserView get UserLevel. Developer, Support and Adra get
+            // DeveloperLevel. Field gets FieldLevel. Any other value leaves the controls as they
             // are.
             switch (this._accessLevel)
             {
@@ -593,13 +593,13 @@ namespace PrideRex
             //Code Changes related to defect-1020
             if (_accessLevel == AccessPrivilegeList.UserView)
             {
-                // UserLevel hides this button, so elevated users get it back here.
+                // UserLevel hides this button, so UserView users get it back here.
                 btnCloseOptions.Visible = true;
             }
            
             if (_accessLevel == AccessPrivilegeList.Support)
             {
-                // IGD users get developer rights except changing the country.
+                // Support users get developer rights except changing the country.
                 ddlCountry.Enabled = false;
             }
         }
