@@ -33,10 +33,10 @@ namespace PrideRex
             DataTable dicitlfield = _customer.ICTLFlags1;
             DataView dv = null;
             // Builds the filter expression with the meter number unquoted, for example
-            // "MeterNo=1234". The row filter therefore compares it as a number.
-            string expression = ((DorreVel.ICTLStatusColumns)DorreVel.ICTLStatusColumns.MeterNo).ToString() + "=" + _customer.MeterNbr;
+            // "MeterNumber=1234". The row filter therefore compares it as a number.
+            string expression = ((DorreVel.ICTLStatusColumns)DorreVel.ICTLStatusColumns.MeterNumber).ToString() + "=" + _customer.MeterNbr;
 
-            dv = new DataView(dicitlfield, expression, ((DorreVel.ICTLStatusColumns)DorreVel.ICTLStatusColumns.MeterNo).ToString(), DataViewRowState.CurrentRows);
+            dv = new DataView(dicitlfield, expression, ((DorreVel.ICTLStatusColumns)DorreVel.ICTLStatusColumns.MeterNumber).ToString(), DataViewRowState.CurrentRows);
 
             if (dv != null)
             {
