@@ -2,13 +2,14 @@ using com.priravik.rate.cache;
 
 namespace com.priravik.rate.express {
 	/// <summary>
-	/// The table loader of Util: a table is kept in the helper's cache under "meter/table" (the
-	/// key the implementer clears when it replaces the file) and loaded through its data component
-	/// when it is not there.
+	/// The table loader of Util: a table is kept in the helper's cache under "meter/table.tbl" (the
+	/// key the implementer clears when it replaces the file; callers name a table with or without
+	/// its .tbl, as the file readers add it) and loaded through its data component when it is not
+	/// there.
 	/// </summary>
 	public partial class Util {
 		public virtual System.Object openTable(System.String tableName, java.lang.Class dataComponentClass, bool mandatory, int errorCode, System.String meter) {
-			string key = meter + "/" + tableName;
+			string key = meter + "/" + (tableName.EndsWith(".tbl") ? tableName : tableName + ".tbl");
 			Cache cache = dah.getCache();
 			if (cache != null && cache.containsKey(key))
 				return cache.get(key);

@@ -1,9 +1,9 @@
 namespace com.priravik.rate.service
 {
 	/// <summary>
-	/// The header of a downloaded rate component ("DLL") file: meter, component file type, date,
-	/// number of pieces, software version and reset flag, read from the first characters of the
-	/// file. The header of a 9-digit meter is two characters longer than that of a 7-digit one.
+	/// The header of a downloaded rate component ("DLL") file, read from its first characters:
+	/// meter, file type (3), date (8), number of pieces (3), software version (8), reset flag (1). The
+	/// header of a 9-digit meter is two characters longer than that of a 7-digit one.
 	/// </summary>
 	public class DllHeader
 	{
@@ -51,7 +51,7 @@ namespace com.priravik.rate.service
 			meterNumber = header.Substring(0, meterLen);
 			fileType = header.Substring(meterLen, 3);
 			dllDate = header.Substring(meterLen + 3, 8);
-			totalPieces = header.Substring(18, 3);
+			totalPieces = header.Substring(meterLen + 11, 3);
 			softwareVersion = header.Substring(swStart, 8);
 			resetAll = header.Substring(swStart + 8, 1);
 		}

@@ -99,9 +99,14 @@ namespace com.priravik.rate.service
 			return false;
 		}
 
+		/// <summary>
+		/// The customer of CustomerInfo is the express one: cust.tbl of the meter (without its
+		/// leading zeros), read and cached as express rating reads it.
+		/// </summary>
 		private Customer getCustomer(string meterNumber, string accountNumber)
 		{
-			return smartpostEngine.getCustomer(meterNumber, accountNumber);
+			Util util = new Util(expressDah, accountNumber, stripLeadingZeros(meterNumber), logger);
+			return (Customer)util.openTable("cust.tbl", java.lang.Class.FromType(typeof(com.priravik.rate.express.dao.CustomerDataComponent)), true, 1027);
 		}
 
 		public virtual bool getIsServiceDimmable(RateRequest request)
@@ -124,9 +129,14 @@ namespace com.priravik.rate.service
 			return ((RateEngine)groundEngine).getMultiWeightEnabled(accountNumber);
 		}
 
+		/// <summary>
+		/// Unpacks each ground data file (a zip led by version.txt) into the ground data directory
+		/// as pending .new files, which implementRates then makes live.
+		/// </summary>
 		public virtual void loadData(string[] filenames, string meter)
 		{
-			throw new RatingException(999, "loadData() unimplemented.");
+			for (int i = 0; i < filenames.Length; i++)
+				ImportData.doImport(filenames[i], groundDataAccessConnection.getDataDirectory());
 		}
 	}
 }
