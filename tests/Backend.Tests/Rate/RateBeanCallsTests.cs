@@ -113,20 +113,23 @@ namespace Backend.Tests.Rate
             // Rated once first, so the old tables sit in the caches the implement has to clear.
             Assert.Equal(47.50, ExpressBase(10), 2);
             Assert.Equal(12.50, GroundBase("60601", 10), 2);
+            Assert.Equal("SAMPLE HUB", bean.getHubDetail(new[] { 5379 })[0].getHubName());
             Write("1234567/PO2.tbl.new", "default~1~", "PO~PO~1~1~20250101~20271231~123456789~N~0~1~N~N~Y~0~0~0", "100~3000~250~O~N~N~N");
             Write("ground/shared/base_rate-US-US-A.txt.new", "A~US~US~5~10~14.00~20260101~20261231");
+            Write("smartpost/shared/smartpost_master_hub.txt.new", "NEW HUB~OH~5379~43125~5379~SHUB~SH~20260101~20261231~20260101");
             // A pending express table that starts after the implement date stays pending.
             Write("1234567/surcg.tbl.fut", "default~1~", "SU~SU~1~1~20270101~20271231");
 
             com.priravik.rate.implement.ImplementStatus status = bean.implementRates(Meter, Account, ShipDate);
 
             Assert.True(status.wasSuccessful());
-            Assert.Equal(2, status.getImplementedFiles().Length);
+            Assert.Equal(3, status.getImplementedFiles().Length);
             Assert.False(File.Exists(Path.Combine(data, "ground/shared/base_rate-US-US-A.txt.new")));
             Assert.True(File.Exists(Path.Combine(data, "1234567/surcg.tbl.fut")));
             // First pound 30.00 instead of 25.00, zone 5 at 10 lb 14.00 instead of 12.50.
             Assert.Equal(52.50, ExpressBase(10), 2);
             Assert.Equal(14.00, GroundBase("60601", 10), 2);
+            Assert.Equal("NEW HUB", bean.getHubDetail(new[] { 5379 })[0].getHubName());
         }
 
         [Fact]
