@@ -108,7 +108,7 @@ namespace Backend.Tests.Rate
         }
 
         [Fact]
-        public void ImplementRatesMakesPendingExpressAndGroundTablesLive()
+        public void ImplementRatesMakesPendingExpressGroundAndSmartPostTablesLive()
         {
             // Rated once first, so the old tables sit in the caches the implement has to clear.
             Assert.Equal(47.50, ExpressBase(10), 2);
@@ -135,11 +135,11 @@ namespace Backend.Tests.Rate
         [Fact]
         public void ExpandComponentWritesTheTablesOfAComponentFile()
         {
-            // Header: meter 1234567, type 080 (even: .new), date, 2 pieces, software version,
-            // reset flag; the first table names the product (ground), the next holds zip_to_zone
+            // Header: 9-digit meter 001234567, type 080 (even: .new), date, 2 pieces, software
+            // version, reset flag; the first table names the product (ground), the next holds zip_to_zone
             // with 606 in zone 2.
             string component = Path.Combine(data, "component.dll");
-            File.WriteAllText(component, "123456708020260601002" + "00000001N         |ground||zip_to_zone|US~US~100~149~100~149~2~0;US~US~100~149~600~999~2~0;|");
+            File.WriteAllText(component, "00123456708020260601002" + "00000001N         |ground||zip_to_zone|US~US~100~149~100~149~2~0;US~US~100~149~600~999~2~0;|");
 
             com.priravik.rate.implement.Component expanded = bean.expandComponent("001234567", Account, component);
 
