@@ -14,5 +14,16 @@ namespace PriraVik.SD.Integration.FSWDServiceRef {
             }
             base.Close();
         }
+        
+        /// <summary>
+        /// Mono's net.tcp binding opens the channel factory inside a TransactionScope that it never disposes,
+        /// which would leave an ambient transaction on the calling thread for every later database connection
+        /// to join and never commit. The caller's own ambient transaction is put back once the factory is open.
+        /// </summary>
+        protected override IIntegration CreateChannel() {
+            System.Transactions.Transaction ambient = System.Transactions.Transaction.Current;
+            try { return base.CreateChannel(); }
+            finally { System.Transactions.Transaction.Current = ambient; }
+        }
     }
 }
