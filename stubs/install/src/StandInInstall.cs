@@ -114,7 +114,7 @@ namespace StandIn
             }
         }
 
-        private static void WriteAppSettings(string configFile, string database)
+        public static void WriteAppSettings(string configFile, string database)
         {
             if (!File.Exists(configFile))
                 File.WriteAllText(configFile, "<?xml version=\"1.0\" encoding=\"utf-8\"?>\n<configuration>\n</configuration>\n");

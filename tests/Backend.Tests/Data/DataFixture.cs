@@ -22,6 +22,14 @@ namespace Backend.Tests.Data
                 Environment.SetEnvironmentVariable("MONO_REGISTRY_PATH", Path.Combine(Root, "registry"));
         }
 
+        // Mono reads the configuration file once and its RefreshSection does nothing, so the appSettings that
+        // point at this install are written before anything in the process (a WCF client) reads it.
+        [ModuleInitializer]
+        internal static void WriteSettings()
+        {
+            StandInInstall.WriteAppSettings(AppDomain.CurrentDomain.SetupInformation.ConfigurationFile, "DBF=" + Path.Combine(Path.Combine(Root, "install"), StandInInstall.DatabaseFile));
+        }
+
         public string InstallDir { get; }
 
         public DataFixture()
