@@ -12,18 +12,7 @@ namespace Backend.Tests.Rate
     /// </summary>
     public class ExpressRateTests
     {
-        static readonly string DataDirectory = FindDataDirectory();
-
-        static string FindDataDirectory()
-        {
-            for (var dir = new DirectoryInfo(AppDomain.CurrentDomain.BaseDirectory); dir != null; dir = dir.Parent)
-            {
-                string candidate = Path.Combine(dir.FullName, "001_compriravikrate", "data");
-                if (Directory.Exists(candidate))
-                    return candidate;
-            }
-            throw new DirectoryNotFoundException("001_compriravikrate/data");
-        }
+        static readonly string DataDirectory = SampleData.Shipped;
 
         static RateResponse Rate(string origin, string destination, string meter, string rateType, params Weight[] weights)
         {

@@ -18,9 +18,9 @@ namespace Backend.Tests.Rate
 
         public GroundRateTests()
         {
-            string shipped = FindShippedData();
+            string shipped = SampleData.Shipped;
             foreach (string type in new[] { "ground", "smartpost" })
-                CopyDirectory(Path.Combine(shipped, type), Path.Combine(dataDirectory, type));
+                SampleData.CopyDirectory(Path.Combine(shipped, type), Path.Combine(dataDirectory, type));
             java.util.Properties props = new java.util.Properties();
             props.put("data.directory", dataDirectory);
             bean = new RateBean(props);
@@ -29,26 +29,6 @@ namespace Backend.Tests.Rate
         public void Dispose()
         {
             Directory.Delete(dataDirectory, true);
-        }
-
-        static string FindShippedData()
-        {
-            for (DirectoryInfo dir = new DirectoryInfo(AppDomain.CurrentDomain.BaseDirectory); dir != null; dir = dir.Parent)
-            {
-                string data = Path.Combine(dir.FullName, "001_compriravikrate", "data");
-                if (Directory.Exists(data))
-                    return data;
-            }
-            throw new DirectoryNotFoundException("001_compriravikrate/data");
-        }
-
-        static void CopyDirectory(string from, string to)
-        {
-            Directory.CreateDirectory(to);
-            foreach (string file in Directory.GetFiles(from))
-                File.Copy(file, Path.Combine(to, Path.GetFileName(file)));
-            foreach (string dir in Directory.GetDirectories(from))
-                CopyDirectory(dir, Path.Combine(to, Path.GetFileName(dir)));
         }
 
         static RateRequest Request(string service, string destinationPostal, params UserPackage[] packages)

@@ -22,7 +22,7 @@ namespace Backend.Tests.Rate
 
         public RateBeanCallsTests()
         {
-            CopyDirectory(FindShippedData(), data);
+            SampleData.CopyDirectory(SampleData.Shipped, data);
             props.put("data.directory", data);
             RateBean.clearDasTierTable();
             bean = new RateBean(props);
@@ -35,26 +35,6 @@ namespace Backend.Tests.Rate
             files.dumpAccountCache("*");
             RateBean.clearDasTierTable();
             Directory.Delete(data, true);
-        }
-
-        static string FindShippedData()
-        {
-            for (DirectoryInfo dir = new DirectoryInfo(AppDomain.CurrentDomain.BaseDirectory); dir != null; dir = dir.Parent)
-            {
-                string candidate = Path.Combine(dir.FullName, "001_compriravikrate", "data");
-                if (Directory.Exists(candidate))
-                    return candidate;
-            }
-            throw new DirectoryNotFoundException("001_compriravikrate/data");
-        }
-
-        static void CopyDirectory(string from, string to)
-        {
-            Directory.CreateDirectory(to);
-            foreach (string file in Directory.GetFiles(from))
-                File.Copy(file, Path.Combine(to, Path.GetFileName(file)));
-            foreach (string dir in Directory.GetDirectories(from))
-                CopyDirectory(dir, Path.Combine(to, Path.GetFileName(dir)));
         }
 
         void Write(string path, params string[] lines)
