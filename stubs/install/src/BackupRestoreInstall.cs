@@ -43,7 +43,7 @@ namespace StandIn
             File.WriteAllBytes(Path.Combine(installDir, "Rating/shared/ratetable.bin"), rates);
 
             // The configuration file's transaction-log entries, under the server's key path of the data layer.
-            string prefix = (string)typeof(dbRegistry).GetField("FEDEXPOWERSHIPPLUSSERVER_KEY", BindingFlags.NonPublic | BindingFlags.Static).GetRawConstantValue();
+            string prefix = StandInInstall.ServerKey();
             XmlDocument config = new XmlDocument();
             XmlNode node = config;
             foreach (string name in (prefix + "chux").Split(new string[] { "//" }, StringSplitOptions.RemoveEmptyEntries))

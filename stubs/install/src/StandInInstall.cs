@@ -15,6 +15,15 @@ namespace StandIn
 {
     public static class StandInInstall
     {
+        /// <summary>The server's key path in the data layer: dbRegistry's own features prefix, its one *SERVER_KEY constant.</summary>
+        internal static string ServerKey()
+        {
+            foreach (FieldInfo field in typeof(dbRegistry).GetFields(BindingFlags.NonPublic | BindingFlags.Static))
+                if (field.IsLiteral && field.Name.EndsWith("SERVER_KEY"))
+                    return (string)field.GetRawConstantValue();
+            throw new MissingFieldException("dbRegistry", "SERVER_KEY");
+        }
+
         public const string DatabaseFile = "Database/shipnet.db";
 
         public static int Main(string[] args)
@@ -94,7 +103,7 @@ namespace StandIn
             new dbRegistry().setRegistryValues(settings);
 
             // The ICTL features the server offers: one entry each under its features key.
-            string prefix = (string)typeof(dbRegistry).GetField("FEDEXPOWERSHIPPLUSSERVER_KEY", BindingFlags.NonPublic | BindingFlags.Static).GetRawConstantValue();
+            string prefix = ServerKey();
             foreach (string feature in new string[] { "EAN.CHECK_DIGIT_REMOVAL", "GPR1.CLEARANCE_LOCATIONS_CTL" })
                 CallAdmn.CallRemoteProc(prefix + "ictl//features//" + feature, "Y", "4");
 
