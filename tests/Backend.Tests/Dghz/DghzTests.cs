@@ -143,7 +143,7 @@ namespace Backend.Tests.Dghz
 			HazardousCommoditiesValidationReply offTable = ValidateGround(
 				Commodity("1090", "II", null, 1, "L"), Commodity("1851", "II", null, 1, "L"));
 			Assert.Equal("015", offTable.getNotifications()[0].getCode());
-			Assert.Equal("Commodity 2 of container 1 of package 1 has no entry.", offTable.getNotifications()[0].getMessage());
+			Assert.Equal("Commodity 2 of container 1 of package 1 has no entry, or its hazard class is not on the segregation table.", offTable.getNotifications()[0].getMessage());
 		}
 
 		[Fact]
