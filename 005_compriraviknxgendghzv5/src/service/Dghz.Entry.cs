@@ -248,10 +248,11 @@ namespace com.priravik.nxgen.dghz.v5.service
 		}
 
 		/// <summary>
-		/// Validates the packages against the IATA table: per commodity the hazard class, the
-		/// IATA record (not restricted, radioactive or other), the quantity limits and the net
-		/// explosive mass; per container the container type; per package the loading chart
-		/// (segregation), the accessibility and the dangerous goods descriptors.
+		/// Validates the packages against the IATA table: per commodity the hazard class, the key
+		/// fields, the IATA record (not restricted, radioactive or other), the quantity limits and
+		/// the net explosive mass; per container the container type; per package the loading chart
+		/// (segregation), the accessibility and the dangerous goods descriptors. The reply carries
+		/// the table's data version.
 		/// </summary>
 		private HazardousCommoditiesValidationReply validateAirPackages(HazardousCommoditiesValidationRequest request, HazardousCommoditiesValidationReply reply, DghzErrorHolder dghzErr)
 		{
@@ -299,7 +300,8 @@ namespace com.priravik.nxgen.dghz.v5.service
 						}
 						System.String id = commodity.getDescription().getId();
 						editFieldHelper.verifyUnIdForHCV(id, dghzErr, pkginx, continx, comminx);
-						if (DataTypeUtils.isStrNullOrEmpty(id) || !processHCV_ICAAO_Validation(request, dghzErr, pkginx, continx, comminx))
+						if (DataTypeUtils.isStrNullOrEmpty(id) || !processHCV_ICAAO_Validation(request, dghzErr, pkginx, continx, comminx)
+							|| !keyFieldsProvided(request, dghzErr, pkginx, continx, comminx))
 						{
 							successfulPkg = false;
 							continue;
@@ -348,6 +350,7 @@ namespace com.priravik.nxgen.dghz.v5.service
 						validatedPackage.getContainers()[continx].getHazardousCommodities()[comminx].setDescription(description);
 						if (firstRec != null)
 						{
+							reply.setDataVersion(firstRec.getDataVersion());
 							accessibleTally = setCommodity_AccessibleTally(request, firstRec, accessibleTally, pkginx, continx, comminx);
 							inaccessibleTally = setCommodity_InaccessibleTally(request, firstRec, inaccessibleTally, pkginx, continx, comminx);
 						}
@@ -394,7 +397,8 @@ namespace com.priravik.nxgen.dghz.v5.service
 		/// Validates the packages against the ADR table: each commodity must match exactly one ADR
 		/// entry by UN id (and proper shipping name, packing group and classes when given); the
 		/// validated commodity carries the entry's data and its ADR mass points, from the entry's
-		/// transport category and the commodity's quantity.
+		/// transport category and the commodity's quantity. A quantity that gives no mass points
+		/// (calculateADRMassPoints marks it -1) is refused with 078.
 		/// </summary>
 		private HazardousCommoditiesValidationReply validateAdrPackages(HazardousCommoditiesValidationRequest request, HazardousCommoditiesValidationReply reply, DghzErrorHolder dghzErr)
 		{
@@ -458,9 +462,14 @@ namespace com.priravik.nxgen.dghz.v5.service
 						description.setTechnicalName(described.getTechnicalName());
 						ValidatedHazardousCommodityContent content = validatedPackage.getContainers()[continx].getHazardousCommodities()[comminx];
 						content.setDescription(description);
-						if (commodities[comminx].getQuantity() != null && !DataTypeUtils.isStrNullOrEmpty(entry.getTransportCategory()))
-							content.setMassPoints(calculateADRMassPoints(java.lang.Integer.parseInt(StringImpl.trim(entry.getTransportCategory())),
-								StringImpl.trim(commodities[comminx].getQuantity().getUnits()), commodities[comminx].getQuantity().getAmount()));
+						if (commodities[comminx].getQuantity() == null || DataTypeUtils.isStrNullOrEmpty(entry.getTransportCategory()))
+							continue;
+						double massPoints = calculateADRMassPoints(java.lang.Integer.parseInt(StringImpl.trim(entry.getTransportCategory())),
+							StringImpl.trim(commodities[comminx].getQuantity().getUnits()), commodities[comminx].getQuantity().getAmount());
+						if (massPoints < 0)
+							noteHelper.setDghzErr("078", position, "ERROR", dghzErr);
+						else
+							content.setMassPoints(massPoints);
 					}
 				}
 				validatedPackages[pkginx] = validatedPackage;
@@ -470,6 +479,17 @@ namespace com.priravik.nxgen.dghz.v5.service
 				return setDghzError(reply, dghzErr, dghzErr.errhContext, classMethod);
 			getLogger().info("Leaving method", "0", classMethod);
 			return reply;
+		}
+
+		/// <summary>
+		/// EditFieldHelper's key-field check of an air commodity (021, 113, 078, 081, 062); true
+		/// when it reported nothing.
+		/// </summary>
+		private bool keyFieldsProvided(HazardousCommoditiesValidationRequest request, DghzErrorHolder dghzErr, int pkginx, int continx, int comminx)
+		{
+			int reported = dghzErr.errors == null ? 0 : dghzErr.errors.Length;
+			editFieldHelper.verifyNRAC_KeyFieldsProvided(request, dghzErr, pkginx, continx, comminx);
+			return (dghzErr.errors == null ? 0 : dghzErr.errors.Length) == reported;
 		}
 
 		/// <summary>

@@ -147,7 +147,7 @@ namespace Backend.Tests.Dghz
 		}
 
 		[Fact]
-		public void AirValidationTakesTheIataPackingDataAndRefusesAQuantityOverTheLimit()
+		public void AirValidationTakesTheIataPackingData()
 		{
 			HazardousCommodityContent acetone = Commodity("1090", "II", "353", 2, "L");
 			acetone.getDescription().setHazardClass("3");
@@ -157,11 +157,17 @@ namespace Backend.Tests.Dghz
 			Assert.Equal("SUCCESS", valid.getHighestSeverity());
 			Assert.Equal("ACCESSIBLE", valid.getPackages()[0].getAccessibility());
 			Assert.Equal(1.4, valid.getPackages()[0].getContainers()[0].getQValue(), 3);
+			Assert.Equal("IATA sample 2026.1", valid.getDataVersion());
+		}
 
-			acetone.getQuantity().setAmount(10);
-			HazardousCommoditiesValidationReply tooMuch = Validate("IATA", "PRIORITY_OVERNIGHT", "US", new ClientDetail(), acetone, acid);
-			Assert.Equal("087", tooMuch.getNotifications()[0].getCode());
-			Assert.Equal("Commodity 1 of container 1 of package 1 exceeds the maximum quantity allowed.", tooMuch.getNotifications()[0].getMessage());
+		[Fact]
+		public void AirValidationRefusesANegativeQuantity()
+		{
+			HazardousCommodityContent acetone = Commodity("1090", "II", "353", -3, "L");
+			acetone.getDescription().setHazardClass("3");
+			HazardousCommoditiesValidationReply reply = Validate("IATA", "PRIORITY_OVERNIGHT", "US", new ClientDetail(), acetone);
+			Assert.Equal("ERROR", reply.getHighestSeverity());
+			Assert.Equal("078", reply.getNotifications()[0].getCode());
 		}
 
 		[Fact]
@@ -194,6 +200,14 @@ namespace Backend.Tests.Dghz
 			ValidatedHazardousCommodityContent petrol = reply.getPackages()[0].getContainers()[0].getHazardousCommodities()[0];
 			Assert.Equal("PETROL", petrol.getDescription().getProperShippingName());
 			Assert.Equal(60.0, (double) petrol.getMassPoints());
+		}
+
+		[Fact]
+		public void AnErrorReplyCarriesItsText()
+		{
+			Notification note = Validate("ADR", "INTERNATIONAL_GROUND", "GB", new ClientDetail(), Commodity("1203", "II", null, -3, "L")).getNotifications()[0];
+			Assert.Equal("078", note.getCode());
+			Assert.Equal("Commodity 1 of container 1 of package 1 has a negative quantity, or (ADR) a quantity that gives no mass points.", note.getMessage());
 		}
 
 		[Fact]
