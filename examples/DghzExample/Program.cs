@@ -59,7 +59,7 @@ namespace DghzExample
             validation.setVersion(version);
             HazardousCommoditiesValidationReply validated = dghz.hazardousCommoditiesValidation(validation);
             Print(validated.getHighestSeverity(), validated.getNotifications());
-            if (validated.getPackages() != null && validated.getPackages()[0] != null)
+            if (validated.getHighestSeverity() == "SUCCESS" && validated.getPackages() != null && validated.getPackages()[0] != null)
             {
                 ValidatedHazardousCommodityPackage package = validated.getPackages()[0];
                 Console.WriteLine("accessibility: " + package.getAccessibility());
