@@ -76,6 +76,7 @@ namespace com.priravik.rate.service
 
 		private RateResponse timedGetRate(RateRequest request)
 		{
+			com.priravik.rate.util.ObjectScrubber.scrubRateRequest(request);
 			Rater engine = getRateEngine(request, expressDah);
 			if (engine == expressEngine)
 			{

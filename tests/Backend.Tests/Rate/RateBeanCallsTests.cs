@@ -113,6 +113,13 @@ namespace Backend.Tests.Rate
         }
 
         [Fact]
+        public void TheGroundStartUpCheckRatesOnTheSampleData()
+        {
+            // One pound of FXG within 443, with no account, ship date or base service code.
+            bean.checkDependenciesForGround();
+        }
+
+        [Fact]
         public void ExpandComponentWritesTheTablesOfAComponentFile()
         {
             // Header: 9-digit meter 001234567, type 080 (even: .new), date, 2 pieces, software
