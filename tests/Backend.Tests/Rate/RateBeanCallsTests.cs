@@ -120,6 +120,24 @@ namespace Backend.Tests.Rate
         }
 
         [Fact]
+        public void AShortInternationalRateRecordKeepsItsFuelWaiverDefault()
+        {
+            // EA0101's record without its last field, FuelWaiver: the table's default waiver stays,
+            // so the 15% fuel is charged as with the whole record.
+            string table = Path.Combine(data, "1234567/EA0101.tbl");
+            string[] lines = File.ReadAllLines(table);
+            lines[1] = lines[1].Substring(0, lines[1].LastIndexOf('~'));
+            File.WriteAllLines(table, lines);
+            RateRequest request = Express(10);
+            request.setDestination(new Location("10115", "DE"));
+
+            PackageRate package = bean.getRate(request).getActualRate().getPackageRates()[0];
+
+            Assert.Equal("24", package.getSurcharges()[0].getCode());
+            Assert.Equal(12.60, package.getSurcharges()[0].getAmount(), 2);
+        }
+
+        [Fact]
         public void ExpandComponentWritesTheTablesOfAComponentFile()
         {
             // Header: 9-digit meter 001234567, type 080 (even: .new), date, 2 pieces, software

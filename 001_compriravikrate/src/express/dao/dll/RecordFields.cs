@@ -7,9 +7,10 @@ namespace com.priravik.rate.express.dao.dll
 	/// <summary>
 	/// Fills an entity from one `~`-separated table record: field i goes to the setter
 	/// "set" + names[i] of the entity, converted to the setter's parameter type (text, number,
-	/// one character, or a Y/N flag). A record shorter than the list is padded with empty
-	/// fields, as Text.split pads a record to its minimum number of fields (empty text, zero,
-	/// blank, N); an empty name skips that field.
+	/// one character, or a Y/N flag). A field that a shorter record does not carry is the empty
+	/// text Text.split marks a field not passed with, for a text field; any other field keeps
+	/// the entity's default (an international rate table's waivers stay 10000). An empty name
+	/// skips that field.
 	/// </summary>
 	public class RecordFields
 	{
@@ -37,7 +38,10 @@ namespace com.priravik.rate.express.dao.dll
 						setter = m;
 				if (setter == null)
 					throw new RatingException(999, entity.GetType().Name + " has no set" + names[i]);
-				setter.Invoke(entity, new object[] { convert(first + i < values.Length ? values[first + i] : "", setter.GetParameters()[0].ParameterType) });
+				Type type = setter.GetParameters()[0].ParameterType;
+				if (first + i >= values.Length && type != typeof(string))
+					continue;
+				setter.Invoke(entity, new object[] { convert(first + i < values.Length ? values[first + i] : "", type) });
 			}
 			return entity;
 		}
