@@ -113,6 +113,19 @@ namespace Backend.Tests.Rate
         }
 
         [Fact]
+        public void AFutureGroundComponentStaysPendingAfterImplement()
+        {
+            // Type 081 (odd: written as .fut), dated 20290101, as are the base rates it carries.
+            string component = Path.Combine(data, "component.dll");
+            File.WriteAllText(component, "00123456708120290101002" + "00000001N         |ground||base_rate-US-US-A|A~US~US~5~10~16.00~20290101~20291231;|");
+            Assert.True(bean.expandComponent(Meter, Account, component).wasSuccessful());
+
+            bean.implementRates(Meter, Account, ShipDate);
+
+            Assert.True(File.Exists(Path.Combine(data, "ground/shared/base_rate-us-us-a.txt.fut")));
+        }
+
+        [Fact]
         public void TheGroundStartUpCheckRatesOnTheSampleData()
         {
             // One pound of FXG within 443, with no account, ship date or base service code.
