@@ -5,6 +5,7 @@ using System;
 using System.Configuration;
 using System.IO;
 using System.Reflection;
+using System.Xml;
 using DorreVel;
 using Microsoft.Win32;
 using Mono.Data.Sqlite;
@@ -127,9 +128,10 @@ namespace StandIn
         {
             if (!File.Exists(configFile))
                 File.WriteAllText(configFile, "<?xml version=\"1.0\" encoding=\"utf-8\"?>\n<configuration>\n</configuration>\n");
-            ExeConfigurationFileMap map = new ExeConfigurationFileMap();
-            map.ExeConfigFilename = configFile;
-            Configuration config = ConfigurationManager.OpenMappedExeConfiguration(map, ConfigurationUserLevel.None);
+            // Edited as XML, so that the file's other elements (a program's dllmaps) stay as they are.
+            XmlDocument config = new XmlDocument();
+            config.Load(configFile);
+            XmlNode appSettings = config.DocumentElement.SelectSingleNode("appSettings") ?? config.DocumentElement.AppendChild(config.CreateElement("appSettings"));
             string[,] settings = {
                 { "Database", database },
                 { "CountryData", "/Data/country.dat" },
@@ -143,10 +145,14 @@ namespace StandIn
             };
             for (int i = 0; i < settings.GetLength(0); i++)
             {
-                config.AppSettings.Settings.Remove(settings[i, 0]);
-                config.AppSettings.Settings.Add(settings[i, 0], settings[i, 1]);
+                foreach (XmlNode old in appSettings.SelectNodes("add[@key='" + settings[i, 0] + "']"))
+                    appSettings.RemoveChild(old);
+                XmlElement add = config.CreateElement("add");
+                add.SetAttribute("key", settings[i, 0]);
+                add.SetAttribute("value", settings[i, 1]);
+                appSettings.AppendChild(add);
             }
-            config.Save(ConfigurationSaveMode.Modified);
+            config.Save(configFile);
             ConfigurationManager.RefreshSection("appSettings");
         }
     }
