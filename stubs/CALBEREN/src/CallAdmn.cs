@@ -99,7 +99,7 @@ namespace PriraVik.CALBEREN
             try
             {
                 conn.Open();
-                SACommand cmd = new SACommand("SELECT CustNumber FROM Customer WHERE MeterNumber = @MeterNumber", conn);
+                SACommand cmd = new SACommand("SELECT CustNbr FROM Customer WHERE MeterNbr = @MeterNumber", conn);
                 cmd.Parameters.Add("@MeterNumber", meterNumber);
                 object account = cmd.ExecuteScalar();
                 if (account == null) return MeterUnknown;

@@ -1,9 +1,10 @@
 -- Schema of the stand-in ship-server database (stubs/SQLAnywhere): the tables the data layer's
--- procedures read and write. Loaded by the stand-in install into a new database file.
+-- procedures read and write. Loaded by the stand-in install into a new database file. A column has the name
+-- the programs' own SQL gives it (Customer's MeterNbr, CustNbr); a procedure answers the names its callers read.
 
 CREATE TABLE Customer (
-    MeterNumber INT,
-    CustNumber VARCHAR(255),
+    MeterNbr INT,
+    CustNbr VARCHAR(255),
     CustContactName VARCHAR(255),
     CustName VARCHAR(255),
     AddressLn1 VARCHAR(255),
@@ -151,7 +152,7 @@ CREATE TABLE Customer (
     SmartpostCustomerState VARCHAR(255),
     SmartpostCustomerCountry VARCHAR(255),
     TransportationType VARCHAR(255),
-    PRIMARY KEY (MeterNumber)
+    PRIMARY KEY (MeterNbr)
 );
 
 CREATE TABLE ICTLEntries (

@@ -36,6 +36,8 @@ namespace StandIn
                 File.Copy(Path.Combine(here, tool), Path.Combine(bin, tool), true);
             foreach (string folder in new string[] { "PriraVik_Admn/hourlyupload", "PriraVik_Scripts", "DBBackup1", "DBBackup2", "Logs/TransIn", "Logs/TransOut", "Rating/shared" })
                 Directory.CreateDirectory(Path.Combine(installDir, folder));
+            // The web-service log folder the support bundle copies, under the user's application data folder.
+            Directory.CreateDirectory(Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData), "PriraVikWebSvcsLog"));
 
             // Rate data is binary: one byte of each value.
             byte[] rates = new byte[256];

@@ -58,7 +58,7 @@ namespace Backend.Tests.Backup
         [Fact]
         public void RestoreIntoAChangedInstallPutsTheMeterTableAndFilesBack()
         {
-            Sql("DELETE FROM Customer;", "DELETE FROM RNL;", "DELETE FROM Reports;", "INSERT INTO Customer (MeterNumber, CustName) VALUES (3901, 'Harbour Supply');");
+            Sql("DELETE FROM Customer;", "DELETE FROM RNL;", "DELETE FROM Reports;", "INSERT INTO Customer (MeterNbr, CustName) VALUES (3901, 'Harbour Supply');");
             string archive = Path.Combine(work, "meter.tgz");
             string options = Path.Combine(data.InstallDir, "rateoptions.ini");
             string rates = Path.Combine(data.InstallDir, "Rating/shared/ratetable.bin");
@@ -79,7 +79,7 @@ namespace Backend.Tests.Backup
                 Assert.Equal(new[] { true, false, false, true }, form.restoreSections.Select(c => c.Checked));
                 Assert.Equal("Restore complete.", Run(form, form.restoreButton_Click));
             }
-            Assert.Contains("3901 Harbour Supply", Sql("SELECT MeterNumber, CustName FROM Customer;"));
+            Assert.Contains("3901 Harbour Supply", Sql("SELECT MeterNbr, CustName FROM Customer;"));
             Assert.Equal(optionText, File.ReadAllText(options));
             Assert.Equal(rateBytes, File.ReadAllBytes(rates));
         }
@@ -136,9 +136,33 @@ namespace Backend.Tests.Backup
         }
 
         [Fact]
+        public void ASupportBundleWithTheRateFilesOfOneMeterHoldsThatMetersFiles()
+        {
+            Sql("DELETE FROM Customer;", "INSERT INTO Customer (MeterNbr, CustNbr) VALUES (3903, '612345678');");
+            foreach (string folder in new[] { "3903", "612345678", "3904" })
+            {
+                Directory.CreateDirectory(Path.Combine(data.InstallDir, "Rating/express/" + folder));
+                File.WriteAllText(Path.Combine(data.InstallDir, "Rating/express/" + folder + "/rates.txt"), folder);
+            }
+            string bundle = Path.Combine(work, "rates.tgz");
+            using (BackupAndRestore form = new BackupAndRestore())
+            {
+                form.supportFile.Text = bundle;
+                for (int i = 0; i < 4; i++) form.supportOptions[i].Checked = false;
+                form.supportOptions[7].Checked = true;
+                form.rateMeter.Text = "3903";
+                Assert.Equal("Support bundle written to " + bundle, Run(form, form.supportButton_Click));
+            }
+            string rates = Path.Combine(Unpack(bundle), "Support/Rate Files/3903/express");
+            Assert.Equal("3903", File.ReadAllText(Path.Combine(rates, "3903/rates.txt")));
+            Assert.Equal("612345678", File.ReadAllText(Path.Combine(rates, "612345678/rates.txt")));
+            Assert.False(Directory.Exists(Path.Combine(rates, "3904")));
+        }
+
+        [Fact]
         public void ARollbackPutsBackTheMeterFilesAndTheDatabaseFolder()
         {
-            Sql("DELETE FROM Customer;", "INSERT INTO Customer (MeterNumber, CustName) VALUES (3902, 'Before');");
+            Sql("DELETE FROM Customer;", "INSERT INTO Customer (MeterNbr, CustName) VALUES (3902, 'Before');");
             string options = Path.Combine(data.InstallDir, "rateoptions.ini");
             string optionText = File.ReadAllText(options);
             int[] sections = { 1, 0, 1, 0 };
@@ -150,7 +174,7 @@ namespace Backend.Tests.Backup
             File.WriteAllText(options, "changed");
             Assert.True(new restore().doTempRestore("", sections, w, 2, new logger()));
 
-            Assert.Contains("3902 Before", Sql("SELECT MeterNumber, CustName FROM Customer;"));
+            Assert.Contains("3902 Before", Sql("SELECT MeterNbr, CustName FROM Customer;"));
             Assert.Equal(optionText, File.ReadAllText(options));
         }
 

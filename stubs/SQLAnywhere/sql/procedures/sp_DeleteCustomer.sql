@@ -1,2 +1,2 @@
 -- Stand-in body of procedure sp_DeleteCustomer (stubs/SQLAnywhere).
-DELETE FROM Customer WHERE MeterNumber = @MeterNbr;
+DELETE FROM Customer WHERE MeterNbr = @MeterNbr;

@@ -1,4 +1,4 @@
 -- Stand-in body of procedure sp_GetCustomers (stubs/SQLAnywhere).
-SELECT Customer.*, MeterNumber AS MeterNbr, MeterNumber AS Meter_Nbr, CountryCode AS CustomerCountry
+SELECT Customer.*, MeterNbr AS MeterNumber, CustNbr AS CustNumber, MeterNbr AS Meter_Nbr, CountryCode AS CustomerCountry
 FROM Customer
-ORDER BY MeterNumber;
+ORDER BY MeterNbr;

@@ -1,6 +1,6 @@
 -- Stand-in body of procedure sp_updateCustomer (stubs/SQLAnywhere).
 UPDATE Customer SET
-    CustNumber = @CustNbr,
+    CustNbr = @CustNbr,
     CustContactName = @CustContNm,
     CustName = @CustNm,
     AddressLn1 = @AddrLn1,
@@ -139,4 +139,4 @@ UPDATE Customer SET
     GroundEconomySCNC = @GroundEconomySCNC,
     RsvdSmartpostDelCon = @RsvdSmartpostDelCon,
     LastModifyDtTm = datetime('now','localtime')
-WHERE MeterNumber = @MeterNbr;
+WHERE MeterNbr = @MeterNbr;
