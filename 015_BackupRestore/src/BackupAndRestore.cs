@@ -106,6 +106,7 @@ namespace BackupRestore
             if (outfile.Length == 0) { status.Text = "Choose the backup file first."; return; }
             run("Backup", delegate(BackgroundWorker w)
             {
+                staging("Backup");
                 if (!new backup().doBackup(outfile, backfiles, w, log))
                     return "A Close is required before a backup: close the open shipments and let the hourly upload finish.";
                 return w.CancellationPending ? "Backup cancelled." : "Backup written to " + outfile;
@@ -150,7 +151,7 @@ namespace BackupRestore
             restoreButton.Enabled = false;
             run("Restore", delegate(BackgroundWorker w)
             {
-                string tempFolder = Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData), "ApplicationData/PriraVik/Backup/Restore/TempBackup");
+                string tempFolder = staging("Restore/TempBackup");
                 if (!new backup().doTempBackup(tempFolder, temp, w, TempAccess, log))
                     return "Restore cancelled.";
                 bool done;
@@ -187,6 +188,7 @@ namespace BackupRestore
             }
             run("Support bundle", delegate(BackgroundWorker w)
             {
+                staging("Support");
                 new support().doSupport(outfile, supfiles, w, log);
                 return w.CancellationPending ? "Support bundle cancelled." : "Support bundle written to " + outfile;
             }, null);
@@ -231,6 +233,14 @@ namespace BackupRestore
             }
             backupButton.Enabled = loadButton.Enabled = supportButton.Enabled = true;
             cancelButton.Enabled = false;
+        }
+
+        /// <summary>A worker's staging folder under the application data folder, emptied (the workers add to what is there).</summary>
+        private static string staging(string name)
+        {
+            string folder = Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData), "ApplicationData/PriraVik/Backup/" + name);
+            if (Directory.Exists(folder)) Directory.Delete(folder, true);
+            return folder;
         }
 
         private static int[] selected(CheckBox[] boxes)

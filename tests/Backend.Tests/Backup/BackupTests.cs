@@ -56,6 +56,21 @@ namespace Backend.Tests.Backup
         }
 
         [Fact]
+        public void ASystemOnlyBackupMadeAfterAFullOneHoldsOnlyTheSystemSection()
+        {
+            string archive = Path.Combine(work, "system.tgz");
+            using (BackupAndRestore form = new BackupAndRestore())
+            {
+                form.backupFile.Text = Path.Combine(work, "full.tgz");
+                Assert.StartsWith("Backup written", Run(form, form.backupButton_Click));
+                form.backupSections[0].Checked = form.backupSections[2].Checked = form.backupSections[3].Checked = false;
+                form.backupFile.Text = archive;
+                Assert.StartsWith("Backup written", Run(form, form.backupButton_Click));
+            }
+            Assert.Equal(new[] { "SystemConfig" }, Directory.GetDirectories(Path.Combine(Unpack(archive), "Backup")).Select(Path.GetFileName));
+        }
+
+        [Fact]
         public void RestoreIntoAChangedInstallPutsTheMeterTableAndFilesBack()
         {
             Sql("DELETE FROM Customer;", "DELETE FROM RNL;", "DELETE FROM Reports;", "INSERT INTO Customer (MeterNbr, CustName) VALUES (3901, 'Harbour Supply');");
