@@ -1,9 +1,8 @@
+// Stand-in for the data tier's decoding of its protected settings (PrivaRix.EncryptDecrypt), which is not
+// in the tree: the configured value is handed back as it is (the stand-in install writes a plain
+// connection string).
 namespace PrivaRix
 {
-    /// <summary>
-    /// Reads the protected settings the data tier is configured with. The decoding of the
-    /// original install is not part of this tree, so the configured value is handed back as it is.
-    /// </summary>
     public class EncryptDecrypt
     {
         public string DecryptData(string key, string data)
