@@ -206,10 +206,26 @@ namespace PrideRex
                     rnldc.updateRNLDetail(ucLabelSettings1.RNLData, _dsRNL);
                 }
                 cdc.updateAllCustomers(_dsCustomers);
-                rnldc.updateAllRNL(_dsRNL);
                 fssdc.updateAllFssState(_dsFssState);
                 new DocTabDataComponent().UpdateAllDocTab();
                 reportdc.updateAllReports();
+                // A meter deleted on the shipper tab leaves its label row marked deleted: its label
+                // and report rows go from the database (after the report cache, which still holds
+                // the meter, is written), and the row from the dataset.
+                foreach (DataRow dr in _dsRNL.Tables[0].Select(null, null, DataViewRowState.Deleted))
+                {
+                    RNL rnl = new RNL();
+                    rnl.MeterNumber = Convert.ToInt32(dr[RNLColumns.MeterNumber.ToString(), DataRowVersion.Original]);
+                    rnldc.DeleteRNLFromDatabase(rnl);
+                    Reports reports = new Reports();
+                    reports.MeterNumber = rnl.MeterNumber;
+                    reportdc.DeleteReportsFromDatabase(reports);
+                    dr.AcceptChanges();
+                }
+                rnldc.updateAllRNL(_dsRNL);
+                // Saved rows count as unchanged, so a later Apply inserts none again and a later
+                // delete marks the row deleted.
+                _dsRNL.AcceptChanges();
 
                 ServerINI serverINI = ucShipperSettings1.ServerINIData;
                 inidc.UpdateServerINI(ucAdvancedSettings1.ServerINIData);
@@ -300,10 +316,16 @@ namespace PrideRex
         {
             if (_customer != null)
             {
+                // The dialog changes the customer rows: the tabs' edits go into the datasets first,
+                // and the meter is shown again from them after, so Apply saves the dialog's charges.
+                cdc.UpdateCustomerDetails(ucShipperSettings1.CustomerData, _dsCustomers);
+                rnldc.updateRNLDetail(ucLabelSettings1.RNLData, _dsRNL);
+                DocTab docTab = ucDocTabSettings1.DocTabData;
                 frmHandling handling = new frmHandling();
                 handling.CustomerData = _customer;
                 handling.CustomerDataset = _dsCustomers;
                 handling.ShowDialog(this);
+                LoadMeter(_customer.MeterNbr.ToString());
             }
         }
 

@@ -85,6 +85,32 @@ namespace Backend.Tests.Config
                 }
                 Screens.Click(main, "btnApply");
                 Assert.Equal(0, Stored(3002).MeterNbr);
+                Assert.Equal(0, StoredLabels(3002).MeterNumber);
+            }
+            finally
+            {
+                main.Close();
+            }
+        }
+
+        [Fact]
+        public void HandlingAmountSetInTheHandlingDialogIsSavedByApply()
+        {
+            Meter(3001);
+            frmMain main = Screens.Open("3001");
+            try
+            {
+                using (Screens.Answer<frmHandling>(f =>
+                {
+                    Screens.Get<RadioButton>(f, "rdoFixedAmount").Checked = true;
+                    Screens.Get<TextBox>(f, "txtHandlingChargeAmount").Text = "12.50";
+                    Screens.Click(f, "btnOK");
+                }))
+                {
+                    ((ToolStripMenuItem)main.MainMenuStrip.Items["mnuOptions"]).DropDownItems["mnuHandling"].PerformClick();
+                }
+                Screens.Click(main, "btnApply");
+                Assert.Equal(1250, Stored(3001).ExpressVariableHandlingAmount);
             }
             finally
             {
