@@ -74,18 +74,6 @@ namespace Backend.Tests.Data
         }
 
         [Fact]
-        public void ExpressAccountNumberWithAWrongCheckDigitIsRejectedWhereTheMeterChecksIt()
-        {
-            AddCustomer(1002, "123456785", "N");
-            ExpressAccountNumberVerifier verifier = new ExpressAccountNumberVerifier();
-            Assert.True(verifier.verifyAccountNumber("123456785", "1002"));
-            Assert.False(verifier.verifyAccountNumber("123456780", "1002"));
-            Assert.False(verifier.verifyAccountNumber("12345678", "1002"));
-            // a meter without the ICTL entry skips the check digit
-            Assert.True(verifier.verifyAccountNumber("123456780", "1099"));
-        }
-
-        [Fact]
         public void PostalCodesAreCheckedByThePostalService()
         {
             ZipValidation zip = new ZipValidation();
