@@ -204,6 +204,10 @@ namespace PrideRex
                     DocTab docTab = ucDocTabSettings1.DocTabData;
                     cdc.UpdateCustomerDetails(_customer, _dsCustomers);
                     rnldc.updateRNLDetail(ucLabelSettings1.RNLData, _dsRNL);
+                    // The report shown goes into its dataset as selecting another report does.
+                    Reports report = ucReportSettings1.ReportData;
+                    if (report.Code.Length > 0 && report.MeterNumber > 0)
+                        reportdc.updateReportsDetail(report, ucReportSettings1.ReportDataset, true);
                 }
                 cdc.updateAllCustomers(_dsCustomers);
                 fssdc.updateAllFssState(_dsFssState);

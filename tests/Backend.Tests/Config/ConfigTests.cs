@@ -155,6 +155,30 @@ namespace Backend.Tests.Config
         }
 
         [Fact]
+        public void PrinterTypedForTheReportShownIsSavedByApply()
+        {
+            Meter(3001);
+            frmMain main = Screens.Open("3001");
+            try
+            {
+                TreeView reports = Screens.Get<TreeView>(main, "tvList");
+                reports.SelectedNode = reports.Nodes.Find("nDShipments", true)[0];
+                Application.DoEvents();
+                TextBox printer = Screens.Get<TextBox>(main, "txtPrinter");
+                printer.Text = "Laser 4";
+                Screens.Raise(printer, "OnLeave");
+                Screens.Click(main, "btnApply");
+
+                ReportDataComponent rdc = new ReportDataComponent();
+                Assert.Equal("Laser 4", rdc.getReportsDetail(rdc.getAllReports("3001"), "001").Printer);
+            }
+            finally
+            {
+                main.Close();
+            }
+        }
+
+        [Fact]
         public void ChangedExpressAutoCloseTimeIsSavedByTheCloseOptions()
         {
             Meter(3001);
