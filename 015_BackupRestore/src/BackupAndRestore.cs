@@ -121,6 +121,7 @@ namespace BackupRestore
             restoreButton.Enabled = false;
             run("Load", delegate(BackgroundWorker w)
             {
+                staging("Restore/Backup");
                 restorer = new restore();
                 return restorer.load(input, w, log);
             }, delegate(object result)

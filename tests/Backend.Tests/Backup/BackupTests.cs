@@ -100,6 +100,30 @@ namespace Backend.Tests.Backup
         }
 
         [Fact]
+        public void ARestoreOfBAfterALoadOfABringsBackNoneOfAsFiles()
+        {
+            Sql("DELETE FROM Customer;", "DELETE FROM RNL;", "DELETE FROM Reports;");
+            string meter = Path.Combine(data.InstallDir, "Rating/express/4102");
+            Directory.CreateDirectory(meter);
+            File.WriteAllText(Path.Combine(meter, "rates.txt"), "4102");
+            using (BackupAndRestore form = new BackupAndRestore())
+            {
+                form.backupFile.Text = Path.Combine(work, "A.tgz");
+                Assert.StartsWith("Backup written", Run(form, form.backupButton_Click));
+                Directory.Delete(meter, true);
+                form.backupFile.Text = Path.Combine(work, "B.tgz");
+                Assert.StartsWith("Backup written", Run(form, form.backupButton_Click));
+
+                form.restoreFile.Text = Path.Combine(work, "A.tgz");
+                Assert.StartsWith("Backup loaded", Run(form, form.loadButton_Click));
+                form.restoreFile.Text = Path.Combine(work, "B.tgz");
+                Assert.StartsWith("Backup loaded", Run(form, form.loadButton_Click));
+                Assert.Equal("Restore complete.", Run(form, form.restoreButton_Click));
+            }
+            Assert.False(Directory.Exists(meter));
+        }
+
+        [Fact]
         public void AnArchiveOfAnotherVersionIsRefusedWithItsCode()
         {
             Sql("DELETE FROM Customer;", "DELETE FROM RNL;", "DELETE FROM Reports;");
