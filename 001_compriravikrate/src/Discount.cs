@@ -54,6 +54,7 @@ namespace com.priravik.rate
 			this.type = d.getType();
 			this.amount = d.getAmount();
 			this.percent = d.getPercent();
+			this.currencyCode = d.getCurrencyCode();
 		}
 
 
@@ -112,7 +113,8 @@ namespace com.priravik.rate
 
 		public  override bool Equals(System.Object o)
 		{
-			Discount d = (Discount) o;
+			Discount d = o as Discount;
+			if (d == null) { return false;}
 			if(this.amount!=d.amount) { return false;}
 			if(!vjslib.lang.StringImpl.equals(this.currencyCode,d.currencyCode)) { return false;}
 			if(this.percent!=d.percent) { return false;}
