@@ -47,7 +47,7 @@ namespace com . priravik . rate . express . foreign {
             // charge non-zero.
             if (@base != 0) {
                 ratableUnits = ratableValue / @base;
-                long remainder = (long) ((double) ratableValue / (double) @base * 100.0);
+                long remainder = (ratableValue % @base) * 100 / @base;
                 if (remainder >= 9) ratableUnits ++;
             }
             surcharge . amount = ratableUnits * payRate;
