@@ -34,13 +34,15 @@ namespace com.priravik.rate
         private const long serialVersionUID = (long) 1L;
 
 		/// <summary>
-		/// Equals casts the argument to PackageRate and compares the amounts, the billing, dim and
+		/// Null or any other type is unequal. Equals compares the amounts, the billing, dim and
 		/// oversize weights, and the min charge code. The id, net charge, weight method and the
 		/// surcharge, discount and rebate arrays are not compared.
 		/// </summary>
 		public override bool Equals(Object o)
 		{
-			PackageRate p = (PackageRate) o;
+			PackageRate p = o as PackageRate;
+			if (p == null)
+				return false;
 			if (baseCharge != p.baseCharge)
 				return false;
 			if (rebate != p.rebate)
