@@ -37,6 +37,7 @@ namespace com.priravik.rate
 			this.id = up.id;
 			this.packageCount = up.packageCount;
 			this.codAmount = up.codAmount;
+			this.overSize = up.overSize;
 		}
 		/// <summary>
 		/// Returns the dimension object associated with this package.
