@@ -22,7 +22,8 @@ namespace com.priravik.rate
 		
 		public  override bool Equals(System.Object o)
 		{
-			Weight w = (Weight) o;
+			Weight w = o as Weight;
+			if (w == null) {return false;}
 			if (!vjslib.lang.StringImpl.equals(this.unitOfMeasure, w.unitOfMeasure)) {return false;}
 			if (this.amount != w.amount) {return false;}
 			return true;
