@@ -56,6 +56,8 @@ namespace com.priravik.rate.dao.cached
            
            Hashtable allGroundIndexedListFuel = 
              getAllGroundIndexedListFuel( groundOperatingCompany );
+           if ( allGroundIndexedListFuel == null )
+             return null;
            
            Iterator tableIter = allGroundIndexedListFuel.values().iterator();
            while( tableIter.hasNext() )
