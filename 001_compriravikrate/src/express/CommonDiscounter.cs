@@ -154,8 +154,8 @@ namespace com.priravik.rate.express
 						discountAmount += bdt.getDiscountAmount();
 				}
 				
-				// The minimum-guaranteed discount is added on top of the bonus discounts, not
-				// compared against them.
+				// The bonus discounts are raised to at least the minimum-guaranteed discount,
+				// not added to it.
 				if (mbgTable != null && (mbgTable.getMbgEnabledFlag() == 'y' || mbgTable.getMbgEnabledFlag() == 'Y'))
 				{
 					MbgDiscount_dtl mbg = lookupMbgDiscount(internalServiceCode, request.origin.countryCode);
@@ -211,9 +211,9 @@ namespace com.priravik.rate.express
 						{
 							long preMinDiscount = (minDiscountPercent * baseCharge + 5000) / 10000;
 							if (preMinDiscount > minDiscountAmount)
-								discountAmount += preMinDiscount;
+								discountAmount = System.Math.Max(discountAmount, preMinDiscount);
 							else
-								discountAmount += minDiscountAmount;
+								discountAmount = System.Math.Max(discountAmount, minDiscountAmount);
 						}
 					}
 				}
