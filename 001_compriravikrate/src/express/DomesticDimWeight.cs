@@ -341,11 +341,11 @@ namespace com.priravik.rate.express
 				long tempDimWeight = volume * 100 / dimDivisor;
 				tempDimWeight = ExpressRounding.round(tempDimWeight, 2, 9, 10);
 				if (roundResult)
-					dimWeight = uomIsCm ? kgRound(tempDimWeight) / 10 : lbRound(tempDimWeight / 10);
+					dimWeight = uomIsCm ? kgRound(tempDimWeight) : lbRound(tempDimWeight / 10) * 10;
 				else
-					dimWeight = tempDimWeight;
+					dimWeight = tempDimWeight * 10;
 			}
-			dimWeight *= 100L;
+			dimWeight *= 10L;
 		}
 		
 		public override com.priravik.rate.service.@internal.Weight getDimWeight()
