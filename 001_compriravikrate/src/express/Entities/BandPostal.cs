@@ -111,7 +111,6 @@ namespace com.priravik.rate.express.Entities
         // clone method
         public virtual Object MemberwiseClone()
         {
-            com.ms.vjsharp.lang.ObjectImpl.clone(this);
             return base.MemberwiseClone();
         } // end clone
 
