@@ -556,7 +556,7 @@ namespace com.priravik.rate.express.Entities
          */
         public virtual  string getCfsLocation()
         {
-            // This may return null, because neither constructor assigns it.
+            // This may return null if it was never set or the source record held null.
             return cfsLocation;
         }
 
@@ -2005,11 +2005,13 @@ namespace com.priravik.rate.express.Entities
             setMinimumIpfWeight(value.getMinimumIpfWeight());
             setFlags(value.getFlags());
             setMaximumIntlDiscFlag(value.getMaximumIntlDiscFlag());
+            setCfsLocation(value.getCfsLocation());
             setCfsZip(value.getCfsZip());
             setCfsOriginLocation(value.getCfsOriginLocation());
             setDomMaximumDcv(value.getDomMaximumDcv());
             setIntlMaximumDcv(value.getIntlMaximumDcv());
             setFlags1(value.getFlags1());
+            setLineHaulChargeFlag(value.getLineHaulChargeFlag());
             setZoneFlag(value.getZoneFlag());
             setDomesticDimDivisor(value.getDomesticDimDivisor());
             setIntlDimDivisor(value.getIntlDimDivisor());
