@@ -75,10 +75,12 @@ namespace com.priravik.rate.express.Entities
 		{
 			if (type == null || pkgCode == null || uom == null)
 				throw new RatingException(683, "Default Weight is Missing");
-			// Only the first letter of uom goes into the key, while add stores the full
-			// upper-cased uom. A weight added with "G" is found by "grams", but one added with
-			// "GRAMS" is never found.
-			String key = type + pkgCode + uom.ToUpper()[0];
+			// The full upper-cased uom is tried first, as add stores it, then its first letter
+			// alone. A weight added with "G" is found by "grams", and one added with
+			// "GRAMS" is found by "grams" too.
+			String key = type + pkgCode + uom.ToUpper();
+			if (!weights.containsKey(key))
+				key = type + pkgCode + uom.ToUpper()[0];
 			if (weights.containsKey(key))
 				return ((java.lang.Integer) weights.get(key)).intValue();
 			throw new RatingException(683, "Default Weight is Missing");
