@@ -188,11 +188,13 @@ namespace com.priravik.rate.express.Entities
 		}
 
 		/// <summary>
-		/// Copy constructor. Average package and shipment weight minimums are not copied and stay
-		/// zero. The weight break collection is shared by reference, not duplicated.
+		/// Copy constructor. Average package and shipment weight minimums are copied along with
+		/// the other fields. The weight break collection is shared by reference, not duplicated.
 		/// </summary>
 		public DomesticRateTable_details(DomesticRateTable_details value)
 		{
+			setAveragePackageWeightMinimum(value.getAveragePackageWeightMinimum());
+			setShipmentWeightMinimum(value.getShipmentWeightMinimum());
 			setServiceType(value.getServiceType());
 			setServiceType2(value.getServiceType2());
 			setPrimaryRatescale(value.getPrimaryRatescale());
