@@ -73,7 +73,7 @@ namespace com.priravik.rate.express.Entities
                     ratescale = getIpfsRatescale();
                     // Null and empty are treated alike, so an empty field from the data file still
                     // falls back to the option-based scales.
-                    if (com.ms.vjsharp.lang.StringImpl.equals(ratescale, null) || com.ms.vjsharp.lang.StringImpl.equals(ratescale, ""))
+                    if (ratescale == null || com.ms.vjsharp.lang.StringImpl.equals(ratescale, ""))
                     {
                         // The four branches cover every pairing of dropOff and holdAtLocation, so
                         // exactly one scale is picked; for example, dropOff true and
