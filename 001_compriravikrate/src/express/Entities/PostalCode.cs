@@ -143,14 +143,15 @@ namespace com.priravik.rate.express.Entities
 					System.String begpst = dtl.getBegpst();
 					System.String endpst = dtl.getEndpst();
 					// The code is cut to the record's significant digit count before comparing,
-					// e.g. "SW1A1AA" with 4 digits becomes "SW1A". Because destZip is reassigned,
-					// later records in the loop compare against the already cut value.
-					if (destZip.Length > dtl.getPstdig())
-						destZip = destZip.Substring(0, (System.Int32) (dtl.getPstdig()) - (0));
+					// e.g. "SW1A1AA" with 4 digits becomes "SW1A". The cut is made on a local copy,
+					// so each record compares against the full destination code.
+					System.String cutZip = destZip;
+					if (cutZip.Length > dtl.getPstdig())
+						cutZip = cutZip.Substring(0, (System.Int32) (dtl.getPstdig()) - (0));
 					// Both bounds are inclusive and compared ordinally, character by character, so
 					// "10" sorts before "9".
-					int cmpBegin = System.String.CompareOrdinal(destZip, begpst);
-					int cmpEnd = System.String.CompareOrdinal(destZip, endpst);
+					int cmpBegin = System.String.CompareOrdinal(cutZip, begpst);
+					int cmpEnd = System.String.CompareOrdinal(cutZip, endpst);
 					if (cmpBegin >= 0 && cmpEnd <= 0)
 					{
 						rc = true;
