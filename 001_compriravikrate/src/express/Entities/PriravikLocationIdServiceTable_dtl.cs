@@ -86,6 +86,14 @@ namespace com.priravik.rate.express.Entities {
 
 			setStandardOvernightRatescaleName(value.getStandardOvernightRatescaleName());
 			setStandardOvernightLetterRatescaleName(value.getStandardOvernightLetterRatescaleName());
+			setStandardOvernightPakRatescaleName(value.getStandardOvernightPakRatescaleName());
+			setExpressSaverRatescaleName(value.getExpressSaverRatescaleName());
+			setExpressSaverPakRatescaleName(value.getExpressSaverPakRatescaleName());
+			setExpressSaverLetterRatescaleName(value.getExpressSaverLetterRatescaleName());
+			setF2AARateScaleName(value.getF2AARateScaleName());
+			setF2DDRateScaleName(value.getF2DDRateScaleName());
+			setF2ADRateScaleName(value.getF2ADRateScaleName());
+			setF2DARateScaleName(value.getF2DARateScaleName());
 			setStandardOvernightAfternoonCustomerOwnedRatescaleName(value.getStandardOvernightAfternoonCustomerOwnedRatescaleName());
 			setStandardOvernightAfternoonPakRatescaleName(value.getStandardOvernightAfternoonPakRatescaleName());
 
