@@ -352,6 +352,14 @@ public class ProvinceServiceTable_dtl : Serializable {
         setSameDayLetterRatescaleName(value.getSameDayLetterRatescaleName());
         setSameDayCityPakRatescaleName(value.getSameDayCityPakRatescaleName());
         setSameDayPakRatescaleName(value.getSameDayPakRatescaleName());
+        setStandardOvernightPakRatescaleName(value.getStandardOvernightPakRatescaleName());
+        setExpressSaverRatescaleName(value.getExpressSaverRatescaleName());
+        setExpressSaverPakRatescaleName(value.getExpressSaverPakRatescaleName());
+        setExpressSaverLetterRatescaleName(value.getExpressSaverLetterRatescaleName());
+        setF2AARateScaleName(value.getF2AARateScaleName());
+        setF2DDRateScaleName(value.getF2DDRateScaleName());
+        setF2ADRateScaleName(value.getF2ADRateScaleName());
+        setF2DARateScaleName(value.getF2DARateScaleName());
     }
 
     public virtual void setStandardOvernightRatescaleName(string standardOvernightRatescaleName) {
