@@ -41,8 +41,15 @@ namespace com.priravik.rate.express.Entities
 			setFlDDRateScaleName(value.getFlDDRateScaleName());
 			setFlADRateScaleName(value.getFlADRateScaleName());
 			setFlDARateScaleName(value.getFlDARateScaleName());
-			// The standard overnight pak, express saver and F2 names are not copied, so a copy
-			// leaves them null. Add them here if the copy must carry them.
+			// The standard overnight pak, express saver and F2 names are copied here as well.
+			setStandardOvernightPakRatescaleName(value.getStandardOvernightPakRatescaleName());
+			setExpressSaverRatescaleName(value.getExpressSaverRatescaleName());
+			setExpressSaverPakRatescaleName(value.getExpressSaverPakRatescaleName());
+			setExpressSaverLetterRatescaleName(value.getExpressSaverLetterRatescaleName());
+			setF2AARateScaleName(value.getF2AARateScaleName());
+			setF2DDRateScaleName(value.getF2DDRateScaleName());
+			setF2ADRateScaleName(value.getF2ADRateScaleName());
+			setF2DARateScaleName(value.getF2DARateScaleName());
 			setStandardOvernightRatescaleName(value.getStandardOvernightRatescaleName());
 			setStandardOvernightLetterRatescaleName(value.getStandardOvernightLetterRatescaleName());
 			setStandardOvernightAfternoonCustomerOwnedRatescaleName(value.getStandardOvernightAfternoonCustomerOwnedRatescaleName());
