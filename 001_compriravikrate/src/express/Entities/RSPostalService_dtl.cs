@@ -383,6 +383,14 @@ public class RSPostalService_dtl: System.Object, java.io.Serializable {
 			setFlDARateScaleName(value.getFlDARateScaleName());
 		setStandardOvernightRatescaleName(value.getStandardOvernightRatescaleName());
 		setStandardOvernightLetterRatescaleName(value.getStandardOvernightLetterRatescaleName());
+		setStandardOvernightPakRatescaleName(value.getStandardOvernightPakRatescaleName());
+		setExpressSaverRatescaleName(value.getExpressSaverRatescaleName());
+		setExpressSaverPakRatescaleName(value.getExpressSaverPakRatescaleName());
+		setExpressSaverLetterRatescaleName(value.getExpressSaverLetterRatescaleName());
+		setF2AARateScaleName(value.getF2AARateScaleName());
+		setF2DDRateScaleName(value.getF2DDRateScaleName());
+		setF2ADRateScaleName(value.getF2ADRateScaleName());
+		setF2DARateScaleName(value.getF2DARateScaleName());
 		setStandardOvernightAfternoonCustomerOwnedRatescaleName(value.getStandardOvernightAfternoonCustomerOwnedRatescaleName());
 		setStandardOvernightAfternoonPakRatescaleName(value.getStandardOvernightAfternoonPakRatescaleName());
 		setSameDayCityCustomerOwnedRatescaleName(value.getSameDayCityCustomerOwnedRatescaleName());
