@@ -395,10 +395,17 @@ namespace com.priravik.rate.express.Entities
 			setFlDDRateScaleName(value.getFlDDRateScaleName());
 			setFlADRateScaleName(value.getFlADRateScaleName());
 			setFlDARateScaleName(value.getFlDARateScaleName());
-			// The standard overnight, afternoon and same-day names are copied here. The express
-			// saver, Pak overnight and f2 names are not copied, so they stay null in the new
-			// object.
+			// The standard overnight, afternoon, same-day, express saver, Pak overnight and f2
+			// names are copied here.
 			setStandardOvernightRatescaleName(value.getStandardOvernightRatescaleName());
+			setStandardOvernightPakRatescaleName(value.getStandardOvernightPakRatescaleName());
+			setExpressSaverRatescaleName(value.getExpressSaverRatescaleName());
+			setExpressSaverPakRatescaleName(value.getExpressSaverPakRatescaleName());
+			setExpressSaverLetterRatescaleName(value.getExpressSaverLetterRatescaleName());
+			setF2AARateScaleName(value.getF2AARateScaleName());
+			setF2DDRateScaleName(value.getF2DDRateScaleName());
+			setF2ADRateScaleName(value.getF2ADRateScaleName());
+			setF2DARateScaleName(value.getF2DARateScaleName());
 			setStandardOvernightLetterRatescaleName(value.getStandardOvernightLetterRatescaleName());
 			setStandardOvernightAfternoonCustomerOwnedRatescaleName(value.getStandardOvernightAfternoonCustomerOwnedRatescaleName());
 			setStandardOvernightAfternoonPakRatescaleName(value.getStandardOvernightAfternoonPakRatescaleName());
