@@ -71,7 +71,6 @@ namespace com.priravik.rate.express.Entities {
 		
 		/// <summary> Create and return a copy of this object. </summary>
 		public virtual System.Object MemberwiseClone() {
-			com.ms.vjsharp.lang.ObjectImpl.clone(this);
 			return base.MemberwiseClone();
 		}
 		
