@@ -190,11 +190,12 @@ namespace com.priravik.rate.express.Entities {
             setPrNorthLtcfDimDivisor(value.getPrNorthLtcfDimDivisor());
         }
         /// <summary>
-        /// The cast throws on a non-ZoneSegment_dtl argument. The strings are compared with null
+        /// A null or non-ZoneSegment_dtl argument is unequal. The strings are compared with null
         /// treated as equal only to null. GetHashCode is not overridden together with this.
         /// </summary>
         public override bool Equals(global::System.Object obj) {
-            ZoneSegment_dtl zoneSeg_dtl = (ZoneSegment_dtl) obj;
+            ZoneSegment_dtl zoneSeg_dtl = obj as ZoneSegment_dtl;
+            if (zoneSeg_dtl == null) return false;
             if (this.service != zoneSeg_dtl.service) return false;
             if (ratingType != zoneSeg_dtl.ratingType) return false;
             if (dimDivisorFactor != zoneSeg_dtl.dimDivisorFactor) return false;
