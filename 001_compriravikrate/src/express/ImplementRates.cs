@@ -276,7 +276,7 @@ public partial class ImplementRates
 				//  if fail validated sometimes in CERB.  This is a
 				//  special case for CERB fuel which always returns 
 				//  success even if it fails validation.
-				if (type==TYPE_INTRACA && string.Equals(filename, "fuel", System.StringComparison.OrdinalIgnoreCase))
+				if (type==TYPE_INTRACA && filename != null && filename.StartsWith("fuel.", System.StringComparison.OrdinalIgnoreCase))
 				{
 					retCode = 0;
 				}
