@@ -918,7 +918,7 @@ namespace com.priravik.rate.express
                 case 4:
                     //lbs: 7, 13, 19, 25, 31, 38, 44, 50, 56, 63, 69, 75, 81, 88, 94, and 99 
                     if (weightInUnits < 7)
-                        weightInUnits = 6;
+                        weightInUnits = 7;
                     else if (weightInUnits > 7 && weightInUnits < 13)
                         weightInUnits = 13;
                     else if (weightInUnits > 13 && weightInUnits < 19)
