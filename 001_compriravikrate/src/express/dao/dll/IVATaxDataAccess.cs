@@ -45,9 +45,10 @@ namespace com.priravik.rate.express.dao.dll
 			}
 			finally
 			{
-				// Ranges are attached even after an I/O failure, so result must be non-null by
-				// then.
-				result.setIVATaxRanges(al);
+				// Ranges are attached even after an I/O failure, when result was already
+				// created.
+				if (result != null)
+					result.setIVATaxRanges(al);
 			}
 			try
 			{
