@@ -35,14 +35,21 @@ namespace com.priravik.rate.express.dao.dll
 		 */
 		public virtual RSLocationIdService load(BufferedReader r) 
 		{
-			// A null return is possible only if dllImport returns null.
+			// Null is returned only when the reader is empty.
 			RSLocationIdService lIdSrvc = null;
 			String row;
 			int index = 0;
 			try {
 				// The first row is the header, and a leading "default" row is skipped. If the
-				// reader is empty, row is null and calling StartsWith on it throws.
+				// reader is empty, row is null and null is returned.
 				row = r.readLine();
+				if (row == null) {
+					try {
+						r.close();
+					} catch (IOException e) {
+					}
+					return null;
+				}
 				if (row.StartsWith("default")) {
 					row = r.readLine();
 				}
