@@ -101,7 +101,7 @@ public partial class SpecialTables
 				{
 					// Before a new scale is opened, the weight breaks collected so far are
 					// attached to the previous scale.
-					if (status == 'W')
+					if (dtl > -1)
 					{
 						details[dtl].setWeightBreak(new DomesticRateTable_weightBreakCollection(wb_array));
 					}
@@ -543,7 +543,7 @@ public partial class SpecialTables
                     case 3: 
                         dtl = Surcharge_DecValDataAccess.dllImport(records[i]);readSurCharge = true;break; 
 					case 24: 
-                        dtl = Surcharge_FuelDataAccess.dllImport(records[i]);break; 
+                        dtl = Surcharge_FuelDataAccess.dllImport(records[i]);readSurCharge = false;break; 
 					case 34: 
                     case 35: 
                     case 14: 
