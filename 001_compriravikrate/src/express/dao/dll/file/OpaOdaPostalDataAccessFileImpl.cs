@@ -83,6 +83,18 @@ namespace com.priravik.rate.express.dao.dll.file
 				{
 					throw new RatingException(- 50, new StringBuffer().append(filename).append(" threw IOException:").append(e.getLocalizedMessage()).ToString());
 				}
+				finally
+				{
+					try
+					{
+						postalFile.close();
+					}
+					catch (java.io.IOException e)
+					{
+						logger.error("IOException during closing of postalFile");
+						logger.error(e);
+					}
+				}
 			}
 			else if (postalHash.containsKey(key))
 			{
@@ -116,6 +128,18 @@ namespace com.priravik.rate.express.dao.dll.file
 						logger.error("IOException during closing of postalFile");
 						logger.error(e);
 					}
+				}
+			}
+			else
+			{
+				try
+				{
+					postalFile.close();
+				}
+				catch (java.io.IOException e)
+				{
+					logger.error("IOException during closing of postalFile");
+					logger.error(e);
 				}
 			}
 			// Both an empty result and a key missing from the index come back as null.
