@@ -61,6 +61,13 @@ namespace com.priravik.rate.express.dao.dll.file {
 					}
 				} catch (java.io.IOException ioe) {
 					throw new RatingException(-48, filename + " threw IOException:" + ioe.getLocalizedMessage());
+				} finally {
+					try {
+						file.close();
+					} catch (java.io.IOException ioe) {
+						logger.error("IOException during closing of serviceFile");
+						logger.error(ioe);
+					}
 				}
 			}
 			else {
@@ -87,6 +94,13 @@ namespace com.priravik.rate.express.dao.dll.file {
 							logger.error("IOException during closing of serviceFile");
 							logger.error(ioe);
 						}
+					}
+				} else {
+					try {
+						file.close();
+					} catch (java.io.IOException ioe) {
+						logger.error("IOException during closing of serviceFile");
+						logger.error(ioe);
 					}
 				}
 			}
