@@ -83,10 +83,10 @@ namespace com.priravik.rate.express.domestic
 				//check for change in bundle number
 				InternalPackageRate pr = (InternalPackageRate) perPackageRate.packageRates[i];
 				// A package whose bundle number differs from nextBundleNum closes the current
-				// bundle. nextBundleNum is never changed and stays 0, so every package with a
-				// nonzero bundle number starts a new bundle.
+				// bundle. nextBundleNum holds the bundle number of the previous package.
 				if (pr.bundleNumber != nextBundleNum)
 					endOfBundle = true;
+				nextBundleNum = pr.bundleNumber;
 
 				//check for bundle size
 				if (workingList.size() >= maxBundleSize)
@@ -1012,9 +1012,12 @@ namespace com.priravik.rate.express.domestic
 
 				if (tryNext)
 				{
-					// The fallback copies the whole per-package shipment rate, not just this
-					// bundle's packages.
+					// The fallback copies the per-package shipment rate with copies of this bundle's
+					// packages only.
 					DomesticRate per = new DomesticRate(perPackageRate);
+					per.packageRates = new InternalPackageRate[perPackageRates.Length];
+					for (int j = 0; j < perPackageRates.Length; j++)
+						per.packageRates[j] = new InternalPackageRate(perPackageRates[j]);
 					bl = new BundleInfo(this, per, perPackageRate.rateScale, perPackageRate.productFlag, (char) perPackageRate.rateZone[0], true);
 				}
 
