@@ -485,7 +485,7 @@ namespace com.priravik.rate.express.domestic
                 for (java.util.Iterator iterator = discZoneLines.iterator(); iterator.hasNext(); )
                 {
                     com.priravik.rate.express.Entities.DomesticRateTable_zoneDiscountInfo zoneDiscountInfo = (com.priravik.rate.express.Entities.DomesticRateTable_zoneDiscountInfo)iterator.next();
-                    if (zoneDiscountInfo.getZoneNumber() == rs.zone)
+                    if (zoneDiscountInfo.getZoneNumber() == rs.discZone)
                     {
                         minCharge = zoneDiscountInfo.getMinCharge();
                         break;
@@ -547,7 +547,7 @@ namespace com.priravik.rate.express.domestic
                     if (discount1.amount >= shortfall)
                     {
                         discount1.amount -= shortfall;
-                        discount1.percent = discount1.amount / (pr.baseCharge * 100000L + 5L) / 10L / 100L;
+                        discount1.percent = (discount1.amount * 100000L / pr.baseCharge + 5L) / 10L;
                         shortfall = 0;
                     }
                     else
