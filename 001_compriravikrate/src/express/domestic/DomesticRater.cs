@@ -428,11 +428,11 @@ namespace com.priravik.rate.express.domestic
                 }
 
                 hwtPr.baseCharge = pr.baseCharge * pkgCount;
-                hwtPr.totalFreightDiscount = disc * pkgCount;
+                hwtPr.totalFreightDiscount = disc;
                 hwtPr.discounts = pr.discounts;
                 hwtPr.rebate = pr.rebate * pkgCount;
-                // disc is already shipment-wide. totalFreightDiscount is multiplied by pkgCount
-                // again, while netFreight uses disc alone.
+                // disc is already shipment-wide, so totalFreightDiscount and netFreight both use
+                // disc alone.
                 hwtPr.netFreight = hwtPr.baseCharge - (hwtPr.rebate + disc);
                 hwtPr.netCharge = hwtPr.netFreight;
                 updated = true;
@@ -592,8 +592,8 @@ namespace com.priravik.rate.express.domestic
                     r.zone = r.defaultZone;
                     r.discZone = r.getDiscountZone(r.zone);
                     r.rateScale = r.defaultZoneRateScale;
-                    self.calculatePrimaryRate(r, defaultZonePR, pkgCount);
-                    if (defaultZonePR.netFreight <= pr.netFreight)
+                    bool defaultZoneRated = self.calculatePrimaryRate(r, defaultZonePR, pkgCount);
+                    if (defaultZoneRated && defaultZonePR.netFreight <= pr.netFreight)
                         pr.updateFromAnotherPackageRate(defaultZonePR);
                     else
                     {
@@ -841,24 +841,24 @@ namespace com.priravik.rate.express.domestic
                             up.specialServices = self.addUniqueStringToArray(up.specialServices, StringImpl.valueOf(61));
                     }
 
-                // tokeep and tempScList are the same list, so codes already on the package are
-                // removed from the shared list. They stay removed for later packages too.
-                java.util.ArrayList tokeep = tempScList;
+                // tokeep is a per-package copy of tempScList, so codes already on the package are
+                // removed only for this package.
+                java.util.ArrayList tokeep = new java.util.ArrayList(tempScList);
                 int xq = 0;
-                string[] toremove = (string[])tokeep.toArray(new string[xq]);
+                string[] toremove = (string[])tempScList.toArray(new string[xq]);
                 for (int i = 0; i < toremove.Length; i++)
                 {
                     for (int j = 0; j < up.specialServices.Length; j++)
                         if (StringImpl.equals(up.specialServices[j], toremove[i]))
-                            tempScList.remove(tempScList.indexOf(toremove[i]));
+                            tokeep.remove(tokeep.indexOf(toremove[i]));
                 }
 
-                xq = up.specialServices.Length + tempScList.size();
+                xq = up.specialServices.Length + tokeep.size();
                 string[] ns = new string[xq];
                 java.lang.System.arraycopy(up.specialServices, 0, ns, 0, up.specialServices.Length);
-                java.util.ArrayList ar = tempScList;
+                java.util.ArrayList ar = tokeep;
                 xq = 0;
-                java.lang.System.arraycopy((string[])ar.toArray(new string[xq]), 0, ns, up.specialServices.Length, tempScList.size());
+                java.lang.System.arraycopy((string[])ar.toArray(new string[xq]), 0, ns, up.specialServices.Length, tokeep.size());
                 up.specialServices = ns;
             }
         }
