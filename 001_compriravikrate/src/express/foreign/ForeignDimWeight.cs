@@ -106,7 +106,7 @@ namespace com.priravik.rate.express.foreign
 					// For the listed services, and for the listed internal codes when other
 					// services are requested, dimensions are zeroed. All other services keep their
 					// dimensions.
-					if (62 != rateScaleInternalSvcType && 63 != requestedExternalSvcType && 64 != requestedExternalSvcType
+					if (62 != rateScaleInternalSvcType && 63 != rateScaleInternalSvcType && 64 != rateScaleInternalSvcType
 							&& 66 != rateScaleInternalSvcType && 2 != rateScaleInternalSvcType
 							&& 6 != rateScaleInternalSvcType && 15 != rateScaleInternalSvcType && 25 != rateScaleInternalSvcType)
 						return;
