@@ -180,9 +180,9 @@ namespace com.priravik.rate.express.foreign
 			if (@base != 0) 
 			{
 				repeats = actualSurcharge / @base;
-				// The ratio is scaled by 100 and, at 9 or more, one extra increment is counted on
-				// top of the whole increments.
-				double thelongvalue2 = ((double)actualSurcharge / (double)(@base)) * 100;
+				// The fractional part of the ratio is scaled by 100 and, at 9 or more, one extra
+				// increment is counted on top of the whole increments.
+				double thelongvalue2 = ((double)(actualSurcharge % @base) / (double)(@base)) * 100;
 				long lastDigits2 = Utilities.doubleToLong(thelongvalue2);
 				if(lastDigits2 >= 9) 
 				{
@@ -358,7 +358,7 @@ namespace com.priravik.rate.express.foreign
 	        bool shouldAdd = true;
 	        // Duplicates are matched case-insensitively, and the array order is kept, with a new
 	        // code appended last.
-	        for (int j = 0; j < ssArray.Length; j++)
+	        for (int j = 0; ssArray != null && j < ssArray.Length; j++)
 	        {
 	            al.add(ssArray[j]);
 	            if (StringImpl.equalsIgnoreCase(ssArray[j], code)) 
