@@ -70,7 +70,7 @@ namespace com.priravik.rate.express.foreign
 			// copy of the primary rate.
 			if (internationalRate.internalServiceCode == 2
 				|| internationalRate.internalServiceCode == 6
-				|| hwtResult == 0)
+				|| hwtResult <= 0)
 			{
 				return alternateRate;
 			}
