@@ -545,6 +545,7 @@ public partial class InternationalSurcharger : ForeignSurcharger {
 		long AHSWeightCharge = 0;
 		long AHSPkgCharge = 0;		
 		
+		bool freightAhsFound = false;
 		if(!rate.rater.request.isExpressFreightService())
 		{
 			for(int i = 0; i < specialServices.Length; i++)
@@ -604,20 +605,21 @@ public partial class InternationalSurcharger : ForeignSurcharger {
 			{
 				int special = Text.parseInt(specialServices[i]);				
 						
-				// For freight, only code 65 sets the amount. Without it, a surcharge with amount 0
-				// and an unset code is still added.
+				// For freight, only code 65 sets the amount. Without it, no surcharge is added.
 				if(special == 65 )
 				{
 					AdditionalHandlingCharge.amount = irt.getAhsFreightSurcharge();
                     AdditionalHandlingCharge.amount = AdditionalHandlingCharge.amount * irt.getAhsFreightWaiver();
 					AdditionalHandlingCharge.amount = ExpressRounding.roundCurrency(AdditionalHandlingCharge.amount, 6, rate.currencyRoundingFactor);
 					AdditionalHandlingCharge.code = ""+65;
+					freightAhsFound = true;
 					
 				}
 			}	
 		}
 
-		surcharges.add(AdditionalHandlingCharge);		 
+		if(!rate.rater.request.isExpressFreightService() || freightAhsFound)
+			surcharges.add(AdditionalHandlingCharge);		 
 	}
 	//SI35835 - ends
 
