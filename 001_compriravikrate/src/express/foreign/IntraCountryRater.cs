@@ -241,8 +241,8 @@ namespace com.priravik.rate.express.foreign
             {
                 pr.rateMethod = "" + 6;
             }
-            
-            pr.rateMethod = "" + 21;
+            else
+                pr.rateMethod = "" + 21;
         }
 
         /// <summary>
