@@ -123,7 +123,7 @@ namespace com.priravik.rate.express.foreign
 			
 			if (overWeightAmount < 0)
 				overWeightAmount = 0;
-			applyUnitOrFlatSurcharge(overWeightAmount, rateScale.getOverweightMinimumFee(), rateScale.getOverweightUnitRate(), rateScale.getOverweightWaiver(), "403", "Overweight Surcharge");
+			applyUnitOrFlatSurcharge(overWeightAmount, rateScale.getOverweightUnitRate(), rateScale.getOverweightMinimumFee(), rateScale.getOverweightWaiver(), "403", "Overweight Surcharge");
         }
 		
 		/// <summary>
