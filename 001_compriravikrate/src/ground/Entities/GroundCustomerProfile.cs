@@ -112,6 +112,7 @@ namespace com.priravik.rate.ground.Entities
 			result = prime * result + ((osDimFlag == null)?0:osDimFlag.GetHashCode());
 			result = prime * result + ((postalAreaCode == null)?0:postalAreaCode.GetHashCode());
 			result = prime * result + ((ratingTableCode == null)?0:ratingTableCode.GetHashCode());
+			result = prime * result + ((shipCountryCode == null)?0:shipCountryCode.GetHashCode());
 			return result;
 		}
 		/// <summary>
@@ -195,6 +196,13 @@ namespace com.priravik.rate.ground.Entities
 					return false;
 			}
 			else if (!ratingTableCode.Equals(other.ratingTableCode))
+				return false;
+			if (shipCountryCode == null)
+			{
+				if (other.shipCountryCode != null)
+					return false;
+			}
+			else if (!shipCountryCode.Equals(other.shipCountryCode))
 				return false;
 			return true;
 		}
