@@ -252,11 +252,12 @@ namespace com.priravik.rate.ground {
             netFreightInCentsRounded = java.lang.Math.round(netFreightInCentsRounded / 100) / 100.0;
             double netSurchargeInDollarsRounded = java.lang.Math.round((residentialFuel + deliveryAreaFuel + remoteAreaFuel + otherFuel + netFreightInCentsRounded) * 100) / 100.0;
             Surcharge fuelSurcharge = new Surcharge("SFUEL", ("FUEL SURCHARGE " + java.lang.Double.toString(fuelPct)) + "%", netSurchargeInDollarsRounded);
-            // A package with a null surcharge array never reaches here safely: the guard above
-            // covers only the loop, and this line reads the array's length.
-            Surcharge[] fsl = new Surcharge[(pr.getSurcharges().Length + 1)];
-            if (pr.getSurcharges().Length > 0) System.Array.Copy(pr.getSurcharges(), 0, fsl, 0, pr.getSurcharges().Length);
-            fsl[pr.getSurcharges().Length] = fuelSurcharge;
+            // A package with a null surcharge array is treated as having no surcharges, so the
+            // new array holds only the fuel surcharge.
+            Surcharge[] existing = (pr.getSurcharges() != null) ? pr.getSurcharges() : new Surcharge[0];
+            Surcharge[] fsl = new Surcharge[(existing.Length + 1)];
+            if (existing.Length > 0) System.Array.Copy(existing, 0, fsl, 0, existing.Length);
+            fsl[existing.Length] = fuelSurcharge;
             pr.setSurcharges(fsl);
             pr.setNetCharge(pr.getNetCharge() + netSurchargeInDollarsRounded);
         }
