@@ -1720,7 +1720,7 @@ namespace com.priravik.rate.ground
                 }
                 else
                 {
-                    this.validatePackage(grw, accountNumber, up, packageRateList, 0, useListGc, dataRepositoryFactory);
+                    this.validatePackage(grw, accountNumber, new UserPackage(up), packageRateList, 0, useListGc, dataRepositoryFactory);
                     if (grw.dimDivisorUsed > 0)
                         rate.setDimDivisor(grw.dimDivisorUsed);
                 }
@@ -2595,7 +2595,8 @@ namespace com.priravik.rate.ground
                     if (mwtRtn.totalWeight > mw.getHighWeight()) {
                         avgPkgweight = mwtRtn.totalWeight / totalPackages;
                         mwtRtn = this.calculateBestMultiweightRate(mwtRtn.totalWeight, avgPkgweight, totalPackages, mwc, grw, accountNumber, true, dataRepositoryFactory);
-                        mwtRtn.weightBumped = true;
+                        if (mwtRtn != null)
+                            mwtRtn.weightBumped = true;
                         return mwtRtn;
                     }
                     break;
@@ -3434,7 +3435,7 @@ namespace com.priravik.rate.ground
                     // For multiweight, the amount is treated as a percent of freight. For example,
                     // 200.00 x 5 gives 1000, which is 10.00.
                     if (System.String.Equals(discountCd, "M"))
-                        discountAmt = Math.Round(freight * discAmt, MidpointRounding.AwayFromZero) / 100;
+                        discountAmt = Math.Round(freight * gdAmt, MidpointRounding.AwayFromZero) / 100;
                 }
             }
             else if (String.Equals(type,"EARNED"))
