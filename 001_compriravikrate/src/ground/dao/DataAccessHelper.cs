@@ -69,7 +69,7 @@ namespace com.priravik.rate.ground.dao{
                 if(stack.size() <= 0)
                     returnMe = _this.getNewConnection();
                 else
-                    returnMe = (java.sql.Connection) stack.get(0);
+                    returnMe = (java.sql.Connection) stack.remove(0);
             }
             return returnMe;
         }
