@@ -92,7 +92,7 @@ namespace com.priravik.rate.service
 			logger.debug(componentType + " index is " + index);
 			
 			if (index % 2 == 0)
-				return ".new";
+				return supportedComponents[index + 1];
 			
 			return ".fut";
 		}
