@@ -43,9 +43,9 @@ namespace com.priravik.rate.service
             // Mask clearing the target nybble, e.g. item 2: 65536 - 256 + 16 - 1 = 65295 (0xFF0F).
             short ANDPattern = (short)com.ms.vjsharp.util.Utilities.doubleToInt(java.lang.Math.pow(( double )2, (double)16) - java.lang.Math.pow(( double )2, (double)shiftAmount) + java.lang.Math.pow((double)2, (double)shiftAmount - 4) - 1);
             short multiplier = (short)com.ms.vjsharp.util.Utilities.doubleToInt(java.lang.Math.pow((double)2, (double)shiftAmount - 4));
-            // A negative value times the multiplier borrows into the higher bits, so a stored
-            // negative value can change the nybbles above it.
-            this.storage[arrayPosition] = (short)((this.storage[arrayPosition] & ANDPattern) + valueToBeStored * multiplier);
+            // The value is reduced to its low four bits before being scaled, so a stored
+            // negative value does not change the nybbles above it.
+            this.storage[arrayPosition] = (short)((this.storage[arrayPosition] & ANDPattern) | ((valueToBeStored & 0xF) * multiplier));
         }
 
         public virtual int retrieveNybble(int itemNumber, int arrayPosition)
@@ -58,9 +58,9 @@ namespace com.priravik.rate.service
             // E.g. item 2: 256 - 16 = 240 (0x00F0); for item 4, 0xF000 cast to short is negative.
             short ANDPattern = (short)com.ms.vjsharp.util.Utilities.doubleToInt(java.lang.Math.pow(( double )2, (double)shiftAmount) - java.lang.Math.pow(( double )2, (double)shiftAmount - 4));
             short divisor = (short)com.ms.vjsharp.util.Utilities.doubleToInt(java.lang.Math.pow(( double )2, (double)shiftAmount - 4));
-            // The masked value divided by the position weight gives the nybble; with item 4's sign
-            // bit the result can be negative.
-            return (this.storage[arrayPosition] & ANDPattern) / divisor;
+            // The masked value divided by the position weight gives the nybble, which is then
+            // read as a signed value from -8 to 7.
+            return (((this.storage[arrayPosition] & ANDPattern) / divisor) + 8) % 16 - 8;
         }
 
         public virtual void loadBinary(java.io.ObjectInputStream _in)
