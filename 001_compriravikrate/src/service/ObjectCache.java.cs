@@ -89,6 +89,7 @@ namespace com.priravik.rate.service
 			n.setPriority(priority);
 			n.setObjectId(key);
 			n.setObject(o);
+			cache.put(key, n);
 		}
 		
 		private java.util.Hashtable cache;
