@@ -147,7 +147,7 @@ namespace com.priravik.rate.service.@internal
 			// Excluded discounts are taken only when the rate type contains "03" and the list is
 			// non-empty. Otherwise the field stays an empty array. This matches the gate in
 			// customRateTypeSpecified.
-			if (o.getExcludedDiscounts() != null && o.getExcludedDiscounts().Length > 0 && StringHelper.IndexOf(o.getRateType(), "03") >= 0) {
+			if (o.getExcludedDiscounts() != null && o.getExcludedDiscounts().Length > 0 && o.getRateType() != null && StringHelper.IndexOf(o.getRateType(), "03") >= 0) {
 				this.excludedDiscounts = new System.String[o.getExcludedDiscounts().Length];
 				System.Array.Copy(o.getExcludedDiscounts(), 0, this.excludedDiscounts, 0, o.getExcludedDiscounts().Length);
 			}
@@ -185,6 +185,7 @@ namespace com.priravik.rate.service.@internal
             this.destination = new Location(o.destination);
             this.shipperAccountNumber = StringHelper.NewString(o.shipperAccountNumber);
             this.packagingType = StringHelper.NewString(o.packagingType);
+            this.originalPackagingType = StringHelper.NewString(o.originalPackagingType);
             this.shipmentSummary = new UserPackage(o.shipmentSummary);
             this.intlCustomsValue = o.intlCustomsValue;
             this.transactionId = StringHelper.NewString(o.transactionId);
