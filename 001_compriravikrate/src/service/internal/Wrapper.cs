@@ -95,9 +95,12 @@ namespace com.priravik.rate.service.@internal
 		{
 			if (n == System.Int64.Parse("0"))
 				return System.Single.Parse("0");
-			System.String s = System.Convert.ToString(n);
+			bool isNeg = n < 0;
+			System.String s = new StringBuilder("00").Append(System.Convert.ToString(isNeg ? ((long) 0) - n : n)).ToString();
 			int loc = s.Length;
 			System.String S = new StringBuilder(s.Substring(0, (loc - 2) - (0))).Append(".").Append(s.Substring(loc-2)).ToString();
+			if (isNeg)
+				S = new System.Text.StringBuilder("-").Append(S).ToString();
 			return System.Single.Parse(S, System.Globalization.CultureInfo.InvariantCulture);
 		}
 		
