@@ -73,8 +73,13 @@ namespace com.priravik.rate.smartpost.Entities
 
             fuelPercentage = o.fuelPercentage;
 
-            // Only fuelPercentage and the four date strings are taken from o; accountNumber,
-            // actionCode and fuelCapPercentage keep the defaults set above.
+            // The primary key, actionCode and fuelCapPercentage are taken from o as well.
+            accountNumber = o.accountNumber;
+
+            actionCode = o.actionCode;
+
+            fuelCapPercentage = o.fuelCapPercentage;
+
             startDate = o.startDate;
 
             endDate = o.endDate;
@@ -86,7 +91,7 @@ namespace com.priravik.rate.smartpost.Entities
         } // end copy constructor
 
         /// <summary>
-        /// Compares the same five members the copy constructor copies, so a copy always compares
+        /// Compares five of the members the copy constructor copies, so a copy always compares
         /// equal to its source. A null o throws on the first member access.
         /// </summary>
         public virtual Boolean equals(AccountFuel o)
