@@ -221,13 +221,18 @@ namespace com.priravik.rate.smartpost
 		}
 		
 		/// <summary>
-		/// The given rate must really be a SmartpostRate, or the cast throws; only the customer
-		/// profile is copied here, the rest is handled by the base constructor.
+		/// The given rate must really be a SmartpostRate, or the cast throws; the smartpost
+		/// fields are copied here, the rest is handled by the base constructor.
 		/// </summary>
 		public SmartpostRate(ExpressRate o):base(o)
 		{
 			SmartpostRate other = (SmartpostRate) o;
 			customerProfile = other.customerProfile;
+			listCustomerProfile = other.listCustomerProfile;
+			zone = other.zone;
+			discountProductCode = other.discountProductCode;
+			request = other.request;
+			repoFactory = other.repoFactory;
 		}
 		
 		public override char getRatescaleUOM()
