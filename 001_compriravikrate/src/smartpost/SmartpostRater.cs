@@ -115,9 +115,12 @@ namespace com.priravik.rate.smartpost
 		private bool isNonMachinable(UserPackage up)
 		{
 			int[] sortedDims = new int[3];
-			sortedDims[0] = up.dimension.length;
-			sortedDims[1] = up.dimension.width;
-			sortedDims[2] = up.dimension.height;
+			if (up.dimension != null)
+			{
+				sortedDims[0] = up.dimension.length;
+				sortedDims[1] = up.dimension.width;
+				sortedDims[2] = up.dimension.height;
+			}
 			Arrays.sort(sortedDims);
 
 			int length = sortedDims[2];
@@ -126,7 +129,7 @@ namespace com.priravik.rate.smartpost
 
 			// Conversion runs here as well because this check may see centimetres; after
 			// validateRequest, dimensions are already in inches.
-			if (string.Equals(up.dimension.unitOfMeasure, "CM"))
+			if (up.dimension != null && string.Equals(up.dimension.unitOfMeasure, "CM"))
 			{
 				length = Conversions.cmToIn(length);
 				width = Conversions.cmToIn(width);
