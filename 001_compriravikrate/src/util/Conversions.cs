@@ -57,10 +57,9 @@ namespace com.priravik.rate.util
             if (remainder > 4)
                 _lb++;
 
-            // This second division by 10 is integer division, so the one decimal is dropped: 99
-            // becomes 9, and lb ends up a whole number.
-            _lb = _lb / 10;
-            lb = _lb;
+            // This second division by 10 is floating-point division, so the one decimal is kept: 99
+            // becomes 9.9.
+            lb = (double)_lb / 10;
 
             // A result within 1 lb of the caller's input snaps to the input value, so a round trip
             // gives back what was entered.
