@@ -70,12 +70,17 @@ namespace com.priravik.rate.util
 					System.Console.Error.WriteLine(new java.lang.StringBuffer().append("option '").append(s).append("' unrecognized.").ToString());
 					good = false;
 				}
+				else if ("sifdl".IndexOf((char)optionType[index]) >= 0 && i + 1 >= args.Length)
+				{
+					System.Console.Error.WriteLine(new java.lang.StringBuffer().append("option '").append(s).append("' needs a value.").ToString());
+					good = false;
+				}
 				else
 					switch (optionType[index])
 					{
 						case 's': //string;
 							// Consumes the next argument as the value. A value-taking option given
-							// last throws IndexOutOfRangeException.
+							// last is reported as an error.
 							theMap.put(s, args[++i]);
 							break;
 
