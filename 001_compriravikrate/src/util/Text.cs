@@ -45,7 +45,7 @@ namespace com.priravik.rate.util
             {
                 // Reached the end of the input: count fields have been taken so far and this frame
                 // allocates the array for all of them.
-                if (dropBlank)
+                if (dropBlank && (i == start))
                     splitFields = new string[count];
                 else
                 {
