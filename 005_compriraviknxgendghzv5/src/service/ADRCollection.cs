@@ -40,7 +40,7 @@ public class ADRCollection : java.io.Serializable
 		// Both existing lists are read before anything is added, so a row is added once to each
 		// index.
 		java.util.ArrayList adrIDs=getADR(adrRow.getUnId(),"UNID");
-		java.util.ArrayList adrPSNs=getADR(adrRow.getProperShippingName(),"PSN");
+		java.util.ArrayList adrPSNs=getADR(StringImpl.trim(adrRow.getProperShippingName()),"PSN");
 
 		if (adrIDs == null)
 		{
@@ -60,7 +60,7 @@ public class ADRCollection : java.io.Serializable
 		{
 			java.util.ArrayList newPSNVector=new java.util.ArrayList();
 			newPSNVector.add(adrRow);
-			// The PSN key is stored trimmed, while the lookup just above used the untrimmed name.
+			// The PSN key is stored trimmed, as was the name used in the lookup just above.
 			adrPSNMap.put(StringImpl.trim(adrRow.getProperShippingName()), newPSNVector);
 		}
 		else
