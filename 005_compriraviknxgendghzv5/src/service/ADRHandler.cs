@@ -73,10 +73,11 @@ public partial class ADRHandler
 		if (!adrLoaded)
 		{
 			System.String methodName = "loadAdr";
-			// The static collection is replaced before it is filled, so other handlers can see a
-			// partly loaded collection during this time.
-			adrRecords = new ADRCollection();
-			loadAdrData(adrRecords, CurrAdrFileName);
+			// The new collection is filled first and then replaces the static one, so other handlers
+			// keep using the previous collection until loading is complete.
+			ADRCollection newRecords = new ADRCollection();
+			loadAdrData(newRecords, CurrAdrFileName);
+			adrRecords = newRecords;
 			logger.debug("Completed ADR data", "0", classNameWithDot + methodName);
 			adrLoaded = true;
 		}
