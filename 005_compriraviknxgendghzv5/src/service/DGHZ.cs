@@ -118,8 +118,8 @@ namespace com.priravik.nxgen.dghz.v5.service
 			try
 			{
 				// The file name is stored before Initialize runs so that a reconnect can reload
-				// from the same properties. A BaseException thrown during Initialize is only
-				// printed, so the object can be built in a partly initialised state.
+				// from the same properties. A BaseException thrown during Initialize is printed
+				// and then rethrown, so the object is not built in a partly initialised state.
 				this.dghzPropFileName = dghzPropFileName; //needed by reconnect
 				this.Initialize();
 			}
@@ -127,6 +127,7 @@ namespace com.priravik.nxgen.dghz.v5.service
 			{
 				BaseException be = t;
 				System.Console.Out.WriteLine("BaseException-" + be.getRootCause());
+				throw;
 			}
 		}
 		
