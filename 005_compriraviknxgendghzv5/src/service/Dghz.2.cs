@@ -200,7 +200,7 @@ namespace com.priravik.nxgen.dghz.v5.service {
             }
             // From here on exactly one record remains.
             iataRec = ((IataTableHolder)(iataRecsArr.get(0)));
-            if (com.priravik.nxgen.dghz.v5.utils.DataTypeUtils.contains(iataRec.getProperShippingName(), "waste")) {
+            if ((iataRec.getProperShippingName() != null) && com.priravik.nxgen.dghz.v5.utils.DataTypeUtils.contains(com.ms.vjsharp.lang.StringImpl.toUpperCase(iataRec.getProperShippingName()), "WASTE")) {
                 this.noteHelper.setDghzErr("062", this.noteHelper.newMultipleNoteParam(new string [] {
                                 "COMMODITY_INDEX", 
                                 "CONTAINER_INDEX", 
