@@ -39,6 +39,7 @@ namespace com.priravik.nxgen.dghz.v5.service
                 request.getCommodity().getDescription().getPackingDetails().getPackingInstructions() == null ||
                 request.getCommodity().getQuantity() == null ||
                 request.getCommodity().getQuantity().getUnits() == null ||
+                request.getCommodity().getDescription().getId() == null ||
                 request.getCommodity().getDescription().getId().Trim().Length == 0 ||
                 request.getCommodity().getDescription().getPackingDetails().getPackingInstructions().Trim().Length == 0 ||
                 request.getCommodity().getQuantity().getAmount() == 0d ||
@@ -46,8 +47,7 @@ namespace com.priravik.nxgen.dghz.v5.service
                 request.getCommodity().getQuantity().getUnits().Trim().Length == 0)
             {
                 // Code 025 covers any missing or blank required field, and a zero or negative
-                // amount. getId() is trimmed without a null test, so a null id is not reported
-                // here.
+                // amount. A null id is reported here as well.
                 reply.setHighestSeverity("ERROR");
                 reply.setNotifications(NotificationHelper.singleNotificationArray(dghzServiceId, "025", dghzErrors.getProperty("025"), new com.priravik.nxgen.dghz.v5.ientities.NotificationParameter[0], "ERROR"));
                 dghzService.logReply(reply, reply.getTransactionDetail(), "0", TransactionId);
@@ -311,9 +311,9 @@ namespace com.priravik.nxgen.dghz.v5.service
                     }
                     else
                     {
-                        // Skips the unit check for this record when its limited-quantity flag is
+                        // Skips the unit check for this record when its passenger criteria flag is
                         // "L". continue leaves i1 and arraySize as they are.
-                        if (iataRec.getPackingGroupInfo()[packInd].getLtdCriteriaFlg().Equals("L", StringComparison.OrdinalIgnoreCase)) continue;
+                        if (iataRec.getPackingGroupInfo()[packInd].getPasCriteriaFlg().Equals("L", StringComparison.OrdinalIgnoreCase)) continue;
                         if (WeightCriteriaFlg)
                         {
                             if ((request.getCommodity().getQuantity().getUnits().Trim().Equals("G", StringComparison.OrdinalIgnoreCase) || request.getCommodity().getQuantity().getUnits().Trim().Equals("KG", StringComparison.OrdinalIgnoreCase) || request.getCommodity().getQuantity().getUnits().Trim().Equals("MG", StringComparison.OrdinalIgnoreCase)) &&
