@@ -43,11 +43,14 @@ namespace com.priravik.nxgen.dghz.v5.service
 							if(StringImpl.equalsIgnoreCase(iataRecUOM,"G")){
 								retVal = requestMaxQty * 1000;
 								return retVal;
+							}else if(StringImpl.equalsIgnoreCase(iataRecUOM,"MG")){
+								retVal = requestMaxQty * 1000000;
+								return retVal;
 							}else{
-								// Reached for a KG request whenever the record unit is not G, so
-								// any other record unit takes this path. Example: 2 KG becomes
-								// 0.000002 here, while a G record unit gives 2000.
-								retVal = requestMaxQty / 1000000;
+								// Reached for a KG request whenever the record unit is neither G
+								// nor MG, so any other record unit takes this path. Example: 2 KG
+								// stays 2 here, while a G record unit gives 2000.
+								retVal = requestMaxQty;
 								return retVal;
 							}
 				else if(StringImpl.equalsIgnoreCase(requestUOM,"MG"))
