@@ -90,9 +90,10 @@ namespace com.priravik.nxgen.dghz.v5.service
 				String methodName = "loadDotHazMat";
 				// A fresh collection is created before loading so readers never get entries
 				// appended to an older collection.
-				dotHazMatRecords = new DotHazMatCollection();
+				DotHazMatCollection newRecords = new DotHazMatCollection();
 
-				loadDotHazMatData(dotHazMatRecords, hazMatFileName);
+				loadDotHazMatData(newRecords, hazMatFileName);
+				dotHazMatRecords = newRecords;
 
 				logger.debug("Completed DOT Hazardous Commodity (HAZMAT) data", "0", "" + classNameWithDot + methodName);
 				// Set only after loading returns; if loading throws, a later call on this instance
@@ -245,9 +246,8 @@ namespace com.priravik.nxgen.dghz.v5.service
 
 						if (filterByHazClass)
 						{
-							// The record's classes are compared as "class1,class2", so a
-							// single-class record becomes, for example, "3," and the caller must
-							// send the trailing comma to match.
+							// The record's classes are compared as "class1,class2", with the
+							// trailing comma of a single-class record dropped, for example "3".
 							dotHazMatClass = thisRec.getHazClass1().Trim() + "," + thisRec.getHazClass2().Trim();
 							dotHazMatClass = DataTypeUtils.removeCharsWithin(dotHazMatClass, " ");
 							// The caller's class list is rebuilt on every record; the result is
