@@ -952,13 +952,13 @@ namespace com.priravik.nxgen.dghz.v5.service{
                             String tempR;
                             tempR = StringImpl.createString("waste");
                             // The proper shipping name is lower-cased before the search, so
-                            // "WASTE" and "Waste" match too. The test is "<= 0", so a name that
-                            // starts with "waste" (index 0) counts as no match; only a later
-                            // occurrence, e.g. "acid waste" at index 5, raises 062. A null name
+                            // "WASTE" and "Waste" match too. The test is "< 0", so any
+                            // occurrence raises 062, including a name that starts with "waste"
+                            // (index 0) and a later one such as "acid waste" at index 5. A null name
                             // skips the check.
                             if (((request.getPackages()[pkginx].getContainers()[continx].
                                 getHazardousCommodities()[comminx].getDescription().getProperShippingName()) == null
-                       || StringImpl.indexOf(StringImpl.toLowerCase(request.getPackages()[pkginx].getContainers()[continx].getHazardousCommodities()[comminx].getDescription().getProperShippingName()), tempR) <= 0))
+                       || StringImpl.indexOf(StringImpl.toLowerCase(request.getPackages()[pkginx].getContainers()[continx].getHazardousCommodities()[comminx].getDescription().getProperShippingName()), tempR) < 0))
                             {
 
                             }
