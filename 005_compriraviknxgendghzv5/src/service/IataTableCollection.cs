@@ -17,10 +17,8 @@ namespace com.priravik.nxgen.dghz.v5.service
 			// Both lookups happen before either map is written, so a row is appended to any list
 			// already held under its UN number and under its name.
 			ArrayList dgList = getIataTable(iataTableDataLine.getUnIdNbr(), "UNID");
-			// This lookup uses the name untrimmed but the puts below use the trimmed name, so
-			// names with surrounding spaces get a new list each time and earlier rows under that
-			// key are replaced.
-			ArrayList psnList = getIataTable(iataTableDataLine.getProperShippingName(), "PSN");
+			// This lookup uses the trimmed name, the same key the puts below use.
+			ArrayList psnList = getIataTable(iataTableDataLine.getProperShippingName().Trim(), "PSN");
 
 			if (dgList == null) {
 				ArrayList dgLine = new ArrayList();
