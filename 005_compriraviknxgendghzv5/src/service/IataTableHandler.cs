@@ -44,8 +44,9 @@ namespace com.priravik.nxgen.dghz.v5.service
 
 			if (!iataTableLoaded) {
 				// A fresh collection replaces the shared one instead of adding to it.
-				iataTableRecords = new IataTableCollection();
-				loadIataTableData(iataTableRecords, iataFileName);
+				IataTableCollection newRecords = new IataTableCollection();
+				loadIataTableData(newRecords, iataFileName);
+				iataTableRecords = newRecords;
 				logger.debug("Completed IATA data", "0", classNameWithDot
 						+ methodName);
 
