@@ -121,6 +121,8 @@ namespace com.priravik.nxgen.dghz.v5.service
             // null.
             if (oldArray == null || oldArray.Length == 0)
                 return newArray;
+            if (newArray == null || newArray.Length == 0)
+                return oldArray;
 
             var newArrLen = newArray.Length;
             var oldArrLen = oldArray.Length;
@@ -199,16 +201,17 @@ namespace com.priravik.nxgen.dghz.v5.service
             else if (tempErr.noteExists)
             {
                 dghzErr.noteExists = true;
-                // A note sets NOTE unless WARNING is already recorded; a stored ERROR or FAILURE
-                // is overwritten as well, since only WARNING is checked.
-                if (!(dghzErr.errHighestSeverity == "WARNING"))
+                // A note sets NOTE unless WARNING, ERROR or FAILURE is already recorded.
+                if (!(dghzErr.errHighestSeverity == "WARNING" || dghzErr.errHighestSeverity == "ERROR"
+                    || dghzErr.errHighestSeverity == "FAILURE"))
                     dghzErr.errHighestSeverity = "NOTE";
             }
             else if (tempErr.availErrExists)
             {
                 dghzErr.availErrExists = true;
-                if (!(dghzErr.errHighestSeverity == "WARNING"))
-                    dghzErr.errHighestSeverity = "NOTE";
+                if (string.IsNullOrEmpty(dghzErr.errHighestSeverity) || dghzErr.errHighestSeverity == "SUCCESS"
+                    || dghzErr.errHighestSeverity == "NOTE")
+                    dghzErr.errHighestSeverity = "WARNING";
             }
 
             // tempErr's notifications go ahead of those already in dghzErr.
