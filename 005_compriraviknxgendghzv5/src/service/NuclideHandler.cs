@@ -60,10 +60,11 @@ namespace com.priravik.nxgen.dghz.v5.service
                 var methodName = "loadNuclideTable";
 
 
-                // The new collection is assigned before it is filled, so readers outside the lock
-                // can see it only partly loaded.
-                nuclideRecords = new NuclideCollection();
-                loadNuclideTableData(nuclideRecords, nuclideFileName);
+                // The new collection is filled before it is assigned, so readers outside the lock
+                // see either the previous collection or the fully loaded one.
+                var records = new NuclideCollection();
+                loadNuclideTableData(records, nuclideFileName);
+                Volatile.Write(ref nuclideRecords, records);
                 logger.debug("Completed Nuclide data", "0", classNameWithDot + methodName);
 
                 // Set only after the load returns, so a load that throws leaves it false and a
