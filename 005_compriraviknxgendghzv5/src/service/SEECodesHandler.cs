@@ -55,10 +55,10 @@ public partial class SEECodesHandler
         if (!seeCodesLoaded)
         {
             System.String methodName = "loadSEECodes";
-            // A new collection is assigned before loading, so other handlers reading the static
-            // field can see it while it is still filling.
-            seeCodesRecords = new SEECodesCollection();
-            loadSEECodesData(seeCodesRecords, seeCodesFileName);
+            // A new collection is filled first and assigned only once fully loaded.
+            SEECodesCollection loadedRecords = new SEECodesCollection();
+            loadSEECodesData(loadedRecords, seeCodesFileName);
+            seeCodesRecords = loadedRecords;
             logger.debug("Completed SeeCode data load", "0", classNameWithDot + methodName);
             // Set after the load, so if loadSEECodesData throws, the flag stays false and a later
             // call retries.
