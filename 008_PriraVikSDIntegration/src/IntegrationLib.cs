@@ -507,7 +507,8 @@ namespace PriraVik.SD.Integration
             { }
             finally
             {
-                client.Close();
+                if (client.State == System.ServiceModel.CommunicationState.Opened)
+                    client.Close();
             }
         }
 
@@ -525,7 +526,8 @@ namespace PriraVik.SD.Integration
             catch { }
             finally
             {
-                client.Close();
+                if (client.State == System.ServiceModel.CommunicationState.Opened)
+                    client.Close();
             }
             return connectionInformation;
         }
@@ -543,7 +545,8 @@ namespace PriraVik.SD.Integration
             catch { }
             finally
             {
-                client.Close();
+                if (client.State == System.ServiceModel.CommunicationState.Opened)
+                    client.Close();
             }
         }
 
@@ -564,7 +567,8 @@ namespace PriraVik.SD.Integration
             catch { }
             finally
             {
-                client.Close();
+                if (client.State == System.ServiceModel.CommunicationState.Opened)
+                    client.Close();
             }
             return server;
         }
@@ -678,7 +682,8 @@ namespace PriraVik.SD.Integration
             catch { }
             finally
             {
-                client.Close();
+                if (client.State == System.ServiceModel.CommunicationState.Opened)
+                    client.Close();
             }
             return windowsCollection;
         }
@@ -698,7 +703,8 @@ namespace PriraVik.SD.Integration
             catch { }
             finally
             {
-                client.Close();
+                if (client.State == System.ServiceModel.CommunicationState.Opened)
+                    client.Close();
             }
             return response;
         }
@@ -718,7 +724,8 @@ namespace PriraVik.SD.Integration
             catch { }
             finally
             {
-                client.Close();
+                if (client.State == System.ServiceModel.CommunicationState.Opened)
+                    client.Close();
             }
             return response;
         }
@@ -739,7 +746,8 @@ namespace PriraVik.SD.Integration
             catch { }
             finally
             {
-                client.Close();
+                if (client.State == System.ServiceModel.CommunicationState.Opened)
+                    client.Close();
             }
             return response;
         }
@@ -758,7 +766,8 @@ namespace PriraVik.SD.Integration
             catch { }
             finally
             {
-                client.Close();
+                if (client.State == System.ServiceModel.CommunicationState.Opened)
+                    client.Close();
             }
         }
 
@@ -784,7 +793,8 @@ namespace PriraVik.SD.Integration
                 catch { }
                 finally
                 {
-                    client.Close();
+                    if (client.State == System.ServiceModel.CommunicationState.Opened)
+                        client.Close();
                 }
             return applicationinfo;
 
@@ -807,7 +817,8 @@ namespace PriraVik.SD.Integration
             catch { }
             finally
             {
-                client.Close();
+                if (client.State == System.ServiceModel.CommunicationState.Opened)
+                    client.Close();
             }
         }
         #endregion
@@ -834,7 +845,8 @@ namespace PriraVik.SD.Integration
                 }
                 finally
                 {
-                    client.Close();
+                    if (client.State == System.ServiceModel.CommunicationState.Opened)
+                        client.Close();
                 }
             }
             set {
@@ -847,7 +859,8 @@ namespace PriraVik.SD.Integration
                 catch { }
                 finally
                 {
-                    client.Close();
+                    if (client.State == System.ServiceModel.CommunicationState.Opened)
+                        client.Close();
                 }
             }
         }
@@ -880,7 +893,8 @@ namespace PriraVik.SD.Integration
                 }
                 finally
                 {
-                    client.Close();
+                    if (client.State == System.ServiceModel.CommunicationState.Opened)
+                        client.Close();
                 }
             }
             set
@@ -894,7 +908,8 @@ namespace PriraVik.SD.Integration
                 catch { }
                 finally
                 {
-                    client.Close();
+                    if (client.State == System.ServiceModel.CommunicationState.Opened)
+                        client.Close();
                 }
             }
         }
@@ -931,7 +946,8 @@ namespace PriraVik.SD.Integration
                 }
                 finally
                 {
-                    client.Close();
+                    if (client.State == System.ServiceModel.CommunicationState.Opened)
+                        client.Close();
                 }
             }
             set
@@ -946,7 +962,8 @@ namespace PriraVik.SD.Integration
                 }
                 finally
                 {
-                    client.Close();
+                    if (client.State == System.ServiceModel.CommunicationState.Opened)
+                        client.Close();
                 }
             }
         }
@@ -983,7 +1000,8 @@ namespace PriraVik.SD.Integration
                 }
                 finally
                 {
-                    client.Close();
+                    if (client.State == System.ServiceModel.CommunicationState.Opened)
+                        client.Close();
                 }
             }
             set
@@ -998,7 +1016,8 @@ namespace PriraVik.SD.Integration
                 }
                 finally
                 {
-                    client.Close();
+                    if (client.State == System.ServiceModel.CommunicationState.Opened)
+                        client.Close();
                 }
             }
         }
@@ -1037,7 +1056,8 @@ namespace PriraVik.SD.Integration
                 }
                 finally
                 {
-                    client.Close();
+                    if (client.State == System.ServiceModel.CommunicationState.Opened)
+                        client.Close();
                 }
             }
             set
@@ -1051,7 +1071,8 @@ namespace PriraVik.SD.Integration
                 catch { }
                 finally
                 {
-                    client.Close();
+                    if (client.State == System.ServiceModel.CommunicationState.Opened)
+                        client.Close();
                 }
             }
         }
@@ -1089,7 +1110,8 @@ namespace PriraVik.SD.Integration
                 catch { }
                 finally
                 {
-                    client.Close();
+                    if (client.State == System.ServiceModel.CommunicationState.Opened)
+                        client.Close();
                 }
             }
         }
@@ -1118,7 +1140,8 @@ namespace PriraVik.SD.Integration
                 }
                 finally
                 {
-                    client.Close();
+                    if (client.State == System.ServiceModel.CommunicationState.Opened)
+                        client.Close();
                 }
             }
             set
@@ -1132,7 +1155,8 @@ namespace PriraVik.SD.Integration
                 catch { }
                 finally
                 {
-                    client.Close();
+                    if (client.State == System.ServiceModel.CommunicationState.Opened)
+                        client.Close();
                 }
             }
         }
@@ -1157,7 +1181,8 @@ namespace PriraVik.SD.Integration
                 }
                 finally
                 {
-                    client.Close();
+                    if (client.State == System.ServiceModel.CommunicationState.Opened)
+                        client.Close();
                 }
             }
             
@@ -1183,7 +1208,8 @@ namespace PriraVik.SD.Integration
                 }
                 finally
                 {
-                    client.Close();
+                    if (client.State == System.ServiceModel.CommunicationState.Opened)
+                        client.Close();
                 }
             }
             set
@@ -1197,7 +1223,8 @@ namespace PriraVik.SD.Integration
                 catch { }
                 finally
                 {
-                    client.Close();
+                    if (client.State == System.ServiceModel.CommunicationState.Opened)
+                        client.Close();
                 }
             }
         }
@@ -1222,7 +1249,8 @@ namespace PriraVik.SD.Integration
                 }
                 finally
                 {
-                    client.Close();
+                    if (client.State == System.ServiceModel.CommunicationState.Opened)
+                        client.Close();
                 }
             }
             set
@@ -1236,7 +1264,8 @@ namespace PriraVik.SD.Integration
                 catch { }
                 finally
                 {
-                    client.Close();
+                    if (client.State == System.ServiceModel.CommunicationState.Opened)
+                        client.Close();
                 }
             }
         }
@@ -1264,7 +1293,8 @@ namespace PriraVik.SD.Integration
                 }
                 finally
                 {
-                    client.Close();
+                    if (client.State == System.ServiceModel.CommunicationState.Opened)
+                        client.Close();
                 }
           }
         }
@@ -1289,7 +1319,8 @@ namespace PriraVik.SD.Integration
                 }
                 finally
                 {
-                    client.Close();
+                    if (client.State == System.ServiceModel.CommunicationState.Opened)
+                        client.Close();
                 }
             }
         }
