@@ -25,9 +25,9 @@ using PriraVik.SD.Interfaces;
 			ChannelResponse tempResponse = new ChannelResponse();
 			bool valueMissing = false;
 
-			// The key is opened writable, which needs write rights on HKLM. If access is refused,
+			// The key is opened read-only. If access is refused,
 			// the exception is caught and false is returned.
-			RegistryKey localKey = Registry.LocalMachine.OpenSubKey(@"SOFTWARE\CAMDM\CAMDM\Client", true);
+			RegistryKey localKey = Registry.LocalMachine.OpenSubKey(@"SOFTWARE\CAMDM\CAMDM\Client");
 			//This means that no key at all is in the registry. CAMDM is not even installed.
 			if (localKey == null)
 			{
