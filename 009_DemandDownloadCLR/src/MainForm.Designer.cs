@@ -417,7 +417,7 @@ namespace DemandDownloadCLR
 			this.columnHeader1,
 			this.columnHeader2,
 			this.columnHeader3});
-			this.listView_Meter.ContextMenuStrip = this.systemDataMenuStrip;
+			this.listView_Meter.ContextMenuStrip = this.meterMenuStrip;
 			this.listView_Meter.FullRowSelect = true;
 			this.listView_Meter.Location = new System.Drawing.Point(6, 19);
 			this.listView_Meter.Name = "listView_Meter";
@@ -1164,6 +1164,7 @@ namespace DemandDownloadCLR
                                 item.GetElement(ComponentElementType.EUPostalSurcharge).select = true;
                                 item.GetElement(ComponentElementType.ExpressSurchargeRates).select = true;
                                 item.GetElement(ComponentElementType.ListRates).select = true;
+                                item.GetElement(ComponentElementType.IntlListRates).select = true;
                             }
                             if (nodeGroundTop.Checked)
                             {
