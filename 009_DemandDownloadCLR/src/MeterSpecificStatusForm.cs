@@ -281,10 +281,10 @@ namespace DemandDownloadCLR
                         if (x.SubItems[0].Text == meterNumber)
                         {
                             x.SubItems[1].Text = "Complete";
-                            if (listView_meter.Items.Count > 0)
+                            if (listView_meter.SelectedIndices.Count > 0)
                             {
-                                // This assumes one meter row is selected; with no selection
-                                // SelectedIndices[0] throws. Selection moves to the next row so
+                                // With no meter row selected, the selection is left as it is.
+                                // Otherwise selection moves to the next row so
                                 // the component list follows the active meter, and stays put on
                                 // the last row.
                                 int nextIndex = listView_meter.SelectedIndices[0] + 1;
