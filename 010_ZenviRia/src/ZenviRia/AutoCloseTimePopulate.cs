@@ -17,9 +17,8 @@ namespace ZenviRia
             
             AutoCloseTimeInputVerifier autoCloseVerifier = new AutoCloseTimeInputVerifier();
             string strAutoCloseTime = txtAutoCloseTime.Text.Trim();
-            // This reads the untrimmed text again, so surrounding spaces remain and a padded entry
-            // fails verification.
-            strAutoCloseTime = txtAutoCloseTime.Text.Replace(":", "");
+            // Colons are removed from the trimmed text before verification.
+            strAutoCloseTime = strAutoCloseTime.Replace(":", "");
             TimeSpan autoCloseTimeSpan = new TimeSpan(0, 1, 0);
 
             if (strAutoCloseTime.Length > 0)
