@@ -43,6 +43,7 @@ namespace ZenviRia
 		{
 			// An empty password resets to User. An unrecognised password leaves the previous level
 			// unchanged instead of lowering it. A null password throws here.
+			bWrongPassword = false;
 			if(password.Equals(""))
 			{
 				Level = AccessPrivilegeList.User;
@@ -66,6 +67,10 @@ namespace ZenviRia
 			else if(password.Equals("<ADRA_PASSWORD>")== true)
 			{
 				Level = AccessPrivilegeList.Adra;
+			}
+			else
+			{
+				bWrongPassword = true;
 			}
 			// Returns the shared static level, which may have been set by an earlier call.
 			return Level;
