@@ -512,11 +512,10 @@ namespace ZenviRia
 						customerRecord.ExpressAutoCloseTime = (TimeSpan)dvCustomer[iRowIndex][CustomerColumns.ExpressAutoCloseTime.ToString()];
 					}
 					customerRecord.CountryDisplayName = dvCustomer[iRowIndex][CustomerColumns.CountryDisplayName.ToString()].ToString();
-					// Unlike most numeric columns, these two are converted without a DBNull check
-					// or an empty-string check. A DBNull or empty value throws here, so every
-					// field after this line is left unset.
-					customerRecord.SecondaryBarcode = Convert.ToInt32(dvCustomer[iRowIndex][CustomerColumns.SecondaryBarcode.ToString()].ToString());
-					customerRecord.SecondaryBarcodeReturns = Convert.ToInt32(dvCustomer[iRowIndex][CustomerColumns.SecondaryBarcodeReturns.ToString()].ToString());
+					// Unlike most numeric columns, these two are converted from their string form,
+					// so a DBNull or empty value becomes 0.
+					customerRecord.SecondaryBarcode = Convert.ToInt32(dvCustomer[iRowIndex][CustomerColumns.SecondaryBarcode.ToString()].ToString().Equals("") ? "0" : dvCustomer[iRowIndex][CustomerColumns.SecondaryBarcode.ToString()].ToString());
+					customerRecord.SecondaryBarcodeReturns = Convert.ToInt32(dvCustomer[iRowIndex][CustomerColumns.SecondaryBarcodeReturns.ToString()].ToString().Equals("") ? "0" : dvCustomer[iRowIndex][CustomerColumns.SecondaryBarcodeReturns.ToString()].ToString());
 					customerRecord.GenerateGroundTrackingNumberFlg = dvCustomer[iRowIndex][CustomerColumns.GenerateGroundTrackingNumberFlg.ToString()].ToString();  
 					customerRecord.AgeOfShipmentFlg = dvCustomer[iRowIndex][CustomerColumns.AgeOfShipmentFlg.ToString()].ToString(); 
 					customerRecord.GroundEconomySCNC = dvCustomer[iRowIndex][CustomerColumns.GroundEconomySCNC.ToString()].ToString(); 
@@ -721,8 +720,8 @@ namespace ZenviRia
             try
             {
                 dbCustomer db = new dbCustomer();
-                DataSet ds2 = null;
-                DataSet ds3 = null;
+                DataSet ds2 = ds.GetChanges(DataRowState.Modified);
+                DataSet ds3 = ds.GetChanges(DataRowState.Added);
                 string sMeter = null;
                 RegistryDataComponent rdc = null;
                 string strMeterNumber = null;
@@ -744,7 +743,6 @@ namespace ZenviRia
                     ds.AcceptChanges();
                 }
                 //doing the modified rows next.
-                ds2 = ds.GetChanges(DataRowState.Modified);
                 if (ds2 != null)
                 {
                     // Once there is any modified row, every current customer row is sent to
@@ -755,7 +753,6 @@ namespace ZenviRia
                     }
                 }
                 //Finally the added rows
-                ds3 = ds.GetChanges(DataRowState.Added);
                 if (ds3 != null)
                 {
                     if (ds3.Tables["Table"] != null)
