@@ -407,6 +407,7 @@ namespace ZenviRia
 						{
 							dbObj.InsertDocTab(getDocTabDetails(iMeterNumber,dr[DocTabColumns.Type.ToString()].ToString()));
 						}
+						dsDocTab.AcceptChanges();
 					}
 					//UPOS enhancement changes
 				}
