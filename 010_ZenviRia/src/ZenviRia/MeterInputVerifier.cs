@@ -39,11 +39,16 @@ namespace ZenviRia
                 try
                 {
                     // int.Parse accepts surrounding whitespace and a sign; overflow throws
-                    // OverflowException, which is not caught.
+                    // OverflowException, which is caught below.
                     mtrnbr = int.Parse(str_mtrnum);
                     returnVal = true;
                 }
                 catch (FormatException ex)
+                {
+                    Console.Out.WriteLine("MeterInputVerifier::VerifyMeterInput()::Incorrect format, message is" + ex.Message.ToString());
+                    returnVal = false;
+                }
+                catch (OverflowException ex)
                 {
                     Console.Out.WriteLine("MeterInputVerifier::VerifyMeterInput()::Incorrect format, message is" + ex.Message.ToString());
                     returnVal = false;
