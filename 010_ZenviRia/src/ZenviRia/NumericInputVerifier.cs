@@ -38,7 +38,7 @@ namespace ZenviRia
                 bool cond =true ;
                 for (int i = 0; i < len; i++)
                 {
-                    if (Char.IsLetterOrDigit(str_num[i]))
+                    if (Char.IsDigit(str_num[i]))
                     {
                         str_bit.Set(i, true);
                     }
