@@ -241,8 +241,8 @@ namespace ZenviRia
 			try
 			{
 				DataView dv =null;
-				// One Reports object is reused for each row; Copies is never set from the source,
-				// so every copied record carries the same Copies value.
+				// One Reports object is reused for each row; each field, Copies included, is set
+				// from the source row before the record is applied.
 				Reports record = new Reports();
 				
 				dv = new DataView(curr_meter_rptset.Tables[0],"",ReportsColumns.Code.ToString(),DataViewRowState.CurrentRows);
@@ -293,6 +293,7 @@ namespace ZenviRia
 					record.Printer	 =  dv[i][ReportsColumns.Printer.ToString()].ToString();
 					record.Directory     =  dv[i][ReportsColumns.Directory.ToString()].ToString();
 					record.PrintCloseReportInd =   dv[i][ReportsColumns.PrintCloseReportInd.ToString()].ToString();
+					record.Copies        =  dv[i][ReportsColumns.Copies.ToString()] != DBNull.Value ? Convert.ToInt32(dv[i][ReportsColumns.Copies.ToString()].Equals("")?"0" :dv[i][ReportsColumns.Copies.ToString()]) : new Reports().Copies;
 					// Matching is by the remapped code, so an existing target row with that code
 					// is overwritten and any other code is appended.
 					updateReportsDetail(record,to_meter_rptset);
@@ -394,8 +395,8 @@ namespace ZenviRia
 		}
 
 		/// <summary>
-		/// Writes back every cached meter dataset; AcceptChanges is never called here, so added
-		/// rows count as new on each run.
+		/// Writes back every cached meter dataset; changes are accepted after the inserts, so added
+		/// rows count as new only once.
 		/// </summary>
 		public void updateAllReports()
 		{
@@ -416,15 +417,15 @@ namespace ZenviRia
 
 					if (dsNewReports != null) 
 					{
-						// When any row was added, this loop goes over all rows of the cached
-						// table, not only the added ones, and skips rows with an empty code.
-						foreach(DataRow rowNewReport in dsReport.Tables[0].Rows)
+						// This loop goes over only the added rows and skips rows with an empty code.
+						foreach(DataRow rowNewReport in dsNewReports.Tables[0].Rows)
 						{
 							if (rowNewReport[ReportsColumns.Code.ToString()].ToString() != "")
 							{
 								dbdt.InsertReports(getReportsDetail(dsReport,rowNewReport[ReportsColumns.Code.ToString()].ToString()));
 							}
 						}
+						dsReport.AcceptChanges();
 					}
 				}
 
