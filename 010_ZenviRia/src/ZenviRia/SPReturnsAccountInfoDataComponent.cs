@@ -95,12 +95,15 @@ namespace ZenviRia
 
 		public void updateAllSPReturnsAccountInfo()
 		{
+			Exception firstError = null;
 			try
 			{
 				dbSmartpostReturnAccountInfo dbspra = new PrivaRix.dbSmartpostReturnAccountInfo();
 
 				foreach(DictionaryEntry item in htSPReturnsAcInfo)
 				{
+					try
+					{
 					int iMeterNumber = Convert.ToInt32(item.Key);
 					DataSet dsSpra = (DataSet)item.Value;
 				
@@ -126,6 +129,12 @@ namespace ZenviRia
 						}
 					}
 					dbspra.updateAllSPR(dsSpra, iMeterNumber);							
+					}
+					catch(Exception ex)
+					{
+						errorlogging.LogException("SPReturnsAccountInfoDataComponent::updateAllSPReturnsAccountInfo()::Meter " + item.Key.ToString() + "::Exception message is " + ex.Message.ToString());
+						if (firstError == null) firstError = ex;
+					}
 				}
 
 			}
@@ -133,6 +142,7 @@ namespace ZenviRia
 			{
 				errorlogging.LogException("IPDDataComponent::updateAllIOR()::Exception message is " + e.Message.ToString());
 			}
+			if (firstError != null) throw firstError;
 		}
 
 		/// <summary>
