@@ -1304,18 +1304,18 @@ namespace ZenviRia
                  // leaves the table's own order.
                  dv.Delete(GridIndex);
 
-                 // Any Type other than "C" puts the dataset in htSPRTrkNbrsRegularFuture.
+                 // Any Type other than "C" puts the dataset in htSPRTrkNbrsIMPBFuture.
                  if (Type == "C")
                      htSPReturnsTrkNumbersIMPBCurrent[spreturnstrackingnumber.MeterNumber] = ds;
                  else
-                     htSPRTrkNbrsRegularFuture[spreturnstrackingnumber.MeterNumber] = ds;
+                     htSPRTrkNbrsIMPBFuture[spreturnstrackingnumber.MeterNumber] = ds;
                      
             }
         }
 
         /// <summary>
         /// Saves the current returns ranges: deletions first, then the whole remaining dataset for
-        /// each meter.
+        /// each meter. Deletions in the future returns ranges are written as well.
         /// </summary>
         public void updateAllSmartPostReturnsTracking(Customer _customer)
         {
@@ -1358,6 +1358,31 @@ namespace ZenviRia
 
                          }
                          dbSPRTN.updateAllSmartpostReturnsTrackingNumber(ds, imeterNumber,_customer);
+                     }
+
+                     foreach (DictionaryEntry Item in htSPRTrkNbrsIMPBFuture)
+                     {
+                         DataSet ds = (DataSet)Item.Value;
+                         if (ds == null || ds.Tables.Count == 0)
+                             continue;
+
+                         DataSet changes = ds.GetChanges(DataRowState.Deleted);
+                         if (changes != null)
+                         {
+                             foreach (DataRow dr in changes.Tables[0].Rows)
+                             {
+                                 dbSPRTN.deleteSmartpostReturnsTrackingNumber(Convert.ToInt32(dr[SmartpostReturnsTrackingNumberColumns.MeterNumber.ToString(), DataRowVersion.Original]), dr[SmartpostReturnsTrackingNumberColumns.SmartPostReturnsAccountNumber.ToString(), DataRowVersion.Original].ToString(), dr[SmartpostReturnsTrackingNumberColumns.Type.ToString(), DataRowVersion.Original].ToString());
+                             }
+                         }
+
+                         for (int i = 0; i < ds.Tables[0].Rows.Count; i++)
+                         {
+                             if (ds.Tables[0].Rows[i].RowState == DataRowState.Deleted)
+                             {
+                                 ds.Tables[0].Rows.RemoveAt(i);
+                                 i--;
+                             }
+                         }
                      }
 
                      foreach (DictionaryEntry Item in htSPReturnsTrkNumbersIMPBCurrent)
