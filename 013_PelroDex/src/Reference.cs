@@ -554,7 +554,13 @@ namespace PelroDex {
             if ((this.userPackages != null))
             {
                 other.userPackages = new userPackage[this.userPackages.Length];
-                this.userPackages.CopyTo(other.userPackages, 0);
+                for (int i = 0; (i < this.userPackages.Length); i++)
+                {
+                    if ((this.userPackages[i] != null))
+                    {
+                        other.userPackages[i] = this.userPackages[i].DeepCopy();
+                    }
+                }
             }
             if ((this.ancillariesPayor != null))
             {
