@@ -120,7 +120,8 @@ namespace ExprVM
             foreach (int? iv in il)
             {
                 // Reading Value throws InvalidOperationException when a popped single candidate is
-                // null, so a null candidate aborts the command rather than being skipped.
+                // null, so a null candidate is skipped before Value is read.
+                if (!iv.HasValue) continue;
                 int i_value_1 = iv.Value;
                 // A null tested value never matches, because lifted equality with a non-null int
                 // is false.
@@ -173,7 +174,8 @@ namespace ExprVM
 
             foreach (decimal? dv in dl)
             {
-                // A null single candidate throws here, as in the whole-number form.
+                // A null single candidate is skipped here, as in the whole-number form.
+                if (!dv.HasValue) continue;
                 decimal value_1 = dv.Value;
                 if (d_v == value_1 && d_v.HasValue)
                 {
