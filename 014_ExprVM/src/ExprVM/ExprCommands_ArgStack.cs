@@ -533,7 +533,7 @@ namespace ExprVM
                 string currentValue = p.PopString();
                 if (result == null)
                     result = currentValue;
-                else
+                else if (currentValue != null)
                     result = (result.CompareTo(currentValue) < 0) ? result : currentValue;
             }
             p.ResultString = result;
