@@ -20,7 +20,7 @@ namespace ExprVM
             {
                 foreach (bool b in p.PopBools())
                 {
-                    if (p.ResultBool.Value)
+                    if (p.ResultBool == true)
                     {
                         break;
                     }
