@@ -462,8 +462,8 @@ namespace PolicyUtilityLib
                 s = context.GetValueForUnknownKey(this.contextName);
 
             // This guard keeps Substring from throwing on a shorter value. A null context value
-            // throws NullReferenceException here, because this method has no catch.
-            if (s.Length < v.Length())
+            // does not match.
+            if (s == null || s.Length < v.Length())
             {
                 return false;
             }
