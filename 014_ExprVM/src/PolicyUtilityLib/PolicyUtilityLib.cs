@@ -122,6 +122,15 @@ namespace PolicyUtilityLib
         {
             this.rows = pg.rows;
             this.gridMetaDataKeyValues = pg.gridMetaDataKeyValues;
+            this.mayHaveReservedChars = pg.mayHaveReservedChars;
+            this.isValid = pg.isValid;
+            this.secureKeyValues = pg.secureKeyValues;
+            this.unsecureKeyValues = pg.unsecureKeyValues;
+            this.contexts = pg.contexts;
+            this.unknownContexts = pg.unknownContexts;
+            this.gridExpressions = pg.gridExpressions;
+            this.permissionAggregation = pg.permissionAggregation;
+            this.attributeAggregation = pg.attributeAggregation;
         }
 
         /// <summary>
@@ -757,7 +766,7 @@ namespace PolicyUtilityLib
                     while (lineCnt < lines.Count)
                     {
                         bool changed = false;
-                        while (lines[lineCnt].StartsWith("GMD"))
+                        while (lineCnt < lines.Count && lines[lineCnt].StartsWith("GMD"))
                         {
                             if (!changed) changed = true;
                             string[] gmd = lines[lineCnt++].Split(itemDelimiter, 3);
@@ -789,7 +798,7 @@ namespace PolicyUtilityLib
                         }
                         if (errorCode > 0) break;
 
-                        while (lines[lineCnt].StartsWith("SKY"))
+                        while (lineCnt < lines.Count && lines[lineCnt].StartsWith("SKY"))
                         {
                             if (!changed) changed = true;
                             string[] gmd = lines[lineCnt++].Split(itemDelimiter, 3);
@@ -805,7 +814,7 @@ namespace PolicyUtilityLib
                         }
                         if (errorCode > 0) break;
 
-                        while (lines[lineCnt].StartsWith("UKY"))
+                        while (lineCnt < lines.Count && lines[lineCnt].StartsWith("UKY"))
                         {
                             if (!changed) changed = true;
                             string[] gmd = lines[lineCnt++].Split(itemDelimiter, 3);
@@ -820,27 +829,27 @@ namespace PolicyUtilityLib
                         }
                         if (errorCode > 0) break;
 
-                        while (lines[lineCnt].StartsWith("CXT"))
+                        while (lineCnt < lines.Count && lines[lineCnt].StartsWith("CXT"))
                         {
                             if (!changed) changed = true;
                             metaData.AddContextDetail(lines[lineCnt++]);
                         }
-                        while (lines[lineCnt].StartsWith("EXP"))
+                        while (lineCnt < lines.Count && lines[lineCnt].StartsWith("EXP"))
                         {
                             if (!changed) changed = true;
                             metaData.AddContextExpression(lines[lineCnt++]);
                         }
-                        while (lines[lineCnt].StartsWith("COL"))
+                        while (lineCnt < lines.Count && lines[lineCnt].StartsWith("COL"))
                         {
                             if (!changed) changed = true;
                             metaData.AddColumn(lines[lineCnt++]);
                         }
-                        while (lines[lineCnt].StartsWith("PRM"))
+                        while (lineCnt < lines.Count && lines[lineCnt].StartsWith("PRM"))
                         {
                             if (!changed) changed = true;
                             metaData.AddPermissionDetail(lines[lineCnt++]);
                         }
-                        while (lines[lineCnt].StartsWith("ATR"))
+                        while (lineCnt < lines.Count && lines[lineCnt].StartsWith("ATR"))
                         {
                             if (!changed) changed = true;
                             metaData.AddAttribute(lines[lineCnt++]);
