@@ -175,9 +175,9 @@ namespace BackupRestore
                 log.write("Pulling " + tableName + " table from the Database");
                 HistoryData.StartInfo.Arguments = "-c \"UID=" + user + "; pwd=" + pass + "\" -datasource \"" + host + "\" ";
                 HistoryData.StartInfo.Arguments += UE;
-                // This output path is unquoted, unlike the loop above, so an output folder with
-                // spaces breaks the export.
-                HistoryData.StartInfo.Arguments += "; output to " + output + "\\History\\" + tableName + ".csv format text quote '\"' with column names; -nogui -q";
+                // This output path is quoted, as in the loop above, so an output folder with
+                // spaces still exports.
+                HistoryData.StartInfo.Arguments += "; output to \"" + output + "\\History\\" + tableName + ".csv\" format text quote '\"' with column names; -nogui -q";
                 HistoryData.Start();
                 HistoryData.WaitForExit();
 
