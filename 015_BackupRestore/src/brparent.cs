@@ -361,12 +361,15 @@ namespace BackupRestore
             if (proc.Start())
             {
                 StreamReader output = proc.StandardOutput;
-                // WaitForExit comes before ReadToEnd, so output large enough to fill the pipe
-                // buffer can block both processes.
-                proc.WaitForExit();
+                // ReadToEnd comes before WaitForExit, so the pipe is drained while the tool runs.
                 string msg = output.ReadToEnd();
+                proc.WaitForExit();
 
                 int i = msg.IndexOf("0 rows");
+                while (i > 0 && char.IsDigit(msg[i - 1]))
+                {
+                    i = msg.IndexOf("0 rows", i + 1);
+                }
 
                 if (i != -1)
                 {
