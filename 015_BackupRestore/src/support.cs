@@ -128,7 +128,7 @@ namespace BackupRestore
                 dbbackup.StartInfo.CreateNoWindow = true;
                 dbbackup.StartInfo.FileName = dbbackuploc;
                 dbbackup.StartInfo.Arguments = "-c \"UID=" + userid + ";pwd=" + pass + ";dsn=" + dsn + "\" -y -q \"" + output + "/Ship Database Active/Active/\"";
-                string temploc = dbbackup.StartInfo.FileName + " " + dbbackup.StartInfo.Arguments.Replace(pass, "PASSWORD");
+                string temploc = dbbackup.StartInfo.FileName + " " + (string.IsNullOrEmpty(pass) ? dbbackup.StartInfo.Arguments : dbbackup.StartInfo.Arguments.Replace(pass, "PASSWORD"));
                 log.write("Running " + temploc);
                 dbbackup.Start();
                 dbbackup.WaitForExit();
@@ -188,8 +188,12 @@ namespace BackupRestore
                 if (sqlget.Start())
                 {
                     StreamReader msg = sqlget.StandardOutput;
+                    string[] lines = msg.ReadToEnd().Split('\n');
                     sqlget.WaitForExit();
-                    stuff = msg.ReadToEnd().Split('\n')[2];
+                    if (lines.Length > 2)
+                    {
+                        stuff = lines[2];
+                    }
                 }
 
                 DirectoryInfo dir1 = new DirectoryInfo(program_dir);
