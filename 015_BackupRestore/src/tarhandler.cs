@@ -98,7 +98,7 @@ namespace BackupRestore
                 string temp = "";
                 if (file.Length - parentdirectory.Length - 1 > 100)
                 {
-                    temp = file.Substring(parentdirectory.Length + 1, 99-parentdirectory.Length-1);
+                    temp = file.Substring(parentdirectory.Length + 1, 99);
                     System.Text.Encoding.ASCII.GetBytes(temp).CopyTo(headinfo, 0);
                 }
                 else
@@ -121,8 +121,8 @@ namespace BackupRestore
             }
             System.Text.Encoding.ASCII.GetBytes("                    ").CopyTo(headinfo, 136); //20 chars, reset the time and checksum
            
-            TimeSpan ts = (fileinfo.CreationTimeUtc - new DateTime(1970, 1, 1, 0, 0, 0, 0));
-            int stuff = Convert.ToInt32(ts.TotalSeconds) - 1;
+            TimeSpan ts = (fileinfo.LastWriteTimeUtc - new DateTime(1970, 1, 1, 0, 0, 0, 0));
+            int stuff = Convert.ToInt32(ts.TotalSeconds);
             System.Text.Encoding.ASCII.GetBytes(Convert.ToString(stuff, 8).PadRight(12 - stuff.ToString().Length, ' ')).CopyTo(headinfo, 136);
 
             //Calculate Checksum
@@ -174,7 +174,8 @@ namespace BackupRestore
             System.Text.Encoding.ASCII.GetBytes("     0 ").CopyTo(headinfo, 116);
             if ((fileinfo.Attributes & FileAttributes.Directory) == FileAttributes.Directory)
             {
-                System.Text.Encoding.ASCII.GetBytes("          0 ").CopyTo(headinfo, 124);
+                string dirlength = Convert.ToString(file.Length - parentdirectory.Length - 1, 8);
+                System.Text.Encoding.ASCII.GetBytes(dirlength.PadLeft(11 - dirlength.Length, ' ')).CopyTo(headinfo, 124);
             }
             else
             {
@@ -236,13 +237,13 @@ namespace BackupRestore
                 tarfile = File.OpenWrite(folderout);
                 if (dirpath.Directory.FullName.ToString() == null)
                 {
-                    parentdirectory = GetShortPath(dirpath.FullName.ToString());
+                    parentdirectory = dirpath.FullName.ToString();
                 }
                 else
                 {
-                    parentdirectory = GetShortPath(dirpath.Directory.FullName.ToString());
+                    parentdirectory = dirpath.Directory.FullName.ToString();
                 }
-                traverse(filein);
+                traverse(dirpath.FullName);
                 for (int i = 0; i < 1024; i++)
                 {
                     tarfile.WriteByte(Convert.ToByte('\0'));
@@ -253,7 +254,10 @@ namespace BackupRestore
             catch (Exception ex)
             {
                  ex.Message.ToString();
-                 tarfile.Close();
+                 if (tarfile != null)
+                 {
+                     tarfile.Close();
+                 }
                  return 0;
             }
         }
