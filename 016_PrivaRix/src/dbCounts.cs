@@ -229,13 +229,26 @@ namespace PrivaRix
             int k = 1;
 
 
-            // Unlike the other methods, nothing here is caught and neither the reader nor the
-            // connection is closed, so errors reach the caller.
-            reader = cmd.ExecuteReader();
-
-            while (reader.Read())
+            // Unlike the other methods, nothing here is caught, so errors reach the caller.
+            try
             {
-                k = Convert.ToInt32(reader[0].ToString());
+                reader = cmd.ExecuteReader();
+
+                while (reader.Read())
+                {
+                    k = Convert.ToInt32(reader[0].ToString());
+                }
+            }
+            finally
+            {
+                if (reader != null)
+                {
+                    reader.Close();
+                }
+                if (cmd != null && cmd.Connection != null)
+                {
+                    cmd.Connection.Close();
+                }
             }
 
             return k;
