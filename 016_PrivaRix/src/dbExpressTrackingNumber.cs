@@ -250,8 +250,8 @@ namespace PrivaRix
             arCmd.Parameters.Add("@EndTrackingNumber",etn.EndTrackingNumber);
             arCmd.Parameters.Add("@Type",etn.Type);            
 
-            // Both SAException and every other exception are logged and swallowed, so the caller
-            // cannot tell whether the row was inserted.
+            // Both SAException and every other exception are logged and rethrown, so the caller
+            // can tell whether the row was inserted.
             try
             {
                 arCmd.ExecuteNonQuery();
@@ -260,11 +260,13 @@ namespace PrivaRix
             catch(SAException e)
             {                
                 garlato.LogException("dbExpressTrackingNumber.cs::InsertTrackingNumber()::Exception message is "+e.Message.ToString());
+                throw;
             }
 
             catch(Exception ex)
             {                
                 garlato.LogException("dbExpressTrackingNumber.cs::InsertTrackingNumber()::Exception message is "+ex.Message.ToString());
+                throw;
             }
 
             finally 
@@ -313,7 +315,7 @@ namespace PrivaRix
 
             try
             {
-                // Errors of every kind are logged and swallowed, and the connection is closed in
+                // Errors of every kind are logged and rethrown, and the connection is closed in
                 // finally.
                 arCmd.ExecuteNonQuery();
             }
@@ -321,11 +323,13 @@ namespace PrivaRix
             catch(SAException e)
             {                
                 garlato.LogException("dbExpressTrackingNumber.cs::updateExpressTracking()::Exception message is "+e.Message.ToString());
+                throw;
             }
 
             catch(Exception ex)
             {                
                 garlato.LogException("dbExpressTrackingNumber.cs::updateExpressTracking()::Exception message is "+ex.Message.ToString());
+                throw;
             }
 
             finally 
