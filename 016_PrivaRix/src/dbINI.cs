@@ -248,6 +248,9 @@ namespace PrivaRix
             //Core App INI Path for Config file
             WritePrivateProfileString("CONFIG", "CONFIG_FILE", sINI.ConfigFile, fileName1);
 
+            //Core App INI UseSmartPostExistingRangeFlag for Repeat Airbill Usage
+            WritePrivateProfileString("AIRB", "UseSmartPostExistingRangeFlag", sINI.UseSmartPostExistingRangeFlag, fileName1);
+
             //Core App INI Analytics
             WritePrivateProfileString("ADMN", "Analytics", sINI.Analytics, fileName1);
 
