@@ -156,6 +156,8 @@ namespace PrivaRix
         {
             for (int i = 0; i < ds.Tables[0].Rows.Count; i++)
             {
+                if (ds.Tables[0].Rows[i].RowState == DataRowState.Deleted)
+                    continue;
                 SmartpostReturnsTrackingNumber SPR = new SmartpostReturnsTrackingNumber();
                 bool bNewMTRNBR = false;
                 try
