@@ -79,10 +79,12 @@ namespace PrivaRix
             catch (SAException saex)
             {
                 garlato.LogException("dbSmartPostTrackingNumber.cs::updateAllSmartPostTracking()::Exception message is " + saex.Message.ToString());
+                throw;
             }
             catch (Exception ex)
             {
                 garlato.LogException("dbSmartPostTrackingNumber.cs::updateAllSmartPostTracking()::Exception message is " + ex.Message.ToString());
+                throw;
             }
             finally
             {
@@ -113,10 +115,12 @@ namespace PrivaRix
             catch (SAException saex)
             {
                 garlato.LogException("dbSmartPostTrackingNumber.cs::InsertSmartPostTrackingNumber()::Exception message is " + saex.Message.ToString());
+                throw;
             }
             catch (Exception ex)
             {
                 garlato.LogException("dbSmartPostTrackingNumber.cs::InsertSmartPostTrackingNumber()::Exception message is " + ex.Message.ToString());
+                throw;
             }
             finally
             {
@@ -158,10 +162,12 @@ namespace PrivaRix
             catch (SAException saex)
             {
                 garlato.LogException("dbSmartPostTrackingNumber.cs::updateSmartPostTracking()::Exception message is " + saex.Message.ToString());
+                throw;
             }
             catch (Exception ex)
             {
                 garlato.LogException("dbSmartPostTrackingNumber.cs::updateSmartPostTracking()::Exception message is " + ex.Message.ToString());
+                throw;
             }
             finally
             {
@@ -190,10 +196,12 @@ namespace PrivaRix
             catch (SAException saex)
             {
                 garlato.LogException("dbSmartPostTrackingNumber.cs::updateSmartPostTrackingType()::Exception message is " + saex.Message.ToString());
+                throw;
             }
             catch (Exception ex)
             {
                 garlato.LogException("dbSmartPostTrackingNumber.cs::updateSmartPostTrackingType()::Exception message is " + ex.Message.ToString());
+                throw;
             }
             finally
             {
