@@ -42,7 +42,7 @@ namespace PrivaRix
                 dbRegistry reg = new dbRegistry();
                 GARLATORegistry objRegistry = reg.getRegistryValues();
                 _sStateDataPath = objRegistry.InstallPath + System.Configuration.ConfigurationManager.AppSettings["StateData"].ToString();
-                fs = File.Open(_sStateDataPath, FileMode.Open);
+                fs = File.Open(_sStateDataPath, FileMode.Open, FileAccess.Read, FileShare.Read);
                 sr = new StreamReader(fs);
                 string AllStates;
                 AllStates = sr.ReadToEnd();
@@ -84,8 +84,10 @@ namespace PrivaRix
             }
             finally
             {
-                sr.Close();
-                fs.Close();
+                if (sr != null)
+                    sr.Close();
+                if (fs != null)
+                    fs.Close();
             }
 			return (states) ;
 		}
@@ -123,8 +125,8 @@ namespace PrivaRix
 			return states ;
 		}
 		/// <summary>
-		/// Reads keys 1 through 15 of the [provinces] section. A missing key returns "", and Split
-		/// then yields one element, so the [1] index throws.
+		/// Reads keys 1 through 15 of the [provinces] section. A missing or blank key returns "",
+		/// which ends the list as a blank code does in getCanadaStates.
 		/// </summary>
 		public ArrayList getCanadaStates1()
 		{
@@ -139,6 +141,8 @@ namespace PrivaRix
 				sinfo=sReturn.ToString();
 				string[] sElements;
 				sElements=sinfo.Split('-');
+				if (sElements[0].Trim()=="")
+					break;
 				DorreVel.States obj = new DorreVel.States();
 				obj.StateCode = sElements[0].Trim();
 				obj.StateName = sElements[1].Trim();
