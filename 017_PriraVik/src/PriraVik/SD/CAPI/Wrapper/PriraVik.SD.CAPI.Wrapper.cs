@@ -168,7 +168,7 @@ namespace PriraVik.SD.CAPI.Wrapper
                     for (num2 = 0; num2 < num1; num2++)
                     {
                         helper1 = (IXeClientControlEvent_SinkHelper)this.m_aEventSinkHelpers[num2];
-                        if (helper1.m_OnEndSessionDelegate != null)
+                        if (helper1.m_OnEndSessionDelegate != null && helper1.m_OnEndSessionDelegate.Equals(handler1))
                         {
                             this.m_aEventSinkHelpers.RemoveAt(num2);
                             this.m_ConnectionPoint.Unadvise(helper1.m_dwCookie);
@@ -208,7 +208,7 @@ namespace PriraVik.SD.CAPI.Wrapper
                     for (num2 = 0; num2 < num1; num2++)
                     {
                         helper1 = (IXeClientControlEvent_SinkHelper)this.m_aEventSinkHelpers[num2];
-                        if (helper1.m_OnMessageTextDelegate != null)
+                        if (helper1.m_OnMessageTextDelegate != null && helper1.m_OnMessageTextDelegate.Equals(handler1))
                         {
                             this.m_aEventSinkHelpers.RemoveAt(num2);
                             this.m_ConnectionPoint.Unadvise(helper1.m_dwCookie);
@@ -248,7 +248,7 @@ namespace PriraVik.SD.CAPI.Wrapper
                     for (num2 = 0; num2 < num1; num2++)
                     {
                         helper1 = (IXeClientControlEvent_SinkHelper)this.m_aEventSinkHelpers[num2];
-                        if (helper1.m_OnProgressDelegate != null)
+                        if (helper1.m_OnProgressDelegate != null && helper1.m_OnProgressDelegate.Equals(handler1))
                         {
                             this.m_aEventSinkHelpers.RemoveAt(num2);
                             this.m_ConnectionPoint.Unadvise(helper1.m_dwCookie);
