@@ -171,7 +171,7 @@ namespace PriraVik.SD.Integration.InstallTools
 
                         if (procPath.Contains(executeDir))
                         {
-                            string prName2 = prName + ".exe";
+                            string prName2 = Path.GetFileNameWithoutExtension(prName);
                             if (procsToSkip.Contains(prName.ToUpper()) || procsToSkip.Contains(prName2.ToUpper()))
                             {
                                 LogMessage("Not stopping " + prName, LogSeverity.Debug);
@@ -250,6 +250,7 @@ namespace PriraVik.SD.Integration.InstallTools
                     //continue to check the service until the allowed timeout is past or the service stops
                     bool keepWaiting = true;
                     int current_elapsed_milliseconds = 0;
+                    Stopwatch waitTimer = Stopwatch.StartNew();
                     while (keepWaiting)
                     {
                         Thread.Sleep(1);
@@ -257,7 +258,7 @@ namespace PriraVik.SD.Integration.InstallTools
                         sc.Refresh();
 
                         //don't wait longer than 5 minutes
-                        if (sc.Status == ServiceControllerStatus.Running || current_elapsed_milliseconds > 300000)
+                        if (sc.Status == ServiceControllerStatus.Running || waitTimer.ElapsedMilliseconds > 300000)
                             keepWaiting = false;
 
                         if (sc.Status == ServiceControllerStatus.Stopped)
@@ -315,6 +316,7 @@ namespace PriraVik.SD.Integration.InstallTools
                     //continue to check the service until the allowed timeout is past or the service stops
                     bool keepWaiting = true;
                     int current_elapsed_milliseconds = 0;
+                    Stopwatch waitTimer = Stopwatch.StartNew();
                     while (keepWaiting)
                     {
                         Thread.Sleep(1);
@@ -323,7 +325,7 @@ namespace PriraVik.SD.Integration.InstallTools
 
 
                         //don't wait longer than 5 minutes
-                        if (sc.Status == ServiceControllerStatus.Stopped || current_elapsed_milliseconds > 300000)
+                        if (sc.Status == ServiceControllerStatus.Stopped || waitTimer.ElapsedMilliseconds > 300000)
                             keepWaiting = false;
 
                         //check to see if we are in start pending - if so - then the probably have more to do - go ahead and call teh stop a second time
