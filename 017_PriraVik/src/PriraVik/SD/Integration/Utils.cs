@@ -22,7 +22,7 @@ namespace PriraVik.SD.Integration
                     bool notInstalled = false;
 
 
-                    RegistryKey pathKey = Registry.LocalMachine.OpenSubKey(@"SOFTWARE\CAMDM\CAMDM\Client", true);
+                    RegistryKey pathKey = Registry.LocalMachine.OpenSubKey(@"SOFTWARE\CAMDM\CAMDM\Client", false);
                     if (pathKey == null)
                         notInstalled = true;
                     pathKey.Close();
