@@ -1,6 +1,7 @@
 using System.Configuration.Install;
 using System;
 using System.ServiceProcess;
+using System.Reflection;
 
 namespace SolmeFen
 {
@@ -37,7 +38,12 @@ namespace SolmeFen
                         break;
                     case "console":
                     case "c":
-                        ServiceBase.Run(ServicesToRun);
+                        foreach (var service in ServicesToRun)
+                            typeof(ServiceBase).GetMethod("OnStart", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(service, new object[] { new string[0] });
+                        Console.WriteLine("Press Enter to stop.");
+                        Console.ReadLine();
+                        foreach (var service in ServicesToRun)
+                            typeof(ServiceBase).GetMethod("OnStop", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(service, null);
                         break;
                 }
 
