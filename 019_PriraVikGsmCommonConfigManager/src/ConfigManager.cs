@@ -196,13 +196,13 @@ namespace PriraVik.Gsm.Common.ConfigManager
                 // becomes C:\Logs\ClientLogs.
                 string defaultDir = BuildPath(DataFileLocations.Instance.LogDirectory, "ClientLogs");
 
-                GetProfileString("SHIPNET2000/LOGGING/DF", "CLIENTLOGDIR", out dir, defaultDir);
+                GetProfileString("SHIPNET2000/LOGGING/DF", "CLIENTLOGDIR", out dir, defaultDir, true);
 
                 return dir;
             }
             set
             {
-                SetProfileValue("SHIPNET2000/LOGGING/DF", "CLIENTLOGDIR", value);
+                SetProfileValue("SHIPNET2000/LOGGING/DF", "CLIENTLOGDIR", value, true);
             }
         }
         public string ServerLoggingDirectory
@@ -214,13 +214,13 @@ namespace PriraVik.Gsm.Common.ConfigManager
                 // The server default is the log directory itself, with no subfolder.
                 string defaultDir = DataFileLocations.Instance.LogDirectory;
 
-                GetProfileString("SHIPNET2000/LOGGING/DF", "SERVERLOGDIR", out dir, defaultDir);
+                GetProfileString("SHIPNET2000/LOGGING/DF", "SERVERLOGDIR", out dir, defaultDir, true);
 
                 return dir;
             }
             set
             {
-                SetProfileValue("SHIPNET2000/LOGGING/DF", "SERVERLOGDIR", value);
+                SetProfileValue("SHIPNET2000/LOGGING/DF", "SERVERLOGDIR", value, true);
             }
         }
 
