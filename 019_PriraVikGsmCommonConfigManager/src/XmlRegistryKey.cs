@@ -47,7 +47,8 @@ namespace PriraVik.Gsm.Common.ConfigManager
       private EventWaitHandle _RefreshEventHandle;
       private Mutex _IntraProcessMutex;
       /// <summary>
-      /// While true, readers wait on the in-process mutex before touching _xmlDoc.
+      /// True while this process writes or reloads _xmlDoc; readers hold the in-process mutex
+      /// while they read it.
       /// </summary>
       private bool _isUpdatingOrWriting;
 
@@ -132,7 +133,15 @@ namespace PriraVik.Gsm.Common.ConfigManager
             // Named global mutex that serialises writers across processes. It must be taken before
             // the in-process mutex, and the listener thread takes them in the same order.
             objTmplt = new Mutex(false, _mutexIdentifier, out blnVal, _mutexSecuritySettiongs);
-            objTmplt.WaitOne();
+            try
+            {
+               objTmplt.WaitOne();
+            }
+            catch (AbandonedMutexException ame)
+            {
+               // The abandoned mutex is now owned by this thread, so the write goes ahead.
+               LogException(sMethod + "Caught an abandoned mutex: " + ame.Message);
+            }
             LogMessage( "Saving value: " + valName + " " + val.ToString());
             _IntraProcessMutex.WaitOne();
             _isUpdatingOrWriting = true;
@@ -301,21 +310,24 @@ namespace PriraVik.Gsm.Common.ConfigManager
 			try
 			{
 				LogMessage("Waiting for Intraprocess mutex in GetStringValue");
-            // Waits for a write or reload in progress in this process, then releases the mutex at
-            // once. The read itself runs without holding it.
-            if (_isUpdatingOrWriting)
+            // Holds the in-process mutex while the document is read, so a write or reload in
+            // this process cannot change it meanwhile. It is released before any SetValue call.
+            _IntraProcessMutex.WaitOne();
+            try
             {
-               _IntraProcessMutex.WaitOne();
+               LogMessage("Got Intraprocess Mutex in GetStringValue");
+               strPath = BuildPath(new String[] { ROOT_KEY_NAME, path, valName });
+               node = _xmlDoc.SelectSingleNode(strPath);
+               if (node != null)
+               { 
+                  retVal = node.InnerText;
+               }
+            }
+            finally
+            {
                _IntraProcessMutex.ReleaseMutex();
             }
-            LogMessage("Got Intraprocess Mutex in GetStringValue");
-            strPath = BuildPath(new String[] { ROOT_KEY_NAME, path, valName });
-            node = _xmlDoc.SelectSingleNode(strPath);
-            if (node != null)
-            { 
-               retVal = node.InnerText;
-            }
-            else
+            if (node == null)
             {
                if (defaultVal == null)
                {
@@ -393,13 +405,17 @@ namespace PriraVik.Gsm.Common.ConfigManager
             path = path.ToUpper();
             sPath = "PRIRAVIK[@TYPE='ROOT']/" + path;
             LogMessage("Waiting for IntraProcess Mutex in KeyExists");
-            if (_isUpdatingOrWriting)
+            _IntraProcessMutex.WaitOne();
+            LogMessage("Got Intraprocess Mutex in KeyExists");
+            XmlNode objNode;
+            try
             {
-               _IntraProcessMutex.WaitOne();
+               objNode = _xmlDoc.SelectSingleNode(sPath);
+            }
+            finally
+            {
                _IntraProcessMutex.ReleaseMutex();
             }
-            LogMessage("Got Intraprocess Mutex in KeyExists");
-            XmlNode objNode = _xmlDoc.SelectSingleNode(sPath);
             if (objNode != null)
             {
                blnExists = true;
@@ -441,11 +457,7 @@ namespace PriraVik.Gsm.Common.ConfigManager
 
 			try
 			{
-            if (_isUpdatingOrWriting)
-            {
-               _IntraProcessMutex.WaitOne();
-               _IntraProcessMutex.ReleaseMutex();
-            }
+            _IntraProcessMutex.WaitOne();
 
             node = _xmlDoc.SelectSingleNode(compleatPath);
 
@@ -486,6 +498,10 @@ namespace PriraVik.Gsm.Common.ConfigManager
                 LogException(sMethod + " - Error getting child nodes for " + compleatPath
 					+ " Error " + e.Message);
 			}
+			finally
+			{
+				_IntraProcessMutex.ReleaseMutex();
+			}
 
 			return subs;
 		}
@@ -504,7 +520,15 @@ namespace PriraVik.Gsm.Common.ConfigManager
 
             Boolean blnVal = false;
             objTmplt = new Mutex(false, _mutexIdentifier, out blnVal, _mutexSecuritySettiongs);
-            objTmplt.WaitOne();
+            try
+            {
+               objTmplt.WaitOne();
+            }
+            catch (AbandonedMutexException ame)
+            {
+               // The abandoned mutex is now owned by this thread, so the delete goes ahead.
+               LogException(sMethod + "Caught an abandoned mutex: " + ame.Message);
+            }
             _isUpdatingOrWriting = true;
             LogMessage("Deleting Item: path = " + path);
             _IntraProcessMutex.WaitOne(); 
@@ -557,25 +581,36 @@ namespace PriraVik.Gsm.Common.ConfigManager
 			{
 				_RefreshEventHandle.WaitOne();
 				Mutex objTmplt = null;
+				bool intraHeld = false;
 				try
 				{
                     bool blnVal = false;
                     objTmplt = new Mutex(false, _mutexIdentifier, out blnVal, _mutexSecuritySettiongs);
-                    objTmplt.WaitOne();
+                    try
+                    {
+                        objTmplt.WaitOne();
+                    }
+                    catch (AbandonedMutexException ame)
+                    {
+                        // The abandoned mutex is now owned by this thread, so the reload goes ahead.
+                        LogException(sMethod + "Caught an abandoned mutex: " + ame.Message);
+                    }
 
 					if (!_bEventIntiator)
 					{
                         _IntraProcessMutex.WaitOne();
+                        intraHeld = true;
                         _isUpdatingOrWriting = true;
                         // A new document is loaded, so readers in this process never see a
                         // half-loaded tree.
-                        _xmlDoc = new XmlDocument();
+                        XmlDocument newDoc = new XmlDocument();
 						using(FileStream fs = new FileStream(_fileName, FileMode.Open, FileAccess.Read, FileShare.ReadWrite))
 						{
 							LogMessage("Loading(Refresh Event) " + _fileName + " from Disk");
-							_xmlDoc.Load(fs);
+							newDoc.Load(fs);
 							fs.Close();
 						}
+                        _xmlDoc = newDoc;
 					}
 				}
 				catch (AbandonedMutexException e)
@@ -591,12 +626,13 @@ namespace PriraVik.Gsm.Common.ConfigManager
 					// The event is manual-reset, so it stays set until reset here. Every waiting
 					// process wakes once for each Set.
 					_RefreshEventHandle.Reset();
-                    if (!_bEventIntiator)
+                    if (intraHeld)
                     {
                         _isUpdatingOrWriting = false;
                         _IntraProcessMutex.ReleaseMutex();
                     }
-                    objTmplt.ReleaseMutex();
+                    if (objTmplt != null)
+                        objTmplt.ReleaseMutex();
                     // Cleared after each event, so the next change from another process is
                     // reloaded.
                     _bEventIntiator = false;
