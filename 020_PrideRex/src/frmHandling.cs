@@ -405,7 +405,7 @@ namespace PrideRex
 				// "12.345" is stored as 1234. Text that cannot be parsed throws here, after the
 				// type and level were already written, and the caller only logs it, so the old
 				// amount is kept.
-				_variableHandling.GroundVariableHandlingAmount = (int) (100.0 * Convert.ToDouble(txtHandlingChargeAmount.Text.Equals("")? "0": txtHandlingChargeAmount.Text));
+				_variableHandling.GroundVariableHandlingAmount = (int) (100m * (decimal) Convert.ToDouble(txtHandlingChargeAmount.Text.Equals("")? "0": txtHandlingChargeAmount.Text));
 				
 			}
 		}
@@ -428,7 +428,7 @@ namespace PrideRex
 					_variableHandling.TDGroundVariableHandlingLevel =  0;
 				}
 
-				_variableHandling.TDGroundVariableHandlingAmount = (int) (100.0 * Convert.ToDouble(txtHandlingChargeAmount.Text.Equals("")? "0": txtHandlingChargeAmount.Text));
+				_variableHandling.TDGroundVariableHandlingAmount = (int) (100m * (decimal) Convert.ToDouble(txtHandlingChargeAmount.Text.Equals("")? "0": txtHandlingChargeAmount.Text));
 				
 			}
 		}
@@ -454,7 +454,7 @@ namespace PrideRex
 					_variableHandling.ExpressVariableHandlingLevel =  1;
 				}
 
-				_variableHandling.ExpressVariableHandlingAmount = (int) (100.0 * Convert.ToDouble(txtHandlingChargeAmount.Text.Equals("")? "0": txtHandlingChargeAmount.Text));
+				_variableHandling.ExpressVariableHandlingAmount = (int) (100m * (decimal) Convert.ToDouble(txtHandlingChargeAmount.Text.Equals("")? "0": txtHandlingChargeAmount.Text));
 				
 			}
 		}
@@ -476,7 +476,7 @@ namespace PrideRex
 					_variableHandling.TDExpressVariableHandlingLevel =  0;
 				}
 
-				_variableHandling.TDExpressVariableHandlingAmount = (int) (100.0 * Convert.ToDouble(txtHandlingChargeAmount.Text.Equals("")? "0": txtHandlingChargeAmount.Text));
+				_variableHandling.TDExpressVariableHandlingAmount = (int) (100m * (decimal) Convert.ToDouble(txtHandlingChargeAmount.Text.Equals("")? "0": txtHandlingChargeAmount.Text));
 			}
 		}
 
@@ -537,6 +537,10 @@ namespace PrideRex
 				if (_customer1.OrigCntryCd != "US")
 				{
 					ddlServiceType.Items.Remove(SMARTPOST_SERVICE_TYPE);
+				}
+				else if (ddlServiceType.Items.IndexOf(SMARTPOST_SERVICE_TYPE) == -1)
+				{
+					ddlServiceType.Items.Add(SMARTPOST_SERVICE_TYPE);
 				}
 			}
 		}
@@ -763,7 +767,7 @@ namespace PrideRex
 
 				// Same conversion as the other services: empty text is zero, and the value is
 				// truncated to whole hundredths.
-				_variableHandling.SmartpostVariableHandlingAmount = (int) (100.0 * Convert.ToDouble(txtHandlingChargeAmount.Text.Equals("")? "0": txtHandlingChargeAmount.Text));
+				_variableHandling.SmartpostVariableHandlingAmount = (int) (100m * (decimal) Convert.ToDouble(txtHandlingChargeAmount.Text.Equals("")? "0": txtHandlingChargeAmount.Text));
 			}
 		}
 
