@@ -246,27 +246,26 @@ namespace PrideRex
                 if ((_serverINI != null) && (_registry != null))
                 {
 
-                    // Each assignment throws if the stored string is not a whole number or falls
-                    // outside the box's designer range (for example CommCheckInterval "12" against
-                    // 24–72). The catch then skips every later field and EnableControls, so those
-                    // controls keep their earlier values. A null string converts to 0, which is
-                    // below most minimums.
-                    nupExpressHourlyUpload.Value = Convert.ToInt32(_registry.HourlyUploadInterval);
-                    nupHourlyUpload.Value = Convert.ToInt32(_registry.HourlyUploadRetention);
-                    nupCommCheck.Value = Convert.ToInt32(_serverINI.CommCheckInterval);
+                    // Each stored number is clamped into the box's designer range (for example
+                    // CommCheckInterval "12" against 24–72 shows 24). A string that is not a whole
+                    // number is logged and leaves that box as it was, and loading carries on. A
+                    // null string converts to 0, which is below most minimums.
+                    SetNumericValue(nupExpressHourlyUpload, _registry.HourlyUploadInterval);
+                    SetNumericValue(nupHourlyUpload, _registry.HourlyUploadRetention);
+                    SetNumericValue(nupCommCheck, _serverINI.CommCheckInterval);
                     // Kept as the raw string and written back unchanged by updateServerINI unless
                     // the buffer dialog returns OK.
                     bufferSizeValue = _serverINI.TransactionBufferSize;
-                    nupCommLogging.Value = Convert.ToInt32(_registry.CommLogRetention);
-                    nupTrackingFile.Value = Convert.ToInt32(_registry.TrackingFileRetention);
-                    nupGroundHourlyUpload.Value = Convert.ToInt32(_registry.EPDIFileRetention);
-                    nupGCIURetention.Value = Convert.ToInt32(_registry.GCIUFileRetention);
-                    nupTimeLapseToForceUpload.Value = Convert.ToInt32(_registry.TimeLapseToForceUpload);
+                    SetNumericValue(nupCommLogging, _registry.CommLogRetention);
+                    SetNumericValue(nupTrackingFile, _registry.TrackingFileRetention);
+                    SetNumericValue(nupGroundHourlyUpload, _registry.EPDIFileRetention);
+                    SetNumericValue(nupGCIURetention, _registry.GCIUFileRetention);
+                    SetNumericValue(nupTimeLapseToForceUpload, _registry.TimeLapseToForceUpload);
                     // The designer caps this box at 3, so a stored "99" needs Maximum raised
                     // first; setting a Value above Maximum throws. Once raised, Maximum stays 99
                     // for the life of the control.
                     if (_registry.LabelBufferRetention == "99") { labelBufferRetentionNumericBox.Maximum = 99; labelBufferRetentionNumericBox.Value = 99; }
-                    else { labelBufferRetentionNumericBox.Value = Convert.ToInt32(_registry.LabelBufferRetention); }
+                    else { SetNumericValue(labelBufferRetentionNumericBox, _registry.LabelBufferRetention); }
                     // Only an exact "N" turns analytics off. Other text, such as "n" or "", turns
                     // it on. Saving writes "Y" or "N".
                     chkAnalytics.Checked = _serverINI.Analytics.Equals("N") ? false : true;
@@ -323,6 +322,17 @@ namespace PrideRex
                 EnableControls();
             }
             catch (Exception ex) { errorlogging.LogException("ucAdvancedSettings.cs::PopulateFields()::Exception message is " + ex.Message.ToString()); }
+        }
+        /// <summary>
+        /// Sets a numeric box from a stored string, clamped into the box's range.
+        /// </summary>
+        private void SetNumericValue(NumericUpDown box, string stored)
+        {
+            try
+            {
+                box.Value = Math.Max(box.Minimum, Math.Min(box.Maximum, Convert.ToInt32(stored)));
+            }
+            catch (Exception ex) { errorlogging.LogException("ucAdvancedSettings.cs::SetNumericValue()::" + box.Name + "::Exception message is " + ex.Message.ToString()); }
         }
         /// <summary>
         /// Update ServerIni class values
