@@ -898,7 +898,7 @@ namespace PrideRex
 
 		private void ddlGndCODRetRef_SelectionChangeCommitted(object sender, EventArgs e)
 		{
-			this.ddlGndCODRetRef_PopulateCustomer(this.ddlGndCODRetRef.SelectedItem.ToString(), _customer, _rnl);
+			this.ddlGndCODRetRef_PopulateCustomer(this.ddlGndCODRetRef.SelectedIndex.ToString(), _customer, _rnl);
 		}
 
 		private void lbGndCODRetRef_Click(object sender, EventArgs e)
