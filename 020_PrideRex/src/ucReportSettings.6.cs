@@ -59,9 +59,9 @@ namespace PrideRex
                 Reports report = new Reports();
 
                 // report and _report are the same object, so every Code assignment below also
-                // changes _report.Code. When this handler returns, _report carries the code of the
-                // last report written, not the code it had before.
+                // changes _report.Code. The original code is put back once all reports are written.
                 report = _report;
+                string strOriginalCode = _report.Code;
 
                 // Copy to Domestic Reports
 
@@ -658,6 +658,8 @@ namespace PrideRex
                     report.Code = "056";
                     repDM.updateReportsDetail(report, _dsReport, bCopyPrintOptions);
                 }
+
+                _report.Code = strOriginalCode;
             }
         }
 
