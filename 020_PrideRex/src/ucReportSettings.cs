@@ -260,12 +260,11 @@ namespace PrideRex
         {
             // Cancelling the dialog leaves the printer text and the customer settings unchanged.
             DialogResult result = printDialog1.ShowDialog();
-            if (result == DialogResult.OK)
+            if (result == DialogResult.OK && tvList.SelectedNode != null)
             {
                 txtPrinter.Text = printDialog1.PrinterSettings.PrinterName;
                 // Only the report under the selected tree node receives the printer. If no node is
-                // selected, SelectedNode is null and this line throws, after the text box has
-                // already been changed.
+                // selected, neither the text box nor the customer settings change.
                 txtPrinter_PopulateCustomer(txtPrinter.Text, tvList.SelectedNode.Name);
             }
         }
@@ -273,12 +272,11 @@ namespace PrideRex
         private void btnLabel_Click(object sender, EventArgs e)
         {
             DialogResult result = folderBrowserDialog1.ShowDialog();
-            if (result == DialogResult.OK)
+            if (result == DialogResult.OK && tvList.SelectedNode != null)
             {
                 txtDirectory.Text = folderBrowserDialog1.SelectedPath;
-                // The folder is saved for the selected node's report, and the same null-selection
-                // case applies. If the dialog is cancelled, neither the text box nor the customer
-                // settings change.
+                // The folder is saved for the selected node's report. If no node is selected or the
+                // dialog is cancelled, neither the text box nor the customer settings change.
                 txtDirectory_PopulateCustomer(txtDirectory.Text, tvList.SelectedNode.Name);
             }
         }
