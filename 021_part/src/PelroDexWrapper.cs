@@ -333,7 +333,7 @@ public partial class PelroDexWrapper : CrsvWrapper
                 }
             }
         }
-        else
+        else if (response.actualRateIndicator != null)
         {
             // find the custom rate that matches the indicator
             for (int i = 0; i < rateList.GetLength(0); ++i)
