@@ -72,7 +72,7 @@ namespace com.priravik.nxgen.errh.v2.service
             java.lang.Integer this_p = ((com.priravik.nxgen.errh.v2.service.SortNotif)arg0).getPrio();
             java.lang.Integer other_p = ((com.priravik.nxgen.errh.v2.service.SortNotif)arg1).getPrio();
             int toReturn = this_p.compareTo(other_p);
-            return (toReturn == 0) ? 1 : toReturn;
+            return toReturn;
         }
 
         /**
