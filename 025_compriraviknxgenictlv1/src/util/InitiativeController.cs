@@ -608,11 +608,11 @@ public partial class InitiativeController: InitiativeControllerInterface {
         string unClassMethod = UNCLASSDOT + meth;
         LoggingUtil.logMethodEntry(UNCLASS, meth, null,logger);
 
-        // A null rule domain becomes " ", the same key lookups use for null or empty request
+        // A null or empty rule domain becomes " ", the same key lookups use for null or empty request
         // domains. A rule with no domain therefore applies to every domain at its initiative
         // level.
         InitiativeContextType irt = new InitiativeContextType
-             (rule.getInitiativeId(),rule.getDomain()==null ? " " : rule.getDomain());
+             (rule.getInitiativeId(),rule.getDomain()==null || rule.getDomain().Length == 0 ? " " : rule.getDomain());
         
         string status = rule.getStatus();
         // A rule with no status is treated as ENABLED and a warning is logged. The manifest is
@@ -663,8 +663,8 @@ public partial class InitiativeController: InitiativeControllerInterface {
                 && matches(mcd.getMiddlewareProductVersion(), cd.getMiddlewareProductVersion())
                 && matches(mcd.getRegion(),cd.getRegion())
                 && matches(mcd.getIntegratorId(),cd.getIntegratorId())
-                && matches(mcd.getCspCredentialKey(),cd.getCspCredentialKey())
-                && matches(mcd.getUserCredentialKey(),cd.getUserCredentialKey());
+                && matchesCredential(mcd.getCspCredentialKey(),cd.getCspCredentialKey())
+                && matchesCredential(mcd.getUserCredentialKey(),cd.getUserCredentialKey());
         }
 
         LoggingUtil.logMethodExit(UNCLASS, meth, "clientDetail verified: " + match,logger);
@@ -690,6 +690,23 @@ public partial class InitiativeController: InitiativeControllerInterface {
             logger.error(buf.ToString(),
                 InitiativeController.CLIENT_DATA_MISMATCH,UNCLASSDOT + "verifyClientData");
             }
+
+        return match;
+    }
+
+    //----------------------------------------------------------
+    /*
+     * Same comparison as matches, but the values are not written to the log.
+     */
+    private bool matchesCredential (string target, string value) {
+        bool match = target == null && value == null ||
+                             target != null && value != null &&
+                            value.Equals(target);
+
+        if (!match && logger != null && logger.errorActive()) {
+            logger.error("Client credential key does not match target",
+                InitiativeController.CLIENT_DATA_MISMATCH,UNCLASSDOT + "verifyClientData");
+        }
 
         return match;
     }
