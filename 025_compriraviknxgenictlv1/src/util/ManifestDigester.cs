@@ -845,8 +845,8 @@ namespace com.priravik.nxgen.ictl.v1.util
 			System.Collections.IEnumerator iter = manifestIndexRuleList.GetEnumerator();
 			while (iter.MoveNext())
 			{
-				System.String ruleString = (System.String)iter.Current;
-				ManifestIndexRule indexRule = getIndexRule(ruleString);
+				System.String ruleString = iter.Current as System.String;
+				ManifestIndexRule indexRule = iter.Current is ManifestIndexRule ? (ManifestIndexRule) iter.Current : getIndexRule(ruleString);
 				// Only index rules whose major and minor match the requested version are turned
 				// back into rules.
 				if (indexRule != null && major == indexRule.getMajor() && minor == indexRule.getMinor())
