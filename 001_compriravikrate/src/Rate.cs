@@ -44,14 +44,15 @@ namespace com.priravik.rate
 		}
 
 		/// <summary>
-		/// Casts without a type or null check, so any other type throws. Null billing weight or dim
-		/// weight on this instance also throws. Package rates, surcharges, scale, zone, actual
+		/// Null or any other type is unequal. Null billing weight or dim weight on this instance
+		/// throws. Package rates, surcharges, scale, zone, actual
 		/// billing weight, one-rate flag and dim divisor type are not compared. GetHashCode is not
 		/// overridden here.
 		/// </summary>
 		public override bool Equals(System.Object o)
 		{
-			Rate theRate = (Rate)o;
+			Rate theRate = o as Rate;
+			if (theRate == null) return false;
 			if (!System.String.Equals(currencyCode, theRate.currencyCode)) return false;
 			if (!System.String.Equals(pricingCode, theRate.pricingCode)) return false;
 			if (!System.String.Equals(rateType, theRate.rateType)) return false;
