@@ -21,6 +21,11 @@ namespace Backend.Tests.Rate
 
         static RateResponse Rate(string origin, string destination, string meter, string rateType, string shipDate, params Weight[] weights)
         {
+            return Rate(DataDirectory, origin, destination, meter, rateType, shipDate, weights);
+        }
+
+        static RateResponse Rate(string dataDirectory, string origin, string destination, string meter, string rateType, string shipDate, params Weight[] weights)
+        {
             var request = new RateRequest();
             request.setService("01");
             request.setBaseServiceCd("01");
@@ -44,7 +49,7 @@ namespace Backend.Tests.Rate
             }
             request.setUserPackages(packages);
             var props = new java.util.Properties();
-            props.put("data.directory", DataDirectory);
+            props.put("data.directory", dataDirectory);
             return new RateBean(props).getRate(request);
         }
 
@@ -81,6 +86,30 @@ namespace Backend.Tests.Rate
             AssertPackage(rates[1].getPackageRates()[0], 57.00, 0, 57.00, 7.13);
             AssertPackage(rates[1].getPackageRates()[1], 42.00, 0, 42.00, 5.25);
             Assert.Equal(111.38, rates[1].getTotalNetCharge(), 2);
+        }
+
+        [Fact]
+        public void EarnedDiscountMinimumLowersTheDiscountAndItsPercent()
+        {
+            // With an earned-discount minimum of $45.00 in eddom.tbl, the 10% discount of $4.75 on
+            // $47.50 would leave $42.75, so the discount drops to $2.50, which is 5.26% of the base.
+            string copy = Path.Combine(Path.GetTempPath(), "rate-" + Guid.NewGuid().ToString("N"));
+            SampleData.CopyDirectory(DataDirectory, copy);
+            try
+            {
+                string eddom = Path.Combine(copy, "1234567", "eddom.tbl");
+                File.WriteAllText(eddom, File.ReadAllText(eddom).Replace("~1000~0~0", "~1000~0~4500"));
+                PackageRate p = Rate(copy, "US:38017:TN", "US:01001:MA", "1234567", "", "20260115", new Weight(10, "LBS")).getActualRate().getPackageRates()[0];
+                Assert.Equal("E", p.getMinChargeCode());
+                Assert.Equal(45.00, p.getNetFreight(), 2);
+                Assert.Equal("EARNED", p.getDiscounts()[0].getType());
+                Assert.Equal(2.50, p.getDiscounts()[0].getAmount(), 2);
+                Assert.Equal(5.26, p.getDiscounts()[0].getPercent(), 2);
+            }
+            finally
+            {
+                Directory.Delete(copy, true);
+            }
         }
 
         [Fact]
