@@ -1,0 +1,101 @@
+using System;
+using System.IO;
+using com.priravik.rate;
+using com.priravik.rate.dao.file;
+using com.priravik.rate.service;
+using Xunit;
+
+namespace Backend.Tests.Rate
+{
+    /// <summary>
+    /// Express tables laid out as the rating engine reads them (the rate scale, the surcharge table
+    /// and the postal code index), rated through RateBean over a copy of the sample data shipped in
+    /// 001_compriravikrate/data (meter 1234567, account 123456789).
+    /// </summary>
+    public class ExpressTablesTests : IDisposable
+    {
+        const string Meter = "1234567", Account = "123456789";
+        const string PoHeader = "PO~PO~1~1~20250101~20271231~123456789~N~0~1~N~N~Y~0~0~0";
+        readonly string data = Path.Combine(Path.GetTempPath(), "expresstables-" + Guid.NewGuid().ToString("N"));
+        readonly java.util.Properties props = new java.util.Properties();
+
+        public ExpressTablesTests()
+        {
+            SampleData.CopyDirectory(SampleData.Shipped, data);
+            props.put("data.directory", data);
+        }
+
+        public void Dispose()
+        {
+            FileDataAccessConnection files = new FileDataAccessConnection(props, RateBean.GROUND_CONFIGURATION_TYPE);
+            files.dumpListCache();
+            files.dumpAccountCache("*");
+            Directory.Delete(data, true);
+        }
+
+        void Write(string table, params string[] lines)
+        {
+            File.WriteAllLines(Path.Combine(data, Meter, table), lines);
+        }
+
+        com.priravik.rate.Rate Rate(Location to)
+        {
+            RateRequest request = new RateRequest();
+            request.setService("01");
+            request.setBaseServiceCd("01");
+            request.setPackagingType("01");
+            Location from = new Location("38017", "US");
+            from.setStateOrProvinceCode("TN");
+            request.setOrigin(from);
+            request.setDestination(to);
+            request.setMeterNumber(Meter);
+            request.setShipperAccountNumber(Account);
+            request.setShipDate("20260115");
+            request.setRateType("");
+            UserPackage package = new UserPackage(new Weight(10, "LBS"), new Dimension());
+            package.setPackageCount(1);
+            request.setUserPackages(new[] { package });
+            return new RateBean(props).getRate(request).getActualRate();
+        }
+
+        static Location Domestic()
+        {
+            Location to = new Location("01001", "US");
+            to.setStateOrProvinceCode("MA");
+            return to;
+        }
+
+        [Fact]
+        public void TheFirstScaleKeepsItsWeightBreaksWhenDiscountsPrecedeTheHeavyweightScale()
+        {
+            // PO2 as the sample ($25.00 for the first pound, $2.50 a pound above it), then a
+            // DISCOUNTS section and a heavyweight scale: 10 lb still rate on the first scale.
+            Write("PO2.tbl", "default~1~", PoHeader, "100~2500~250~O~N~N~N", "DISCOUNTS", PoHeader, "100~9900~990~O~N~N~N");
+
+            Assert.Equal(47.50, Rate(Domestic()).getPackageRates()[0].getBaseCharge(), 2);
+        }
+
+        [Fact]
+        public void AFuelRowAfterAnotherSurchargeRowLoadsWithoutWaiverFields()
+        {
+            // The fuel row has no waiver or tier fields, wherever it stands in the table.
+            Write("surcg.tbl", "default~1~", "~N~N~~20250101~20271231~123456789", "99~0~0~0~0~0~0~0~0", "24~0~0~0~0");
+
+            PackageRate package = Rate(Domestic()).getPackageRates()[0];
+
+            Assert.Equal("24", package.getSurcharges()[0].getCode());
+            Assert.Equal(5.34, package.getSurcharges()[0].getAmount(), 2);
+        }
+
+        [Fact]
+        public void APostalRangeMatchesAfterARangeOfFewerDigits()
+        {
+            // 10115 is outside the two-digit range 20-29 and inside the five-digit 10000-10999,
+            // which sends DE to scale EA; the country index no longer names DE.
+            Write("pcindex.tbl", "default~1~", "0~L~USD~~20250101~20271231~123456789", "DE~2~20~29~XX", "DE~5~10000~10999~EA");
+            Write("indextbl.tbl", "default~1~", "~0~L~USD~20250101~20271231~123456789");
+
+            Assert.Equal("EA0101", Rate(new Location("10115", "DE")).getRateScale());
+        }
+    }
+}
