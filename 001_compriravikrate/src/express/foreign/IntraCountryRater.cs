@@ -113,7 +113,7 @@ namespace com.priravik.rate.express.foreign
             long heavyWeightBase = ((IntraCountryRate)rs).rateTable.getHeavyWeightBase() * 10L;
             // Service codes 2 and 6, and tables with no heavyweight base, get the primary rate
             // back unchanged.
-            if (rs.internalServiceCode == 2 || rs.internalServiceCode == 6 || heavyWeightBase == 0L)
+            if (rs.internalServiceCode == 2 || rs.internalServiceCode == 6 || heavyWeightBase <= 0L)
                 return packageRate;
             // see if the weight exceeds the heavyWeightBase
             if (heavyWeightBase > pr.billingWeight.amount)
