@@ -443,9 +443,8 @@ namespace com.priravik.nxgen.dghz.v5.service
 
 			tableRow = (IataTableHolder) iataRecsArr.get(0);
 
-			// DataTypeUtils.contains is given lower-case "waste" here, while other checks compare
-			// upper-cased text, so whether this matches depends on the case of the table text.
-			if (DataTypeUtils.contains(tableRow.getProperShippingName(), "waste"))
+			// The table name is upper-cased before the search, so "Waste" and "WASTE" match too.
+			if (tableRow.getProperShippingName() != null && DataTypeUtils.contains(tableRow.getProperShippingName().ToUpper(), "WASTE"))
 			{
 				noteHelper.setDghzErr("062", noteHelper.newMultipleNoteParam(new String[]{"COMMODITY_INDEX","CONTAINER_INDEX","PACKAGE_INDEX"},new String[]{(comminx+1).ToString(),(continx+1).ToString(),(pkginx+1).ToString()}), "ERROR", dghzErr);
 
