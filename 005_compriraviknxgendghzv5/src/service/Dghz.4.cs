@@ -104,7 +104,7 @@ namespace com.priravik.nxgen.dghz.v5.service
 			{
 				currentIataRec = (IataTableHolder) iataRecsArray.get(0);
 
-				if (DataTypeUtils.contains(currentIataRec.getProperShippingName(), "waste"))
+				if (currentIataRec.getProperShippingName() != null && DataTypeUtils.contains(StringImpl.toUpperCase(currentIataRec.getProperShippingName()), "WASTE"))
 				{
 					noteHelper.setDghzErr("062", noteHelper.newMultipleNoteParam(new System.String[]{"" + "COMMODITY_INDEX", "" + "CONTAINER_INDEX", "" + "PACKAGE_INDEX"}, new System.String[]{(comminx + 1) + "", (continx + 1) + "", (pkginx + 1) + ""}), "ERROR", dghzErr);
 					success = false;
