@@ -161,6 +161,21 @@ namespace Backend.Tests.Dghz
 		}
 
 		[Fact]
+		public void AirValidationRefusesWasteWhateverTheCaseOrPlaceOfTheWord()
+		{
+			File.AppendAllText(Path.Combine(folder, "data", "IATAFile.txt"),
+				"1263|1|Waste paint|3|||A3|N|Flamm. liquid|N|DEFAULT|Y341|1|L|NET||353|5|L|NET||364|60|L|NET||||||||||||||||||II|Y341|1|L|NET||353|5|L|NET||364|60|L|NET|||||||||||||||||\n");
+			HazardousCommodityContent named = Commodity("1090", "II", "353", 2, "L");
+			named.getDescription().setHazardClass("3");
+			named.getDescription().setProperShippingName("Waste acetone");
+			Assert.Equal("062", Validate("IATA", "PRIORITY_OVERNIGHT", "US", new ClientDetail(), named).getNotifications()[0].getCode());
+
+			HazardousCommodityContent listed = Commodity("1263", "II", "353", 2, "L");
+			listed.getDescription().setHazardClass("3");
+			Assert.Equal("062", Validate("IATA", "PRIORITY_OVERNIGHT", "US", new ClientDetail(), listed).getNotifications()[0].getCode());
+		}
+
+		[Fact]
 		public void AirValidationRefusesANegativeQuantity()
 		{
 			HazardousCommodityContent acetone = Commodity("1090", "II", "353", -3, "L");
@@ -228,6 +243,23 @@ namespace Backend.Tests.Dghz
 			Assert.Equal("ERROR", reply.getHighestSeverity());
 			Assert.Equal("038", reply.getNotifications()[0].getCode());
 			Assert.Equal("The quantity exceeds the maximum quantity allowed.", reply.getNotifications()[0].getMessage());
+		}
+
+		[Fact]
+		public void SingleValidationConvertsKilogramsToTheMilligramsOfTheTable()
+		{
+			File.AppendAllText(Path.Combine(folder, "data", "IATAFile.txt"),
+				"3249|1|Medicine, solid, toxic, n.o.s.|6.1|||A3|N|Toxic|N|DEFAULT|Y641|100|MG|NET||652|500|MG|NET||662|1000|MG|NET||||||||||||||||||II|Y641|100|MG|NET||652|500|MG|NET||662|1000|MG|NET|||||||||||||||||\n");
+			SingleHazardousCommodityValidationRequest request = new SingleHazardousCommodityValidationRequest();
+			request.setClientDetail(new ClientDetail());
+			request.setTransactionDetail(new TransactionDetail());
+			request.setVersion(Version());
+			request.setApplicationId("dghzclient");
+			request.setRegulation("IATA");
+			request.setCommodity(Commodity("3249", "II", "652", 2, "KG"));
+			SingleHazardousCommodityValidationReply reply = Service().singleHazardousCommodityValidation(request);
+			Assert.Equal("ERROR", reply.getHighestSeverity());
+			Assert.Equal("038", reply.getNotifications()[0].getCode());
 		}
 
 		[Fact]
