@@ -74,6 +74,25 @@ namespace Backend.Tests.Data
         }
 
         [Fact]
+        public void CustomerDeletedAndAnotherAddedInOneSaveAreBothWritten()
+        {
+            AddCustomer(1011, "123456785", "Y");
+            CustomerDataComponent cdc = new CustomerDataComponent();
+            DataSet ds = ScreenSet(cdc);
+            cdc.DeleteCustomerFromDataset(1011, ds);
+            Customer c = new Customer();
+            c.MeterNbr = 1012;
+            c.CustNbr = "123456785";
+            c.CustNm = "Shipper 1012";
+            cdc.InsertCustomerToDataset(c, ds);
+            cdc.updateAllCustomers(ds);
+
+            ds = ScreenSet(cdc);
+            Assert.Empty(ds.Tables[0].Select("MeterNumber = 1011"));
+            Assert.Equal("Shipper 1012", cdc.getCustomerDetail("1012", ds).CustNm);
+        }
+
+        [Fact]
         public void PostalCodesAreCheckedByThePostalService()
         {
             ZipValidation zip = new ZipValidation();

@@ -1,6 +1,7 @@
 using System;
 using System.Data;
 using DorreVel;
+using PrivaRix;
 using Xunit;
 using ZenviRia;
 
@@ -47,6 +48,26 @@ namespace Backend.Tests.Data
             MultiGrndTrackingRange back = tnc.getMultiGroundTrackingRangeDetail(tnc.getMultiGrndTrackingNumber(5001), 5001);
             Assert.Equal("999", back.EndTrackingNumber);
             Assert.Equal(0, tnc.getMultiGrndTrackingNumber(5002).Tables[0].Rows.Count);
+        }
+
+        [Fact]
+        public void FutureReturnsRangeDeletedFromTheGridIsGoneFromTheDatabase()
+        {
+            SmartpostReturnsTrackingNumber future = new SmartpostReturnsTrackingNumber();
+            future.MeterNumber = 6001;
+            future.ReturnsAccountNumber = "723456781";
+            future.Type = "F";
+            future.FutureStartConfirmationNumber = "9100000000";
+            future.FutureEndConfirmationNumber = "9100009999";
+            new dbSmartPostReturnsTrackingNumber().insertSmartpostReturnsTrackingNumber(future);
+
+            TrackingNumberDataComponent tnc = new TrackingNumberDataComponent();
+            DataSet ds = tnc.getAllSmartPostReturnAccountTrackingNumbers(6001, "F");
+            Assert.Equal(1, ds.Tables[0].Rows.Count);
+            tnc.deleteSPReturnTrkNbrs(future, ds, 0, "", "F");
+            tnc.updateAllSmartPostReturnsTracking(new Customer());
+
+            Assert.Equal(0, new dbSmartPostReturnsTrackingNumber().getAllSmartpostReturnsTrackingNumbers(6001, "F").Tables[0].Rows.Count);
         }
     }
 }

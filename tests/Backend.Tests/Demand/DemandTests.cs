@@ -1,13 +1,16 @@
 using System;
 using System.Collections.Generic;
+using System.Data;
 using System.IO;
 using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
 using Backend.Tests.Data;
 using DemandDownloadCLR;
+using DorreVel;
 using PriraVik.CALBEREN;
 using Xunit;
+using ZenviRia;
 
 namespace Backend.Tests.Demand
 {
@@ -55,6 +58,50 @@ namespace Backend.Tests.Demand
             string[] log = File.ReadAllLines(DemandDownload.LogFile);
             Assert.Contains("IMPLEMENTED 3003 " + (int)ComponentElementType.DomRates, log);
             Assert.DoesNotContain(log, line => line.Contains(" 3999 "));
+        }
+
+        [Fact]
+        public void RatesChosenForSeveralMetersIncludeTheirInternationalListRates()
+        {
+            foreach (int meter in new[] { 3011, 3012 })
+            {
+                CustomerTests.AddCustomer(meter, "323456787", "Y");
+                CustomerDataComponent cdc = new CustomerDataComponent();
+                DataSet ds = CustomerTests.ScreenSet(cdc);
+                Customer c = cdc.getCustomerDetail(meter.ToString(), ds);
+                c.IntlShpFlg = "Y";
+                c.ListRates = "Y";
+                cdc.UpdateCustomerDetails(c, ds);
+                cdc.updateAllCustomers(ds);
+            }
+            using (MainForm form = OpenMainForm())
+            {
+                ((TabControl)Find(form, "mainTabControl")).SelectedIndex = 1;
+                foreach (ListViewItem item in ((ListView)Find(form, "listView_Meter")).Items)
+                    item.Checked = item.Text == "3011" || item.Text == "3012";
+                ((TreeView)Find(form, "meterDemandTreeView")).Nodes.Cast<TreeNode>().Single(n => n.Text == "Rates").Checked = true;
+                Button download = (Button)Find(form, "button_meter");
+                download.Enabled = true;
+                using (Timer timer = new Timer())
+                {
+                    // The status window is closed with its OK button once the download has ended.
+                    timer.Interval = 50;
+                    timer.Tick += delegate
+                    {
+                        foreach (MeterSpecificStatusForm status in Application.OpenForms.OfType<MeterSpecificStatusForm>().ToList())
+                        {
+                            Button ok = (Button)Find(status, "btnOk");
+                            if (ok.Visible)
+                                ok.PerformClick();
+                        }
+                    };
+                    timer.Start();
+                    download.PerformClick();
+                }
+            }
+            string[] log = File.ReadAllLines(DemandDownload.LogFile);
+            Assert.Contains("IMPLEMENTED 3011 " + (int)ComponentElementType.IntlListRates, log);
+            Assert.Contains("IMPLEMENTED 3012 " + (int)ComponentElementType.IntlListRates, log);
         }
 
         [Fact]
