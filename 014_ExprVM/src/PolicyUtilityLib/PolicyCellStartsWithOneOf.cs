@@ -50,7 +50,7 @@ namespace PolicyUtilityLib
                     {
                         result = true;
                     }
-                    else if (actualVal.Length < pci.Length())
+                    else if (actualVal == null || actualVal.Length < pci.Length())
                     {
                         result = false;
                     }
