@@ -51,5 +51,16 @@ namespace Backend.Tests.ConfigManager
             Assert.Equal("7", saved.SelectSingleNode("PRIRAVIK/SHIPNET2000/SETTINGS/NETWORKCLIENT/NETWORK_CLIENT_ID").InnerText);
             Assert.Null(saved.SelectSingleNode("PRIRAVIK/SHIPNET2000/SETTINGS/SYSTEM/ISSERVER"));
         }
+
+        [Fact]
+        public void LoggingDirectories_AreKeptAtTheirFullPathWhateverTheSection()
+        {
+            string dir = NewFolder();
+            var logging = new ConfigStore(ConfigStore.Sections.LOGGING, dir, "logs.xml");
+            logging.ClientLoggingDirectory = "/srv/logs/client";
+
+            var gui = new ConfigStore(ConfigStore.Sections.GUI, dir, "logs.xml");
+            Assert.Equal("/srv/logs/client", gui.ClientLoggingDirectory);
+        }
     }
 }

@@ -72,6 +72,36 @@ namespace Backend.Tests.ExprVM
         }
 
         [Fact]
+        public void CreatePolicyGrid_AcceptsAGridWithoutRows()
+        {
+            List<string> empty = Grid.FindAll(line => !line.StartsWith("POL"));
+            Assert.Null(Apply(empty, Shipment("70.5")));
+        }
+
+        [Fact]
+        public void ApplyContextToGrid_PrefixCellsDoNotMatchAMissingFact()
+        {
+            List<string> grid = new List<string>
+            {
+                "HDR~4",
+                "GMD~SECTION~CXT,2",
+                "GMD~SECTION~COL,2",
+                "GMD~SECTION~ATR,0",
+                "GMD~SECTION~POL,3",
+                "CXT~ORIGIN_POSTAL_CODE~STRING~SINGLE~0~NONE",
+                "CXT~DESTINATION_POSTAL_CODE~STRING~SINGLE~0~NONE",
+                "COL~ORIGIN_POSTAL_CODE~STARTS_WITH",
+                "COL~DESTINATION_POSTAL_CODE~STARTS_WITH_ONE_OF",
+                "POL~P1~38~~ALLOWED",
+                "POL~P2~~38,39~ALLOWED",
+                "POL~P3~~~DISALLOWED",
+            };
+            PolicyOutcome outcome = Apply(grid, Shipment("70.5"));
+            Assert.Equal("P3", outcome.PolicyID);
+            Assert.Equal(PermissionType.DISALLOWED, outcome.Permission);
+        }
+
+        [Fact]
         public void Expressions_IsMissingAndBooleanMaxMin()
         {
             List<string> grid = new List<string>

@@ -65,5 +65,20 @@ namespace Backend.Tests.NxGen
 			Assert.Equal("302", reply.getNotifications()[0].getCode());
 			Assert.Equal("Package box7 exceeds the limit.", reply.getTranslatedNotifications()[1].getLocalizedMessage());
 		}
+
+		[Fact]
+		public void TranslateKeepsTheRequestOrderWithinASeverity()
+		{
+			ErrorTranslationRequest request = Request("fr");
+			Notification second = new Notification();
+			second.setCode("100");
+			second.setSeverity("WARNING");
+			request.setNotifications(new Notification[] { request.getNotifications()[0], request.getNotifications()[1], second });
+
+			Notification[] notes = Create().translate(request).getTranslatedNotifications();
+
+			Assert.Equal(new[] { "100ERROR", "200WARNING", "100WARNING" },
+				System.Array.ConvertAll(notes, n => n.getCode() + n.getSeverity()));
+		}
 	}
 }
