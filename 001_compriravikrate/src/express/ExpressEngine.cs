@@ -111,9 +111,11 @@ namespace com.priravik.rate.express
                 || request.userPackages[0].packageCount > 1)) {
 
 				System.Collections.ArrayList rates = new System.Collections.ArrayList();
-				if (actuals.actualRateIndicator.Equals("PAYOR ACCOUNT PACKAGE")) {
+				if (actuals.actualRateIndicator.Equals("PAYOR ACCOUNT PACKAGE") || actuals.actualRateIndicator.Equals("PAYOR LIST PACKAGE")) {
 					copyRate(rates, "PAYOR ACCOUNT PACKAGE", actuals);
 					copyRate(rates, "PAYOR ACCOUNT SHIPMENT", actuals);
+					copyRate(rates, "PAYOR LIST PACKAGE", actuals);
+					copyRate(rates, "PAYOR LIST SHIPMENT", actuals);
 					if (sendDiscountCustom && discountexcludedResp != null) {
 						copyRate(rates, "PAYOR CUSTOM PACKAGE", discountexcludedResp);
 						copyRate(rates, "PAYOR CUSTOM SHIPMENT", discountexcludedResp);
@@ -124,6 +126,8 @@ namespace com.priravik.rate.express
 				} else {
 					copyRate(rates, "PAYOR ACCOUNT SHIPMENT", actuals);
 					copyRate(rates, "PAYOR ACCOUNT PACKAGE", actuals);
+					copyRate(rates, "PAYOR LIST SHIPMENT", actuals);
+					copyRate(rates, "PAYOR LIST PACKAGE", actuals);
 					if (sendDiscountCustom && discountexcludedResp != null) {
 						copyRate(rates, "PAYOR CUSTOM SHIPMENT", discountexcludedResp);
 						copyRate(rates, "PAYOR CUSTOM PACKAGE", discountexcludedResp);
