@@ -21,10 +21,10 @@ namespace Backend.Tests.Rate
 
         static RateResponse Rate(string origin, string destination, string meter, string rateType, string shipDate, params Weight[] weights)
         {
-            return Rate(DataDirectory, origin, destination, meter, rateType, shipDate, weights);
+            return Rate(DataDirectory, "123456789", origin, destination, meter, rateType, shipDate, weights);
         }
 
-        static RateResponse Rate(string dataDirectory, string origin, string destination, string meter, string rateType, string shipDate, params Weight[] weights)
+        static RateResponse Rate(string dataDirectory, string account, string origin, string destination, string meter, string rateType, string shipDate, params Weight[] weights)
         {
             var request = new RateRequest();
             request.setService("01");
@@ -38,7 +38,7 @@ namespace Backend.Tests.Rate
             request.setOrigin(from);
             request.setDestination(to);
             request.setMeterNumber(meter);
-            request.setShipperAccountNumber("123456789");
+            request.setShipperAccountNumber(account);
             request.setShipDate(shipDate);
             request.setRateType(rateType);
             var packages = new UserPackage[weights.Length];
@@ -89,6 +89,17 @@ namespace Backend.Tests.Rate
         }
 
         [Fact]
+        public void DomesticTwoPackagesForTheListAccountKeepTheirListRate()
+        {
+            // Rated for the list account itself, the packages get list types only, with no second list pass.
+            com.priravik.rate.Rate[] rates = Rate(DataDirectory, "999999999", "US:38017:TN", "US:01001:MA", "1234567", "01", "20260115",
+                new Weight(10, "LBS"), new Weight(5, "LBS")).getRateList();
+            Assert.Single(rates);
+            Assert.Equal("PAYOR LIST PACKAGE", rates[0].getRateType());
+            Assert.Equal(111.38, rates[0].getTotalNetCharge(), 2);
+        }
+
+        [Fact]
         public void EarnedDiscountMinimumLowersTheDiscountAndItsPercent()
         {
             // With an earned-discount minimum of $45.00 in eddom.tbl, the 10% discount of $4.75 on
@@ -99,7 +110,7 @@ namespace Backend.Tests.Rate
             {
                 string eddom = Path.Combine(copy, "1234567", "eddom.tbl");
                 File.WriteAllText(eddom, File.ReadAllText(eddom).Replace("~1000~0~0", "~1000~0~4500"));
-                PackageRate p = Rate(copy, "US:38017:TN", "US:01001:MA", "1234567", "", "20260115", new Weight(10, "LBS")).getActualRate().getPackageRates()[0];
+                PackageRate p = Rate(copy, "123456789", "US:38017:TN", "US:01001:MA", "1234567", "", "20260115", new Weight(10, "LBS")).getActualRate().getPackageRates()[0];
                 Assert.Equal("E", p.getMinChargeCode());
                 Assert.Equal(45.00, p.getNetFreight(), 2);
                 Assert.Equal("EARNED", p.getDiscounts()[0].getType());
