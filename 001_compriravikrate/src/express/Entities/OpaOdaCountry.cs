@@ -37,8 +37,8 @@ namespace com.priravik.rate.express.Entities
 		// * objects are the same based on primary key.
 		public override bool Equals(System.Object obj)
 		{
-			// The cast runs before the null check; a null argument casts and then returns false.
-			OpaOdaCountry goodToCompareToBetter = (OpaOdaCountry) obj;
+			// A null argument or one of another type returns false.
+			OpaOdaCountry goodToCompareToBetter = obj as OpaOdaCountry;
 			
 			if (goodToCompareToBetter == null)
 				return false;

@@ -25,7 +25,7 @@ namespace com.priravik.rate.express.Entities
 
 		public override bool Equals(System.Object o)
 		{
-			OpaOdaPostal other = (OpaOdaPostal) o;
+			OpaOdaPostal other = o as OpaOdaPostal;
 			if (other == null) return false;
 			if (!vjslib.lang.StringImpl.equalsIgnoreCase(getKeyCityState(), other.getKeyCityState())) return false;
 			if (!vjslib.lang.StringImpl.equalsIgnoreCase(effectiveDate, other.effectiveDate)) return false;

@@ -18,12 +18,11 @@ namespace com.priravik.rate.express.Entities {
 
         /// <summary>
         /// Two records are equal when the key, both dates, both flags and the service class match,
-        /// ignoring case. The cast comes before the null check, so an argument of another type
-        /// throws rather than returning false.
+        /// ignoring case. A null argument or one of another type is unequal.
         /// </summary>
         public override bool Equals(object obj)
         {
-            OpaOdaService oos = (OpaOdaService)obj;
+            OpaOdaService oos = obj as OpaOdaService;
 
             if(oos == null) return false;
 
