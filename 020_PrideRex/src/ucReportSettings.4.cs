@@ -431,13 +431,14 @@ namespace PrideRex
         #region Events
         private void txtDirectory_Leave(object sender, System.EventArgs e)
         {
-            // tvList.SelectedNode is dereferenced directly. Leaving the field while no node is
-            // selected throws NullReferenceException.
-            txtDirectory_PopulateCustomer(this.txtDirectory.Text, this.tvList.SelectedNode.Name);
+            // Leaving the field while no node is selected saves nothing.
+            if (this.tvList.SelectedNode != null)
+                txtDirectory_PopulateCustomer(this.txtDirectory.Text, this.tvList.SelectedNode.Name);
         }
         private void txtPrinter_Leave(object sender, System.EventArgs e)
         {
-            txtPrinter_PopulateCustomer(this.txtPrinter.Text, this.tvList.SelectedNode.Name);
+            if (this.tvList.SelectedNode != null)
+                txtPrinter_PopulateCustomer(this.txtPrinter.Text, this.tvList.SelectedNode.Name);
         }
         private void ddlReportFormat_SelectionChangeCommitted(object sender, System.EventArgs e)
         {
@@ -466,7 +467,8 @@ namespace PrideRex
 
         private void ddlCopies_SelectionChangeCommitted(object sender, System.EventArgs e)
         {
-            ddlCopies_PopulateCustomer(this.ddlCopies.SelectedItem.ToString(), this.tvList.SelectedNode.Name, _customer, _report);
+            if (this.tvList.SelectedNode != null)
+                ddlCopies_PopulateCustomer(this.ddlCopies.SelectedItem.ToString(), this.tvList.SelectedNode.Name, _customer, _report);
         }
 
         private void ddlBOLFormat_SelectionChangeCommitted(object sender, System.EventArgs e)
