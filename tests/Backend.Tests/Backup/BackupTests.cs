@@ -124,6 +124,54 @@ namespace Backend.Tests.Backup
         }
 
         [Fact]
+        public void ABackupIsRefusedWhileTenMetersHoldOpenShipments()
+        {
+            Sql("DELETE FROM OpenShipments;");
+            try
+            {
+                for (int meter = 3910; meter < 3920; meter++)
+                    Sql("INSERT INTO OpenShipments (MeterNumber, Express, Ground) VALUES (" + meter + ", 1, 0);");
+                using (BackupAndRestore form = new BackupAndRestore())
+                {
+                    form.backupFile.Text = Path.Combine(work, "open.tgz");
+                    Assert.StartsWith("A Close is required", Run(form, form.backupButton_Click));
+                }
+            }
+            finally
+            {
+                Sql("DELETE FROM OpenShipments;");
+            }
+        }
+
+        [Fact]
+        public void RateFilesUnderALongFolderNameComeBackWithTheirNameAndTime()
+        {
+            string deep = Path.Combine(data.InstallDir, "Rating/" + new string('r', 90));
+            string file = Path.Combine(deep, "rates.txt");
+            DateTime written = new DateTime(2020, 5, 4, 3, 2, 1, DateTimeKind.Utc);
+            Directory.CreateDirectory(deep);
+            try
+            {
+                File.WriteAllText(file, "deep");
+                File.SetLastWriteTimeUtc(file, written);
+                string archive = Path.Combine(work, "deep.tgz");
+                using (BackupAndRestore form = new BackupAndRestore())
+                {
+                    form.backupFile.Text = archive;
+                    form.backupSections[0].Checked = form.backupSections[1].Checked = form.backupSections[2].Checked = false;
+                    Assert.StartsWith("Backup written", Run(form, form.backupButton_Click));
+                }
+                string restored = Path.Combine(Unpack(archive), "Backup/Rate Files/Rating/" + new string('r', 90) + "/rates.txt");
+                Assert.Equal("deep", File.ReadAllText(restored));
+                Assert.Equal(written, File.GetLastWriteTimeUtc(restored));
+            }
+            finally
+            {
+                Directory.Delete(deep, true);
+            }
+        }
+
+        [Fact]
         public void AnArchiveOfAnotherVersionIsRefusedWithItsCode()
         {
             Sql("DELETE FROM Customer;", "DELETE FROM RNL;", "DELETE FROM Reports;");
