@@ -179,6 +179,41 @@ namespace Backend.Tests.Config
         }
 
         [Fact]
+        public void PrinterTypedAfterACopyToALaterReportIsSavedForTheReportShown()
+        {
+            Meter(3001);
+            frmMain main = Screens.Open("3001");
+            try
+            {
+                TreeView reports = Screens.Get<TreeView>(main, "tvList");
+                reports.SelectedNode = reports.Nodes.Find("nDShipments", true)[0];
+                Application.DoEvents();
+                TextBox printer = Screens.Get<TextBox>(main, "txtPrinter");
+                printer.Text = "Laser 5";
+                Screens.Raise(printer, "OnLeave");
+                using (Screens.Answer<frmCopyReportSettings>(f =>
+                {
+                    f.tvReports.Nodes[0].Nodes["sShipmentSummary"].Nodes["sSSShipmentSummary"].Checked = true;
+                    Screens.Click(f, "btnOK");
+                }))
+                {
+                    Screens.Click(main, "btnCopyToReports");
+                }
+                printer.Text = "Laser 6";
+                Screens.Raise(printer, "OnLeave");
+                Screens.Click(main, "btnApply");
+
+                ReportDataComponent rdc = new ReportDataComponent();
+                Assert.Equal("Laser 6", rdc.getReportsDetail(rdc.getAllReports("3001"), "001").Printer);
+                Assert.Equal("Laser 5", rdc.getReportsDetail(rdc.getAllReports("3001"), "056").Printer);
+            }
+            finally
+            {
+                main.Close();
+            }
+        }
+
+        [Fact]
         public void ChangedExpressAutoCloseTimeIsSavedByTheCloseOptions()
         {
             Meter(3001);
