@@ -42,11 +42,10 @@ namespace com.priravik.rate.dao.cached{
 	 /// asked and any non-null result is stored under the same key.
 	 /// </summary>
 	 public virtual java.util.Hashtable getAllGroundFuelSurcharges(String accountNumber, GroundFuelLookupCodeType groundFuelLookupCode) {
-		GroundFuelSurchargeRepository driver = this;
 		java.util.Hashtable groundFuelSurcharges = null;
 		bool gottenFromCache = false;
 		// build the key to retrieve from the cache
-		String key = driver.buildCacheKey(accountNumber, groundFuelLookupCode);
+		String key = buildCacheKey(accountNumber, groundFuelLookupCode);
 		// try to get it from the cache first
 		Object oObject = accountCache.get(key);
 		// An entry of any other type counts as a miss and is overwritten by the reloaded table.
@@ -69,8 +68,7 @@ namespace com.priravik.rate.dao.cached{
     /// clear every lookup code cached for that account.
     /// </summary>
     public virtual void dumpFromCache(FilenameParameters filenameParameters) {
-        GroundFuelSurchargeRepository driver = this;
-        accountCache.removeMultiple(driver.buildCacheKey(filenameParameters.getAccountNumber(), null));
+        accountCache.removeMultiple(buildCacheKey(filenameParameters.getAccountNumber(), null));
     }
 
     /// <summary>

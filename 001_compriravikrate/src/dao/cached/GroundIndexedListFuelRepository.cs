@@ -96,12 +96,10 @@ namespace com.priravik.rate.dao.cached
       public virtual Hashtable getAllGroundIndexedListFuel( 
         GroundOperatingCompany groundOperatingCompany )
       {
-            GroundIndexedListFuelRepository thisObj = this;
-
             Hashtable allGroundIndexedListFuel = null;
             bool isFromCache = false;
 
-            String key = thisObj.buildCacheKey( groundOperatingCompany );
+            String key = buildCacheKey( groundOperatingCompany );
             Object obj = listCache.get( key );
 
             // Anything stored under the key that is not a Hashtable counts as a miss and is
@@ -137,8 +135,7 @@ namespace com.priravik.rate.dao.cached
       /// </param>
       public virtual void dumpFromCache( FilenameParameters filenameParameters ) 
       { 
-      	    GroundIndexedListFuelRepository thisObj = this;
-      	    listCache.removeMultiple( thisObj.buildCacheKey( null ) );
+      	    listCache.removeMultiple( buildCacheKey( null ) );
       }
 
 

@@ -327,8 +327,7 @@ namespace com.priravik.rate.express.domestic
         [com.ms.vjsharp.cor.JavaThrownExceptions("1;com/priravik/rate/RatingException;")]
         private bool calculatePrimaryRate(com.priravik.rate.express.domestic.DomesticRate rs, com.priravik.rate.express.InternalPackageRate pr, int pkgCount)
         {
-            com.priravik.rate.express.domestic.DomesticRater self1 = this;
-            return self1.calculatePrimaryRate(rs, pr, pkgCount, true);
+            return calculatePrimaryRate(rs, pr, pkgCount, true);
         }
 
         [com.ms.vjsharp.cor.JavaThrownExceptions("1;com/priravik/rate/RatingException;")]
