@@ -903,8 +903,7 @@ namespace com.priravik.rate.express.domestic
 
 						if (!VersionController.isEnabled("express.offline.decimalizedPackageBillingWeight"))
 						{
-							// IF WE GET TO THIS CODE IF COMPLIES W/ THE PER PACKAGE RATING LOGIC
-							// and needs to be here is @time of NDOMS-35299/40602
+							// This keeps the bundle in line with the per-package rating logic.
 							InternalPackageRate[] pkgs = (InternalPackageRate[]) bl.bundleRate.packageRates;
 							long sum = 0;
 							for (int j = 0; j < pkgs.Length; j++)
@@ -1110,7 +1109,6 @@ namespace com.priravik.rate.express.domestic
 			// When the result has no freight discount and no net freight at all, null is returned
 			// instead of a rate.
 			if (tfd == 0 && totalNetFreight == 0)
-				// fixed NDOMS-34934 — suppressing this return value if we have no bundling impacts whatsoever
 				bundledPackageRate = null;
 
 			return bundledPackageRate;
