@@ -31,7 +31,7 @@ namespace com.priravik.rate
 		private String weightMethod;
 		private String minChargeCode;
 		private Discount[] rebates;
-        private const long serialVersionUID = (long) 1L;
+        private const long serialVersionUID = 1L;
 
 		/// <summary>
 		/// Null or any other type is unequal. Equals compares the amounts, the billing, dim and
