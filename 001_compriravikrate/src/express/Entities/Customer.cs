@@ -113,11 +113,11 @@ namespace com.priravik.rate.express.Entities
         private int intlTubeMBW;
         private char intlTubeMBWUom;
 
-        //sfsx3454 - New Field to Support USPS Delivery Confirmation
+        // USPS Delivery Confirmation
         private char uspsDeliveryConfirmation;
 
 
-        //sfsx3454 - New Field to Support SPX RBA Program	
+        // SPX RBA Program	
         private char smartPostReturnsEligible;
 
  		//1D Changes starts
@@ -134,7 +134,7 @@ namespace com.priravik.rate.express.Entities
         private char natbFOFreightEnabled;
         // end NATB EXP R2.0
 
-        //3415 R2.5 PriraVik Express UK Domestic Shipping
+        // PriraVik Express UK Domestic Shipping
         private bool intraUKDomesticFreightShippingFlag;
         private bool intraUKDomesticShippingFlag;
         private bool intraUKFranchiseeShippingFlag;
@@ -1835,7 +1835,7 @@ namespace com.priravik.rate.express.Entities
             natbFOFreightEnabled = _natbFOFreightEnabled;
         }
 
-        //3415 R2.5 PriraVik Express UK Domestic Shipping
+        // PriraVik Express UK Domestic Shipping
         public virtual  bool getIntraUKDomesticFreightShippingFlag()
         {
             return this.intraUKDomesticFreightShippingFlag;
@@ -2080,7 +2080,7 @@ namespace com.priravik.rate.express.Entities
             setAlcoholFlag(value.getAlcoholFlag());
             setNatbE2AMEnabled(value.getNatbE2AMEnabled());
             setNatbFOFreightEnabled(value.getNatbFOFreightEnabled());
-            //3415 R2.5 PriraVik Express UK Domestic Shipping
+            // PriraVik Express UK Domestic Shipping
             setIntraUKDomesticFreightShippingFlag(value.getIntraUKDomesticFreightShippingFlag());
             setIntraUKDomesticShippingFlag(value.getIntraUKDomesticShippingFlag());
             setintraUKFranchiseeShippingFlag(value.getIntraUKFranchiseeShippingFlag());
