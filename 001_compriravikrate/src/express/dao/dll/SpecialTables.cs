@@ -70,7 +70,7 @@ public partial class SpecialTables
 			java.util.ArrayList wb_array = null;
 			java.util.ArrayList discount_array = new java.util.ArrayList();
 			java.util.ArrayList zone_discount_array = new java.util.ArrayList();
-			DomesticRateTable_zoneDiscountInfo temp_zone_discunt_rec = null;
+			DomesticRateTable_zoneDiscountInfo zone_discount_rec = null;
 			java.util.ArrayList zone_discount_wtbreaks = null;
 		
 		
@@ -82,7 +82,7 @@ public partial class SpecialTables
 			System.Boolean discounts = false;
 			System.Boolean zone = false;
 			System.Boolean new_scale = false;
-			System.Boolean first_time = false;
+			System.Boolean zone_record_open = false;
 		
 			// Room for two scales only: the first becomes the details and the second the
 			// heavyweight details.
@@ -152,9 +152,9 @@ public partial class SpecialTables
 								status = 'Z';
 							else
 							{
-								DomesticRateTable_weightBreakDiscount distwb = DomesticRateTable_weightBreakDiscountDataAccess.dllImport(records[i]);
-								handleDiscountMinMaxWeightBreak(distwb, new System.String[]{records[i]});
-								discount_array.add(distwb);
+								DomesticRateTable_weightBreakDiscount discount_wtbreak = DomesticRateTable_weightBreakDiscountDataAccess.dllImport(records[i]);
+								handleDiscountMinMaxWeightBreak(discount_wtbreak, new System.String[]{records[i]});
+								discount_array.add(discount_wtbreak);
 							}
 							break;
 			
@@ -167,21 +167,21 @@ public partial class SpecialTables
 							{
 								if (zone_discount_wtbreaks != null)
 								{
-									temp_zone_discunt_rec.setWeightBreaks(new DomesticRateTable_zoneDiscountWeightBreakCollection(zone_discount_wtbreaks));
-									zone_discount_array.add(temp_zone_discunt_rec);
+									zone_discount_rec.setWeightBreaks(new DomesticRateTable_zoneDiscountWeightBreakCollection(zone_discount_wtbreaks));
+									zone_discount_array.add(zone_discount_rec);
 									// The stored record no longer needs the final flush below.
-									first_time = false;
+									zone_record_open = false;
 								}
 								zone_discount_wtbreaks = new java.util.ArrayList();
-								temp_zone_discunt_rec = DomesticRateTable_zoneDiscountInfoDataAccess.dllImport(records[i]);
-								temp_zone_discunt_rec.setMinCharge(getDomesticZoneMinCharges(records[i]));
+								zone_discount_rec = DomesticRateTable_zoneDiscountInfoDataAccess.dllImport(records[i]);
+								zone_discount_rec.setMinCharge(getDomesticZoneMinCharges(records[i]));
 								// Marks a zone record that is open and not yet stored.
-								first_time = true;
+								zone_record_open = true;
 								
 							}else{
-								DomesticRateTable_zoneDiscountWeightBreak zoneDiscunt_wgtbrk = DomesticRateTable_zoneDiscountWeightBreakDataAccess.dllImport(records[i]);
-								handleDiscountAmtWeight(zoneDiscunt_wgtbrk, Text.split(records[i], '~'));
-								zone_discount_wtbreaks.add(zoneDiscunt_wgtbrk);
+								DomesticRateTable_zoneDiscountWeightBreak zone_wtbreak = DomesticRateTable_zoneDiscountWeightBreakDataAccess.dllImport(records[i]);
+								handleDiscountAmtWeight(zone_wtbreak, Text.split(records[i], '~'));
+								zone_discount_wtbreaks.add(zone_wtbreak);
 							}
 							break;
 					}
@@ -209,11 +209,11 @@ public partial class SpecialTables
 		
 
 			// The last zone record has no following ZONE line to store it, so it is stored here.
-			if (first_time)
+			if (zone_record_open)
 			{
-				temp_zone_discunt_rec.setWeightBreaks(new DomesticRateTable_zoneDiscountWeightBreakCollection(zone_discount_wtbreaks));
-				zone_discount_array.add(temp_zone_discunt_rec);
-				first_time = false;
+				zone_discount_rec.setWeightBreaks(new DomesticRateTable_zoneDiscountWeightBreakCollection(zone_discount_wtbreaks));
+				zone_discount_array.add(zone_discount_rec);
+				zone_record_open = false;
 			}
 			
 			t.setDiscZoneLines(new DomesticRateTable_zoneDiscountInfoCollection(zone_discount_array));
