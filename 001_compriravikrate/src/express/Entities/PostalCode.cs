@@ -147,7 +147,7 @@ namespace com.priravik.rate.express.Entities
 					// so each record compares against the full destination code.
 					System.String cutZip = destZip;
 					if (cutZip.Length > dtl.getPstdig())
-						cutZip = cutZip.Substring(0, (System.Int32) (dtl.getPstdig()) - (0));
+						cutZip = cutZip.Substring(0, dtl.getPstdig());
 					// Both bounds are inclusive and compared ordinally, character by character, so
 					// "10" sorts before "9".
 					int cmpBegin = System.String.CompareOrdinal(cutZip, begpst);
