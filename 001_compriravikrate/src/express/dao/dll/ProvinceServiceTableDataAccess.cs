@@ -64,7 +64,7 @@ namespace com.priravik.rate.express.dao.dll {
 				// buffered may be left unread.
 				while (r.ready())
 				{
-					ProvinceServiceTable_dtl pDzp;
+					ProvinceServiceTable_dtl detail;
 					inData = r.readLine();
 					if (inData == null)
 					{
@@ -73,10 +73,10 @@ namespace com.priravik.rate.express.dao.dll {
 					}
 					// Details aka data records are
 					// in the remaining records so get them and add them to the tableData
-					pDzp = ProvinceServiceTable_dtlDataAccess.dllImport(inData);
+					detail = ProvinceServiceTable_dtlDataAccess.dllImport(inData);
 					
 					// add the detail record to the table
-					provinceServiceTable.setDetailRecord(i++, pDzp);
+					provinceServiceTable.setDetailRecord(i++, detail);
 				}
 			}
 			catch (java.io.IOException e)

@@ -24,8 +24,8 @@ namespace com.priravik.rate.express.dao.dll.@file {
                 throw(new RatingException(502, new java.lang.StringBuffer(" Unable to load ").append(objectName).append(" for meterNbr: ").append(meterNumber).append(" acct: ").append(accountNumber).ToString(), e));
             }
             // The dll-level loader parses and closes the reader.
-            com.priravik.rate.express.dao.dll.MbgDiscountDataAccess Map = new com.priravik.rate.express.dao.dll.MbgDiscountDataAccess(dah);
-            return (object) Map.load(input);
+            com.priravik.rate.express.dao.dll.MbgDiscountDataAccess dllAccess = new com.priravik.rate.express.dao.dll.MbgDiscountDataAccess(dah);
+            return dllAccess.load(input);
         }
     }
 }

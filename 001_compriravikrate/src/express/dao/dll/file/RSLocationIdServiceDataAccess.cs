@@ -21,8 +21,8 @@ namespace com.priravik.rate.express.dao.dll.@file {
                 throw(new RatingException(502, new java.lang.StringBuffer(" Unable to load ").append(objectName).append(" for meterNbr: ").append(meterNumber).append(" acct: ").append(accountNumber).ToString(), e));
             }
             // Parsing and closing the reader are left to the dll-level loader.
-            com.priravik.rate.express.dao.dll.RSLocationIdServiceDataAccess Map = new com.priravik.rate.express.dao.dll.RSLocationIdServiceDataAccess(dah);
-            return (object) Map.load(input);
+            com.priravik.rate.express.dao.dll.RSLocationIdServiceDataAccess dllAccess = new com.priravik.rate.express.dao.dll.RSLocationIdServiceDataAccess(dah);
+            return dllAccess.load(input);
         }
     }
 }
