@@ -11,7 +11,6 @@ namespace com.priravik.rate.util
     /// </summary>
     public class Text
     {
-        //PMD-FIX: Converted method to Static since there was no need for multiple implementations. Modified code where used.
         public static bool stringContains(string s, string c)
         {
             if (StringImpl.indexOf(s, c) == -1)
@@ -20,7 +19,6 @@ namespace com.priravik.rate.util
             return true;
         }
 
-        //PMD-Fix: made method static, since no need for multiple implementations
         private static string[] addNextSplit(char[] chars, char splitchar, int start, int count, int len, bool dropBlank)
         {
             // Recursion depth equals the number of separators, so a very long record with many
@@ -65,7 +63,6 @@ namespace com.priravik.rate.util
         /// <param name="inputString"></param>
         /// <param name="splitchar"></param>
         /// <returns>String[]</returns>
-        //PMD-Fix: made method static, since no need for multiple implementations
         public static string[] recursiveSplit(string inputString, char splitchar, bool dropBlank)
         {
             // Null input is not checked here and reaches toCharArray unguarded.
@@ -125,31 +122,26 @@ namespace com.priravik.rate.util
             return split(inputString, splitchar, minimumNumberOfFields, null);
         }
 
-        //PMD-Fix: made method static, since no need for multiple implementations
         public static string[] split(string inputString, char splitchar, bool dropBlank)
         {            
             return recursiveSplit(inputString, splitchar, dropBlank);
         }
 
-        //PMD-FIX: converted to Static. Modified where used.
         public static double parseDouble(string s)
         {
             return parseDouble(s, 0.0);
         }
 
-        //PMD-FIX: converted to Static. Modified where used.
         public static short parseShort(string s)
         {
             return parseShort(s, (short)0);
         }
 
-        //PMD-FIX: converted to Static. Modified where used.
         public static long parseLong(string s)
         {
             return parseLong(s, 0L);
         }
 
-        //PMD-FIX: converted to Static. Modified where used.
         public static int parseInt(string s)
         {
             // Only parseInt trims before parsing; the other numeric parsers pass the text through
@@ -215,7 +207,6 @@ namespace com.priravik.rate.util
             }
         }
 
-        //PMD-FIX: converted to Static. Modified where used.
         public static bool isNumber(string str)
         {
             if (str == null || StringImpl.length(str) == 0)
@@ -282,7 +273,6 @@ namespace com.priravik.rate.util
             return true;
         }
 
-        //PMD-fix: added method to utility (found code in multiple locations)
         public static bool isAllCharacter(string s)
         {
             // Unlike isAllNumeric, an empty string passes here and returns true.
@@ -403,7 +393,6 @@ namespace com.priravik.rate.util
 
             }
         }
-         //PMD-fix moved to common (found code in 4 places)
         /**
         * Perocesses the original string.  Removes all of the special characters ('-', ' ', '.')
         * from the original string and only outputs the alpha-numeric characters.  It also converts

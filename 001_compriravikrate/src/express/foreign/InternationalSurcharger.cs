@@ -28,12 +28,10 @@ public partial class InternationalSurcharger : ForeignSurcharger {
         // The fuel base starts at freight net of discount and rebate. For example, a base of 10000
         // with a discount of 2000 and a rebate of 500 gives 7500 before any surcharges are added.
         long amt = pkgRate.baseCharge - pkgRate.totalFreightDiscount - pkgRate.rebate;
-        //SI38606 starts                                                                                                     
         //Other surcharges should not get the fuel based on emeawaiver, even if they are included in Fuel withenable flag        
         //So only emeaWaiver is checked.                                                                                     
         if ((intrate.ctryTable.getRegionCode() == null) || !(intrate.ctryTable.getRegionCode().equalsIgnoreCase("EMEA")))
         {
-            //SI38606 ends                                                                                                       
             java.util.Iterator it = surcharges.iterator();
             // This loop is skipped entirely for the EMEA region, so there the fuel base is freight
             // only. A null region code is treated as non-EMEA.
@@ -55,14 +53,12 @@ public partial class InternationalSurcharger : ForeignSurcharger {
                     case 103:
                         amt += sur.amount;
                         break;
-                    //SI29741 starts                                                                             
                     //Origin country was ignored for surcharge 34                                                
                     case 34:
                         // Code 34 counts toward the fuel base only when the origin is US.
                         if (rate.rater.request.origin.countryCode.equalsIgnoreCase("US"))
                             amt += sur.amount;
                         break;
-                    //SI29741 ends 
                     default:
                         break;
                 }
@@ -101,14 +97,11 @@ public partial class InternationalSurcharger : ForeignSurcharger {
         IntlRateTable rateTable = ((InternationalRate)rate).rateTable; //  guaranteed non-null 
         com.priravik.rate.service.@internal.RateRequest r = rate.rater.request;
 
-      //DI33225 starts                                                                                   
       setOffshoreSurchargeSpecialServiceIfApplicable();
-      //DI33225 ends                                                                                       
-        //SI34583  FE,OD applicability existanace are checked only for Origin US                           
+        //FE,OD applicability existanace are checked only for Origin US
         checkOpaOdaSurchargeApplicable();
 
 
-        //SI35835 starts
         bool canApplyAHS = false;
         // Additional handling applies only if origin is in US
         if (r.origin.countryCode.equalsIgnoreCase("US"))
@@ -132,7 +125,6 @@ public partial class InternationalSurcharger : ForeignSurcharger {
                     }
                 }				
 	        }
-		//SI35835 ends
 
         string[] specialServices = r.userPackages[0].specialServices;
 
@@ -154,7 +146,7 @@ public partial class InternationalSurcharger : ForeignSurcharger {
 
             switch (s)
             {
-                //SI35618 - apply Priority Alert for international
+                //apply Priority Alert for international
                 case 15: // check for enabled
                     // Both Priority Alert variants are charged only while this feature flag is
                     // enabled. Otherwise they are skipped without any message.
@@ -165,7 +157,6 @@ public partial class InternationalSurcharger : ForeignSurcharger {
                     if (VersionController.isEnabled("express.pa.plus.allowed"))
                         applyUnitOrFlatSurcharge((int)pkgRate.billingWeight.amount, (int)rateTable.getPriorityAlertPlusUnit(), (int)rateTable.getPriorityAlertPlusFlat(), (int)rateTable.getPriorityAlertPlusWaiver(), "" + 75, "Priority Alert Plus");
                     break;
-                //SI35618 ends
                 case 51:
                     try
                     {                     
@@ -250,20 +241,17 @@ public partial class InternationalSurcharger : ForeignSurcharger {
                 case 115:
 				applyFlatSurcharge((int)rateTable.getNbdSurcharge(), (int)rateTable.getNbdWaiver(), "" + 350, "");
                     break;
-                //SI65275 starts
                 case 1320:
                 case 1326:
                 case 19:
                     applyFlatSurcharge((int)rateTable.getTpcSurcharge(), (int)rateTable.getTpcWaiver(), "" + 348, "");
                     break;
-                //SI65275 ends
                 case 5:
                     break;
                 case 6:
                     // Dry ice is skipped whenever any package carries DG service 14 or 4.
                     applyDryIce(r.userPackages, surcharges, rateTable);
                     break;
-				//SI35835 starts
 				case 16:			
 				case 61:
 				case 62:
@@ -278,10 +266,8 @@ public partial class InternationalSurcharger : ForeignSurcharger {
                 default:
                     charge = 0;
                     break;
-                //SI35835 ends     
             }
             //The check must stay here as it will not apply the flat surcharge with the charge value as 0
-            // See Defect #180
             //
             if (code != 0)
             {
@@ -487,7 +473,7 @@ public partial class InternationalSurcharger : ForeignSurcharger {
 		return dims;
 	}
 
-	//SI35835 - check if special services includes DG
+	//check if special services includes DG
 	private bool shipmentHasDG(com.priravik.rate.service.@internal.UserPackage[] upa) {		
 		for(int i = 0; i < upa.Length; i++){
 			for(int j = 0; j < upa[i].specialServices.Length; j++) 
@@ -519,10 +505,9 @@ public partial class InternationalSurcharger : ForeignSurcharger {
 			applyUnitOrFlatSurcharge((int)pkgRate.billingWeight.amount, (int)irt.getDryIcePerWeight(), (int)irt.getDryIceSurcharge(), (int)irt.getDryIcewaiver(), ""+50, "Dry Ice Surcharge");
 	}
 
-    //SI35835 ends
 	//
 
-	//SI29868 starts. This method will replace the first digit of the postal for UK country
+	//This method will replace the first digit of the postal for UK country
     private String fixupEuropeFirstPostal(String postal, String destCountry)
     {
         // A null postal code or country returns the input unchanged. Only GB postal codes are
@@ -535,9 +520,7 @@ public partial class InternationalSurcharger : ForeignSurcharger {
 
         return postal;
     }	
-	//SI29868 ends	
 
-	//SI35835 starts
 	public virtual void applyAdditionalHandling(java.util.ArrayList surcharges, IntlRateTable irt, string[] specialServices) 
 	{	
 		com.priravik.rate.service.@internal.Surcharge AdditionalHandlingCharge = new com.priravik.rate.service.@internal.Surcharge();
@@ -621,7 +604,6 @@ public partial class InternationalSurcharger : ForeignSurcharger {
 		if(!rate.rater.request.isExpressFreightService() || freightAhsFound)
 			surcharges.add(AdditionalHandlingCharge);		 
 	}
-	//SI35835 - ends
 
 }
 
