@@ -564,7 +564,7 @@ public partial class InternationalSurcharger : ForeignSurcharger {
 				}
 			}
 			// Only the largest of the three candidates is charged, and ties go to dim (61), then
-			// weight (62). If none of 61, 62 or 16 is present, a 0 amount with code 60 is still
+			// weight (62). If none of 61, 62 or 16 is present, a 0 amount with code 61 is still
 			// added.
 			if(AHSDimCharge >= AHSWeightCharge && AHSDimCharge >= AHSPkgCharge)
 			{
