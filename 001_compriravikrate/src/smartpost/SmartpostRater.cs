@@ -368,9 +368,8 @@ namespace com.priravik.rate.smartpost
 		public override void calculateNetFreight(ExpressRate er, InternalPackageRate pr)
 		{
 			SmartpostRate sr = (SmartpostRate) er;
-			SmartpostRater vthis = this;
-			vthis.bumpWeight(sr, pr);
-			RatedBaseRate brate = vthis.findBaseRate(sr, pr);
+			bumpWeight(sr, pr);
+			RatedBaseRate brate = findBaseRate(sr, pr);
 			discounter.applyDiscounts(pr, brate);
 			discounter.applyMinimumCharge(pr, brate);
 		}
@@ -405,7 +404,6 @@ namespace com.priravik.rate.smartpost
 		/// </summary>
 		public override void validateRequest()
 		{
-			SmartpostRater vthis = this;
 			// An account number must be exactly 9 characters.
 			if (request.shipperAccountNumber == null || request.shipperAccountNumber.Length != 9)
 			{
@@ -467,7 +465,7 @@ namespace com.priravik.rate.smartpost
 			// Non-Mach Calcs
 			for (int i = 0; i < request.userPackages.Length; i++)
 			{
-				if (vthis.isNonMachinable(request.userPackages[i]))
+				if (isNonMachinable(request.userPackages[i]))
 				{
 					bool nonMachFound = false;
 					if (request.userPackages[i].specialServices != null)

@@ -42,7 +42,6 @@ namespace com.priravik.rate.util
 
 		public virtual Hashtable getOptions (System.String[] args)
 		{
-			GetOpt thisObject = this;
 
 			Hashtable theMap = new Hashtable();
 			bool good = true;
@@ -63,7 +62,7 @@ namespace com.priravik.rate.util
 					}
 				}
 
-				int index = thisObject.findOptionName(s);
+				int index = findOptionName(s);
 
 				if (index < 0)
 				{

@@ -78,16 +78,15 @@ namespace com.priravik.rate.express.foreign
 		{
 			// Order of search: postal code first, then location, then country. A rate scale whose
 			// second character is 'S' is treated as special and ends the search.
-			com.priravik.rate.express.foreign.InternationalRate lc_this = this;
 			
-			if (!lc_this.searchPcIndex())
+			if (!searchPcIndex())
 			{
 				// search for hold at location rates
-				if (!lc_this.searchLocIndex(false))
+				if (!searchLocIndex(false))
 				{
 					// With neither a postal nor a location match, the result depends only on the
 					// country index.
-					if (!lc_this.searchCtryIndex(false))
+					if (!searchCtryIndex(false))
 						return false;
 					// nothing found
 					return true;
@@ -98,7 +97,7 @@ namespace com.priravik.rate.express.foreign
 					if (this.rateScale[1] == 'S')
 						return true; // return that specific rate scale just found
 					// search for same or higher found "special" code in other levels
-					if (!lc_this.searchCtryIndex(true))
+					if (!searchCtryIndex(true))
 						return true; // nothing special found. return this rate scale.
 					// else continue to return true below
 				}
@@ -110,8 +109,8 @@ namespace com.priravik.rate.express.foreign
 				{
 					// After a non-special postal match, a later special match at location or
 					// country level replaces the scale. Either way the method returns true.
-					if (!lc_this.searchLocIndex(true))
-						if (!lc_this.searchCtryIndex(true))
+					if (!searchLocIndex(true))
+						if (!searchCtryIndex(true))
 						{
 						} // no special rate scales found
 				}
@@ -125,8 +124,7 @@ namespace com.priravik.rate.express.foreign
 		[com.ms.vjsharp.cor.JavaThrownExceptions("1;com/priravik/rate/RatingException;")]
 		public override void  loadRateScale(System.String shipDate)
 		{
-			com.priravik.rate.express.foreign.InternationalRate lc_this = this;
-			if (!lc_this.findRateScale())
+			if (!findRateScale())
 			{
 				rater.util.logger.warn("Couldn't find ratescale in the indexes for: (" + rater.request.origin.countryCode + ", " + rater.request.origin.postalCode + ")-(" + rater.request.destination.countryCode + ", " + rater.request.destination.postalCode + ") " + "service: " + rater.request.service);
 				throw new RatingException(502, "Missing Rating Table");
@@ -134,7 +132,7 @@ namespace com.priravik.rate.express.foreign
 			rater.util.logger.debug("using ratescale: " + this.rateScale);
 			// The zone is the first character of the rate scale.
 			rateZone = System.Convert.ToString(this.rateScale[0]);
-			rateTable = lc_this.loadRateTable(shipDate);
+			rateTable = loadRateTable(shipDate);
 			// set the weight lb/kg from the rate table
 			if (rateTable.getWeightCode() == 'L')
 				weightCode = "LBS";

@@ -62,12 +62,11 @@ namespace com.priravik.rate.ground.dao{
         /// </summary>
         public virtual /*[]throws java.sql.SQLException*/ java.sql.Connection getConnection() 
         {
-            DataAccessHelper _this = this;
             java.sql.Connection returnMe = null;
             System.Object obj = StackSync;
             lock(obj) {
                 if(stack.size() <= 0)
-                    returnMe = _this.getNewConnection();
+                    returnMe = getNewConnection();
                 else
                     returnMe = (java.sql.Connection) stack.remove(0);
             }
@@ -93,7 +92,6 @@ namespace com.priravik.rate.ground.dao{
         public DataAccessHelper(System.String dataDirectory, com.priravik.rate.cache.Cache cache, System.String dbDriver, System.String dbUrl, System.String dbUser, System.String dbPwd, bool neverClose, System.String asynchMaxActive, System.String asyncMinIdle, System.String asyncMaxWait, bool isItAsynchDeployment)
             : base(dataDirectory, cache)
         {
-            DataAccessHelper _this = this;
             helperType = "ascii";
             maxPool = 5;
             this.neverClose = false;
@@ -119,7 +117,7 @@ namespace com.priravik.rate.ground.dao{
                     j = 0;
                     for(; j < this.maxPool; j++)
                         try {
-                            connection = _this.getNewConnection();
+                            connection = getNewConnection();
                             if(connection != null) {
                                 logger.debug((new java.lang.StringBuffer("Adding connection #")).append(j).ToString());
                                 stack.add(connection);
