@@ -1641,7 +1641,7 @@ namespace com.priravik.rate.ground
                 // carries them.
                 this.copyAccessorialsToAllPackages(upl);
 
-                int seqnuence = -1;
+                int sequence = -1;
                 for (var pkg = 0; pkg < upl.Length; pkg++)
                 {                    
                     if (upl[pkg] != null)
@@ -1653,20 +1653,20 @@ namespace com.priravik.rate.ground
                             // internal id. They are priced once and copied.
                             UserPackage tempPackage = new UserPackage(upl[pkg]);
                             tempPackage.setPackageCount(1);
-                            seqnuence++;
+                            sequence++;
 
                             for (var internalCount = 0; internalCount < qty; internalCount++)
                             {
-                                this.validatePackage(grw, accountNumber, tempPackage, packageRateList, seqnuence, useListGc, dataRepositoryFactory);
+                                this.validatePackage(grw, accountNumber, tempPackage, packageRateList, sequence, useListGc, dataRepositoryFactory);
                                 if (grw.dimDivisorUsed > 0)
                                     rate.setDimDivisor(grw.dimDivisorUsed);
                             }
                         }
                         else
                         {
-                            seqnuence++;
+                            sequence++;
                             UserPackage userPackage = new UserPackage(upl[pkg]);
-                            this.validatePackage(grw, accountNumber, userPackage, packageRateList, seqnuence, useListGc, dataRepositoryFactory);
+                            this.validatePackage(grw, accountNumber, userPackage, packageRateList, sequence, useListGc, dataRepositoryFactory);
                             if (grw.dimDivisorUsed > 0)
                                 rate.setDimDivisor(grw.dimDivisorUsed);
                         }

@@ -100,26 +100,26 @@ namespace com.priravik.rate.service.@internal
 		
 		public virtual com.priravik.rate.UserPackage toExternal()
 		{
-			com.priravik.rate.UserPackage self = new com.priravik.rate.UserPackage();
-			self.setId(safeStringCopy(this.id));
+			com.priravik.rate.UserPackage external = new com.priravik.rate.UserPackage();
+			external.setId(safeStringCopy(this.id));
 			if (this.dimension != null)
-				self.setDimension(this.dimension.toExternal());
+				external.setDimension(this.dimension.toExternal());
 			if (this.weight != null)
-				self.setWeight(this.weight.toExternal());
-			self.setOverSize(safeStringCopy(this.overSize));
-			self.setPackageCount(this.packageCount);
-			self.setDeclaredValue(impToDouble(this.declaredValue));
-			self.setType(safeStringCopy(this.type));
-			self.setCodAmount(impToDouble(this.codAmount));
+				external.setWeight(this.weight.toExternal());
+			external.setOverSize(safeStringCopy(this.overSize));
+			external.setPackageCount(this.packageCount);
+			external.setDeclaredValue(impToDouble(this.declaredValue));
+			external.setType(safeStringCopy(this.type));
+			external.setCodAmount(impToDouble(this.codAmount));
 			// specialServices is read without a null check, relying on the constructors'
 			// empty-array default.
-			System.String[] specialSerivces = new System.String[this.specialServices.Length];
+			System.String[] specialServicesCopy = new System.String[this.specialServices.Length];
 			for (int j = 0; j < this.specialServices.Length; j++)
 			{
-				specialSerivces[j] = safeStringCopy(this.specialServices[j]);
+				specialServicesCopy[j] = safeStringCopy(this.specialServices[j]);
 			}
-			self.setSpecialServices(specialSerivces);
-			return self;
+			external.setSpecialServices(specialServicesCopy);
+			return external;
 		}
 	}
 }
