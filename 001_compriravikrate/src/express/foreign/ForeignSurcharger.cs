@@ -182,9 +182,9 @@ namespace com.priravik.rate.express.foreign
 				repeats = actualSurcharge / @base;
 				// The fractional part of the ratio is scaled by 100 and, at 9 or more, one extra
 				// increment is counted on top of the whole increments.
-				double thelongvalue2 = ((double)(actualSurcharge % @base) / (double)(@base)) * 100;
-				long lastDigits2 = Utilities.doubleToLong(thelongvalue2);
-				if(lastDigits2 >= 9) 
+				double scaledFraction = ((double)(actualSurcharge % @base) / (double)(@base)) * 100;
+				long fractionPercent = Utilities.doubleToLong(scaledFraction);
+				if(fractionPercent >= 9) 
 				{
 					repeats++;
 				}
