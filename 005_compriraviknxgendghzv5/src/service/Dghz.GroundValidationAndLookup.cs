@@ -160,7 +160,7 @@ namespace com.priravik.nxgen.dghz.v5.service
 					    {
 					        // Check whether the commodity fields are set correctly.
 						    // If the ID is not set, set the ID from DOT hazmat
-						    // data. Defect number 690
+						    // data.
 						    //				
 						    // Trim the ID to avoid unnecessary spaces.
 						    validatedPackage = replyFormatter.beginSetupPkg(request.getPackages()[i], i, errHolderDtlErrCons,true);
@@ -279,7 +279,6 @@ namespace com.priravik.nxgen.dghz.v5.service
 					                      commodity.setDescription(commodityDescription);
 					                      commodity.setOptions(validatedPackage.getContainers()[j].getHazardousCommodities()[k].getOptions());
 					                      commodity.setQuantity(validatedPackage.getContainers()[j].getHazardousCommodities()[k].getQuantity());
-					                      //defect number 704
 					                      if(!dotEntry.getEvbetoPosition().Equals("1")) 
 					                      {
 						                      noteHelper.setDghzErr("011", noteHelper.newMultipleNoteParam(new String[3] {"COMMODITY_INDEX","CONTAINER_INDEX","PACKAGE_INDEX"}, new String[3] {k+1+"",j+1+"",i+1+""}),"ERROR",errHolderDtlErrCons);
