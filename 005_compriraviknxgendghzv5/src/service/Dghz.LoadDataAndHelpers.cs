@@ -73,13 +73,11 @@ namespace com.priravik.nxgen.dghz.v5.service
 			/// is zero-based and is shown one-based in the notes.
 			/// </summary>
 			private void compareHazClasses(com.priravik.nxgen.dghz.v5.privateEntities.CommForComp [] holdHazClasses, DghzErrorHolder dghzErr,int pkginx){
-				Dghz self = this;
 				int lengthClasses = holdHazClasses.Length;
-				CommForComp [] localHolder = holdHazClasses;
 
 				for(int i = 0; i < lengthClasses; i++){
 					//first prepare the data for the segregation compare
-					int defClass = self.prepareForCompare(holdHazClasses[i].getHazardClass());
+					int defClass = prepareForCompare(holdHazClasses[i].getHazardClass());
 					string retSeg;
 					int nextInt,j;
 					// A zero from prepareForCompare marks a class that cannot be compared. It
@@ -98,14 +96,14 @@ namespace com.priravik.nxgen.dghz.v5.service
 						// entry from being compared with itself.
 						for (; nextInt < lengthClasses; nextInt++) {
 							//now prepare the data for the segregation compare
-							j = self.prepareForCompare(localHolder[nextInt].getHazardClass());
+							j = prepareForCompare(holdHazClasses[nextInt].getHazardClass());
 							// An inner entry that cannot be compared raises 015 again each time it
 							// is reached, so one bad class later in the list can be reported once
 							// for every valid entry before it.
 							if(j == 0){
 								noteHelper.setDghzErr("015",
 									noteHelper.newMultipleNoteParam(new string[]{"COMMODITY_INDEX","CONTAINER_INDEX","PACKAGE_INDEX"}, 
-									new string[]{System.Convert.ToString(localHolder[nextInt].getCommodityNbr()+1),System.Convert.ToString(localHolder[nextInt].getContainerNbr()+1),System.Convert.ToString(pkginx+1)}),
+									new string[]{System.Convert.ToString(holdHazClasses[nextInt].getCommodityNbr()+1),System.Convert.ToString(holdHazClasses[nextInt].getContainerNbr()+1),System.Convert.ToString(pkginx+1)}),
 									"ERROR", 
 									dghzErr);
 								successfulPkg = false;
@@ -115,17 +113,17 @@ namespace com.priravik.nxgen.dghz.v5.service
 								// Only an "N" result from the matrix is treated as a conflict; any
 								// other value lets the pair pass.
 								if(StringImpl.equalsIgnoreCase(retSeg,"N"))
-									if(holdHazClasses[i].getContainerNbr() == localHolder[nextInt].getContainerNbr()){
+									if(holdHazClasses[i].getContainerNbr() == holdHazClasses[nextInt].getContainerNbr()){
 										noteHelper.setDghzErr("013",
 											noteHelper.newMultipleNoteParam(new string[]{"COMMODITY_INDEX","COMMODITY_INDEX2","PACKAGE_INDEX"}, 
-											new string[]{System.Convert.ToString(holdHazClasses[i].getCommodityNbr()+1),System.Convert.ToString(localHolder[nextInt].getCommodityNbr()+1),System.Convert.ToString(pkginx+1)}),
+											new string[]{System.Convert.ToString(holdHazClasses[i].getCommodityNbr()+1),System.Convert.ToString(holdHazClasses[nextInt].getCommodityNbr()+1),System.Convert.ToString(pkginx+1)}),
 											"ERROR", 
 											dghzErr);
 										successfulPkg = false;
 									}else{
 										noteHelper.setDghzErr("091",
 											noteHelper.newMultipleNoteParam(new string[]{"COMMODITY_INDEX","CONTAINER_INDEX","COMMODITY_INDEX2","CONTAINER_INDEX2","PACKAGE_INDEX"}, 
-											new string[]{System.Convert.ToString(holdHazClasses[i].getCommodityNbr()+1),System.Convert.ToString(holdHazClasses[i].getContainerNbr()+1),System.Convert.ToString(localHolder[nextInt].getCommodityNbr()+1),System.Convert.ToString(localHolder[nextInt].getContainerNbr()+1),System.Convert.ToString(pkginx+1)}),
+											new string[]{System.Convert.ToString(holdHazClasses[i].getCommodityNbr()+1),System.Convert.ToString(holdHazClasses[i].getContainerNbr()+1),System.Convert.ToString(holdHazClasses[nextInt].getCommodityNbr()+1),System.Convert.ToString(holdHazClasses[nextInt].getContainerNbr()+1),System.Convert.ToString(pkginx+1)}),
 											"ERROR", 
 											dghzErr);
 										successfulPkg = false;
@@ -181,13 +179,12 @@ namespace com.priravik.nxgen.dghz.v5.service
 				// mismatch. An empty array returns true.
 				bool retVal = true;
 				int lengthClasses = holdHazClasses.Length;
-				CommForComp[] localHolder = holdHazClasses;
 
 				for(int i = 0; i < lengthClasses; i++){
 					string xString = holdHazClasses[i].getHazardClass();
 
 					for(int j = 0; j < lengthClasses; j++){
-						if(StringImpl.equalsIgnoreCase(holdHazClasses[i].getHazardClass(),localHolder[j].getHazardClass())){
+						if(StringImpl.equalsIgnoreCase(holdHazClasses[i].getHazardClass(),holdHazClasses[j].getHazardClass())){
 							//Just keep checking because its matched
 							continue;
 						}else{
@@ -267,7 +264,6 @@ namespace com.priravik.nxgen.dghz.v5.service
 		/// </pre>
 		/// </summary>
 		public override com.priravik.nxgen.@base.v2.ientities.LoadDataReply loadData(com.priravik.nxgen.@base.v2.ientities.LoadDataRequest request) {
-			Dghz self = this;
 			string methodName = "loadData";
 			string classMethod = className + "." + methodName;
 			getLogger().info("Inside method", "0", classMethod);
@@ -301,7 +297,7 @@ namespace com.priravik.nxgen.dghz.v5.service
 			// Check for the transaction id.
 			reply.setTransactionDetail(MapDghzBase.toBase(checkSetTranId(MapDghzBase.fromBase(request.getTransactionDetail()), dghzErr, "", methodName)));
 			tranId = reply.getTransactionDetail().getInternalTransactionId();
-			self.logRequest(request, MapDghzBase.fromBase(reply.getTransactionDetail()), classMethod);
+			logRequest(request, MapDghzBase.fromBase(reply.getTransactionDetail()), classMethod);
 
 			// This context is set before resource validation, so any errors raised from here on
 			// carry it.
@@ -313,7 +309,7 @@ namespace com.priravik.nxgen.dghz.v5.service
 				reply.setHighestSeverity(dghzErr.errHighestSeverity);
 				reply.setNotifications(MapDghzBase.toBase(dghzErr.errors));
 				reply = noteHelper.transLoadDataReply(reply, logCode, MapDghzBase.toBase(new com.priravik.nxgen.dghz.v5.ientities.Localization()));
-				self.logReply(reply, MapDghzBase.fromBase(reply.getTransactionDetail()), "0", classMethod);
+				logReply(reply, MapDghzBase.fromBase(reply.getTransactionDetail()), "0", classMethod);
 				return reply;
 			}
 
@@ -323,16 +319,16 @@ namespace com.priravik.nxgen.dghz.v5.service
 				// reply.
 				if(StringImpl.equalsIgnoreCase("INIT",StringImpl.trim(loadType)) || StringImpl.equalsIgnoreCase("OLD",StringImpl.trim(loadType))){
 					//Do data initialization....
-					self.dataInit(reply,request, clientTempDirectory, loadType, dghzErr);
+					dataInit(reply,request, clientTempDirectory, loadType, dghzErr);
 				}else if(StringImpl.equalsIgnoreCase("LOAD",StringImpl.trim(loadType))){
-					self.dataUpdate(reply, request, dghzErr);
+					dataUpdate(reply, request, dghzErr);
 				}
 
 				if (dghzErr.errExists) {
 					reply.setHighestSeverity(dghzErr.errHighestSeverity);
 					reply.setNotifications(MapDghzBase.toBase(dghzErr.errors));
 					reply = noteHelper.transLoadDataReply(reply, logCode, MapDghzBase.toBase(new com.priravik.nxgen.dghz.v5.ientities.Localization()));
-					self.logReply(reply, MapDghzBase.fromBase(reply.getTransactionDetail()), "0", classMethod);
+					logReply(reply, MapDghzBase.fromBase(reply.getTransactionDetail()), "0", classMethod);
 					return reply;
 				}
 

@@ -16,7 +16,6 @@ namespace com.priravik.nxgen.dghz.v5.service
         /// </summary>
         private com.priravik.nxgen.dghz.v5.ientities.SingleHazardousCommodityValidationReply processSingleNonRadioNuclideValidationReply(com.priravik.nxgen.dghz.v5.ientities.SingleHazardousCommodityValidationRequest request, com.priravik.nxgen.dghz.v5.ientities.SingleHazardousCommodityValidationReply reply, java.util.ArrayList iataRecsArr)
         {
-            Dghz dghzService = this;
 
             // These names appear in logs as they stand, so log searches must use this spelling.
             String methodName = "processNonSingleRadioNuclideValidationReply";
@@ -50,7 +49,7 @@ namespace com.priravik.nxgen.dghz.v5.service
                 // amount. A null id is reported here as well.
                 reply.setHighestSeverity("ERROR");
                 reply.setNotifications(NotificationHelper.singleNotificationArray(dghzServiceId, "025", dghzErrors.getProperty("025"), new com.priravik.nxgen.dghz.v5.ientities.NotificationParameter[0], "ERROR"));
-                dghzService.logReply(reply, reply.getTransactionDetail(), "0", TransactionId);
+                logReply(reply, reply.getTransactionDetail(), "0", TransactionId);
                 base.getLogger().info("Leaving method - error", "025", TransactionId);
                 return reply;
             }
@@ -60,7 +59,7 @@ namespace com.priravik.nxgen.dghz.v5.service
                 // ignores case and surrounding blanks.
                 reply.setHighestSeverity("ERROR");
                 reply.setNotifications(NotificationHelper.singleNotificationArray(dghzServiceId, "026", dghzErrors.getProperty("026"), new com.priravik.nxgen.dghz.v5.ientities.NotificationParameter[0], "ERROR"));
-                dghzService.logReply(reply, reply.getTransactionDetail(), "0", TransactionId);
+                logReply(reply, reply.getTransactionDetail(), "0", TransactionId);
                 base.getLogger().info("Leaving method - error", "026", TransactionId);
                 return reply;
             }
@@ -73,7 +72,7 @@ namespace com.priravik.nxgen.dghz.v5.service
             {
                 reply.setHighestSeverity("ERROR");
                 reply.setNotifications(NotificationHelper.singleNotificationArray(dghzServiceId, "027", dghzErrors.getProperty("027"), new com.priravik.nxgen.dghz.v5.ientities.NotificationParameter[0], "ERROR"));
-                dghzService.logReply(reply, reply.getTransactionDetail(), "0", TransactionId);
+                logReply(reply, reply.getTransactionDetail(), "0", TransactionId);
                 base.getLogger().info("Leaving method - error", "027", TransactionId);
                 return reply;
             }
@@ -117,7 +116,7 @@ namespace com.priravik.nxgen.dghz.v5.service
             {
                 reply.setHighestSeverity("ERROR");
                 reply.setNotifications(NotificationHelper.singleNotificationArray(dghzServiceId, "028", dghzErrors.getProperty("028"), new com.priravik.nxgen.dghz.v5.ientities.NotificationParameter[0], "ERROR"));
-                dghzService.logReply(reply, reply.getTransactionDetail(), "0", TransactionId);
+                logReply(reply, reply.getTransactionDetail(), "0", TransactionId);
                 base.getLogger().info("Leaving method - error", "028", TransactionId);
 
                 return reply;
@@ -129,7 +128,7 @@ namespace com.priravik.nxgen.dghz.v5.service
             {
                 reply.setHighestSeverity("ERROR");
                 reply.setNotifications(NotificationHelper.singleNotificationArray(dghzServiceId, "028", dghzErrors.getProperty("028"), new com.priravik.nxgen.dghz.v5.ientities.NotificationParameter[0], "ERROR"));
-                dghzService.logReply(reply, reply.getTransactionDetail(), "0", TransactionId);
+                logReply(reply, reply.getTransactionDetail(), "0", TransactionId);
                 base.getLogger().info("Leaving method - error", "028", TransactionId);
 
                 return reply;
@@ -204,7 +203,7 @@ namespace com.priravik.nxgen.dghz.v5.service
             {
                 reply.setHighestSeverity("ERROR");
                 reply.setNotifications(NotificationHelper.singleNotificationArray(dghzServiceId, "029", dghzErrors.getProperty("029"), new com.priravik.nxgen.dghz.v5.ientities.NotificationParameter[0], "ERROR"));
-                dghzService.logReply(reply, reply.getTransactionDetail(), "0", TransactionId);
+                logReply(reply, reply.getTransactionDetail(), "0", TransactionId);
                 base.getLogger().info("Leaving method - error", "029", TransactionId);
 
                 return reply;
@@ -221,7 +220,7 @@ namespace com.priravik.nxgen.dghz.v5.service
             {
                 reply.setHighestSeverity("ERROR");
                 reply.setNotifications(NotificationHelper.singleNotificationArray(dghzServiceId, "030", dghzErrors.getProperty("030"), new com.priravik.nxgen.dghz.v5.ientities.NotificationParameter[0], "ERROR"));
-                dghzService.logReply(reply, reply.getTransactionDetail(), "0", TransactionId);
+                logReply(reply, reply.getTransactionDetail(), "0", TransactionId);
                 base.getLogger().info("Leaving method - error", "030", TransactionId);
                 return reply;
             }
@@ -354,7 +353,7 @@ namespace com.priravik.nxgen.dghz.v5.service
             {
                 reply.setHighestSeverity("ERROR");
                 reply.setNotifications(NotificationHelper.singleNotificationArray(dghzServiceId, "030", dghzErrors.getProperty("030"), new com.priravik.nxgen.dghz.v5.ientities.NotificationParameter[0], "ERROR"));
-                dghzService.logReply(reply, reply.getTransactionDetail(), "0", TransactionId);
+                logReply(reply, reply.getTransactionDetail(), "0", TransactionId);
                 base.getLogger().info("Leaving method - error", "030", TransactionId);
 
                 return reply;
@@ -372,7 +371,7 @@ namespace com.priravik.nxgen.dghz.v5.service
                 {
                     reply.setHighestSeverity("ERROR");
                     reply.setNotifications(NotificationHelper.singleNotificationArray(dghzServiceId, "031", dghzErrors.getProperty("031"), new com.priravik.nxgen.dghz.v5.ientities.NotificationParameter[0], "ERROR"));
-                    dghzService.logReply(reply, reply.getTransactionDetail(), "0", TransactionId);
+                    logReply(reply, reply.getTransactionDetail(), "0", TransactionId);
                     base.getLogger().info("Leaving method - error", "031", TransactionId);
                     return reply;
                 }
@@ -444,7 +443,7 @@ namespace com.priravik.nxgen.dghz.v5.service
             {
                 reply.setHighestSeverity("ERROR");
                 reply.setNotifications(NotificationHelper.singleNotificationArray(dghzServiceId, "035", dghzErrors.getProperty("035"), new com.priravik.nxgen.dghz.v5.ientities.NotificationParameter[0], "ERROR"));
-                dghzService.logReply(reply, reply.getTransactionDetail(), "0", TransactionId);
+                logReply(reply, reply.getTransactionDetail(), "0", TransactionId);
                 base.getLogger().info("Leaving method - error", "035", TransactionId);
 
                 return reply;
@@ -455,7 +454,7 @@ namespace com.priravik.nxgen.dghz.v5.service
                 // caller. No record is chosen.
                 reply.setHighestSeverity("ERROR");
                 reply.setNotifications(NotificationHelper.singleNotificationArray(dghzServiceId, "036", dghzErrors.getProperty("036"), new com.priravik.nxgen.dghz.v5.ientities.NotificationParameter[0], "ERROR"));
-                dghzService.logReply(reply, reply.getTransactionDetail(), "0", TransactionId);
+                logReply(reply, reply.getTransactionDetail(), "0", TransactionId);
                 base.getLogger().info("Leaving method - error", "036", TransactionId);
 
                 return reply;
@@ -473,7 +472,7 @@ namespace com.priravik.nxgen.dghz.v5.service
                 {
                     reply.setHighestSeverity("ERROR");
                     reply.setNotifications(NotificationHelper.singleNotificationArray(dghzServiceId, "031", dghzErrors.getProperty("031"), new com.priravik.nxgen.dghz.v5.ientities.NotificationParameter[0], "ERROR"));
-                    dghzService.logReply(reply, reply.getTransactionDetail(), "0", TransactionId);
+                    logReply(reply, reply.getTransactionDetail(), "0", TransactionId);
                     base.getLogger().info("Leaving method - error", "031", TransactionId);
                     return reply;
                 }
@@ -523,7 +522,7 @@ namespace com.priravik.nxgen.dghz.v5.service
                         {
                             reply.setHighestSeverity("ERROR");
                             reply.setNotifications(NotificationHelper.singleNotificationArray(dghzServiceId, "038", dghzErrors.getProperty("038"), new com.priravik.nxgen.dghz.v5.ientities.NotificationParameter[0], "ERROR"));
-                            dghzService.logReply(reply, reply.getTransactionDetail(), "0", TransactionId);
+                            logReply(reply, reply.getTransactionDetail(), "0", TransactionId);
                             base.getLogger().info("Leaving method - error", "038", TransactionId);
                             return reply;
                         }
@@ -537,7 +536,7 @@ namespace com.priravik.nxgen.dghz.v5.service
                         {
                             reply.setHighestSeverity("ERROR");
                             reply.setNotifications(NotificationHelper.singleNotificationArray(dghzServiceId, "038", dghzErrors.getProperty("038"), new com.priravik.nxgen.dghz.v5.ientities.NotificationParameter[0], "ERROR"));
-                            dghzService.logReply(reply, reply.getTransactionDetail(), "0", TransactionId);
+                            logReply(reply, reply.getTransactionDetail(), "0", TransactionId);
                             base.getLogger().info("Leaving method - error", "038", TransactionId);
                             return reply;
                         }
@@ -554,7 +553,7 @@ namespace com.priravik.nxgen.dghz.v5.service
                     {
                         reply.setHighestSeverity("ERROR");
                         reply.setNotifications(NotificationHelper.singleNotificationArray(dghzServiceId, "039", dghzErrors.getProperty("039"), new com.priravik.nxgen.dghz.v5.ientities.NotificationParameter[0], "ERROR"));
-                        dghzService.logReply(reply, reply.getTransactionDetail(), "0", TransactionId);
+                        logReply(reply, reply.getTransactionDetail(), "0", TransactionId);
                         base.getLogger().info("Leaving method - error", "039", TransactionId);
                         return reply;
                     }
@@ -570,7 +569,7 @@ namespace com.priravik.nxgen.dghz.v5.service
                             {
                                 reply.setHighestSeverity("ERROR");
                                 reply.setNotifications(NotificationHelper.singleNotificationArray(dghzServiceId, "056", dghzErrors.getProperty("056"), new com.priravik.nxgen.dghz.v5.ientities.NotificationParameter[0], "ERROR"));
-                                dghzService.logReply(reply, reply.getTransactionDetail(), "0", TransactionId);
+                                logReply(reply, reply.getTransactionDetail(), "0", TransactionId);
                                 base.getLogger().info("Leaving method - error", "056", TransactionId);
                                 return reply;
                             }
@@ -581,7 +580,7 @@ namespace com.priravik.nxgen.dghz.v5.service
                             {
                                 reply.setHighestSeverity("ERROR");
                                 reply.setNotifications(NotificationHelper.singleNotificationArray(dghzServiceId, "056", dghzErrors.getProperty("056"), new com.priravik.nxgen.dghz.v5.ientities.NotificationParameter[0], "ERROR"));
-                                dghzService.logReply(reply, reply.getTransactionDetail(), "0", TransactionId);
+                                logReply(reply, reply.getTransactionDetail(), "0", TransactionId);
                                 base.getLogger().info("Leaving method - error", "056", TransactionId);
                                 return reply;
                             }
@@ -592,7 +591,7 @@ namespace com.priravik.nxgen.dghz.v5.service
                             {
                                 reply.setHighestSeverity("ERROR");
                                 reply.setNotifications(NotificationHelper.singleNotificationArray(dghzServiceId, "056", dghzErrors.getProperty("056"), new com.priravik.nxgen.dghz.v5.ientities.NotificationParameter[0], "ERROR"));
-                                dghzService.logReply(reply, reply.getTransactionDetail(), "0", TransactionId);
+                                logReply(reply, reply.getTransactionDetail(), "0", TransactionId);
                                 base.getLogger().info("Leaving method - error", "056", TransactionId);
                                 return reply;
                             }
@@ -608,7 +607,7 @@ namespace com.priravik.nxgen.dghz.v5.service
                             {
                                 reply.setHighestSeverity("ERROR");
                                 reply.setNotifications(NotificationHelper.singleNotificationArray(dghzServiceId, "055", dghzErrors.getProperty("055"), new com.priravik.nxgen.dghz.v5.ientities.NotificationParameter[0], "ERROR"));
-                                dghzService.logReply(reply, reply.getTransactionDetail(), "0", TransactionId);
+                                logReply(reply, reply.getTransactionDetail(), "0", TransactionId);
                                 base.getLogger().info("Leaving method - error", "055", TransactionId);
                                 return reply;
                             }
@@ -619,7 +618,7 @@ namespace com.priravik.nxgen.dghz.v5.service
                             {
                                 reply.setHighestSeverity("ERROR");
                                 reply.setNotifications(NotificationHelper.singleNotificationArray(dghzServiceId, "055", dghzErrors.getProperty("055"), new com.priravik.nxgen.dghz.v5.ientities.NotificationParameter[0], "ERROR"));
-                                dghzService.logReply(reply, reply.getTransactionDetail(), "0", TransactionId);
+                                logReply(reply, reply.getTransactionDetail(), "0", TransactionId);
                                 base.getLogger().info("Leaving method - error", "055", TransactionId);
                                 return reply;
                             }
@@ -630,7 +629,7 @@ namespace com.priravik.nxgen.dghz.v5.service
                             {
                                 reply.setHighestSeverity("ERROR");
                                 reply.setNotifications(NotificationHelper.singleNotificationArray(dghzServiceId, "055", dghzErrors.getProperty("055"), new com.priravik.nxgen.dghz.v5.ientities.NotificationParameter[0], "ERROR"));
-                                dghzService.logReply(reply, reply.getTransactionDetail(), "0", TransactionId);
+                                logReply(reply, reply.getTransactionDetail(), "0", TransactionId);
                                 base.getLogger().info("Leaving method - error", "055", TransactionId);
                                 return reply;
                             }
@@ -643,7 +642,7 @@ namespace com.priravik.nxgen.dghz.v5.service
                 {
                     reply.setHighestSeverity("ERROR");
                     reply.setNotifications(NotificationHelper.singleNotificationArray(dghzServiceId, "041", dghzErrors.getProperty("041"), new com.priravik.nxgen.dghz.v5.ientities.NotificationParameter[0], "ERROR"));
-                    dghzService.logReply(reply, reply.getTransactionDetail(), "0", TransactionId);
+                    logReply(reply, reply.getTransactionDetail(), "0", TransactionId);
                     base.getLogger().info("Leaving method - error", "041", TransactionId);
                     return reply;
                 }
@@ -659,7 +658,7 @@ namespace com.priravik.nxgen.dghz.v5.service
                     {
                         reply.setHighestSeverity("ERROR");
                         reply.setNotifications(NotificationHelper.singleNotificationArray(dghzServiceId, "059", dghzErrors.getProperty("059"), new com.priravik.nxgen.dghz.v5.ientities.NotificationParameter[0], "ERROR"));
-                        dghzService.logReply(reply, reply.getTransactionDetail(), "0", TransactionId);
+                        logReply(reply, reply.getTransactionDetail(), "0", TransactionId);
                         base.getLogger().info("Leaving method - error", "059", TransactionId);
                         return reply;
                     }
@@ -675,7 +674,7 @@ namespace com.priravik.nxgen.dghz.v5.service
                     {
                         reply.setHighestSeverity("ERROR");
                         reply.setNotifications(NotificationHelper.singleNotificationArray(dghzServiceId, "041", dghzErrors.getProperty("041"), new com.priravik.nxgen.dghz.v5.ientities.NotificationParameter[0], "ERROR"));
-                        dghzService.logReply(reply, reply.getTransactionDetail(), "0", TransactionId);
+                        logReply(reply, reply.getTransactionDetail(), "0", TransactionId);
                         base.getLogger().info("Leaving method - error", "041", TransactionId);
                         return reply;
                     }
@@ -685,7 +684,7 @@ namespace com.priravik.nxgen.dghz.v5.service
                 {
                     reply.setHighestSeverity("ERROR");
                     reply.setNotifications(NotificationHelper.singleNotificationArray(dghzServiceId, "070", dghzErrors.getProperty("070"), new com.priravik.nxgen.dghz.v5.ientities.NotificationParameter[0], "ERROR"));
-                    dghzService.logReply(reply, reply.getTransactionDetail(), "0", TransactionId);
+                    logReply(reply, reply.getTransactionDetail(), "0", TransactionId);
                     base.getLogger().info("Leaving method - error", "070", TransactionId);
                     return reply;
                 }
@@ -698,7 +697,7 @@ namespace com.priravik.nxgen.dghz.v5.service
                     {
                         reply.setHighestSeverity("ERROR");
                         reply.setNotifications(NotificationHelper.singleNotificationArray(dghzServiceId, "060", dghzErrors.getProperty("060"), new com.priravik.nxgen.dghz.v5.ientities.NotificationParameter[0], "ERROR"));
-                        dghzService.logReply(reply, reply.getTransactionDetail(), "0", TransactionId);
+                        logReply(reply, reply.getTransactionDetail(), "0", TransactionId);
                         base.getLogger().info("Leaving method - error", "060", TransactionId);
                         return reply;
                     }
@@ -711,14 +710,14 @@ namespace com.priravik.nxgen.dghz.v5.service
                     {
                         reply.setHighestSeverity("ERROR");
                         reply.setNotifications(NotificationHelper.singleNotificationArray(dghzServiceId, "051", dghzErrors.getProperty("051"), new com.priravik.nxgen.dghz.v5.ientities.NotificationParameter[0], "ERROR"));
-                        dghzService.logReply(reply, reply.getTransactionDetail(), "0", TransactionId);
+                        logReply(reply, reply.getTransactionDetail(), "0", TransactionId);
                         base.getLogger().info("Leaving method - error", "051", TransactionId);
                         return reply;
                     }
                 }
 
                 // On success the reply is returned without an explicit severity or notification.
-                dghzService.logReply(reply, reply.getTransactionDetail(), "0", TransactionId);
+                logReply(reply, reply.getTransactionDetail(), "0", TransactionId);
                 base.getLogger().info("Leaving method - ", "000", TransactionId);
                 return reply;
             }
