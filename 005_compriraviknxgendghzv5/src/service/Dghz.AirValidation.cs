@@ -40,7 +40,7 @@ namespace com.priravik.nxgen.dghz.v5.service
 			if (DataTypeUtils.isStrNullOrEmpty(request.getPackages()[pkginx].getContainers()[continx].getHazardousCommodities()[comminx].getDescription().getPackingGroup()))
 				request.getPackages()[pkginx].getContainers()[continx].getHazardousCommodities()[comminx].getDescription().setPackingGroup("DEFAULT");
 
-			if (HazardousCommodityPackingGroupTypeValueList.contains(((String)request.getPackages()[pkginx].getContainers()[continx].getHazardousCommodities()[comminx].getDescription().getPackingGroup()).Trim()))
+			if (HazardousCommodityPackingGroupTypeValueList.contains(request.getPackages()[pkginx].getContainers()[continx].getHazardousCommodities()[comminx].getDescription().getPackingGroup().Trim()))
 			{
 				
 				packingGrIndicator = packingGroupIndicator (
@@ -53,7 +53,7 @@ namespace com.priravik.nxgen.dghz.v5.service
 				for (int k = 0; k < numOfArrayRecs; k++)
 				{
 					tableRow = (IataTableHolder) iataRecsArr.get(k);
-					if (((String)tableRow.getPackingGroupInfo()[packingGrIndicator].getPackingGroupType()).ToUpper().Equals(((String)request.getPackages()[pkginx].getContainers()[continx].getHazardousCommodities()[comminx].getDescription().getPackingGroup()).Trim().ToUpper()))
+					if (tableRow.getPackingGroupInfo()[packingGrIndicator].getPackingGroupType().ToUpper().Equals(request.getPackages()[pkginx].getContainers()[continx].getHazardousCommodities()[comminx].getDescription().getPackingGroup().Trim().ToUpper()))
 						continue;
 
 					iataRecsArr.remove(k);
@@ -93,7 +93,7 @@ namespace com.priravik.nxgen.dghz.v5.service
 				// The request's packing instruction is converted through the SEE code table. The
 				// result is the same for every row, so this lookup could run once before the loop.
 				// packCodeIsBlank is true when a converted code exists, despite its name.
-				iataPackingCode = seeCodesHandler.getSEECodeConversion(((String)request.getPackages()[pkginx].getContainers()[continx].getHazardousCommodities()[comminx].getDescription().getPackingDetails().getPackingInstructions()).Trim());
+				iataPackingCode = seeCodesHandler.getSEECodeConversion(request.getPackages()[pkginx].getContainers()[continx].getHazardousCommodities()[comminx].getDescription().getPackingDetails().getPackingInstructions().Trim());
 
 				if (DataTypeUtils.isNull(iataPackingCode))
 					packCodeIsBlank = false;
@@ -105,7 +105,7 @@ namespace com.priravik.nxgen.dghz.v5.service
 				// unchanged on this path.
 				if (request.getPackages()[pkginx].getContainers()[continx].getHazardousCommodities()[comminx].getDescription().getPackingDetails().getCargoAircraftOnly())
 				{
-					if (((String)request.getPackages()[pkginx].getContainers()[continx].getHazardousCommodities()[comminx].getDescription().getPackingDetails().getPackingInstructions()).Trim().ToUpper().Equals(tableRow.getPackingGroupInfo()[packingGrIndicator].getCarPackingInstr().Trim().ToUpper()))
+					if (request.getPackages()[pkginx].getContainers()[continx].getHazardousCommodities()[comminx].getDescription().getPackingDetails().getPackingInstructions().Trim().ToUpper().Equals(tableRow.getPackingGroupInfo()[packingGrIndicator].getCarPackingInstr().Trim().ToUpper()))
 					{
 
 					}
@@ -130,9 +130,9 @@ namespace com.priravik.nxgen.dghz.v5.service
 						}
 					}
 				}
-				else if (((String)request.getPackages()[pkginx].getContainers()[continx].getHazardousCommodities()[comminx].getDescription().getPackingDetails().getPackingInstructions()).Trim().ToUpper().Equals(tableRow.getPackingGroupInfo()[packingGrIndicator].getLtdPackingInstr().Trim().ToUpper()))
+				else if (request.getPackages()[pkginx].getContainers()[continx].getHazardousCommodities()[comminx].getDescription().getPackingDetails().getPackingInstructions().Trim().ToUpper().Equals(tableRow.getPackingGroupInfo()[packingGrIndicator].getLtdPackingInstr().Trim().ToUpper()))
 					isInd = true;
-				else if (((String)request.getPackages()[pkginx].getContainers()[continx].getHazardousCommodities()[comminx].getDescription().getPackingDetails().getPackingInstructions()).Trim().ToUpper().Equals(tableRow.getPackingGroupInfo()[packingGrIndicator].getPasPackingInstr().Trim().ToUpper()))
+				else if (request.getPackages()[pkginx].getContainers()[continx].getHazardousCommodities()[comminx].getDescription().getPackingDetails().getPackingInstructions().Trim().ToUpper().Equals(tableRow.getPackingGroupInfo()[packingGrIndicator].getPasPackingInstr().Trim().ToUpper()))
 					isInd = false;
 				else
 				{
@@ -172,9 +172,9 @@ namespace com.priravik.nxgen.dghz.v5.service
 			// This is a substring test on the upper-cased unit. Any unit containing "G" counts as
 			// mass, for example "KG" or "MG", before the liquid test is tried. A unit that
 			// contains neither G nor L is rejected with 088.
-			if (DataTypeUtils.contains(((String)request.getPackages()[pkginx].getContainers()[continx].getHazardousCommodities()[comminx].getQuantity().getUnits()).ToUpper(),"G"))
+			if (DataTypeUtils.contains(request.getPackages()[pkginx].getContainers()[continx].getHazardousCommodities()[comminx].getQuantity().getUnits().ToUpper(),"G"))
 				isGross = true;
-			else if (DataTypeUtils.contains(((String)request.getPackages()[pkginx].getContainers()[continx].getHazardousCommodities()[comminx].getQuantity().getUnits()).ToUpper(),"L"))
+			else if (DataTypeUtils.contains(request.getPackages()[pkginx].getContainers()[continx].getHazardousCommodities()[comminx].getQuantity().getUnits().ToUpper(),"L"))
 				isGross = false;
 			else
 			{
@@ -194,17 +194,17 @@ namespace com.priravik.nxgen.dghz.v5.service
 				tableRow = (IataTableHolder) iataRecsArr.get(k);
 				if (request.getPackages()[pkginx].getContainers()[continx].getHazardousCommodities()[comminx].getDescription().getPackingDetails().getCargoAircraftOnly())
 				{
-					if (((String)tableRow.getPackingGroupInfo()[packingGrIndicator].getCarCriteriaFlg()).ToUpper().Equals("L"))
+					if (tableRow.getPackingGroupInfo()[packingGrIndicator].getCarCriteriaFlg().ToUpper().Equals("L"))
 					{
 					}
 					else if (isGross)
 					{
-						if ((((String)request.getPackages()[pkginx].getContainers()[continx].getHazardousCommodities()[comminx].getQuantity().getUnits()).Trim().ToUpper().Equals("G") ||
-							((String)request.getPackages()[pkginx].getContainers()[continx].getHazardousCommodities()[comminx].getQuantity().getUnits()).Trim().ToUpper().Equals("KG") ||
-							((String)request.getPackages()[pkginx].getContainers()[continx].getHazardousCommodities()[comminx].getQuantity().getUnits()).Trim().ToUpper().Equals("MG")) &&
-							(((String)tableRow.getPackingGroupInfo()[packingGrIndicator].getCarUOM()).Trim().ToUpper().Equals("G") ||
-							((String)tableRow.getPackingGroupInfo()[packingGrIndicator].getCarUOM()).Trim().ToUpper().Equals("KG") ||
-							((String)tableRow.getPackingGroupInfo()[packingGrIndicator].getCarUOM()).Trim().ToUpper().Equals("MG")))
+						if ((request.getPackages()[pkginx].getContainers()[continx].getHazardousCommodities()[comminx].getQuantity().getUnits().Trim().ToUpper().Equals("G") ||
+							request.getPackages()[pkginx].getContainers()[continx].getHazardousCommodities()[comminx].getQuantity().getUnits().Trim().ToUpper().Equals("KG") ||
+							request.getPackages()[pkginx].getContainers()[continx].getHazardousCommodities()[comminx].getQuantity().getUnits().Trim().ToUpper().Equals("MG")) &&
+							(tableRow.getPackingGroupInfo()[packingGrIndicator].getCarUOM().Trim().ToUpper().Equals("G") ||
+							tableRow.getPackingGroupInfo()[packingGrIndicator].getCarUOM().Trim().ToUpper().Equals("KG") ||
+							tableRow.getPackingGroupInfo()[packingGrIndicator].getCarUOM().Trim().ToUpper().Equals("MG")))
 						{
 						}
 						else
@@ -216,10 +216,10 @@ namespace com.priravik.nxgen.dghz.v5.service
 					}
 					else
 					{
-						if ((((String)request.getPackages()[pkginx].getContainers()[continx].getHazardousCommodities()[comminx].getQuantity().getUnits()).Trim().ToUpper().Equals("L") ||
-							((String)request.getPackages()[pkginx].getContainers()[continx].getHazardousCommodities()[comminx].getQuantity().getUnits()).Trim().ToUpper().Equals("ML")) &&
-							(((String)tableRow.getPackingGroupInfo()[packingGrIndicator].getCarUOM()).Trim().ToUpper().Equals("L") ||
-							((String)tableRow.getPackingGroupInfo()[packingGrIndicator].getCarUOM()).Trim().ToUpper().Equals("ML")))
+						if ((request.getPackages()[pkginx].getContainers()[continx].getHazardousCommodities()[comminx].getQuantity().getUnits().Trim().ToUpper().Equals("L") ||
+							request.getPackages()[pkginx].getContainers()[continx].getHazardousCommodities()[comminx].getQuantity().getUnits().Trim().ToUpper().Equals("ML")) &&
+							(tableRow.getPackingGroupInfo()[packingGrIndicator].getCarUOM().Trim().ToUpper().Equals("L") ||
+							tableRow.getPackingGroupInfo()[packingGrIndicator].getCarUOM().Trim().ToUpper().Equals("ML")))
 						{
 						}
 						else
@@ -232,17 +232,17 @@ namespace com.priravik.nxgen.dghz.v5.service
 				}
 				else if (isInd)
 				{
-					if (((String)tableRow.getPackingGroupInfo()[packingGrIndicator].getLtdCriteriaFlg()).ToUpper().Equals("L"))
+					if (tableRow.getPackingGroupInfo()[packingGrIndicator].getLtdCriteriaFlg().ToUpper().Equals("L"))
 					{
 					}
 					else if (isGross)
 					{
-						if ((((String)request.getPackages()[pkginx].getContainers()[continx].getHazardousCommodities()[comminx].getQuantity().getUnits()).Trim().ToUpper().Equals("G") ||
-							((String)request.getPackages()[pkginx].getContainers()[continx].getHazardousCommodities()[comminx].getQuantity().getUnits()).Trim().ToUpper().Equals("KG") ||
-							((String)request.getPackages()[pkginx].getContainers()[continx].getHazardousCommodities()[comminx].getQuantity().getUnits()).Trim().ToUpper().Equals("MG")) &&
-							(((String)tableRow.getPackingGroupInfo()[packingGrIndicator].getLtdUOM()).Trim().ToUpper().Equals("G") ||
-							((String)tableRow.getPackingGroupInfo()[packingGrIndicator].getLtdUOM()).Trim().ToUpper().Equals("KG") ||
-							((String)tableRow.getPackingGroupInfo()[packingGrIndicator].getLtdUOM()).Trim().ToUpper().Equals("MG")))
+						if ((request.getPackages()[pkginx].getContainers()[continx].getHazardousCommodities()[comminx].getQuantity().getUnits().Trim().ToUpper().Equals("G") ||
+							request.getPackages()[pkginx].getContainers()[continx].getHazardousCommodities()[comminx].getQuantity().getUnits().Trim().ToUpper().Equals("KG") ||
+							request.getPackages()[pkginx].getContainers()[continx].getHazardousCommodities()[comminx].getQuantity().getUnits().Trim().ToUpper().Equals("MG")) &&
+							(tableRow.getPackingGroupInfo()[packingGrIndicator].getLtdUOM().Trim().ToUpper().Equals("G") ||
+							tableRow.getPackingGroupInfo()[packingGrIndicator].getLtdUOM().Trim().ToUpper().Equals("KG") ||
+							tableRow.getPackingGroupInfo()[packingGrIndicator].getLtdUOM().Trim().ToUpper().Equals("MG")))
 						{
 						}
 						else
@@ -254,10 +254,10 @@ namespace com.priravik.nxgen.dghz.v5.service
 					}
 					else
 					{
-						if ((((String)request.getPackages()[pkginx].getContainers()[continx].getHazardousCommodities()[comminx].getQuantity().getUnits()).Trim().ToUpper().Equals("L") ||
-							((String)request.getPackages()[pkginx].getContainers()[continx].getHazardousCommodities()[comminx].getQuantity().getUnits()).Trim().ToUpper().Equals("ML")) &&
-							(((String)tableRow.getPackingGroupInfo()[packingGrIndicator].getLtdUOM()).Trim().ToUpper().Equals("L") ||
-							((String)tableRow.getPackingGroupInfo()[packingGrIndicator].getLtdUOM()).Trim().ToUpper().Equals("ML")))
+						if ((request.getPackages()[pkginx].getContainers()[continx].getHazardousCommodities()[comminx].getQuantity().getUnits().Trim().ToUpper().Equals("L") ||
+							request.getPackages()[pkginx].getContainers()[continx].getHazardousCommodities()[comminx].getQuantity().getUnits().Trim().ToUpper().Equals("ML")) &&
+							(tableRow.getPackingGroupInfo()[packingGrIndicator].getLtdUOM().Trim().ToUpper().Equals("L") ||
+							tableRow.getPackingGroupInfo()[packingGrIndicator].getLtdUOM().Trim().ToUpper().Equals("ML")))
 						{
 						}
 						else
@@ -270,18 +270,18 @@ namespace com.priravik.nxgen.dghz.v5.service
 				}
 				else
 				{
-					if (((String)tableRow.getPackingGroupInfo()[packingGrIndicator].getPasCriteriaFlg()).ToUpper().Equals("L"))
+					if (tableRow.getPackingGroupInfo()[packingGrIndicator].getPasCriteriaFlg().ToUpper().Equals("L"))
 					{
 						continue;
 					}
 					else if (isGross)
 					{
-						if ((((String)request.getPackages()[pkginx].getContainers()[continx].getHazardousCommodities()[comminx].getQuantity().getUnits()).Trim().ToUpper().Equals("G") ||
-							((String)request.getPackages()[pkginx].getContainers()[continx].getHazardousCommodities()[comminx].getQuantity().getUnits()).Trim().ToUpper().Equals("KG") ||
-							((String)request.getPackages()[pkginx].getContainers()[continx].getHazardousCommodities()[comminx].getQuantity().getUnits()).Trim().ToUpper().Equals("MG")) &&
-							(((String)tableRow.getPackingGroupInfo()[packingGrIndicator].getPasUOM()).Trim().ToUpper().Equals("G") ||
-							((String)tableRow.getPackingGroupInfo()[packingGrIndicator].getPasUOM()).Trim().ToUpper().Equals("KG") ||
-							((String)tableRow.getPackingGroupInfo()[packingGrIndicator].getPasUOM()).Trim().ToUpper().Equals("MG")))
+						if ((request.getPackages()[pkginx].getContainers()[continx].getHazardousCommodities()[comminx].getQuantity().getUnits().Trim().ToUpper().Equals("G") ||
+							request.getPackages()[pkginx].getContainers()[continx].getHazardousCommodities()[comminx].getQuantity().getUnits().Trim().ToUpper().Equals("KG") ||
+							request.getPackages()[pkginx].getContainers()[continx].getHazardousCommodities()[comminx].getQuantity().getUnits().Trim().ToUpper().Equals("MG")) &&
+							(tableRow.getPackingGroupInfo()[packingGrIndicator].getPasUOM().Trim().ToUpper().Equals("G") ||
+							tableRow.getPackingGroupInfo()[packingGrIndicator].getPasUOM().Trim().ToUpper().Equals("KG") ||
+							tableRow.getPackingGroupInfo()[packingGrIndicator].getPasUOM().Trim().ToUpper().Equals("MG")))
 						{
 						}
 						else
@@ -293,10 +293,10 @@ namespace com.priravik.nxgen.dghz.v5.service
 					}
 					else
 					{
-						if ((((String)request.getPackages()[pkginx].getContainers()[continx].getHazardousCommodities()[comminx].getQuantity().getUnits()).Trim().ToUpper().Equals("L") ||
-							((String)request.getPackages()[pkginx].getContainers()[continx].getHazardousCommodities()[comminx].getQuantity().getUnits()).Trim().ToUpper().Equals("ML")) &&
-							(((String)tableRow.getPackingGroupInfo()[packingGrIndicator].getPasUOM()).Trim().ToUpper().Equals("L") ||
-							((String)tableRow.getPackingGroupInfo()[packingGrIndicator].getPasUOM()).Trim().ToUpper().Equals("ML")))
+						if ((request.getPackages()[pkginx].getContainers()[continx].getHazardousCommodities()[comminx].getQuantity().getUnits().Trim().ToUpper().Equals("L") ||
+							request.getPackages()[pkginx].getContainers()[continx].getHazardousCommodities()[comminx].getQuantity().getUnits().Trim().ToUpper().Equals("ML")) &&
+							(tableRow.getPackingGroupInfo()[packingGrIndicator].getPasUOM().Trim().ToUpper().Equals("L") ||
+							tableRow.getPackingGroupInfo()[packingGrIndicator].getPasUOM().Trim().ToUpper().Equals("ML")))
 						{
 							continue;
 						}
@@ -328,7 +328,7 @@ namespace com.priravik.nxgen.dghz.v5.service
 			// error 010 instead of 109 when more than one row is left. An empty name keeps every
 			// row and skips the name filter.
 			if(request.getPackages()[pkginx].getContainers()[continx].getHazardousCommodities()[comminx].getDescription().getProperShippingName() == null ||
-				((String)request.getPackages()[pkginx].getContainers()[continx].getHazardousCommodities()[comminx].getDescription().getProperShippingName()).Length == 0)
+				request.getPackages()[pkginx].getContainers()[continx].getHazardousCommodities()[comminx].getDescription().getProperShippingName().Length == 0)
 				isMixSolution = false;
 			else
 			{
@@ -336,16 +336,16 @@ namespace com.priravik.nxgen.dghz.v5.service
 
 				// SOLUTION is checked after MIXTURE, so a name ending in SOLUTION always gets "S".
 				// A name cannot end in both.
-				if (((String)((String)((String)request.getPackages()[pkginx].getContainers()[continx].getHazardousCommodities()[comminx].getDescription().getProperShippingName()).Trim()).ToUpper()).EndsWith("MIXTURE"))
+				if (request.getPackages()[pkginx].getContainers()[continx].getHazardousCommodities()[comminx].getDescription().getProperShippingName().Trim().ToUpper().EndsWith("MIXTURE"))
 					strMorS = "M";
 
-				if (((String)((String)((String)request.getPackages()[pkginx].getContainers()[continx].getHazardousCommodities()[comminx].getDescription().getProperShippingName()).Trim()).ToUpper()).EndsWith("SOLUTION"))
+				if (request.getPackages()[pkginx].getContainers()[continx].getHazardousCommodities()[comminx].getDescription().getProperShippingName().Trim().ToUpper().EndsWith("SOLUTION"))
 					strMorS = "S";
 
 				for (int k = 0; k < numOfArrayRecs; k++)
 				{
 					tableRow = (IataTableHolder) iataRecsArr.get(k);
-					if (((String)request.getPackages()[pkginx].getContainers()[continx].getHazardousCommodities()[comminx].getDescription().getProperShippingName()).Trim().ToUpper().Equals(((String)tableRow.getProperShippingName()).Trim().ToUpper()))
+					if (request.getPackages()[pkginx].getContainers()[continx].getHazardousCommodities()[comminx].getDescription().getProperShippingName().Trim().ToUpper().Equals(tableRow.getProperShippingName().Trim().ToUpper()))
 					{
 						continue;
 					}
@@ -363,11 +363,11 @@ namespace com.priravik.nxgen.dghz.v5.service
 						}
 						else
 						{
-							String strIATAunStripped = ((String)tableRow.getProperShippingName()).Trim();
+							String strIATAunStripped = tableRow.getProperShippingName().Trim();
 							if (strMorS == "M")
 							{
 								strIATAunStripped+=" MIXTURE";
-								if (((String)request.getPackages()[pkginx].getContainers()[continx].getHazardousCommodities()[comminx].getDescription().getProperShippingName()).Trim().ToUpper().Equals(strIATAunStripped.ToUpper().ToUpper()))
+								if (request.getPackages()[pkginx].getContainers()[continx].getHazardousCommodities()[comminx].getDescription().getProperShippingName().Trim().ToUpper().Equals(strIATAunStripped.ToUpper().ToUpper()))
 									continue;
 								else
 								{
@@ -379,7 +379,7 @@ namespace com.priravik.nxgen.dghz.v5.service
 							if (strMorS == "S")
 							{
 								strIATAunStripped+=" SOLUTION";
-								if (((String)request.getPackages()[pkginx].getContainers()[continx].getHazardousCommodities()[comminx].getDescription().getProperShippingName()).Trim().ToUpper().Equals(strIATAunStripped.ToUpper().ToUpper()))
+								if (request.getPackages()[pkginx].getContainers()[continx].getHazardousCommodities()[comminx].getDescription().getProperShippingName().Trim().ToUpper().Equals(strIATAunStripped.ToUpper().ToUpper()))
 									continue;
 								else
 								{
@@ -473,13 +473,13 @@ namespace com.priravik.nxgen.dghz.v5.service
 
 			hzCommodityContent = request.getPackages()[pkginx].getContainers()[continx].getHazardousCommodities()[comminx];
 
-			if (((String)hzCommodityContent.getDescription().getPackingGroup()).Trim().ToUpper().Equals("DEFAULT"))
+			if (hzCommodityContent.getDescription().getPackingGroup().Trim().ToUpper().Equals("DEFAULT"))
 				packingGrIndicator = 0;
-			if (((String)hzCommodityContent.getDescription().getPackingGroup()).Trim().ToUpper().Equals("I"))
+			if (hzCommodityContent.getDescription().getPackingGroup().Trim().ToUpper().Equals("I"))
 				packingGrIndicator = 1;
-			if (((String)hzCommodityContent.getDescription().getPackingGroup()).Trim().ToUpper().Equals("II"))
+			if (hzCommodityContent.getDescription().getPackingGroup().Trim().ToUpper().Equals("II"))
 				packingGrIndicator = 2;
-			if (((String)hzCommodityContent.getDescription().getPackingGroup()).Trim().ToUpper().Equals("III"))
+			if (hzCommodityContent.getDescription().getPackingGroup().Trim().ToUpper().Equals("III"))
 				packingGrIndicator = 3;
 
 			String uomInd = "";
@@ -495,7 +495,7 @@ namespace com.priravik.nxgen.dghz.v5.service
 				maxQuantityHZCom = tableRow.getPackingGroupInfo()[packingGrIndicator].getCarMaxQty();
 				uomInd = tableRow.getPackingGroupInfo()[packingGrIndicator].getCarUOM();
 
-				if (((String)tableRow.getPackingGroupInfo()[packingGrIndicator].getCarCriteriaFlg()).ToUpper().Equals("L"))
+				if (tableRow.getPackingGroupInfo()[packingGrIndicator].getCarCriteriaFlg().ToUpper().Equals("L"))
 					criteriaInd = "L";
 			}
 			else if (isInd)
@@ -503,7 +503,7 @@ namespace com.priravik.nxgen.dghz.v5.service
 				maxQuantityHZCom = tableRow.getPackingGroupInfo()[packingGrIndicator].getLtdMaxQty();
 				uomInd = tableRow.getPackingGroupInfo()[packingGrIndicator].getLtdUOM();
 
-				if (((String)tableRow.getPackingGroupInfo()[packingGrIndicator].getLtdCriteriaFlg()).ToUpper().Equals("L"))
+				if (tableRow.getPackingGroupInfo()[packingGrIndicator].getLtdCriteriaFlg().ToUpper().Equals("L"))
 					criteriaInd = "L";
 			}
 			else
@@ -511,7 +511,7 @@ namespace com.priravik.nxgen.dghz.v5.service
 				maxQuantityHZCom = tableRow.getPackingGroupInfo()[packingGrIndicator].getPasMaxQty();
 				uomInd = tableRow.getPackingGroupInfo()[packingGrIndicator].getPasUOM();
 
-				if (((String)tableRow.getPackingGroupInfo()[packingGrIndicator].getPasCriteriaFlg()).ToUpper().Equals("L"))
+				if (tableRow.getPackingGroupInfo()[packingGrIndicator].getPasCriteriaFlg().ToUpper().Equals("L"))
 					criteriaInd = "L";
 			}
 
@@ -522,7 +522,7 @@ namespace com.priravik.nxgen.dghz.v5.service
 			}
 			else
 			{
-				if (((String)((String)(hzCommodityContent.getQuantity().getUnits()).Trim()).ToUpper()).Equals(uomInd.ToUpper()))
+				if ((hzCommodityContent.getQuantity().getUnits()).Trim().ToUpper().Equals(uomInd.ToUpper()))
 				{
 					if (hzCommodityContent.getQuantity().getAmount() > maxQuantityHZCom)
 					{
@@ -536,7 +536,7 @@ namespace com.priravik.nxgen.dghz.v5.service
 					{
 						// For UN 1845 the result carries the quantity and its unit instead of a Q
 						// value, and the container total is not changed.
-						if (((String)hzCommodityContent.getDescription().getId()).Trim().ToUpper().Equals("1845") )
+						if (hzCommodityContent.getDescription().getId().Trim().ToUpper().Equals("1845") )
 						{
 							validatedHazarsArray.setProperShippingNameAndDescription(java.lang.Double.toString(hzCommodityContent.getQuantity().getAmount()));
 							validatedHazarsArray.setSymbols(uomInd.ToUpper());
@@ -557,7 +557,7 @@ namespace com.priravik.nxgen.dghz.v5.service
 							// When everything is packed in one container, the summed Q values may
 							// not go above 1. For example, 0.6 plus 0.5 gives 1.1, which raises
 							// 063.
-							if (((String)request.getPackages()[pkginx].getContainers()[continx].getPackingType()).ToUpper().Equals("ALL_PACKED_IN_ONE") && totalQValueContainer>1)
+							if (request.getPackages()[pkginx].getContainers()[continx].getPackingType().ToUpper().Equals("ALL_PACKED_IN_ONE") && totalQValueContainer>1)
 							{
 								noteHelper.setDghzErr("063", noteHelper.newMultipleNoteParam(new String[]{"CONTAINER_INDEX", "PACKAGE_INDEX"},new String[]{(continx+1).ToString(),(pkginx+1).ToString()}), "ERROR", dghzErr);
 
@@ -573,7 +573,7 @@ namespace com.priravik.nxgen.dghz.v5.service
 					// When the units differ, the request amount is converted to the row's unit
 					// before the comparison. For example, 500 G converted to KG gives 0.5 against
 					// a KG maximum.
-					convertedHzMax = convertRequestMaxQty(hzCommodityContent.getQuantity().getAmount(), ((String)((String)hzCommodityContent.getQuantity().getUnits()).Trim()).ToUpper(),uomInd.ToUpper());
+					convertedHzMax = convertRequestMaxQty(hzCommodityContent.getQuantity().getAmount(), hzCommodityContent.getQuantity().getUnits().Trim().ToUpper(),uomInd.ToUpper());
                     
 					if (convertedHzMax > maxQuantityHZCom)
 					{
@@ -585,7 +585,7 @@ namespace com.priravik.nxgen.dghz.v5.service
 					}
 					else
 					{
-						if (((String)hzCommodityContent.getDescription().getId()).Trim().ToUpper().Equals("1845") )
+						if (hzCommodityContent.getDescription().getId().Trim().ToUpper().Equals("1845") )
 						{
 							validatedHazarsArray.setProperShippingNameAndDescription(java.lang.Double.toString(convertedHzMax));
 							validatedHazarsArray.setSymbols(uomInd.ToUpper());
@@ -600,7 +600,7 @@ namespace com.priravik.nxgen.dghz.v5.service
 						
 						if (!DataTypeUtils.isNull(request.getPackages()[pkginx].getContainers()[continx].getPackingType()))
 						{
-							if (((String)request.getPackages()[pkginx].getContainers()[continx].getPackingType()).ToUpper().Equals("ALL_PACKED_IN_ONE") && totalQValueContainer>1)
+							if (request.getPackages()[pkginx].getContainers()[continx].getPackingType().ToUpper().Equals("ALL_PACKED_IN_ONE") && totalQValueContainer>1)
 							{
 								noteHelper.setDghzErr("063", noteHelper.newMultipleNoteParam(new String[]{"CONTAINER_INDEX", "PACKAGE_INDEX"},new String[]{(continx+1).ToString(),(pkginx+1).ToString()}), "ERROR", dghzErr);
 
@@ -617,7 +617,7 @@ namespace com.priravik.nxgen.dghz.v5.service
 				if (DataTypeUtils.isStrNullOrEmpty(hzCommodityContent.getQuantity().getQuantityType()))
 					hzCommodityContent.getQuantity().setQuantityType("NET");
 
-				if (! HazardousCommodityQuantityTypeValueList.contains(((String)hzCommodityContent.getQuantity().getQuantityType()).Trim()))
+				if (! HazardousCommodityQuantityTypeValueList.contains(hzCommodityContent.getQuantity().getQuantityType().Trim()))
 				{
 					noteHelper.setDghzErr("125", noteHelper.newMultipleNoteParam(new String[]{"COMMODITY_INDEX","CONTAINER_INDEX","PACKAGE_INDEX"},new String[]{(comminx+1).ToString(),(continx+1).ToString(),(pkginx+1).ToString()}), "ERROR", dghzErr);
 
@@ -629,11 +629,11 @@ namespace com.priravik.nxgen.dghz.v5.service
 				// A GROSS quantity needs the row's gross indicator for the chosen mode to be "G",
 				// otherwise error 115. A NET quantity is refused with 114 when that indicator is
 				// "G".
-				if (((String)((String)hzCommodityContent.getQuantity().getQuantityType()).Trim()).ToUpper().Equals("GROSS"))
+				if (hzCommodityContent.getQuantity().getQuantityType().Trim().ToUpper().Equals("GROSS"))
 				{
 					if (hzCommodityContent.getDescription().getPackingDetails().getCargoAircraftOnly())
 					{
-						if (!((String)tableRow.getPackingGroupInfo()[packingGrIndicator].getCarGrossInd()).ToUpper().Equals("G"))
+						if (!tableRow.getPackingGroupInfo()[packingGrIndicator].getCarGrossInd().ToUpper().Equals("G"))
 						{
 							noteHelper.setDghzErr("115", noteHelper.newMultipleNoteParam(new String[]{"COMMODITY_INDEX","CONTAINER_INDEX","PACKAGE_INDEX"},new String[]{(comminx+1).ToString(),(continx+1).ToString(),(pkginx+1).ToString()}), "ERROR", dghzErr);
 
@@ -644,7 +644,7 @@ namespace com.priravik.nxgen.dghz.v5.service
 					}
 					else if (isInd)
 					{
-						if (!((String)tableRow.getPackingGroupInfo()[packingGrIndicator].getLtdGrossInd()).ToUpper().Equals("G"))
+						if (!tableRow.getPackingGroupInfo()[packingGrIndicator].getLtdGrossInd().ToUpper().Equals("G"))
 						{
 							noteHelper.setDghzErr("115", noteHelper.newMultipleNoteParam(new String[]{"COMMODITY_INDEX","CONTAINER_INDEX","PACKAGE_INDEX"},new String[]{(comminx+1).ToString(),(continx+1).ToString(),(pkginx+1).ToString()}), "ERROR", dghzErr);
 
@@ -655,7 +655,7 @@ namespace com.priravik.nxgen.dghz.v5.service
 					}
 					else
 					{
-						if (!((String)tableRow.getPackingGroupInfo()[packingGrIndicator].getPasGrossInd()).ToUpper().Equals("G"))
+						if (!tableRow.getPackingGroupInfo()[packingGrIndicator].getPasGrossInd().ToUpper().Equals("G"))
 						{
 							noteHelper.setDghzErr("115", noteHelper.newMultipleNoteParam(new String[]{"COMMODITY_INDEX","CONTAINER_INDEX","PACKAGE_INDEX"},new String[]{(comminx+1).ToString(),(continx+1).ToString(),(pkginx+1).ToString()}), "ERROR", dghzErr);
 
@@ -669,7 +669,7 @@ namespace com.priravik.nxgen.dghz.v5.service
 				{
 					if (hzCommodityContent.getDescription().getPackingDetails().getCargoAircraftOnly())
 					{
-						if (((String)tableRow.getPackingGroupInfo()[packingGrIndicator].getCarGrossInd()).ToUpper().Equals("G"))
+						if (tableRow.getPackingGroupInfo()[packingGrIndicator].getCarGrossInd().ToUpper().Equals("G"))
 						{
 							noteHelper.setDghzErr("114", noteHelper.newMultipleNoteParam(new String[]{"COMMODITY_INDEX","CONTAINER_INDEX","PACKAGE_INDEX"},new String[]{(comminx+1).ToString(),(continx+1).ToString(),(pkginx+1).ToString()}), "ERROR", dghzErr);
 
@@ -680,7 +680,7 @@ namespace com.priravik.nxgen.dghz.v5.service
 					}
 					else if (isInd)
 					{
-						if (((String)tableRow.getPackingGroupInfo()[packingGrIndicator].getLtdGrossInd()).ToUpper().Equals("G"))
+						if (tableRow.getPackingGroupInfo()[packingGrIndicator].getLtdGrossInd().ToUpper().Equals("G"))
 						{
 							noteHelper.setDghzErr("114", noteHelper.newMultipleNoteParam(new String[]{"COMMODITY_INDEX","CONTAINER_INDEX","PACKAGE_INDEX"},new String[]{(comminx+1).ToString(),(continx+1).ToString(),(pkginx+1).ToString()}), "ERROR", dghzErr);
 
@@ -691,7 +691,7 @@ namespace com.priravik.nxgen.dghz.v5.service
 					}
 					else
 					{
-						if (((String)tableRow.getPackingGroupInfo()[packingGrIndicator].getPasGrossInd()).ToUpper().Equals("G"))
+						if (tableRow.getPackingGroupInfo()[packingGrIndicator].getPasGrossInd().ToUpper().Equals("G"))
 						{
 							noteHelper.setDghzErr("114", noteHelper.newMultipleNoteParam(new String[]{"COMMODITY_INDEX","CONTAINER_INDEX","PACKAGE_INDEX"},new String[]{(comminx+1).ToString(),(continx+1).ToString(),(pkginx+1).ToString()}), "ERROR", dghzErr);
 
@@ -715,10 +715,10 @@ namespace com.priravik.nxgen.dghz.v5.service
 			else
 			{
 				// For these four IDs a percentage of 0 or less gives 069.
-				if (((String)((String)hzCommodityContent.getDescription().getId()).Trim()).ToUpper().Equals("1873") ||
-					((String)((String)hzCommodityContent.getDescription().getId()).Trim()).ToUpper().Equals("1796") ||
-					((String)((String)hzCommodityContent.getDescription().getId()).Trim()).ToUpper().Equals("1826") ||
-					((String)((String)hzCommodityContent.getDescription().getId()).Trim()).ToUpper().Equals("2031"))
+				if (hzCommodityContent.getDescription().getId().Trim().ToUpper().Equals("1873") ||
+					hzCommodityContent.getDescription().getId().Trim().ToUpper().Equals("1796") ||
+					hzCommodityContent.getDescription().getId().Trim().ToUpper().Equals("1826") ||
+					hzCommodityContent.getDescription().getId().Trim().ToUpper().Equals("2031"))
 				{
 					if (hzCommodityContent.getDescription().getPercentage() <= 0)
 					{
@@ -730,9 +730,9 @@ namespace com.priravik.nxgen.dghz.v5.service
 					}
 				}
 				// For IDs 1796, 1826 and 2031, a percentage over 40 gives 068.
-				if ( ( ((String)((String)hzCommodityContent.getDescription().getId()).Trim()).ToUpper().Equals("1796") ||
-					((String)((String)hzCommodityContent.getDescription().getId()).Trim()).ToUpper().Equals("1826") ||
-					((String)((String)hzCommodityContent.getDescription().getId()).Trim()).ToUpper().Equals("2031")) && 
+				if ( ( hzCommodityContent.getDescription().getId().Trim().ToUpper().Equals("1796") ||
+					hzCommodityContent.getDescription().getId().Trim().ToUpper().Equals("1826") ||
+					hzCommodityContent.getDescription().getId().Trim().ToUpper().Equals("2031")) && 
 					hzCommodityContent.getDescription().getPercentage() > 40)
 				{
 					noteHelper.setDghzErr("068", noteHelper.newMultipleNoteParam(new String[]{"COMMODITY_INDEX","CONTAINER_INDEX","PACKAGE_INDEX"},new String[]{(comminx+1).ToString(),(continx+1).ToString(),(pkginx+1).ToString()}), "ERROR", dghzErr);
@@ -743,7 +743,7 @@ namespace com.priravik.nxgen.dghz.v5.service
 				}
 				// For ID 1873 every branch returns null. Over 50 gives 090, and any other value
 				// gives 068, so this ID never gets past this point.
-				if (((String)((String)hzCommodityContent.getDescription().getId()).Trim()).ToUpper().Equals("1873"))
+				if (hzCommodityContent.getDescription().getId().Trim().ToUpper().Equals("1873"))
 				{
 					if (hzCommodityContent.getDescription().getPercentage() > 50)
 					{
@@ -765,10 +765,10 @@ namespace com.priravik.nxgen.dghz.v5.service
 			}
 			// A row flagged "Y" requires a technical name. Separately, any technical name longer
 			// than 100 characters is refused with 060.
-			if (((String)tableRow.getTechnicalNameFlg()).ToUpper().Equals("Y"))
+			if (tableRow.getTechnicalNameFlg().ToUpper().Equals("Y"))
 			{
 				if(hzCommodityContent.getDescription().getTechnicalName() == null ||
-					((String)hzCommodityContent.getDescription().getTechnicalName()).Length == 0)
+					hzCommodityContent.getDescription().getTechnicalName().Length == 0)
 				{								
 					noteHelper.setDghzErr("012",noteHelper.newMultipleNoteParam(new String[]{"COMMODITY_INDEX","CONTAINER_INDEX","PACKAGE_INDEX"},new String[]{(comminx+1).ToString(),(continx+1).ToString(),(pkginx+1).ToString()}), "ERROR", dghzErr);
 
@@ -778,7 +778,7 @@ namespace com.priravik.nxgen.dghz.v5.service
 				}
 			}
 			if(hzCommodityContent.getDescription().getTechnicalName() != null &&
-				((String)hzCommodityContent.getDescription().getTechnicalName()).Length > 100)
+				hzCommodityContent.getDescription().getTechnicalName().Length > 100)
 			{								
 				noteHelper.setDghzErr("060", noteHelper.newMultipleNoteParam(new String[]{"COMMODITY_INDEX","CONTAINER_INDEX","PACKAGE_INDEX"},new String[]{(comminx+1).ToString(),(continx+1).ToString(),(pkginx+1).ToString()}), "ERROR", dghzErr);
 
