@@ -28,7 +28,7 @@ namespace com.priravik.nxgen.dghz.v5.service
 
 			getLogger().info("entering method", "0", debugName);
 
-			ValidatedHazardousCommodityDescription validatedHazarsArray = new ValidatedHazardousCommodityDescription();
+			ValidatedHazardousCommodityDescription validatedDescription = new ValidatedHazardousCommodityDescription();
 			IataTableHolder tableRow = null;
 			int numOfArrayRecs = iataRecsArr.size();
 			int packingGrIndicator = 0;
@@ -68,8 +68,8 @@ namespace com.priravik.nxgen.dghz.v5.service
 				noteHelper.setDghzErr("080", noteHelper.newMultipleNoteParam(new String[]{"COMMODITY_INDEX","CONTAINER_INDEX","PACKAGE_INDEX"},new String[]{(comminx+1).ToString(),(continx+1).ToString(),(pkginx+1).ToString()}), "ERROR", dghzErr);
 
 				successfulPkg   = false;
-				validatedHazarsArray = null;
-				return validatedHazarsArray;
+				validatedDescription = null;
+				return validatedDescription;
 			}
 			// Error 080 here means no regulation row lists the requested packing group.
 			if (iataRecsArr.size() == 0)
@@ -77,8 +77,8 @@ namespace com.priravik.nxgen.dghz.v5.service
 				noteHelper.setDghzErr("080", noteHelper.newMultipleNoteParam(new String[]{"COMMODITY_INDEX","CONTAINER_INDEX","PACKAGE_INDEX"},new String[]{(comminx+1).ToString(),(continx+1).ToString(),(pkginx+1).ToString()}), "ERROR", dghzErr);
 
 				successfulPkg   = false;
-				validatedHazarsArray = null;
-				return validatedHazarsArray;
+				validatedDescription = null;
+				return validatedDescription;
 			}
                         
 			bool packCodeIsBlank = false;
@@ -163,8 +163,8 @@ namespace com.priravik.nxgen.dghz.v5.service
 				noteHelper.setDghzErr("082", noteHelper.newMultipleNoteParam(new String[]{"COMMODITY_INDEX","CONTAINER_INDEX","PACKAGE_INDEX"},new String[]{(comminx+1).ToString(),(continx+1).ToString(),(pkginx+1).ToString()}), "ERROR", dghzErr);
 
 				successfulPkg   = false;
-				validatedHazarsArray = null;
-				return validatedHazarsArray;
+				validatedDescription = null;
+				return validatedDescription;
 			}
 			
 			bool isGross = false;
@@ -181,8 +181,8 @@ namespace com.priravik.nxgen.dghz.v5.service
 				noteHelper.setDghzErr("088", noteHelper.newMultipleNoteParam(new String[]{"COMMODITY_INDEX","CONTAINER_INDEX","PACKAGE_INDEX"},new String[]{(comminx+1).ToString(),(continx+1).ToString(),(pkginx+1).ToString()}), "ERROR", dghzErr);
 
 				successfulPkg   = false;
-				validatedHazarsArray = null;
-				return validatedHazarsArray;
+				validatedDescription = null;
+				return validatedDescription;
 			}
 
 			// A row passes this unit pass when its criteria flag for the chosen mode is "L", with
@@ -315,8 +315,8 @@ namespace com.priravik.nxgen.dghz.v5.service
 				noteHelper.setDghzErr("088", noteHelper.newMultipleNoteParam(new String[]{"COMMODITY_INDEX","CONTAINER_INDEX","PACKAGE_INDEX"},new String[]{(comminx+1).ToString(),(continx+1).ToString(),(pkginx+1).ToString()}), "ERROR", dghzErr);
 
 				successfulPkg   = false;
-				validatedHazarsArray = null;
-				return validatedHazarsArray;
+				validatedDescription = null;
+				return validatedDescription;
 			}
 
 
@@ -400,8 +400,8 @@ namespace com.priravik.nxgen.dghz.v5.service
 				noteHelper.setDghzErr("065", noteHelper.newMultipleNoteParam(new String[]{"COMMODITY_INDEX","CONTAINER_INDEX","PACKAGE_INDEX"},new String[]{(comminx+1).ToString(),(continx+1).ToString(),(pkginx+1).ToString()}), "ERROR", dghzErr);
 
 				successfulPkg   = false;
-				validatedHazarsArray = null;
-				return validatedHazarsArray;
+				validatedDescription = null;
+				return validatedDescription;
 			}
 			else
 			{
@@ -412,16 +412,16 @@ namespace com.priravik.nxgen.dghz.v5.service
 						noteHelper.setDghzErr("010", noteHelper.newMultipleNoteParam(new String[]{"COMMODITY_INDEX","CONTAINER_INDEX","PACKAGE_INDEX"},new String[]{(comminx+1).ToString(),(continx+1).ToString(),(pkginx+1).ToString()}), "ERROR", dghzErr);
 
 						successfulPkg   = false;
-						validatedHazarsArray = null;
-						return validatedHazarsArray;
+						validatedDescription = null;
+						return validatedDescription;
 					}
 					else
 					{
 						noteHelper.setDghzErr("109", noteHelper.newMultipleNoteParam(new String[]{"COMMODITY_INDEX","CONTAINER_INDEX","PACKAGE_INDEX"},new String[]{(comminx+1).ToString(),(continx+1).ToString(),(pkginx+1).ToString()}), "ERROR", dghzErr);
 
 						successfulPkg   = false;
-						validatedHazarsArray = null;
-						return validatedHazarsArray;
+						validatedDescription = null;
+						return validatedDescription;
 					}
 				}
 					
@@ -436,8 +436,8 @@ namespace com.priravik.nxgen.dghz.v5.service
 					noteHelper.setDghzErr("105", noteHelper.newMultipleNoteParam(new String[]{"COMMODITY_INDEX","CONTAINER_INDEX","PACKAGE_INDEX"},new String[]{(comminx+1).ToString(),(continx+1).ToString(),(pkginx+1).ToString()}), "ERROR", dghzErr);
 
 					successfulPkg   = false;
-					validatedHazarsArray = null;
-					return validatedHazarsArray;
+					validatedDescription = null;
+					return validatedDescription;
 				}
 			}
 
@@ -449,8 +449,8 @@ namespace com.priravik.nxgen.dghz.v5.service
 				noteHelper.setDghzErr("062", noteHelper.newMultipleNoteParam(new String[]{"COMMODITY_INDEX","CONTAINER_INDEX","PACKAGE_INDEX"},new String[]{(comminx+1).ToString(),(continx+1).ToString(),(pkginx+1).ToString()}), "ERROR", dghzErr);
 
 				successfulPkg   = false;
-				validatedHazarsArray = null;
-				return validatedHazarsArray;
+				validatedDescription = null;
+				return validatedDescription;
 			}
 
 			HazardousCommodityContent hzCommodityContent = null;
@@ -467,8 +467,8 @@ namespace com.priravik.nxgen.dghz.v5.service
 				noteHelper.setDghzErr("083", noteHelper.newMultipleNoteParam(new String[]{"COMMODITY_INDEX","CONTAINER_INDEX","PACKAGE_INDEX","OBJECT_NAME"},new String[]{(comminx+1).ToString(),(continx+1).ToString(),(pkginx+1).ToString(),"RadionuclideDetail"}), "ERROR", dghzErr);
 
 				processFailure = false;
-				validatedHazarsArray = null;
-				return validatedHazarsArray;
+				validatedDescription = null;
+				return validatedDescription;
 			}
 
 			hzCommodityContent = request.getPackages()[pkginx].getContainers()[continx].getHazardousCommodities()[comminx];
@@ -529,8 +529,8 @@ namespace com.priravik.nxgen.dghz.v5.service
 						noteHelper.setDghzErr("087", noteHelper.newMultipleNoteParam(new String[]{"COMMODITY_INDEX","CONTAINER_INDEX","PACKAGE_INDEX"},new String[]{(comminx+1).ToString(),(continx+1).ToString(),(pkginx+1).ToString()}), "ERROR", dghzErr);
 
 						processFailure = false;
-						validatedHazarsArray = null;
-						return validatedHazarsArray;
+						validatedDescription = null;
+						return validatedDescription;
 					}
 					else
 					{
@@ -538,8 +538,8 @@ namespace com.priravik.nxgen.dghz.v5.service
 						// value, and the container total is not changed.
 						if (hzCommodityContent.getDescription().getId().Trim().ToUpper().Equals("1845") )
 						{
-							validatedHazarsArray.setProperShippingNameAndDescription(java.lang.Double.toString(hzCommodityContent.getQuantity().getAmount()));
-							validatedHazarsArray.setSymbols(uomInd.ToUpper());
+							validatedDescription.setProperShippingNameAndDescription(java.lang.Double.toString(hzCommodityContent.getQuantity().getAmount()));
+							validatedDescription.setSymbols(uomInd.ToUpper());
 						}
 						else
 						{
@@ -549,7 +549,7 @@ namespace com.priravik.nxgen.dghz.v5.service
 							// the caller only sees the new total through the description text.
 							qValueCommodity = hzCommodityContent.getQuantity().getAmount() / maxQuantityHZCom;
 							totalQValueContainer = DataTypeUtils.addBigDouble(totalQValueContainer,qValueCommodity,3);
-							validatedHazarsArray.setProperShippingNameAndDescription(java.lang.Double.toString(totalQValueContainer));
+							validatedDescription.setProperShippingNameAndDescription(java.lang.Double.toString(totalQValueContainer));
 						}
 
 						if (!DataTypeUtils.isNull(request.getPackages()[pkginx].getContainers()[continx].getPackingType()))
@@ -562,8 +562,8 @@ namespace com.priravik.nxgen.dghz.v5.service
 								noteHelper.setDghzErr("063", noteHelper.newMultipleNoteParam(new String[]{"CONTAINER_INDEX", "PACKAGE_INDEX"},new String[]{(continx+1).ToString(),(pkginx+1).ToString()}), "ERROR", dghzErr);
 
 								processFailure = false;
-								validatedHazarsArray = null;
-								return validatedHazarsArray;
+								validatedDescription = null;
+								return validatedDescription;
 							}
 						}
 					}
@@ -580,22 +580,22 @@ namespace com.priravik.nxgen.dghz.v5.service
 						noteHelper.setDghzErr("087", noteHelper.newMultipleNoteParam(new String[]{"COMMODITY_INDEX","CONTAINER_INDEX","PACKAGE_INDEX"},new String[]{(comminx+1).ToString(),(continx+1).ToString(),(pkginx+1).ToString()}), "ERROR", dghzErr);
 
 						processFailure = false;
-						validatedHazarsArray = null;
-						return validatedHazarsArray;
+						validatedDescription = null;
+						return validatedDescription;
 					}
 					else
 					{
 						if (hzCommodityContent.getDescription().getId().Trim().ToUpper().Equals("1845") )
 						{
-							validatedHazarsArray.setProperShippingNameAndDescription(java.lang.Double.toString(convertedHzMax));
-							validatedHazarsArray.setSymbols(uomInd.ToUpper());
+							validatedDescription.setProperShippingNameAndDescription(java.lang.Double.toString(convertedHzMax));
+							validatedDescription.setSymbols(uomInd.ToUpper());
 						}
 						else
 						{
 
 							qValueCommodity = convertedHzMax / maxQuantityHZCom;
 							totalQValueContainer = DataTypeUtils.addBigDouble(totalQValueContainer,qValueCommodity,3);
-							validatedHazarsArray.setProperShippingNameAndDescription(java.lang.Double.toString(totalQValueContainer));
+							validatedDescription.setProperShippingNameAndDescription(java.lang.Double.toString(totalQValueContainer));
 						}
 						
 						if (!DataTypeUtils.isNull(request.getPackages()[pkginx].getContainers()[continx].getPackingType()))
@@ -605,8 +605,8 @@ namespace com.priravik.nxgen.dghz.v5.service
 								noteHelper.setDghzErr("063", noteHelper.newMultipleNoteParam(new String[]{"CONTAINER_INDEX", "PACKAGE_INDEX"},new String[]{(continx+1).ToString(),(pkginx+1).ToString()}), "ERROR", dghzErr);
 
 								processFailure = false;
-								validatedHazarsArray = null;
-								return validatedHazarsArray;
+								validatedDescription = null;
+								return validatedDescription;
 							}
 						}
 					}
@@ -622,8 +622,8 @@ namespace com.priravik.nxgen.dghz.v5.service
 					noteHelper.setDghzErr("125", noteHelper.newMultipleNoteParam(new String[]{"COMMODITY_INDEX","CONTAINER_INDEX","PACKAGE_INDEX"},new String[]{(comminx+1).ToString(),(continx+1).ToString(),(pkginx+1).ToString()}), "ERROR", dghzErr);
 
 					processFailure = false;
-					validatedHazarsArray = null;
-					return validatedHazarsArray;
+					validatedDescription = null;
+					return validatedDescription;
 				}
 				
 				// A GROSS quantity needs the row's gross indicator for the chosen mode to be "G",
@@ -638,8 +638,8 @@ namespace com.priravik.nxgen.dghz.v5.service
 							noteHelper.setDghzErr("115", noteHelper.newMultipleNoteParam(new String[]{"COMMODITY_INDEX","CONTAINER_INDEX","PACKAGE_INDEX"},new String[]{(comminx+1).ToString(),(continx+1).ToString(),(pkginx+1).ToString()}), "ERROR", dghzErr);
 
 							processFailure = false;
-							validatedHazarsArray = null;
-							return validatedHazarsArray;
+							validatedDescription = null;
+							return validatedDescription;
 						}
 					}
 					else if (isInd)
@@ -649,8 +649,8 @@ namespace com.priravik.nxgen.dghz.v5.service
 							noteHelper.setDghzErr("115", noteHelper.newMultipleNoteParam(new String[]{"COMMODITY_INDEX","CONTAINER_INDEX","PACKAGE_INDEX"},new String[]{(comminx+1).ToString(),(continx+1).ToString(),(pkginx+1).ToString()}), "ERROR", dghzErr);
 
 							processFailure = false;
-							validatedHazarsArray = null;
-							return validatedHazarsArray;
+							validatedDescription = null;
+							return validatedDescription;
 						}
 					}
 					else
@@ -660,8 +660,8 @@ namespace com.priravik.nxgen.dghz.v5.service
 							noteHelper.setDghzErr("115", noteHelper.newMultipleNoteParam(new String[]{"COMMODITY_INDEX","CONTAINER_INDEX","PACKAGE_INDEX"},new String[]{(comminx+1).ToString(),(continx+1).ToString(),(pkginx+1).ToString()}), "ERROR", dghzErr);
 
 							processFailure = false;
-							validatedHazarsArray = null;
-							return validatedHazarsArray;
+							validatedDescription = null;
+							return validatedDescription;
 						}
 					}
 				}
@@ -674,8 +674,8 @@ namespace com.priravik.nxgen.dghz.v5.service
 							noteHelper.setDghzErr("114", noteHelper.newMultipleNoteParam(new String[]{"COMMODITY_INDEX","CONTAINER_INDEX","PACKAGE_INDEX"},new String[]{(comminx+1).ToString(),(continx+1).ToString(),(pkginx+1).ToString()}), "ERROR", dghzErr);
 
 							processFailure = false;
-							validatedHazarsArray = null;
-							return validatedHazarsArray;
+							validatedDescription = null;
+							return validatedDescription;
 						}
 					}
 					else if (isInd)
@@ -685,8 +685,8 @@ namespace com.priravik.nxgen.dghz.v5.service
 							noteHelper.setDghzErr("114", noteHelper.newMultipleNoteParam(new String[]{"COMMODITY_INDEX","CONTAINER_INDEX","PACKAGE_INDEX"},new String[]{(comminx+1).ToString(),(continx+1).ToString(),(pkginx+1).ToString()}), "ERROR", dghzErr);
 
 							processFailure = false;
-							validatedHazarsArray = null;
-							return validatedHazarsArray;
+							validatedDescription = null;
+							return validatedDescription;
 						}
 					}
 					else
@@ -696,8 +696,8 @@ namespace com.priravik.nxgen.dghz.v5.service
 							noteHelper.setDghzErr("114", noteHelper.newMultipleNoteParam(new String[]{"COMMODITY_INDEX","CONTAINER_INDEX","PACKAGE_INDEX"},new String[]{(comminx+1).ToString(),(continx+1).ToString(),(pkginx+1).ToString()}), "ERROR", dghzErr);
 
 							processFailure = false;
-							validatedHazarsArray = null;
-							return validatedHazarsArray;
+							validatedDescription = null;
+							return validatedDescription;
 						}
 					}
 				}
@@ -709,8 +709,8 @@ namespace com.priravik.nxgen.dghz.v5.service
 				noteHelper.setDghzErr("067", noteHelper.newMultipleNoteParam(new String[]{"COMMODITY_INDEX","CONTAINER_INDEX","PACKAGE_INDEX"},new String[]{(comminx+1).ToString(),(continx+1).ToString(),(pkginx+1).ToString()}), "ERROR", dghzErr);
 
 				processFailure = false;
-				validatedHazarsArray = null;
-				return validatedHazarsArray;
+				validatedDescription = null;
+				return validatedDescription;
 			}
 			else
 			{
@@ -725,8 +725,8 @@ namespace com.priravik.nxgen.dghz.v5.service
 						noteHelper.setDghzErr("069", noteHelper.newMultipleNoteParam(new String[]{"COMMODITY_INDEX","CONTAINER_INDEX","PACKAGE_INDEX"},new String[]{(comminx+1).ToString(),(continx+1).ToString(),(pkginx+1).ToString()}), "ERROR", dghzErr);
 
 						processFailure = false;
-						validatedHazarsArray = null;
-						return validatedHazarsArray;
+						validatedDescription = null;
+						return validatedDescription;
 					}
 				}
 				// For IDs 1796, 1826 and 2031, a percentage over 40 gives 068.
@@ -738,8 +738,8 @@ namespace com.priravik.nxgen.dghz.v5.service
 					noteHelper.setDghzErr("068", noteHelper.newMultipleNoteParam(new String[]{"COMMODITY_INDEX","CONTAINER_INDEX","PACKAGE_INDEX"},new String[]{(comminx+1).ToString(),(continx+1).ToString(),(pkginx+1).ToString()}), "ERROR", dghzErr);
 
 					processFailure = false;
-					validatedHazarsArray = null;
-					return validatedHazarsArray;
+					validatedDescription = null;
+					return validatedDescription;
 				}
 				// For ID 1873 every branch returns null. Over 50 gives 090, and any other value
 				// gives 068, so this ID never gets past this point.
@@ -750,16 +750,16 @@ namespace com.priravik.nxgen.dghz.v5.service
 						noteHelper.setDghzErr("090", noteHelper.newMultipleNoteParam(new String[]{"COMMODITY_INDEX","CONTAINER_INDEX","PACKAGE_INDEX"},new String[]{(comminx+1).ToString(),(continx+1).ToString(),(pkginx+1).ToString()}), "ERROR", dghzErr);
 
 						processFailure = false;
-						validatedHazarsArray = null;
-						return validatedHazarsArray;
+						validatedDescription = null;
+						return validatedDescription;
 					}
 					else
 					{
 						noteHelper.setDghzErr("068", noteHelper.newMultipleNoteParam(new String[]{"COMMODITY_INDEX","CONTAINER_INDEX","PACKAGE_INDEX"},new String[]{(comminx+1).ToString(),(continx+1).ToString(),(pkginx+1).ToString()}), "ERROR", dghzErr);
 
 						processFailure = false;
-						validatedHazarsArray = null;
-						return validatedHazarsArray;
+						validatedDescription = null;
+						return validatedDescription;
 					}
 				}
 			}
@@ -773,8 +773,8 @@ namespace com.priravik.nxgen.dghz.v5.service
 					noteHelper.setDghzErr("012",noteHelper.newMultipleNoteParam(new String[]{"COMMODITY_INDEX","CONTAINER_INDEX","PACKAGE_INDEX"},new String[]{(comminx+1).ToString(),(continx+1).ToString(),(pkginx+1).ToString()}), "ERROR", dghzErr);
 
 					processFailure = false;
-					validatedHazarsArray = null;
-					return validatedHazarsArray;
+					validatedDescription = null;
+					return validatedDescription;
 				}
 			}
 			if(hzCommodityContent.getDescription().getTechnicalName() != null &&
@@ -783,49 +783,49 @@ namespace com.priravik.nxgen.dghz.v5.service
 				noteHelper.setDghzErr("060", noteHelper.newMultipleNoteParam(new String[]{"COMMODITY_INDEX","CONTAINER_INDEX","PACKAGE_INDEX"},new String[]{(comminx+1).ToString(),(continx+1).ToString(),(pkginx+1).ToString()}), "ERROR", dghzErr);
 
 				processFailure = false;
-				validatedHazarsArray = null;
-				return validatedHazarsArray;
+				validatedDescription = null;
+				return validatedDescription;
 			}
 			
-			validatedHazarsArray.setId(tableRow.getUnIdNbr());
-			validatedHazarsArray.setSequenceNumber(tableRow.getSequenceNbr());
+			validatedDescription.setId(tableRow.getUnIdNbr());
+			validatedDescription.setSequenceNumber(tableRow.getSequenceNbr());
 			// The packing group is rebuilt from the indicator, so a blank request group comes back
 			// as "DEFAULT".
 			if (packingGrIndicator==0)
-				validatedHazarsArray.setPackingGroup("DEFAULT");
+				validatedDescription.setPackingGroup("DEFAULT");
 			if (packingGrIndicator==1)
-				validatedHazarsArray.setPackingGroup("I");
+				validatedDescription.setPackingGroup("I");
 			if (packingGrIndicator==2)
-				validatedHazarsArray.setPackingGroup("II");
+				validatedDescription.setPackingGroup("II");
 			if (packingGrIndicator==3)
-				validatedHazarsArray.setPackingGroup("III");
+				validatedDescription.setPackingGroup("III");
 
 			if (hzCommodityContent.getDescription().getPackingDetails().getCargoAircraftOnly())
 			{
 				// Row instructions containing "SEE" are expanded through the SEE code records
 				// before they go into the result.
 				if (DataTypeUtils.contains(tableRow.getPackingGroupInfo()[packingGrIndicator].getCarPackingInstr(),"SEE"))
-					validatedHazarsArray.setPackingInstructions(seeCodesRecords.getSEECodes(tableRow.getPackingGroupInfo()[packingGrIndicator].getCarPackingInstr()));
+					validatedDescription.setPackingInstructions(seeCodesRecords.getSEECodes(tableRow.getPackingGroupInfo()[packingGrIndicator].getCarPackingInstr()));
 				else
-					validatedHazarsArray.setPackingInstructions(tableRow.getPackingGroupInfo()[packingGrIndicator].getCarPackingInstr());
+					validatedDescription.setPackingInstructions(tableRow.getPackingGroupInfo()[packingGrIndicator].getCarPackingInstr());
 			}
 			else if (isInd)
 			{
 				if (DataTypeUtils.contains(tableRow.getPackingGroupInfo()[packingGrIndicator].getLtdPackingInstr(),"SEE"))
-					validatedHazarsArray.setPackingInstructions(seeCodesRecords.getSEECodes(tableRow.getPackingGroupInfo()[packingGrIndicator].getLtdPackingInstr()));
+					validatedDescription.setPackingInstructions(seeCodesRecords.getSEECodes(tableRow.getPackingGroupInfo()[packingGrIndicator].getLtdPackingInstr()));
 				else
-					validatedHazarsArray.setPackingInstructions(tableRow.getPackingGroupInfo()[packingGrIndicator].getLtdPackingInstr());
+					validatedDescription.setPackingInstructions(tableRow.getPackingGroupInfo()[packingGrIndicator].getLtdPackingInstr());
 			}
 			else
 			{
 				if (DataTypeUtils.contains(tableRow.getPackingGroupInfo()[packingGrIndicator].getPasPackingInstr(),"SEE"))
-					validatedHazarsArray.setPackingInstructions(seeCodesRecords.getSEECodes(tableRow.getPackingGroupInfo()[packingGrIndicator].getPasPackingInstr()));
+					validatedDescription.setPackingInstructions(seeCodesRecords.getSEECodes(tableRow.getPackingGroupInfo()[packingGrIndicator].getPasPackingInstr()));
 				else
-					validatedHazarsArray.setPackingInstructions(tableRow.getPackingGroupInfo()[packingGrIndicator].getPasPackingInstr());
+					validatedDescription.setPackingInstructions(tableRow.getPackingGroupInfo()[packingGrIndicator].getPasPackingInstr());
 			}
                         
-			validatedHazarsArray.setProperShippingName(tableRow.getProperShippingName());
-			validatedHazarsArray.setHazardClass(tableRow.getHazClass());
+			validatedDescription.setProperShippingName(tableRow.getProperShippingName());
+			validatedDescription.setHazardClass(tableRow.getHazClass());
 			String [] arString = new String [0];
 			// Subsidiary classes are set only when they exist. If risk 2 is present, both risks
 			// are copied even when risk 1 is empty. If only risk 1 is present, a one-item array is
@@ -838,7 +838,7 @@ namespace com.priravik.nxgen.dghz.v5.service
 				{
 					arString = new String [1];
 					arString[0] = tableRow.getSubsidiaryRisk1();
-					validatedHazarsArray.setSubsidiaryClasses(arString);
+					validatedDescription.setSubsidiaryClasses(arString);
 				}
 			}
 			else
@@ -846,15 +846,15 @@ namespace com.priravik.nxgen.dghz.v5.service
 				arString = new String [2];
 				arString[0] = tableRow.getSubsidiaryRisk1();
 				arString[1] = tableRow.getSubsidiaryRisk2();
-				validatedHazarsArray.setSubsidiaryClasses(arString);
+				validatedDescription.setSubsidiaryClasses(arString);
 			}
-			validatedHazarsArray.setSpecialProvisions(tableRow.getSpecialProvisions());
-			validatedHazarsArray.setLabelText(tableRow.getLabelText());
+			validatedDescription.setSpecialProvisions(tableRow.getSpecialProvisions());
+			validatedDescription.setLabelText(tableRow.getLabelText());
 
-			validatedHazarsArray.setTechnicalName(hzCommodityContent.getDescription().getTechnicalName());
+			validatedDescription.setTechnicalName(hzCommodityContent.getDescription().getTechnicalName());
 
 			getLogger().info("Leaving method - ", "000", debugName);
-			return validatedHazarsArray;
+			return validatedDescription;
 		}
 	}
 }
