@@ -949,8 +949,8 @@ namespace com.priravik.nxgen.dghz.v5.service{
                         }
                         else
                         {
-                            String tempR;
-                            tempR = StringImpl.createString("waste");
+                            String waste;
+                            waste = StringImpl.createString("waste");
                             // The proper shipping name is lower-cased before the search, so
                             // "WASTE" and "Waste" match too. The test is "< 0", so any
                             // occurrence raises 062, including a name that starts with "waste"
@@ -958,7 +958,7 @@ namespace com.priravik.nxgen.dghz.v5.service{
                             // skips the check.
                             if (((request.getPackages()[pkginx].getContainers()[continx].
                                 getHazardousCommodities()[comminx].getDescription().getProperShippingName()) == null
-                       || StringImpl.indexOf(StringImpl.toLowerCase(request.getPackages()[pkginx].getContainers()[continx].getHazardousCommodities()[comminx].getDescription().getProperShippingName()), tempR) < 0))
+                       || StringImpl.indexOf(StringImpl.toLowerCase(request.getPackages()[pkginx].getContainers()[continx].getHazardousCommodities()[comminx].getDescription().getProperShippingName()), waste) < 0))
                             {
 
                             }
