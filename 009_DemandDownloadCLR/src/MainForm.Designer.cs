@@ -1078,7 +1078,7 @@ namespace DemandDownloadCLR
                         systemComponentStatusForm.AddComponentStatus(systemComponent);
                     }
                 }
-                int num = (int)systemComponentStatusForm.ShowDialog();
+                systemComponentStatusForm.ShowDialog();
             }
             else
                 MessageBox.Show("No Components Selected");
@@ -1110,38 +1110,22 @@ namespace DemandDownloadCLR
                             index = listView_Meter.Items.IndexOf(item);
                         }
                     }
-                    byte num = nodeDom.Checked || nodeRatesTop.Checked || nodeExpressTop.Checked ? (byte)1 : (byte)0;
-                    meterSpecificList[index].GetElement(ComponentElementType.DomRates).select = num != 0;
-                    byte obj = nodeIntl.Checked || nodeRatesTop.Checked || nodeExpressTop.Checked ? (byte)1 : (byte)0;
-                    meterSpecificList[index].GetElement(ComponentElementType.IntlRates).select = obj != 0;
-                    byte obj2 = nodeODAOPA.Checked || nodeRatesTop.Checked || nodeExpressTop.Checked ? (byte)1 : (byte)0;
-                    meterSpecificList[index].GetElement(ComponentElementType.OdaOpa).select = obj2 != 0;
-                    byte obj3 = nodeExpressBonus.Checked || nodeRatesTop.Checked || nodeExpressTop.Checked ? (byte)1 : (byte)0;
-                    meterSpecificList[index].GetElement(ComponentElementType.ExpressEarnedDiscount).select = obj3 != 0;
-                    byte obj4 = nodeEUPostal.Checked || nodeRatesTop.Checked || nodeExpressTop.Checked ? (byte)1 : (byte)0;
-                    meterSpecificList[index].GetElement(ComponentElementType.EUPostalSurcharge).select = obj4 != 0;
-                    byte obj5 = nodeExpressSurcharge.Checked || nodeRatesTop.Checked || nodeExpressTop.Checked ? (byte)1 : (byte)0;
-                    meterSpecificList[index].GetElement(ComponentElementType.ExpressSurchargeRates).select = obj5 != 0;
-                    byte obj6 = nodeExpressDomList.Checked || nodeRatesTop.Checked || nodeExpressTop.Checked ? (byte)1 : (byte)0;
-                    meterSpecificList[index].GetElement(ComponentElementType.ListRates).select = obj6 != 0;
-                    byte obj7 = nodeExpressIntlList.Checked || nodeRatesTop.Checked || nodeExpressTop.Checked ? (byte)1 : (byte)0;
-                    meterSpecificList[index].GetElement(ComponentElementType.IntlListRates).select = obj7 != 0;
-                    byte obj8 = nodeGround.Checked || nodeRatesTop.Checked || nodeGroundTop.Checked ? (byte)1 : (byte)0;
-                    meterSpecificList[index].GetElement(ComponentElementType.GrndRates).select = obj8 != 0;
-                    byte obj9 = nodeGroundList.Checked || nodeRatesTop.Checked || nodeGroundTop.Checked ? (byte)1 : (byte)0;
-                    meterSpecificList[index].GetElement(ComponentElementType.GrndListRates).select = obj9 != 0;
-                    byte obj10 = nodeSmartPost.Checked || nodeRatesTop.Checked || nodeSmartPostTop.Checked ? (byte)1 : (byte)0;
-                    meterSpecificList[index].GetElement(ComponentElementType.SmartpostRates).select = obj10 != 0;
-                    byte obj11 = nodeSmartPostList.Checked || nodeRatesTop.Checked || nodeSmartPostTop.Checked ? (byte)1 : (byte)0;
-                    meterSpecificList[index].GetElement(ComponentElementType.SmartpostListRates).select = obj11 != 0;
-                    byte obj12 = nodeSmartPostEarned.Checked || nodeRatesTop.Checked || nodeSmartPostTop.Checked ? (byte)1 : (byte)0;
-                    meterSpecificList[index].GetElement(ComponentElementType.SmartPostEarnedDiscountRates).select = obj12 != 0;
-                    bool flag = nodeTrackingNumbers.Checked;
-                    meterSpecificList[index].GetElement(ComponentElementType.TrackingNumbers).select = flag;
-                    bool flag2 = nodeSmartPostTrackingNumbers.Checked;
-                    meterSpecificList[index].GetElement(ComponentElementType.SmartpostDelConNumbers).select = flag2;
-                    byte obj13 = nodeFeatureAccessUpdate.Checked || nodeRatesTop.Checked ? (byte)1 : (byte)0;
-                    meterSpecificList[index].GetElement(ComponentElementType.FeatureAccessUpdate).select = obj13 != 0;
+                    meterSpecificList[index].GetElement(ComponentElementType.DomRates).select = nodeDom.Checked || nodeRatesTop.Checked || nodeExpressTop.Checked;
+                    meterSpecificList[index].GetElement(ComponentElementType.IntlRates).select = nodeIntl.Checked || nodeRatesTop.Checked || nodeExpressTop.Checked;
+                    meterSpecificList[index].GetElement(ComponentElementType.OdaOpa).select = nodeODAOPA.Checked || nodeRatesTop.Checked || nodeExpressTop.Checked;
+                    meterSpecificList[index].GetElement(ComponentElementType.ExpressEarnedDiscount).select = nodeExpressBonus.Checked || nodeRatesTop.Checked || nodeExpressTop.Checked;
+                    meterSpecificList[index].GetElement(ComponentElementType.EUPostalSurcharge).select = nodeEUPostal.Checked || nodeRatesTop.Checked || nodeExpressTop.Checked;
+                    meterSpecificList[index].GetElement(ComponentElementType.ExpressSurchargeRates).select = nodeExpressSurcharge.Checked || nodeRatesTop.Checked || nodeExpressTop.Checked;
+                    meterSpecificList[index].GetElement(ComponentElementType.ListRates).select = nodeExpressDomList.Checked || nodeRatesTop.Checked || nodeExpressTop.Checked;
+                    meterSpecificList[index].GetElement(ComponentElementType.IntlListRates).select = nodeExpressIntlList.Checked || nodeRatesTop.Checked || nodeExpressTop.Checked;
+                    meterSpecificList[index].GetElement(ComponentElementType.GrndRates).select = nodeGround.Checked || nodeRatesTop.Checked || nodeGroundTop.Checked;
+                    meterSpecificList[index].GetElement(ComponentElementType.GrndListRates).select = nodeGroundList.Checked || nodeRatesTop.Checked || nodeGroundTop.Checked;
+                    meterSpecificList[index].GetElement(ComponentElementType.SmartpostRates).select = nodeSmartPost.Checked || nodeRatesTop.Checked || nodeSmartPostTop.Checked;
+                    meterSpecificList[index].GetElement(ComponentElementType.SmartpostListRates).select = nodeSmartPostList.Checked || nodeRatesTop.Checked || nodeSmartPostTop.Checked;
+                    meterSpecificList[index].GetElement(ComponentElementType.SmartPostEarnedDiscountRates).select = nodeSmartPostEarned.Checked || nodeRatesTop.Checked || nodeSmartPostTop.Checked;
+                    meterSpecificList[index].GetElement(ComponentElementType.TrackingNumbers).select = nodeTrackingNumbers.Checked;
+                    meterSpecificList[index].GetElement(ComponentElementType.SmartpostDelConNumbers).select = nodeSmartPostTrackingNumbers.Checked;
+                    meterSpecificList[index].GetElement(ComponentElementType.FeatureAccessUpdate).select = nodeFeatureAccessUpdate.Checked || nodeRatesTop.Checked;
                 }
                 else
                 {
@@ -1202,7 +1186,7 @@ namespace DemandDownloadCLR
                             meterSpecificStatusForm.AddMeterSpecific(current);
                         }
                     }
-                    int num2 = (int)meterSpecificStatusForm.ShowDialog();
+                    meterSpecificStatusForm.ShowDialog();
                     UpdateMeterTab();
                 }
             }
@@ -1220,7 +1204,7 @@ namespace DemandDownloadCLR
 						reconcileStatusForm.AddMeterStatus(meterInfo);
 					}
 				}
-				int num = (int)reconcileStatusForm.ShowDialog();
+				reconcileStatusForm.ShowDialog();
 				return;
 			}
             MessageBox.Show("No Meters Selected");
@@ -1480,8 +1464,7 @@ namespace DemandDownloadCLR
 
 		private void listView_MeterSpecific_ItemCheck(object sender, ItemCheckEventArgs e)
 		{
-            byte nchecked = !meterSpecificList[e.Index].meterinfo.Selected ? (byte)1 : (byte)0;
-            meterSpecificList[e.Index].meterinfo.Selected = nchecked != 0;
+            meterSpecificList[e.Index].meterinfo.Selected = !meterSpecificList[e.Index].meterinfo.Selected;
             if (e.NewValue == CheckState.Unchecked)
 			{
 				this.meterSpecificListCheckedCount--;
@@ -1520,8 +1503,7 @@ namespace DemandDownloadCLR
 
 		private void listView_MeterReconcile_ItemCheck(object sender, ItemCheckEventArgs e)
 		{
-            byte selectedValue = !meterListReconcile[e.Index].Selected ? (byte)1 : (byte)0;
-            meterListReconcile[e.Index].Selected = selectedValue != 0;
+            meterListReconcile[e.Index].Selected = !meterListReconcile[e.Index].Selected;
             if (e.NewValue == CheckState.Unchecked)
 			{
 				this.meterReconcileListCheckedCount--;
