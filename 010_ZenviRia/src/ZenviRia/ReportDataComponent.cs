@@ -167,7 +167,7 @@ namespace ZenviRia
 					{
 						ds.Tables[0].Rows[i][ReportsColumns.Printer.ToString()]  = reports.Printer.ToString();
 						ds.Tables[0].Rows[i][ReportsColumns.Directory.ToString()]= reports.Directory.ToString();
-						ds.Tables[0].Rows[i][ReportsColumns.Copies.ToString()]   = Convert.ToInt32(reports.Copies);
+						ds.Tables[0].Rows[i][ReportsColumns.Copies.ToString()]   = reports.Copies;
 						ds.Tables[0].Rows[i][ReportsColumns.PrintCloseReportInd.ToString()] = reports.PrintCloseReportInd.ToString();
 					}	
 				}
