@@ -252,14 +252,14 @@ namespace DemandDownloadCLR
 			this.toolStripMenuItem4.Name = "toolStripMenuItem4";
 			this.toolStripMenuItem4.Size = new System.Drawing.Size(169, 26);
 			this.toolStripMenuItem4.Text = "Select All";
-			this.toolStripMenuItem4.Click += new System.EventHandler(this.toolStripMenuItem4_Click);
+			this.toolStripMenuItem4.Click += new System.EventHandler(this.selectAllSystemComponents_Click);
 			// 
 			// toolStripMenuItem5
 			// 
 			this.toolStripMenuItem5.Name = "toolStripMenuItem5";
 			this.toolStripMenuItem5.Size = new System.Drawing.Size(169, 26);
 			this.toolStripMenuItem5.Text = "De-select All";
-			this.toolStripMenuItem5.Click += new System.EventHandler(this.toolStripMenuItem5_Click);
+			this.toolStripMenuItem5.Click += new System.EventHandler(this.deselectAllSystemComponents_Click);
 			// 
 			// button7
 			// 
@@ -270,7 +270,7 @@ namespace DemandDownloadCLR
 			this.button7.TabIndex = 12;
 			this.button7.Text = "Select All";
 			this.button7.UseVisualStyleBackColor = true;
-			this.button7.Click += new System.EventHandler(this.button7_Click);
+			this.button7.Click += new System.EventHandler(this.selectAllSystemComponentsButton_Click);
 			// 
 			// button6
 			// 
@@ -281,7 +281,7 @@ namespace DemandDownloadCLR
 			this.button6.TabIndex = 13;
 			this.button6.Text = "Clear All";
 			this.button6.UseVisualStyleBackColor = true;
-			this.button6.Click += new System.EventHandler(this.button6_Click);
+			this.button6.Click += new System.EventHandler(this.clearAllSystemComponentsButton_Click);
 			// 
 			// button_system
 			// 
@@ -329,7 +329,7 @@ namespace DemandDownloadCLR
 			this.button8.TabIndex = 11;
 			this.button8.Text = "Clear All";
 			this.button8.UseVisualStyleBackColor = true;
-			this.button8.Click += new System.EventHandler(this.button8_Click);
+			this.button8.Click += new System.EventHandler(this.clearAllMeterComponentsButton_Click);
 			// 
 			// button9
 			// 
@@ -340,7 +340,7 @@ namespace DemandDownloadCLR
 			this.button9.TabIndex = 10;
 			this.button9.Text = "Select All";
 			this.button9.UseVisualStyleBackColor = true;
-			this.button9.Click += new System.EventHandler(this.button9_Click);
+			this.button9.Click += new System.EventHandler(this.selectAllMeterComponentsButton_Click);
 			// 
 			// meterDemandTreeView
 			// 
@@ -367,7 +367,7 @@ namespace DemandDownloadCLR
 			this.toolStripMenuItem1.Name = "toolStripMenuItem1";
 			this.toolStripMenuItem1.Size = new System.Drawing.Size(169, 26);
 			this.toolStripMenuItem1.Text = "Select All";
-			this.toolStripMenuItem1.Click += new System.EventHandler(this.toolStripMenuItem1_Click);
+			this.toolStripMenuItem1.Click += new System.EventHandler(this.selectAllMeterComponents_Click);
 			// 
 			// deselectAllToolStripMenuItem
 			// 
@@ -397,7 +397,7 @@ namespace DemandDownloadCLR
 			this.button5.TabIndex = 9;
 			this.button5.Text = "Clear All";
 			this.button5.UseVisualStyleBackColor = true;
-			this.button5.Click += new System.EventHandler(this.button5_Click);
+			this.button5.Click += new System.EventHandler(this.clearAllMetersButton_Click);
 			// 
 			// button4
 			// 
@@ -408,7 +408,7 @@ namespace DemandDownloadCLR
 			this.button4.TabIndex = 8;
 			this.button4.Text = "Select All";
 			this.button4.UseVisualStyleBackColor = true;
-			this.button4.Click += new System.EventHandler(this.button4_Click_1);
+			this.button4.Click += new System.EventHandler(this.selectAllMetersButton_Click);
 			// 
 			// listView_Meter
 			// 
@@ -465,7 +465,7 @@ namespace DemandDownloadCLR
 			this.tab_reconcile.TabIndex = 1;
 			this.tab_reconcile.Text = "Reconcile";
 			this.tab_reconcile.UseVisualStyleBackColor = true;
-			this.tab_reconcile.Click += new System.EventHandler(this.tabPage2_Click);
+			this.tab_reconcile.Click += new System.EventHandler(this.tab_reconcile_Click);
 			// 
 			// groupBox2
 			// 
@@ -518,7 +518,7 @@ namespace DemandDownloadCLR
 			this.button10.TabIndex = 11;
 			this.button10.Text = "Clear All";
 			this.button10.UseVisualStyleBackColor = true;
-			this.button10.Click += new System.EventHandler(this.button10_Click);
+			this.button10.Click += new System.EventHandler(this.clearAllReconcileMetersButton_Click);
 			// 
 			// button11
 			// 
@@ -529,7 +529,7 @@ namespace DemandDownloadCLR
 			this.button11.TabIndex = 10;
 			this.button11.Text = "Select All";
 			this.button11.UseVisualStyleBackColor = true;
-			this.button11.Click += new System.EventHandler(this.button11_Click);
+			this.button11.Click += new System.EventHandler(this.selectAllReconcileMetersButton_Click);
 			// 
 			// listView_Reconcile
 			// 
@@ -576,14 +576,14 @@ namespace DemandDownloadCLR
 			this.toolStripMenuItem6.Name = "toolStripMenuItem6";
 			this.toolStripMenuItem6.Size = new System.Drawing.Size(169, 26);
 			this.toolStripMenuItem6.Text = "Select All";
-			this.toolStripMenuItem6.Click += new System.EventHandler(this.toolStripMenuItem6_Click);
+			this.toolStripMenuItem6.Click += new System.EventHandler(this.selectAllReconcileMeters_Click);
 			// 
 			// toolStripMenuItem7
 			// 
 			this.toolStripMenuItem7.Name = "toolStripMenuItem7";
 			this.toolStripMenuItem7.Size = new System.Drawing.Size(169, 26);
 			this.toolStripMenuItem7.Text = "De-select All";
-			this.toolStripMenuItem7.Click += new System.EventHandler(this.toolStripMenuItem7_Click);
+			this.toolStripMenuItem7.Click += new System.EventHandler(this.deselectAllReconcileMeters_Click);
 			// 
 			// button_reconcile
 			// 
@@ -611,14 +611,14 @@ namespace DemandDownloadCLR
 			this.toolStripMenuItem2.Name = "toolStripMenuItem2";
 			this.toolStripMenuItem2.Size = new System.Drawing.Size(169, 26);
 			this.toolStripMenuItem2.Text = "Select All";
-			this.toolStripMenuItem2.Click += new System.EventHandler(this.toolStripMenuItem2_Click);
+			this.toolStripMenuItem2.Click += new System.EventHandler(this.selectAllMeters_Click);
 			// 
 			// toolStripMenuItem3
 			// 
 			this.toolStripMenuItem3.Name = "toolStripMenuItem3";
 			this.toolStripMenuItem3.Size = new System.Drawing.Size(169, 26);
 			this.toolStripMenuItem3.Text = "De-select All";
-			this.toolStripMenuItem3.Click += new System.EventHandler(this.toolStripMenuItem3_Click);
+			this.toolStripMenuItem3.Click += new System.EventHandler(this.deselectAllMeters_Click);
 			// 
 			// pictureBox1
 			// 
@@ -683,7 +683,7 @@ namespace DemandDownloadCLR
 		private void meterDemandTreeView_AfterSelect(object sender, TreeViewEventArgs e)
 		{
 		}
-		private void tabPage2_Click(object sender, EventArgs e)
+		private void tab_reconcile_Click(object sender, EventArgs e)
 		{
 		}
 
@@ -845,7 +845,7 @@ namespace DemandDownloadCLR
 			}
 		}
 
-		private void toolStripMenuItem1_Click(object sender, EventArgs e)
+		private void selectAllMeterComponents_Click(object sender, EventArgs e)
 		{
 			foreach (TreeNode treeNode in meterDemandTreeView.Nodes)
 			{
@@ -867,7 +867,7 @@ namespace DemandDownloadCLR
 		{
 		}
 
-		private void toolStripMenuItem2_Click(object sender, EventArgs e)
+		private void selectAllMeters_Click(object sender, EventArgs e)
 		{
 			foreach (object obj in listView_Meter.Items)
 			{
@@ -876,7 +876,7 @@ namespace DemandDownloadCLR
 			}
 		}
 
-		private void toolStripMenuItem3_Click(object sender, EventArgs e)
+		private void deselectAllMeters_Click(object sender, EventArgs e)
 		{
 			foreach (object obj in listView_Meter.Items)
 			{
@@ -885,7 +885,7 @@ namespace DemandDownloadCLR
 			}
 		}
 
-		private void toolStripMenuItem4_Click(object sender, EventArgs e)
+		private void selectAllSystemComponents_Click(object sender, EventArgs e)
 		{
 			foreach (TreeNode treeNode in listView_system.Nodes)
 			{
@@ -894,7 +894,7 @@ namespace DemandDownloadCLR
 			}
 		}
 
-		private void toolStripMenuItem5_Click(object sender, EventArgs e)
+		private void deselectAllSystemComponents_Click(object sender, EventArgs e)
 		{
 			foreach (TreeNode treeNode in listView_system.Nodes)
 			{
@@ -903,7 +903,7 @@ namespace DemandDownloadCLR
 			}
 		}
 
-		private void toolStripMenuItem6_Click(object sender, EventArgs e)
+		private void selectAllReconcileMeters_Click(object sender, EventArgs e)
 		{
 			foreach (object obj in listView_Reconcile.Items)
 			{
@@ -912,7 +912,7 @@ namespace DemandDownloadCLR
 			}
 		}
 
-		private void toolStripMenuItem7_Click(object sender, EventArgs e)
+		private void deselectAllReconcileMeters_Click(object sender, EventArgs e)
 		{
 			foreach (object obj in listView_Reconcile.Items)
 			{
@@ -949,7 +949,7 @@ namespace DemandDownloadCLR
 			button_meter.Enabled = DownloadButtonEnabled(meterDemandTreeView);
 		}
 
-		private void button4_Click_1(object sender, EventArgs e)
+		private void selectAllMetersButton_Click(object sender, EventArgs e)
 		{
 			foreach (object obj in listView_Meter.Items)
 			{
@@ -958,7 +958,7 @@ namespace DemandDownloadCLR
 			}
 		}
 
-		private void button5_Click(object sender, EventArgs e)
+		private void clearAllMetersButton_Click(object sender, EventArgs e)
 		{
 			foreach (object obj in listView_Meter.Items)
 			{
@@ -967,7 +967,7 @@ namespace DemandDownloadCLR
 			}
 		}
 
-		private void button11_Click(object sender, EventArgs e)
+		private void selectAllReconcileMetersButton_Click(object sender, EventArgs e)
 		{
 			foreach (object obj in listView_Reconcile.Items)
 			{
@@ -977,7 +977,7 @@ namespace DemandDownloadCLR
 			this.button_reconcile.Enabled = ((this.meterReconcileListCheckedCount > 0) ? true : false);
 		}
 
-		private void button10_Click(object sender, EventArgs e)
+		private void clearAllReconcileMetersButton_Click(object sender, EventArgs e)
 		{
 			foreach (object obj in listView_Reconcile.Items)
 			{
@@ -987,7 +987,7 @@ namespace DemandDownloadCLR
 			this.button_reconcile.Enabled = ((this.meterReconcileListCheckedCount > 0) ? true : false);
 		}
 
-		private void button7_Click(object sender, EventArgs e)
+		private void selectAllSystemComponentsButton_Click(object sender, EventArgs e)
 		{
 			foreach (TreeNode treeNode in listView_system.Nodes)
 			{
@@ -997,7 +997,7 @@ namespace DemandDownloadCLR
 			button_system.Enabled = DownloadButtonEnabled(listView_system);
 		}
 
-		private void button6_Click(object sender, EventArgs e)
+		private void clearAllSystemComponentsButton_Click(object sender, EventArgs e)
 		{
 			foreach (TreeNode treeNode in listView_system.Nodes)
 			{
@@ -1007,7 +1007,7 @@ namespace DemandDownloadCLR
 			button_system.Enabled = DownloadButtonEnabled(listView_system);
 		}
 
-		private void button9_Click(object sender, EventArgs e)
+		private void selectAllMeterComponentsButton_Click(object sender, EventArgs e)
 		{
 			foreach (TreeNode treeNode in meterDemandTreeView.Nodes)
 			{
@@ -1017,7 +1017,7 @@ namespace DemandDownloadCLR
 			button_meter.Enabled = DownloadButtonEnabled(meterDemandTreeView);
 		}
 
-		private void button8_Click(object sender, EventArgs e)
+		private void clearAllMeterComponentsButton_Click(object sender, EventArgs e)
 		{
 			foreach (TreeNode treeNode in meterDemandTreeView.Nodes)
 			{
