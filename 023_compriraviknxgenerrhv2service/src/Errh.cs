@@ -200,8 +200,7 @@ namespace com.priravik.nxgen.errh.v2.service
                         object[] keyArgs = new object[2];
                         keyArgs[0] = key;
                         keyArgs[1] = new java.lang.StringBuffer().append(servicename).append(" Locale: ").append(rbDefault.getLocale().ToString()).ToString();
-                        object[] formatArgs = keyArgs;
-                        string loadError = java.text.MessageFormat.format("Could not load key {0} from resource bundle {1}", formatArgs);
+                        string loadError = java.text.MessageFormat.format("Could not load key {0} from resource bundle {1}", keyArgs);
                         self.addInternalError(loadError, (com.priravik.nxgen.errh.v2.ientities.NotificationParameter[])null, "102", "WARNING", internalErrors);
                         logger.error(loadError, "102", new java.lang.StringBuffer().append(classMethod).append(".getDefaultMessage").ToString());
                         // Both lookups have failed here, so the message becomes "" and the {-check
@@ -415,17 +414,17 @@ namespace com.priravik.nxgen.errh.v2.service
 * Find the highest severity in the unsorted list
 */
 
-        private com.priravik.nxgen.errh.v2.ientities.Notification[] toNotificationArray(java.util.AbstractCollection abc, com.priravik.nxgen.errh.v2.ientities.Notification high)
+        private com.priravik.nxgen.errh.v2.ientities.Notification[] toNotificationArray(java.util.AbstractCollection notifications, com.priravik.nxgen.errh.v2.ientities.Notification high)
         {
             // An empty collection returns null and leaves high's severity untouched.
-            if (abc.size() == 0) return (com.priravik.nxgen.errh.v2.ientities.Notification[])null;
+            if (notifications.size() == 0) return (com.priravik.nxgen.errh.v2.ientities.Notification[])null;
             com.priravik.nxgen.errh.v2.ientities.Notification[] notfArray = null;
             Errh self = this;
             int idx = 0;
             java.util.Vector sortedNotf = new java.util.Vector();
             try
             {
-                SortNotif[] inTlist = (SortNotif[])abc.toArray(new SortNotif[abc.size()]);
+                SortNotif[] inTlist = (SortNotif[])notifications.toArray(new SortNotif[notifications.size()]);
                 for (idx = 0; idx < inTlist.Length; idx++)
 
                 {
@@ -453,17 +452,17 @@ namespace com.priravik.nxgen.errh.v2.service
                 for (idx = 0; idx < uniqTlist.Length; idx++)
                 {
 
-                    com.priravik.nxgen.errh.v2.ientities.Notification tmpn = uniqTlist[idx].getNotif();
-                    String tmp2 = tmpn.getSeverity();
+                    com.priravik.nxgen.errh.v2.ientities.Notification notification = uniqTlist[idx].getNotif();
+                    String severity = notification.getSeverity();
                     if (high.getSeverity() == null)
-                        high.setSeverity(tmpn.getSeverity());
-                    java.lang.Integer intSev = self.getErrorIntegerEnumeration(tmp2);
+                        high.setSeverity(notification.getSeverity());
+                    java.lang.Integer intSev = self.getErrorIntegerEnumeration(severity);
                     java.lang.Integer intSevHigh = self.getErrorIntegerEnumeration(high.getSeverity());
                     // A lower enumeration value counts as more severe here, so high moves to the
                     // smallest value seen.
                     if (intSevHigh.compareTo(intSev) > 0)
-                        high.setSeverity(tmpn.getSeverity());
-                    notfArray[idx] = tmpn;
+                        high.setSeverity(notification.getSeverity());
+                    notfArray[idx] = notification;
                 }
 
             }
@@ -586,11 +585,10 @@ namespace com.priravik.nxgen.errh.v2.service
                 object[] localeArgs = new object[2];
                 localeArgs[0] = new java.lang.StringBuffer().append(rbLoaded.ToString()).append(desired.ToString()).ToString();
                 localeArgs[1] = loadedLocale;
-                object[] formatArgs = localeArgs;
-                String tmp3 = java.text.MessageFormat.format("Could not load bundle {0}. Loaded bundle {1} instead", formatArgs);
+                String bundleNote = java.text.MessageFormat.format("Could not load bundle {0}. Loaded bundle {1} instead", localeArgs);
                 if (internalErrors != null)
-                      self.addInternalError(tmp3, (com.priravik.nxgen.errh.v2.ientities.NotificationParameter[])null, "302", "NOTE", internalErrors);
-                logger.info(tmp3, "302", "Errh.translate.compareLocale");
+                      self.addInternalError(bundleNote, (com.priravik.nxgen.errh.v2.ientities.NotificationParameter[])null, "302", "NOTE", internalErrors);
+                logger.info(bundleNote, "302", "Errh.translate.compareLocale");
             }
         }
 
