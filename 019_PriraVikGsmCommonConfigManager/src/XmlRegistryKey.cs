@@ -652,17 +652,17 @@ namespace PriraVik.Gsm.Common.ConfigManager
 		public static XmlRegistryKey GetInstance(string dataFilePath, string configFileName)
 		{
 			
-		    string sConfugFilePath = Path.Combine(dataFilePath, configFileName);
+		    string configFilePath = Path.Combine(dataFilePath, configFileName);
 		    lock (_keyListLock)
 			{
-                if (_xmlKeyList.ContainsKey(sConfugFilePath))
+                if (_xmlKeyList.ContainsKey(configFilePath))
 				{
-                    return _xmlKeyList[sConfugFilePath];
+                    return _xmlKeyList[configFilePath];
 				}
                 else
 				{
                    XmlRegistryKey key = new XmlRegistryKey(dataFilePath, configFileName);
-					_xmlKeyList.Add(sConfugFilePath, key);
+					_xmlKeyList.Add(configFilePath, key);
 					return key;
 				}
 			}
@@ -682,8 +682,8 @@ namespace PriraVik.Gsm.Common.ConfigManager
 
                 // Full control for Everyone lets processes running under other accounts open the
                 // same named event.
-                var mydomainSID = new SecurityIdentifier(WellKnownSidType.WorldSid, null);
-                var mydomainUser = (mydomainSID.Translate(typeof(NTAccount))) as NTAccount;
+                var everyoneSid = new SecurityIdentifier(WellKnownSidType.WorldSid, null);
+                var everyoneAccount = (everyoneSid.Translate(typeof(NTAccount))) as NTAccount;
 
                 bool EventWaitHandleCreated;
 
@@ -692,7 +692,7 @@ namespace PriraVik.Gsm.Common.ConfigManager
 
                     // Create EventWaitHandle
                     var eventSec = new EventWaitHandleSecurity();
-                    var eventAccessRule = new EventWaitHandleAccessRule(mydomainUser, EventWaitHandleRights.FullControl, AccessControlType.Allow);
+                    var eventAccessRule = new EventWaitHandleAccessRule(everyoneAccount, EventWaitHandleRights.FullControl, AccessControlType.Allow);
                     eventSec.AddAccessRule(eventAccessRule);
                     // Dots are removed so the event name differs from the mutex name, which keeps
                     // the dot.
