@@ -167,14 +167,14 @@ namespace BackupRestore
             // these tables are not as straight forward, they need a special clause. They cannot be treated as normal tables
 
             System.Collections.Generic.List<string> ControlSQL = xmlparser.getShipmentHistorySpecial();
-            foreach (string UE in ControlSQL)
+            foreach (string specialSql in ControlSQL)
             {
                 // The table name is the fourth space-separated word, e.g. "select * from Ship
                 // where..." gives "Ship"; the special SQL must keep that shape.
-                string tableName = UE.Split(' ')[3];
+                string tableName = specialSql.Split(' ')[3];
                 log.write("Pulling " + tableName + " table from the Database");
                 HistoryData.StartInfo.Arguments = "-c \"UID=" + user + "; pwd=" + pass + "\" -datasource \"" + host + "\" ";
-                HistoryData.StartInfo.Arguments += UE;
+                HistoryData.StartInfo.Arguments += specialSql;
                 // This output path is quoted, as in the loop above, so an output folder with
                 // spaces still exports.
                 HistoryData.StartInfo.Arguments += "; output to \"" + output + "\\History\\" + tableName + ".csv\" format text quote '\"' with column names; -nogui -q";
@@ -238,7 +238,7 @@ namespace BackupRestore
             log = loggy;
             log.start("BACKUP");
             log.write("Creating Temporary Directory");
-            output = output = PathCombine(Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData), (@"ApplicationData/PriraVik/Backup/Backup"));
+            output = PathCombine(Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData), (@"ApplicationData/PriraVik/Backup/Backup"));
 
             Directory.CreateDirectory(Path.GetFullPath(output));
 

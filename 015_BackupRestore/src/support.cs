@@ -184,7 +184,7 @@ namespace BackupRestore
                 sqlget.StartInfo.Arguments = "-c \"UID=" + userid + "; pwd=" + pass + "\" -datasource \"" + dsn + "\" ";
                 sqlget.StartInfo.Arguments += "select CustNbr from Customer where MeterNbr = " + meter + "; ";
                 sqlget.StartInfo.Arguments += "-nogui";
-                string stuff = "";
+                string customerNumber = "";
                 if (sqlget.Start())
                 {
                     StreamReader msg = sqlget.StandardOutput;
@@ -192,7 +192,7 @@ namespace BackupRestore
                     sqlget.WaitForExit();
                     if (lines.Length > 2)
                     {
-                        stuff = lines[2];
+                        customerNumber = lines[2];
                     }
                 }
 
@@ -211,7 +211,7 @@ namespace BackupRestore
                         //Copy Meter number and shared folders inside of the appName folder
                         foreach (DirectoryInfo folders2 in folders.GetDirectories())
                         {
-                            if (folders2.Name == "shared" || folders2.Name == meter.ToString() || stuff.IndexOf(folders2.Name) != -1)
+                            if (folders2.Name == "shared" || folders2.Name == meter.ToString() || customerNumber.IndexOf(folders2.Name) != -1)
                             {
                                 copyFolder(folders2.FullName, output_dir + "\\" + folders.Name + "\\" + folders2.Name);
                             }

@@ -122,8 +122,8 @@ namespace BackupRestore
             System.Text.Encoding.ASCII.GetBytes("                    ").CopyTo(headinfo, 136); //20 chars, reset the time and checksum
            
             TimeSpan ts = (fileinfo.LastWriteTimeUtc - new DateTime(1970, 1, 1, 0, 0, 0, 0));
-            int stuff = Convert.ToInt32(ts.TotalSeconds);
-            System.Text.Encoding.ASCII.GetBytes(Convert.ToString(stuff, 8).PadRight(12 - stuff.ToString().Length, ' ')).CopyTo(headinfo, 136);
+            int mtime = Convert.ToInt32(ts.TotalSeconds);
+            System.Text.Encoding.ASCII.GetBytes(Convert.ToString(mtime, 8).PadRight(12 - mtime.ToString().Length, ' ')).CopyTo(headinfo, 136);
 
             //Calculate Checksum
             int checksum = 0;
@@ -183,8 +183,8 @@ namespace BackupRestore
                 System.Text.Encoding.ASCII.GetBytes(templength.PadLeft(11 - templength.Length, ' ')).CopyTo(headinfo, 124);
             }
             TimeSpan ts = (fileinfo.LastWriteTimeUtc - new DateTime(1970, 1, 1, 0, 0, 0, 0));
-            int stuff = Convert.ToInt32(ts.TotalSeconds) - 1;
-            System.Text.Encoding.ASCII.GetBytes(Convert.ToString(stuff, 8).PadRight(12 - stuff.ToString().Length, ' ')).CopyTo(headinfo, 136);
+            int mtime = Convert.ToInt32(ts.TotalSeconds) - 1;
+            System.Text.Encoding.ASCII.GetBytes(Convert.ToString(mtime, 8).PadRight(12 - mtime.ToString().Length, ' ')).CopyTo(headinfo, 136);
             System.Text.Encoding.ASCII.GetBytes("        ").CopyTo(headinfo, 148); //8 chars, reset the checksums
 
             //Calculate Checksum
