@@ -249,7 +249,6 @@ namespace PriraVik.SD.Integration.InstallTools
 
                     //continue to check the service until the allowed timeout is past or the service stops
                     bool keepWaiting = true;
-                    int current_elapsed_milliseconds = 0;
                     Stopwatch waitTimer = Stopwatch.StartNew();
                     while (keepWaiting)
                     {
@@ -267,8 +266,6 @@ namespace PriraVik.SD.Integration.InstallTools
                             results = false;
                             keepWaiting = false;
                         }
-
-                        current_elapsed_milliseconds++;
                     }
                 }
 
