@@ -97,8 +97,6 @@ namespace PrideRex
         /// <summary>
         /// Purpose:Represents the RNL database table.  Provides the data source 
         /// for the form to display current Data sensitive information.
-        /// Reference:Contractor Code Review prioritized defects list (3rd Use case)
-        /// Defect No: 1048
         /// </summary>
         private DataSet _dsRNL;
         public DataSet RNLDataset
@@ -241,7 +239,7 @@ namespace PrideRex
                         errorlogging.LogException("ucShipperSettings.cs::PopulateFields()::Exception caught for TimeZoneInfo\u00A0" + ex.Message.ToString());
                     }
                     //POPULATE SHIPPER COUNTRY
-                    populateShipperCountry(_customer);//ie31732
+                    populateShipperCountry(_customer);
 
                     PopulateStates();
                     // The state list is rebuilt for the country just selected, then the stored
@@ -291,7 +289,6 @@ namespace PrideRex
                 errorlogging.LogException("ucShipperSettings.cs::PopulateFields()::Exception message is " + ex.Message.ToString());
             }			
         }
-        ///ie31732 Start of populateShipperCountry function
         ///This client will populate the Shipper Details Country with the information .
         ///The parameter takes the _customer object.
         private void populateShipperCountry(Customer customer)
@@ -309,7 +306,6 @@ namespace PrideRex
                 ddlCountry.SelectedValue = _customer.OrigCntryCd;
             }
         }
-        ///ie31732 End Of populateShipperCountry function
         /// <summary>
         /// Obtain and populate the Time zone details
         /// </summary>
@@ -376,7 +372,7 @@ namespace PrideRex
                     ddlState.DataSource = populate_states;
                     ddlState.DisplayMember = StateColumns.StateDisplay.ToString();
                     ddlState.ValueMember = StateColumns.StateCode.ToString();
-                    ddlState.DropDownStyle = ComboBoxStyle.DropDownList; // ie31732
+                    ddlState.DropDownStyle = ComboBoxStyle.DropDownList;
                 }
                 else
                 {
@@ -384,7 +380,7 @@ namespace PrideRex
                     // cleared while bound.
                     ddlState.DataSource = null;
                     ddlState.Items.Clear();
-                    ddlState.DropDownStyle = ComboBoxStyle.DropDown; // ie31732//TD7033_Change1
+                    ddlState.DropDownStyle = ComboBoxStyle.DropDown;
                 }
             }
         }
@@ -556,7 +552,6 @@ namespace PrideRex
             // interval boxes.
             if (this._accessLevel == AccessPrivilegeList.Developer)
             {
-                //TD7033_Change2_start
                 if (_customer != null && _customer.NATBFlag == "Y") //TD7643
                 {
                     if (_customer.OrigCntryCd == "CA" || _customer.CtryCd == "CA")
@@ -569,7 +564,6 @@ namespace PrideRex
                 }
                 else
                     chkTDAutoConfirmTime.Visible = false;
-                //TD7033_Change2_End
             }
             else
                 chkTDAutoConfirmTime.Visible = false;
@@ -590,7 +584,6 @@ namespace PrideRex
                 chkOriginLocID.Visible = true;
                 chkOriginLocID.Checked = false;
             }
-            //Code Changes related to defect-1020
             if (_accessLevel == AccessPrivilegeList.UserView)
             {
                 // UserLevel hides this button, so UserView users get it back here.
@@ -614,7 +607,6 @@ namespace PrideRex
             txtAccountNumber.Visible = false;
             chkMasterMeter.Enabled = false;
             chkMultipleMeters.Enabled = false;
-            //Changes for the Defect ie29667 - GARLATOAuto Console Application
             txtCity.Enabled = false;
             ddlCountry.Enabled = false;
             ddlState.Enabled = false;
@@ -622,9 +614,8 @@ namespace PrideRex
             txtCleanedPostal.Enabled = false;
             btnRevert.Enabled = false;
             ddlTimeZones.Enabled = false;
-            enableTDAutoconfirm();//TD7033_Change3
-            enableOriginLocID();//TD7033_Change3
-            //Code Changes related to defect-1020
+            enableTDAutoconfirm();
+            enableOriginLocID();
             btnCloseOptions.Visible = false;
         }
         /// <summary>
@@ -636,8 +627,7 @@ namespace PrideRex
             DeveloperLevel();
             chkMasterMeter.Enabled = false;
             chkMultipleMeters.Enabled = false;
-            enableOriginLocID();//TD7033_Change3
-            //Code Changes related to defect-1020
+            enableOriginLocID();
             btnCloseOptions.Visible = true;
         }
         /// <summary>
@@ -645,7 +635,6 @@ namespace PrideRex
         /// </summary>
         private void DeveloperLevel()
         {
-            //Changes for the Defect ie29667 - GARLATOAuto Console Application
             btnAddNew.Enabled = true;
             btnDeleteCurrent.Enabled = true;
             lbAccountNumber.Visible = true;
@@ -664,12 +653,10 @@ namespace PrideRex
             txtCleanedPostal.Enabled = true;
             btnRevert.Enabled = true;
             ddlTimeZones.Enabled = true;
-            enableTDAutoconfirm();//TD7033_Change3
-            //Code Changes related to defect-1020
+            enableTDAutoconfirm();
             btnCloseOptions.Visible = true;
         }
         /// <summary>
-        /// TD7033_Change3
         /// </summary>
         private void enableTDAutoconfirm()
         {
@@ -706,7 +693,6 @@ namespace PrideRex
             }
         }
         /// <summary>
-        /// TD7033_Change3
         /// </summary>
         private void enableOriginLocID()
         {
@@ -730,7 +716,6 @@ namespace PrideRex
         /// </summary>
         private void UpdateCustomerData()
         {
-            //Code added for fix for TTP ie76415 dated 06/08/08 par 2.6
             bool _customerChanged = false;
             // CheckCustomerChanges returns true only when every control matches _customer. In that
             // case nothing is copied back and no change is flagged.
@@ -741,9 +726,7 @@ namespace PrideRex
                     _customer.CustContNm = HandleQuotes(txtContactName.Text.Trim());
                    _customerChanged = true;
                 }
-                /// Mantis 3051 (Customer details - Company name not update via PXRS)
                 _customer.CustNm = HandleQuotes(txtCompanyName.Text.Trim());
-                //Code added for fix for TTP ie76415 dated 06/08/08 par 2.7
                 if (_customer.AddrLn1 != txtAddress1.Text.Trim())
                 {
                     _customer.AddrLn1 = HandleQuotes(txtAddress1.Text.Trim());
@@ -754,7 +737,7 @@ namespace PrideRex
                     _customer.AddrLn2 = HandleQuotes(txtAddress2.Text.Trim());
                     _customerChanged = true;
                 }
-                if (_customer.CityNm != txtCity.Text.Trim())//Code changes done according to defect ie29666
+                if (_customer.CityNm != txtCity.Text.Trim())
                 {
                     _customer.CityNm = HandleQuotes(txtCity.Text.Trim());
                     _customerChanged = true;
@@ -780,7 +763,6 @@ namespace PrideRex
                 }
                 else if (ddlState.SelectedValue != null)
                 {
-                    //Defect ie31731 Pausing InfoSys
                     _customer.OrigSvcId = zval.ZipRequest(_customer.CustNbr, _customer.MeterNbr.ToString(), _customer.MeterNbr.ToString(),
                         ddlCountry.SelectedValue.ToString(), ddlState.SelectedValue.ToString(), txtPostalCode.Text, txtCity.Text);
 
@@ -818,7 +800,6 @@ namespace PrideRex
                         _customerChanged = true;
                     }
                 }
-                //ie31732 Start
                 if (ddlCountry.Text != null)
                 {
                     if (_customer.CountryDisplayName != ddlCountry.Text.ToString())
@@ -827,7 +808,6 @@ namespace PrideRex
                         _customerChanged = true;
                     }
                 }
-                //ie31732 End
 
 
 
@@ -857,7 +837,7 @@ namespace PrideRex
                 // Same mapping as in PopulateFields, so QC, NL and NU are saved as PQ, NF and NT.
                 if (_customer.OrigCntryCd == "CA")
                 {
-                    if (_customer.StCd == "QC") //ie27728
+                    if (_customer.StCd == "QC")
                         _customer.StCd = "PQ";//TD7715
                     if (_customer.StCd == "NL")
                         _customer.StCd = "NF";//TD7715
@@ -872,7 +852,6 @@ namespace PrideRex
                     _customerChanged = true;
                 }
 
-                // TD7033_taskCP - S
                 if (_customer.AutoConfirmTime != this.txtTDAutoConfirmTime_PopulateCustomer(this.txtTDAutoConfirmTime.Text))
                 {
                     _customer.AutoConfirmTime = txtTDAutoConfirmTime_PopulateCustomer(this.txtTDAutoConfirmTime.Text);
@@ -881,8 +860,7 @@ namespace PrideRex
                 }
                 
 
-                // TD7033_taskCP - E
-                _customer.AutoDeleteInterval = (int)nupTDAutoDeleteInterval.Value; //TD7033_taskCP
+                _customer.AutoDeleteInterval = (int)nupTDAutoDeleteInterval.Value;
 
                 
                 // Only the compared fields above raise this flag. Company name, department, email,
@@ -899,7 +877,6 @@ namespace PrideRex
                 }
 
             }
-            // End of fix for TTP ie76415 dated 06/08/08
                                
         }
 
@@ -944,9 +921,7 @@ namespace PrideRex
             if (!txtAddress2.Text.Equals(_customer.AddrLn2)) return false;
             if (!txtCity.Text.Equals(_customer.CityNm)) return false;
             if (ddlCountry.SelectedValue != null && !ddlCountry.SelectedValue.ToString().Equals(_customer.OrigCntryCd)) return false;
-            //ie31732 Start
             if (!ddlCountry.Text.Equals(_customer.CountryDisplayName)) return false;
-            //ie31732 End
             if (ddlState.SelectedValue != null && !ddlState.SelectedValue.ToString().Equals(_customer.StCd)) return false;
             if (!txtPostalCode.Text.Equals(_customer.PstlCd)) return false;
             if (!txtPhoneNumber.Text.Equals(_customer.PhoneNbr)) return false;
@@ -960,7 +935,6 @@ namespace PrideRex
             return true;
         }
 
-        /// TD7033_taskCP - S
         /// <summary>
         /// checks if the txtTDAutoConfirmTime_str is greater than  0. Validates the txtTDAutoConfirmTime text box and populates the txtTDAutoConfirmTime_popCustomer 
         /// variable based on the conditions
@@ -977,7 +951,7 @@ namespace PrideRex
             // verifier rejects the text.
             TimeSpan txtTDAutoConfirmTime_popCustomer = new TimeSpan(0, 1, 0);
 
-            if (txtTDAutoConfirmTime_str.Length > 0) // TD7033_TaskCP - Bug Fix
+            if (txtTDAutoConfirmTime_str.Length > 0)
             {
                 validate_TDAutoConfirmTime();
                 // "0001" always yields the default 00:01:00. A valid "1430" gives 14:30:00.
@@ -1017,7 +991,6 @@ namespace PrideRex
             }
             nupTDAutoDeleteInterval_PopulateCustomer((int)nupTDAutoDeleteInterval.Value);
         }
-        /// TD7033_taskCP - E
 
         /// <summary>
         /// Click handler of the multiple meters check box
@@ -1035,7 +1008,7 @@ namespace PrideRex
             _sysSetTbl = sysSetDC2.getSystemSettingsTbl();
             if (_customer != null)
             {
-                if (_customer.IGDEnabled == "Y") //Defect IG63990
+                if (_customer.IGDEnabled == "Y")
                 {
                     // IGD meters cannot become master, and the box is cleared again.
                     MessageBox.Show("This is an IGD Meter, this Meter cannot become Master Meter.", "Validation", MessageBoxButtons.OK, MessageBoxIcon.Hand);
@@ -1074,7 +1047,7 @@ namespace PrideRex
                     {
                         MessageBox.Show(message, "Master Meter", MessageBoxButtons.OK, MessageBoxIcon.Hand);
                     }
-                    // Checking whether the selected meter is master or not (Defect ie-31464)
+                    // Checking whether the selected meter is master or not
                     this._frmmain.CheckMaster();
                     // SetMasterMeter runs only when the registry's ConfigEvents equals "SYK". A
                     // missing file is logged and the change continues.
@@ -1105,8 +1078,6 @@ namespace PrideRex
         }
         /// <summary>
         /// Purpose:Passing RNL number from configurator to server for deleting current meter
-        /// Reference:Contractor Code Review prioritized defects list (3rd Use case)
-        /// Defect No: 1048
         /// </summary>
         private void btnDeleteCurrent_Click(object sender, System.EventArgs e)
         {
@@ -1138,7 +1109,7 @@ namespace PrideRex
                         if (!chkMasterMeter.Checked)
                         {
                             //RNL Number passed to deleting current meter SP
-                            txtDeletedMeterNo = _customer.MeterNbr.ToString();// ie29664
+                            txtDeletedMeterNo = _customer.MeterNbr.ToString();
                             // The meter number was captured above because _customer is replaced by
                             // the master meter's record below.
                             CustomerDataComponent cdc = new CustomerDataComponent();
@@ -1322,7 +1293,6 @@ namespace PrideRex
                     // The city is saved first so the origin location ID lookup in UpdateLocId uses
                     // the new city.
                     _customer.CityNm = HandleQuotes(txtCity.Text.Trim());
-                    //Defect ie31731 Pausing InfoSys
                     UpdateLocId();
                 }
             }
@@ -1424,7 +1394,7 @@ namespace PrideRex
             }
         }
         /// <summary>
-        /// TD7033_Change1 - Validates the txtTDAutoConfirmTime text box  
+        /// Validates the txtTDAutoConfirmTime text box  
         /// </summary>
         private void txtTDAutoConfirmTime_Leave(object sender, EventArgs e)
         {
@@ -1525,18 +1495,16 @@ namespace PrideRex
                             // the stored ID is shown, or looked up when none is stored.
                             if (_customer != null && !chkOriginLocID.Checked)
                             {
-                                //Added for LLS origin lock ie31615                            
+                                //Added for LLS origin lock
                                 if (_customer.OrigSvcId.Trim() != "")
                                 {
                                     txtOriginLocID.Text = _customer.OrigSvcId;
                                     
                                 }
-                                //Code Changes - 6/06/15 fix ie29664 
                                 else if (_customer.OrigSvcId.Trim() == "")
                                 {
                                     if (ddlState.SelectedValue != null)
                                     {
-                                        //Defect ie31731 Pausing InfoSys
                                         txtOriginLocID.Text = vldZipMeter.ZipRequest(_customer.CustNbr, _customer.MeterNbr.ToString(), _customer.MeterNbr.ToString(),
                                             this.ddlCountry.SelectedValue.ToString(), this.ddlState.SelectedValue.ToString(), this.txtPostalCode.Text, this.txtCity.Text);
                                     }
@@ -1612,7 +1580,6 @@ namespace PrideRex
             }
         }
 
-        //Replacing Default State with ie31732
         /// <summary>
         /// Takes the selected value in the state Combobox and stores it in the customer data
         /// </summary>
@@ -1660,7 +1627,6 @@ namespace PrideRex
 
                 if (ddlState.SelectedValue != null)
                 {
-                    //Defect ie31731 Pausing InfoSys
                     txtOriginLocID.Text = zval.ZipRequest(_customer.CustNbr, _customer.MeterNbr.ToString(), _customer.MeterNbr.ToString(),
                         ddlCountry.SelectedValue.ToString(), ddlState.SelectedValue.ToString(), txtPostalCode.Text, txtCity.Text);
 
