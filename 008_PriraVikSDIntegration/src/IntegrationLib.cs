@@ -304,6 +304,16 @@ namespace PriraVik.SD.Integration
             
             return proxy;
         }
+
+        /// <summary>
+        /// Closes a proxy only when it is Opened; one that never opened or was faulted by a failed
+        /// call is left alone, since closing it under Mono reconnects and throws.
+        /// </summary>
+        private static void CloseIfOpened(IntegrationClient client)
+        {
+            if (client.State == System.ServiceModel.CommunicationState.Opened)
+                client.Close();
+        }
         #endregion
 
         #region Handle Callbacks
@@ -507,8 +517,7 @@ namespace PriraVik.SD.Integration
             { }
             finally
             {
-                if (client.State == System.ServiceModel.CommunicationState.Opened)
-                    client.Close();
+                CloseIfOpened(client);
             }
         }
 
@@ -526,8 +535,7 @@ namespace PriraVik.SD.Integration
             catch { }
             finally
             {
-                if (client.State == System.ServiceModel.CommunicationState.Opened)
-                    client.Close();
+                CloseIfOpened(client);
             }
             return connectionInformation;
         }
@@ -545,8 +553,7 @@ namespace PriraVik.SD.Integration
             catch { }
             finally
             {
-                if (client.State == System.ServiceModel.CommunicationState.Opened)
-                    client.Close();
+                CloseIfOpened(client);
             }
         }
 
@@ -567,8 +574,7 @@ namespace PriraVik.SD.Integration
             catch { }
             finally
             {
-                if (client.State == System.ServiceModel.CommunicationState.Opened)
-                    client.Close();
+                CloseIfOpened(client);
             }
             return server;
         }
@@ -682,8 +688,7 @@ namespace PriraVik.SD.Integration
             catch { }
             finally
             {
-                if (client.State == System.ServiceModel.CommunicationState.Opened)
-                    client.Close();
+                CloseIfOpened(client);
             }
             return windowsCollection;
         }
@@ -703,8 +708,7 @@ namespace PriraVik.SD.Integration
             catch { }
             finally
             {
-                if (client.State == System.ServiceModel.CommunicationState.Opened)
-                    client.Close();
+                CloseIfOpened(client);
             }
             return response;
         }
@@ -724,8 +728,7 @@ namespace PriraVik.SD.Integration
             catch { }
             finally
             {
-                if (client.State == System.ServiceModel.CommunicationState.Opened)
-                    client.Close();
+                CloseIfOpened(client);
             }
             return response;
         }
@@ -746,8 +749,7 @@ namespace PriraVik.SD.Integration
             catch { }
             finally
             {
-                if (client.State == System.ServiceModel.CommunicationState.Opened)
-                    client.Close();
+                CloseIfOpened(client);
             }
             return response;
         }
@@ -766,8 +768,7 @@ namespace PriraVik.SD.Integration
             catch { }
             finally
             {
-                if (client.State == System.ServiceModel.CommunicationState.Opened)
-                    client.Close();
+                CloseIfOpened(client);
             }
         }
 
@@ -793,8 +794,7 @@ namespace PriraVik.SD.Integration
                 catch { }
                 finally
                 {
-                    if (client.State == System.ServiceModel.CommunicationState.Opened)
-                        client.Close();
+                    CloseIfOpened(client);
                 }
             return applicationinfo;
 
@@ -817,8 +817,7 @@ namespace PriraVik.SD.Integration
             catch { }
             finally
             {
-                if (client.State == System.ServiceModel.CommunicationState.Opened)
-                    client.Close();
+                CloseIfOpened(client);
             }
         }
         #endregion
@@ -845,8 +844,7 @@ namespace PriraVik.SD.Integration
                 }
                 finally
                 {
-                    if (client.State == System.ServiceModel.CommunicationState.Opened)
-                        client.Close();
+                    CloseIfOpened(client);
                 }
             }
             set {
@@ -859,8 +857,7 @@ namespace PriraVik.SD.Integration
                 catch { }
                 finally
                 {
-                    if (client.State == System.ServiceModel.CommunicationState.Opened)
-                        client.Close();
+                    CloseIfOpened(client);
                 }
             }
         }
@@ -893,8 +890,7 @@ namespace PriraVik.SD.Integration
                 }
                 finally
                 {
-                    if (client.State == System.ServiceModel.CommunicationState.Opened)
-                        client.Close();
+                    CloseIfOpened(client);
                 }
             }
             set
@@ -908,8 +904,7 @@ namespace PriraVik.SD.Integration
                 catch { }
                 finally
                 {
-                    if (client.State == System.ServiceModel.CommunicationState.Opened)
-                        client.Close();
+                    CloseIfOpened(client);
                 }
             }
         }
@@ -946,8 +941,7 @@ namespace PriraVik.SD.Integration
                 }
                 finally
                 {
-                    if (client.State == System.ServiceModel.CommunicationState.Opened)
-                        client.Close();
+                    CloseIfOpened(client);
                 }
             }
             set
@@ -962,8 +956,7 @@ namespace PriraVik.SD.Integration
                 }
                 finally
                 {
-                    if (client.State == System.ServiceModel.CommunicationState.Opened)
-                        client.Close();
+                    CloseIfOpened(client);
                 }
             }
         }
@@ -1000,8 +993,7 @@ namespace PriraVik.SD.Integration
                 }
                 finally
                 {
-                    if (client.State == System.ServiceModel.CommunicationState.Opened)
-                        client.Close();
+                    CloseIfOpened(client);
                 }
             }
             set
@@ -1016,8 +1008,7 @@ namespace PriraVik.SD.Integration
                 }
                 finally
                 {
-                    if (client.State == System.ServiceModel.CommunicationState.Opened)
-                        client.Close();
+                    CloseIfOpened(client);
                 }
             }
         }
@@ -1056,8 +1047,7 @@ namespace PriraVik.SD.Integration
                 }
                 finally
                 {
-                    if (client.State == System.ServiceModel.CommunicationState.Opened)
-                        client.Close();
+                    CloseIfOpened(client);
                 }
             }
             set
@@ -1071,8 +1061,7 @@ namespace PriraVik.SD.Integration
                 catch { }
                 finally
                 {
-                    if (client.State == System.ServiceModel.CommunicationState.Opened)
-                        client.Close();
+                    CloseIfOpened(client);
                 }
             }
         }
@@ -1110,8 +1099,7 @@ namespace PriraVik.SD.Integration
                 catch { }
                 finally
                 {
-                    if (client.State == System.ServiceModel.CommunicationState.Opened)
-                        client.Close();
+                    CloseIfOpened(client);
                 }
             }
         }
@@ -1140,8 +1128,7 @@ namespace PriraVik.SD.Integration
                 }
                 finally
                 {
-                    if (client.State == System.ServiceModel.CommunicationState.Opened)
-                        client.Close();
+                    CloseIfOpened(client);
                 }
             }
             set
@@ -1155,8 +1142,7 @@ namespace PriraVik.SD.Integration
                 catch { }
                 finally
                 {
-                    if (client.State == System.ServiceModel.CommunicationState.Opened)
-                        client.Close();
+                    CloseIfOpened(client);
                 }
             }
         }
@@ -1181,8 +1167,7 @@ namespace PriraVik.SD.Integration
                 }
                 finally
                 {
-                    if (client.State == System.ServiceModel.CommunicationState.Opened)
-                        client.Close();
+                    CloseIfOpened(client);
                 }
             }
             
@@ -1208,8 +1193,7 @@ namespace PriraVik.SD.Integration
                 }
                 finally
                 {
-                    if (client.State == System.ServiceModel.CommunicationState.Opened)
-                        client.Close();
+                    CloseIfOpened(client);
                 }
             }
             set
@@ -1223,8 +1207,7 @@ namespace PriraVik.SD.Integration
                 catch { }
                 finally
                 {
-                    if (client.State == System.ServiceModel.CommunicationState.Opened)
-                        client.Close();
+                    CloseIfOpened(client);
                 }
             }
         }
@@ -1249,8 +1232,7 @@ namespace PriraVik.SD.Integration
                 }
                 finally
                 {
-                    if (client.State == System.ServiceModel.CommunicationState.Opened)
-                        client.Close();
+                    CloseIfOpened(client);
                 }
             }
             set
@@ -1264,8 +1246,7 @@ namespace PriraVik.SD.Integration
                 catch { }
                 finally
                 {
-                    if (client.State == System.ServiceModel.CommunicationState.Opened)
-                        client.Close();
+                    CloseIfOpened(client);
                 }
             }
         }
@@ -1293,8 +1274,7 @@ namespace PriraVik.SD.Integration
                 }
                 finally
                 {
-                    if (client.State == System.ServiceModel.CommunicationState.Opened)
-                        client.Close();
+                    CloseIfOpened(client);
                 }
           }
         }
@@ -1319,8 +1299,7 @@ namespace PriraVik.SD.Integration
                 }
                 finally
                 {
-                    if (client.State == System.ServiceModel.CommunicationState.Opened)
-                        client.Close();
+                    CloseIfOpened(client);
                 }
             }
         }
