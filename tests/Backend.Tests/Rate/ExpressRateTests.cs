@@ -26,31 +26,10 @@ namespace Backend.Tests.Rate
 
         static RateResponse Rate(string dataDirectory, string account, string origin, string destination, string meter, string rateType, string shipDate, params Weight[] weights)
         {
-            var request = new RateRequest();
-            request.setService("01");
-            request.setBaseServiceCd("01");
-            request.setPackagingType("01");
-            string[] o = origin.Split(':'), d = destination.Split(':');
-            var from = new Location(o[1], o[0]);
-            from.setStateOrProvinceCode(o[2]);
-            var to = new Location(d[1], d[0]);
-            to.setStateOrProvinceCode(d.Length > 2 ? d[2] : "");
-            request.setOrigin(from);
-            request.setDestination(to);
-            request.setMeterNumber(meter);
-            request.setShipperAccountNumber(account);
-            request.setShipDate(shipDate);
-            request.setRateType(rateType);
             var packages = new UserPackage[weights.Length];
             for (int i = 0; i < weights.Length; i++)
-            {
                 packages[i] = new UserPackage(weights[i], new Dimension());
-                packages[i].setPackageCount(1);
-            }
-            request.setUserPackages(packages);
-            var props = new java.util.Properties();
-            props.put("data.directory", dataDirectory);
-            return new RateBean(props).getRate(request);
+            return SampleData.RateExpress(dataDirectory, account, origin, destination, meter, rateType, shipDate, packages);
         }
 
         static void AssertPackage(PackageRate p, double baseCharge, double discount, double netFreight, double fuel)

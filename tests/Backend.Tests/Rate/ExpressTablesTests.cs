@@ -38,32 +38,12 @@ namespace Backend.Tests.Rate
             File.WriteAllLines(Path.Combine(data, Meter, table), lines);
         }
 
-        com.priravik.rate.Rate Rate(Location to)
+        com.priravik.rate.Rate Rate(string to)
         {
-            RateRequest request = new RateRequest();
-            request.setService("01");
-            request.setBaseServiceCd("01");
-            request.setPackagingType("01");
-            Location from = new Location("38017", "US");
-            from.setStateOrProvinceCode("TN");
-            request.setOrigin(from);
-            request.setDestination(to);
-            request.setMeterNumber(Meter);
-            request.setShipperAccountNumber(Account);
-            request.setShipDate("20260115");
-            request.setRateType("");
-            UserPackage package = new UserPackage(new Weight(10, "LBS"), new Dimension());
-            package.setPackageCount(1);
-            request.setUserPackages(new[] { package });
-            return new RateBean(props).getRate(request).getActualRate();
+            return SampleData.RateExpress(data, Account, "US:38017:TN", to, Meter, "", "20260115", new UserPackage(new Weight(10, "LBS"), new Dimension())).getActualRate();
         }
 
-        static Location Domestic()
-        {
-            Location to = new Location("01001", "US");
-            to.setStateOrProvinceCode("MA");
-            return to;
-        }
+        const string Domestic = "US:01001:MA";
 
         [Fact]
         public void TheFirstScaleKeepsItsWeightBreaksWhenDiscountsPrecedeTheHeavyweightScale()
@@ -72,7 +52,7 @@ namespace Backend.Tests.Rate
             // DISCOUNTS section and a heavyweight scale: 10 lb still rate on the first scale.
             Write("PO2.tbl", "default~1~", PoHeader, "100~2500~250~O~N~N~N", "DISCOUNTS", PoHeader, "100~9900~990~O~N~N~N");
 
-            Assert.Equal(47.50, Rate(Domestic()).getPackageRates()[0].getBaseCharge(), 2);
+            Assert.Equal(47.50, Rate(Domestic).getPackageRates()[0].getBaseCharge(), 2);
         }
 
         [Fact]
@@ -81,7 +61,7 @@ namespace Backend.Tests.Rate
             // The fuel row has no waiver or tier fields, wherever it stands in the table.
             Write("surcg.tbl", "default~1~", "~N~N~~20250101~20271231~123456789", "99~0~0~0~0~0~0~0~0", "24~0~0~0~0");
 
-            PackageRate package = Rate(Domestic()).getPackageRates()[0];
+            PackageRate package = Rate(Domestic).getPackageRates()[0];
 
             Assert.Equal("24", package.getSurcharges()[0].getCode());
             Assert.Equal(5.34, package.getSurcharges()[0].getAmount(), 2);
@@ -95,7 +75,7 @@ namespace Backend.Tests.Rate
             Write("pcindex.tbl", "default~1~", "0~L~USD~~20250101~20271231~123456789", "DE~2~20~29~XX", "DE~5~10000~10999~EA");
             Write("indextbl.tbl", "default~1~", "~0~L~USD~20250101~20271231~123456789");
 
-            Assert.Equal("EA0101", Rate(new Location("10115", "DE")).getRateScale());
+            Assert.Equal("EA0101", Rate("DE:10115").getRateScale());
         }
     }
 }

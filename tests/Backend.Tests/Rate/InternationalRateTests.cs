@@ -40,26 +40,7 @@ namespace Backend.Tests.Rate
 
         PackageRate Rate(string origin, string destination, UserPackage package)
         {
-            var request = new RateRequest();
-            request.setService("01");
-            request.setBaseServiceCd("01");
-            request.setPackagingType("01");
-            string[] o = origin.Split(':'), d = destination.Split(':');
-            var from = new Location(o[1], o[0]);
-            from.setStateOrProvinceCode(o[2]);
-            var to = new Location(d[1], d[0]);
-            to.setStateOrProvinceCode(d[2]);
-            request.setOrigin(from);
-            request.setDestination(to);
-            request.setMeterNumber("1234567");
-            request.setShipperAccountNumber("123456789");
-            request.setShipDate("20260115");
-            request.setRateType("");
-            package.setPackageCount(1);
-            request.setUserPackages(new[] { package });
-            var props = new java.util.Properties();
-            props.put("data.directory", dataDirectory);
-            return new RateBean(props).getRate(request).getActualRate().getPackageRates()[0];
+            return SampleData.RateExpress(dataDirectory, "123456789", origin, destination, "1234567", "", "20260115", package).getActualRate().getPackageRates()[0];
         }
 
         static double Surcharge(PackageRate package, string code)
