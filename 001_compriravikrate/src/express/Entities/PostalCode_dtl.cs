@@ -125,11 +125,8 @@ namespace com.priravik.rate.express.Entities
 					break;
 
 				case 86:
-					// At postal code level, drop-off combined with hold-at-location returns null
-					// even when the IEF ATA field holds a value, so that field is never read by
-					// this method.
 					if (dropOff && holdAtLocation)
-						retVal = null;
+						retVal = getIefAtaRatescale();
 					else if (!dropOff && holdAtLocation)
 						retVal = getIefDtaRatescale();
 					else if (dropOff && !holdAtLocation)

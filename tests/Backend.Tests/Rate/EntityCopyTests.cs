@@ -1,0 +1,29 @@
+using com.priravik.rate.express.Entities;
+using Xunit;
+
+namespace Backend.Tests.Rate
+{
+    /// <summary>
+    /// Express rate table entities on their own: no rating run reaches these cases (the shipped
+    /// service conversion table gives no request service 86, and the engine neither copies nor
+    /// writes these objects), so each is checked on the entity.
+    /// </summary>
+    public class EntityCopyTests
+    {
+        static T RoundTrip<T>(T value)
+        {
+            var bytes = new java.io.ByteArrayOutputStream();
+            new java.io.ObjectOutputStream(bytes).writeObject(value);
+            return (T)new java.io.ObjectInputStream(new java.io.ByteArrayInputStream(bytes.toByteArray())).readObject();
+        }
+
+        [Fact]
+        public void PostalCodeLevelGivesTheIefScaleForDropOffWithHoldAtLocation()
+        {
+            var detail = new PostalCode_dtl();
+            detail.setIefAtaRatescale("EA0101");
+
+            Assert.Equal("EA0101", detail.getRateScaleByService(86, true, true));
+        }
+    }
+}
