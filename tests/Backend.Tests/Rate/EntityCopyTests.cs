@@ -25,5 +25,14 @@ namespace Backend.Tests.Rate
 
             Assert.Equal("EA0101", detail.getRateScaleByService(86, true, true));
         }
+
+        [Fact]
+        public void CopiedDomesticRateTableKeepsItsSurchargeTable()
+        {
+            var table = new DomesticRateTable();
+            table.setSurchargeTable(new Surcharge());
+
+            Assert.Equal(0, new DomesticRateTable(table).getFixedFuelPercentage());
+        }
     }
 }

@@ -128,9 +128,8 @@ namespace com.priravik.rate.express.Entities {
 			InitBlock();
 		}
 		/// <summary>
-		/// The copy shares references to the details, discount collections and zone lines, and does
-		/// not carry the surcharge table over. Fuel methods called on a copy need setSurchargeTable
-		/// first.
+		/// The copy shares references to the details, discount collections, zone lines and surcharge
+		/// table.
 		/// </summary>
 		public DomesticRateTable(DomesticRateTable value) {
 			InitBlock();
@@ -142,6 +141,7 @@ namespace com.priravik.rate.express.Entities {
 			setEndDate(value.getEndDate());
 			setAccountNumber(value.getAccountNumber());
 			setDiscountZoneNumber(value.getDiscountZoneNumber());
+			setSurchargeTable(value.getSurchargeTable());
 		}
 		public virtual long getFixedFuelPercentage() {
 			DomesticRateTable_zoneDiscountInfo domesticZone = getDiscountZone(getDiscountZoneNumber());
