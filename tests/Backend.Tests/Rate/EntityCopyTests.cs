@@ -34,5 +34,14 @@ namespace Backend.Tests.Rate
 
             Assert.Equal(0, new DomesticRateTable(table).getFixedFuelPercentage());
         }
+
+        [Fact]
+        public void RateTableCollectionKeepsItsListThroughTheObjectStreams()
+        {
+            DomesticRateTableCollection tables = RoundTrip(new DomesticRateTableCollection());
+            tables.add(new DomesticRateTable());
+
+            Assert.Equal(1, tables.size());
+        }
     }
 }

@@ -14,11 +14,6 @@ namespace com.priravik.rate.express.Entities
 	[Serializable()]
 	public class DomesticRateTableCollection:java.io.Serializable
 	{
-		/// <summary>
-		/// Not serialized; after deserialization the list is null, and size, add and iterator will
-		/// throw.
-		/// </summary>
-		[NonSerialized]
         public java.util.ArrayList theList;
 		
 		/// <summary>Constructs this collection</summary>
