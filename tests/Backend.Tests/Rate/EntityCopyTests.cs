@@ -43,5 +43,14 @@ namespace Backend.Tests.Rate
 
             Assert.Equal(1, tables.size());
         }
+
+        [Fact]
+        public void SurchargeCollectionKeepsItsListThroughTheObjectStreams()
+        {
+            SurchargeCollection surcharges = RoundTrip(new SurchargeCollection());
+            surcharges.add(new Surcharge());
+
+            Assert.Equal(1, surcharges.size());
+        }
     }
 }

@@ -12,11 +12,6 @@ namespace com.priravik.rate.express.Entities
     [Serializable()]
     public class SurchargeCollection : java.io.Serializable
     {
-        /// <summary>
-        /// The list is marked NonSerialized, so a deserialized instance has a null list until it is
-        /// set again.
-        /// </summary>
-        [NonSerialized]
         public java.util.ArrayList theList;
 
         /// <summary>Constructs this collection</summary>
