@@ -52,5 +52,16 @@ namespace Backend.Tests.Rate
 
             Assert.Equal(1, surcharges.size());
         }
+
+        [Fact]
+        public void CopiedZoneSegmentKeepsItsDivisorTypesAndFreightFlag()
+        {
+            var segment = new ZoneSegment_dtl(1, 'A', 139, 166, 1, "E", 2, 0, 0, 3, 1);
+            var copy = new ZoneSegment_dtl(segment);
+
+            Assert.Equal("B", copy.getDimDivisorType());
+            Assert.Equal("E", copy.getFreightFlag());
+            Assert.True(copy.Equals(segment));
+        }
     }
 }

@@ -171,17 +171,12 @@ namespace com.priravik.rate.express.Entities {
             setPrNorthDimDivisorType(prNorthDimDivisorType);
             setPrNorthLtcfDimDivisorType(prNorthLtcfDimDivisorType);
         }
-        /// <summary>
-        /// This copy does not carry over the four divisor type strings or freightFlag. They keep
-        /// their initial values: null for the types and an empty string for freightFlag. As a
-        /// result, a copy may not compare Equals to its source.
-        /// </summary>
         public ZoneSegment_dtl(ZoneSegment_dtl value) {
-            dimDivisorType = null;
-            lessThanCCFootDimDivisorType = null;
-            freightFlag = "";
-            prNorthDimDivisorType = null;
-            prNorthLtcfDimDivisorType = null;
+            dimDivisorType = value.getDimDivisorType();
+            lessThanCCFootDimDivisorType = value.getLessThanCCFootDimDivisorType();
+            freightFlag = value.getFreightFlag();
+            prNorthDimDivisorType = value.getprNorthDimDivisorType();
+            prNorthLtcfDimDivisorType = value.getPrNorthLtcfDimDivisorType();
             setService(value.getService());
             setRatingType(value.getRatingType());
             setDimDivisorFactor(value.getDimDivisorFactor());
