@@ -63,5 +63,21 @@ namespace Backend.Tests.Rate
             Assert.Equal("E", copy.getFreightFlag());
             Assert.True(copy.Equals(segment));
         }
+
+        [Fact]
+        public void CopiedPerPoundSurchargeKeepsItsTierAndFlag()
+        {
+            var surcharge = new Surcharge_WithPerPound();
+            surcharge.setSurchargeCode(34);
+            surcharge.setTier(2);
+            surcharge.setPrNorthSouthFlag("S");
+            surcharge.setNotUsed2("X");
+            var details = new Surcharge_dtlCollection();
+            details.add(new Surcharge_WithPerPound(surcharge));
+
+            Assert.NotNull(details.getSurchargeInfo(34, 2));
+            Assert.NotNull(details.getSurchargeInfo(34, "S"));
+            Assert.Equal("X", details.get(0).getNotUsed2());
+        }
     }
 }

@@ -90,7 +90,10 @@ namespace com.priravik.rate.express.Entities
 			setDiscountWaiverPercent(value.getDiscountWaiverPercent());
 			setPerPoundCharge(value.getPerPoundCharge());
 			setNotUsed1(value.getNotUsed1());
+			setNotUsed2(value.getNotUsed2());
 			setProductWaiverPercent(value.getProductWaiverPercent());
+			setTier(value.getTier());
+			setPrNorthSouthFlag(value.getPrNorthSouthFlag());
 		}
 	}
 }
