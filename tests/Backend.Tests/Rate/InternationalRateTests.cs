@@ -68,6 +68,23 @@ namespace Backend.Tests.Rate
         }
 
         [Fact]
+        public void BsoOnAHeavyPackageTakesTheFlatAmountAsItsFloor()
+        {
+            // EA0101 with BSO (special service 40) flat 50.00, unit amount 0.10 and no maximum:
+            // 200 lb at 0.10 is 20.00, under the flat, so the BSO discount is 50.00.
+            SetHeaderField("EA0101.tbl", 50, "0");
+            SetHeaderField("EA0101.tbl", 51, "5000");
+            SetHeaderField("EA0101.tbl", 52, "1");
+            var package = new UserPackage(new Weight(200, "LBS"), new Dimension());
+            package.setSpecialServices(new[] { "40" });
+
+            PackageRate rate = Rate("US:38017:TN", "DE:10115:", package);
+
+            Discount bso = Array.Find(rate.getDiscounts(), d => d.getType() == "BSO");
+            Assert.Equal(50.00, bso.getAmount(), 2);
+        }
+
+        [Fact]
         public void IntraCanadaOverweightTakesTheUnitRateWithTheFeeAsMinimum()
         {
             // QA0202 with overweight minimum fee 50.00, unit rate 0.10, waiver 100%: 70 kg is

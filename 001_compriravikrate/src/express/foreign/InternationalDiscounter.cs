@@ -113,7 +113,7 @@ namespace com.priravik.rate.express.foreign
                     bso = ExpressRounding.roundCurrency(bso, 3, intlRate.currencyRoundingFactor);
 
                     //check to see if it's greater than flat then assign it to the amount
-                    Int64 bsoFlat = intlRate.rateTable.getIpfsBsoUnitAmt();
+                    Int64 bsoFlat = intlRate.rateTable.getIpfsBsoFlat();
                     if (bsoFlat > bso) bso = bsoFlat;
 
                     //check to see if it's greater than max, then assign it to max
