@@ -3157,7 +3157,7 @@ namespace com.priravik.rate.ground
             DllHeader dllHeader = null;
             ImportMeter importMeter = new ImportMeter(type, dataAccessConnection.getDataDirectory());
 
-            importMeter.importMeter(meter, account, date, type, dllComponentFilename);
+            dllHeader = importMeter.importMeter(meter, account, date, type, dllComponentFilename);
 
             if (System.String.Equals(dllHeader.getFileType(), "080") ||
                 System.String.Equals(dllHeader.getFileType(), "082") ||

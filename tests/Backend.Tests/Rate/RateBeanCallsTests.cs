@@ -273,6 +273,20 @@ namespace Backend.Tests.Rate
         }
 
         [Fact]
+        public void TheGroundEngineImportsAStaticDataFileAndMakesItLive()
+        {
+            // A ground static file (no header) with 606 in zone 2, imported and implemented at once.
+            string component = Path.Combine(data, "ground-static.dll");
+            File.WriteAllText(component, "|zip_to_zone|US~US~100~149~600~999~2~0;|");
+            var engine = new com.priravik.rate.ground.RateEngine(new FileDataAccessConnection(props, RateBean.GROUND_CONFIGURATION_TYPE));
+
+            DllHeader header = engine.implementRates(Meter, Account, ShipDate, 'S', component);
+
+            Assert.Equal("ground-static", header.getFileType());
+            Assert.Equal("2", bean.getZone(Ground("60601", 5)));
+        }
+
+        [Fact]
         public void DasTierTablesGiveTheGroundSurchargeAndTheSmartPostTier()
         {
             Write("das_postal_tier.tbl", "default~1~", "60601~1~2");
