@@ -287,6 +287,19 @@ namespace Backend.Tests.Rate
         }
 
         [Fact]
+        public void OnCallPickupAmountsAreReadUnderTheirOwnExtraServiceCodes()
+        {
+            // N is the future day and S the same day; AUTO is automation and CALL customer service.
+            File.AppendAllText(Path.Combine(data, "ground/shared/ground_extra_service-US-US-G-A.txt"), "NCOM_AUTO~1.00\nNCOM_CALL~2.00\nSCOM_AUTO~3.00\nSCOM_CALL~4.00\n");
+            FileDataAccessConnection files = new FileDataAccessConnection(props, RateBean.GROUND_CONFIGURATION_TYPE);
+            files.dumpListCache();
+            var es = new com.priravik.rate.ground.Entities.SurchargeData(com.priravik.rate.dao.DataRepositoryFactoryBuilder.getDataRepositoryFactory(files, null), "A", "G", "US", "US", "A");
+
+            Assert.Equal(3.00, com.priravik.rate.ground.SurchargeMap.getExtraServiceFieldAmount("OCL_PU_SMDA_AUTO_AMT", es), 2);
+            Assert.Equal(2.00, com.priravik.rate.ground.SurchargeMap.getExtraServiceFieldAmount("OCL_PU_FUT_DAY_CUS_SVC_AMT", es), 2);
+        }
+
+        [Fact]
         public void DasTierTablesGiveTheGroundSurchargeAndTheSmartPostTier()
         {
             Write("das_postal_tier.tbl", "default~1~", "60601~1~2");

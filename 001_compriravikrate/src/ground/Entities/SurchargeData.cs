@@ -657,7 +657,7 @@ namespace com.priravik.rate.ground.Entities
 		
 		/// <summary>
 		/// "Future day automation" maps to the NCOM_AUTO code and "same day automation" to
-		/// NCOM_CALL. SCOM_AUTO and SCOM_CALL are used the same way for customer service. Keep this
+		/// SCOM_AUTO. NCOM_CALL and SCOM_CALL are used the same way for customer service. Keep this
 		/// pairing when you add residential variants.
 		/// </summary>
 		public virtual double getOncallPickupFutureDayAutomation()
@@ -667,12 +667,12 @@ namespace com.priravik.rate.ground.Entities
 		
 		public virtual double getOncallPickupSameDayAutomation()
 		{
-			return getGroundExtraServiceAmount(com.priravik.rate.ground.Entities.SurchargeData.ESC_NCOM_CALL);
+			return getGroundExtraServiceAmount(com.priravik.rate.ground.Entities.SurchargeData.ESC_SCOM_AUTO);
 		}
 		
 		public virtual double getOncallPickupFutureDayCustSvc()
 		{
-			return getGroundExtraServiceAmount(com.priravik.rate.ground.Entities.SurchargeData.ESC_SCOM_AUTO);
+			return getGroundExtraServiceAmount(com.priravik.rate.ground.Entities.SurchargeData.ESC_NCOM_CALL);
 		}
 		
 		public virtual double getOncallPickupSameDayCustSvc()
