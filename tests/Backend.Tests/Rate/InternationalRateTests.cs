@@ -85,6 +85,20 @@ namespace Backend.Tests.Rate
         }
 
         [Fact]
+        public void BsoIsNoDiscountOnAPackageOfOnlyTenPounds()
+        {
+            // The IPFS discounts start above 151 lb; a 10 lb package with BSO keeps its rate.
+            SetHeaderField("EA0101.tbl", 51, "5000");
+            var package = new UserPackage(new Weight(10, "LBS"), new Dimension());
+            package.setSpecialServices(new[] { "40" });
+
+            PackageRate rate = Rate("US:38017:TN", "DE:10115:", package);
+
+            Assert.DoesNotContain(rate.getDiscounts(), d => d.getType() == "BSO");
+            Assert.Equal(84.00, rate.getNetFreight(), 2);
+        }
+
+        [Fact]
         public void IntraCanadaOverweightTakesTheUnitRateWithTheFeeAsMinimum()
         {
             // QA0202 with overweight minimum fee 50.00, unit rate 0.10, waiver 100%: 70 kg is

@@ -54,10 +54,10 @@ namespace com.priravik.rate.express.foreign
         ///<summary>applyIPFSDiscounts</summary> <returns>void</returns> <param></param> <throws>RatingException</throws>
         private void applyIPFSDiscounts()
         {
-            // Weight limits are exclusive: 151 LBS or 69 KGS does not qualify, while 152 LBS or 70
-            // KGS does.
-            Int32 LBS_MAX = 151;
-            Int32 KGS_MAX = 69;
+            // Weight limits are exclusive and in hundredths: 151 LBS or 69 KGS does not qualify,
+            // while 152 LBS or 70 KGS does.
+            Int32 LBS_MAX = 15100;
+            Int32 KGS_MAX = 6900;
             //get the individual package weight
 
             Int64 weight = pkgRate.billingWeight.amount;
