@@ -41,8 +41,8 @@ namespace ZenviRia
 		/// </summary>
 		public AccessPrivilegeList VerifyPrivilege(string password)
 		{
-			// An empty password resets to User. An unrecognised password leaves the previous level
-			// unchanged instead of lowering it. A null password throws here.
+			// An empty password and an unrecognised password both reset to User. A null password
+			// throws here.
 			bWrongPassword = false;
 			if(password.Equals(""))
 			{
@@ -70,9 +70,10 @@ namespace ZenviRia
 			}
 			else
 			{
+				Level = AccessPrivilegeList.User;
 				bWrongPassword = true;
 			}
-			// Returns the shared static level, which may have been set by an earlier call.
+			// Returns the shared static level, which this call has just set.
 			return Level;
 		}
 	}

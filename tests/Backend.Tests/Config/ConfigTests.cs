@@ -38,6 +38,16 @@ namespace Backend.Tests.Config
         }
 
         [Fact]
+        public void WrongPasswordAfterADeveloperLoginGivesUserLevel()
+        {
+            Assert.Equal(AccessPrivilegeList.Developer, new AccessPrivilege().VerifyPrivilege("<DEVELOPER_PASSWORD>"));
+            AccessPrivilege access = new AccessPrivilege();
+            Assert.Equal(AccessPrivilegeList.User, access.VerifyPrivilege("guess"));
+            Assert.True(access.WrongPassword);
+            Assert.Equal(AccessPrivilegeList.User, AccessPrivilege.Level);
+        }
+
+        [Fact]
         public void MainWindowShowsTheMeterFromTheDatabaseAndApplySavesAChangedField()
         {
             Meter(3001);
