@@ -169,8 +169,8 @@ namespace ZenviRia
 		}
 
 		/// <summary>
-		/// Writes each cached meter once per row, and inserts again once per row when the dataset
-		/// has added rows. The parameter is not read.
+		/// Writes each cached meter once per row, and inserts it once per added row. The parameter is
+		/// not read.
 		/// </summary>
 		public void UpdateAllCounts(DataSet ct)
 		{
@@ -190,7 +190,7 @@ namespace ZenviRia
 					DataSet tempsetadd = tempDataSet.GetChanges(DataRowState.Added);
 					if(tempsetadd != null)
 					{
-						foreach ( DataRow drow in tempDataSet.Tables[0].Rows )
+						foreach ( DataRow drow in tempsetadd.Tables[0].Rows )
 						{
 							dbcounts.InsertCounts(getCountsDetails(iMeterNumber));
 						}
