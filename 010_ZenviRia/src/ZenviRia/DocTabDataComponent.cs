@@ -255,7 +255,7 @@ namespace ZenviRia
         public void InsertDocTabToDataset(DocTab dt)
 		{			
 			DataSet dsDocTab=getAllDocTabs(dt.MeterNumber);
-			if(dsDocTab!=null)
+			if(dsDocTab!=null && dsDocTab.Tables.Count >0)
 			{
 				DataRow dr=dsDocTab.Tables[0].NewRow();
 				// MeterNumber is set separately because MapDocTabToDataRow does not copy it.
@@ -268,7 +268,7 @@ namespace ZenviRia
 				dsDocTab = new DataSet();
 				dsDocTab.Tables.Add();
 				foreach (string sColumn in Enum.GetNames(typeof(DocTabColumns))) dsDocTab.Tables[0].Columns.Add(sColumn);
-				// A new DataSet has no tables, so Tables[0] throws on this path.
+				// A new DataSet has no tables, so one with the DocTab columns is added above.
 				DataRow dr=dsDocTab.Tables[0].NewRow();
 				dr[DocTabColumns.MeterNumber.ToString()] = dt.MeterNumber;
 				MapDocTabToDataRow(dr, dt);
