@@ -84,7 +84,7 @@ namespace ZenviRia
 		public void InsertCountsToDataset(Counts ct)
 		{
 			DataSet ds = getAllCounts();
-			if(ds!= null)
+			if(ds!= null && ds.Tables.Count > 0)
 			{
 				DataRow newRow = ds.Tables[0].NewRow();
 				newRow[CountColumns.MeterNumber.ToString()] = ct.MeterNumber;
