@@ -215,11 +215,13 @@ namespace PrivaRix
             catch(SAException e)
             {                
                 garlato.LogException("dbExpressTrackingNumber.cs::updateAllExpressTracking()::Exception message is "+e.Message.ToString());
+                throw;
             }
 
             catch(Exception ex)
             {                
                 garlato.LogException("dbExpressTrackingNumber.cs::updateAllExpressTracking()::Exception message is "+ex.Message.ToString());
+                throw;
             }
 
             finally 

@@ -31,6 +31,27 @@ namespace Backend.Tests.Data
         }
 
         [Fact]
+        public void ExpressRangeSavedFromAStaleCopyReportsTheFailure()
+        {
+            ExpressTrackingNumber etn = new ExpressTrackingNumber();
+            etn.MeterNumber = 3101;
+            etn.Type = "C";
+            etn.CurrentTrackingNumber = "700000000010";
+            etn.StartTrackingNumber = "700000000010";
+            etn.EndTrackingNumber = "700000009999";
+            dbExpressTrackingNumber db = new dbExpressTrackingNumber();
+            db.InsertTrackingNumber(etn);
+            DataSet first = db.getAllExpressTracking(3101);
+            DataSet second = db.getAllExpressTracking(3101);
+            first.Tables[0].Rows[0]["CurrentTrackingNumber"] = "700000000020";
+            db.updateAllExpressTracking(first, 3101);
+
+            second.Tables[0].Rows[0]["CurrentTrackingNumber"] = "700000000030";
+            Assert.Throws<DBConcurrencyException>(() => db.updateAllExpressTracking(second, 3101));
+            Assert.Equal("700000000020", db.getAllExpressTracking(3101).Tables[0].Rows[0]["CurrentTrackingNumber"]);
+        }
+
+        [Fact]
         public void GroundAccountRangeIsSavedPerAccount()
         {
             TrackingNumberDataComponent tnc = new TrackingNumberDataComponent();
