@@ -31,7 +31,8 @@ namespace SolmeFen
                     return;
                 }
 
-                Uri baseAddress = new Uri("net.tcp://localhost:" + Properties.Settings.Default.PortNumber + "/fswd");               
+                // Loopback only, for the unsecured endpoint: Mono listens on every address for a host name.
+                Uri baseAddress = new Uri("net.tcp://127.0.0.1:" + Properties.Settings.Default.PortNumber + "/fswd");               
                 host = new ServiceHost(typeof(IntegrationLib), new Uri[]{baseAddress});                
                 
                 ServiceMetadataBehavior metadataBehavior;

@@ -65,10 +65,17 @@ namespace Backend.Tests.Service
         // A socket in LISTEN state on the port, read from the kernel's tables.
         internal static bool Listening(int port)
         {
+            return ListeningAddresses(port).Any();
+        }
+
+        // The local addresses (in hex, as the kernel's tables write them) of the sockets in LISTEN state on the port.
+        internal static string[] ListeningAddresses(int port)
+        {
             string local = ":" + port.ToString("X4");
             return new[] { "/proc/net/tcp", "/proc/net/tcp6" }.Where(File.Exists).SelectMany(File.ReadLines)
                 .Select(line => line.Split(new[] { ' ' }, StringSplitOptions.RemoveEmptyEntries))
-                .Any(f => f.Length > 3 && f[1].EndsWith(local) && f[3] == "0A");
+                .Where(f => f.Length > 3 && f[1].EndsWith(local) && f[3] == "0A")
+                .Select(f => f[1].Substring(0, f[1].Length - local.Length)).ToArray();
         }
 
         static void Stop(Process process)

@@ -57,6 +57,12 @@ namespace Backend.Tests.Service
         }
 
         [Fact]
+        public void ServiceListensOnTheLoopbackAddressOnly()
+        {
+            Assert.Equal(new[] { "0100007F" }, ServiceFixture.ListeningAddresses(fixture.ServicePort));
+        }
+
+        [Fact]
         public void ServerSetThroughTheServiceIsReadBack()
         {
             IntegrationClient client = ServiceClient();
