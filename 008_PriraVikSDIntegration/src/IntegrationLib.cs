@@ -469,10 +469,9 @@ namespace PriraVik.SD.Integration
                         // old state.
                         Thread.Sleep(100);
                         FSWDService.Refresh();
-                        // The loop ends on Running, on Stopped, or once waitcount passes 300000.
-                        // At 100 ms per poll, that count is 30000 seconds, roughly 8.3 hours,
-                        // before sleep overhead.
-                        if (FSWDService.Status == ServiceControllerStatus.Running || waitcount > 300000)
+                        // The loop ends on Running, on Stopped, or once waitcount passes 3000.
+                        // At 100 ms per poll, that count is about five minutes.
+                        if (FSWDService.Status == ServiceControllerStatus.Running || waitcount > 3000)
                         {
                             waiting = false;
                         }
