@@ -235,14 +235,14 @@ namespace com.priravik.nxgen.dghz.v5.utils
 		}
 		
 		/// <summary>
-		/// Pads the number with zeros and takes its last five characters. For example 123 gives
-		/// "00123", which has five characters and not three, so the call returns "".
+		/// Pads the number with zeros and takes its last five characters, the five-digit form the
+		/// three-character overload also gives. For example 123 gives "00123".
 		/// </summary>
 		public static string convertZip(int zip)
 		{
 			string zipStr;
 			zipStr = "00000" + java.lang.Integer.toString(zip);
-			return convertZip(StringImpl.substring(zipStr, StringImpl.length(zipStr) - 5, StringImpl.length(zipStr)));
+			return StringImpl.substring(zipStr, StringImpl.length(zipStr) - 5, StringImpl.length(zipStr));
 		}
 		
 		/// <summary>

@@ -307,5 +307,12 @@ namespace Backend.Tests.Dghz
 			Assert.Equal("ERROR", reply.getHighestSeverity());
 			Assert.Equal("1087", reply.getNotifications()[0].getCode());
 		}
+
+		[Fact]
+		public void ConvertZipGivesTheFiveDigitFormOfANumberAsOfThreeCharacters()
+		{
+			Assert.Equal("02203", com.priravik.nxgen.dghz.v5.utils.Text.convertZip("B2C"));
+			Assert.Equal("00123", com.priravik.nxgen.dghz.v5.utils.Text.convertZip(123));
+		}
 	}
 }
