@@ -10,16 +10,23 @@ namespace Backend.Tests.Data
     [Collection("Data")]
     public class TrackingTests
     {
-        [Fact]
-        public void ExpressRangeIsAddedThenAdvanced()
+        // An unused express range of type C, 700000000010 to 700000009999, for the meter.
+        static ExpressTrackingNumber ExpressRange(int meter)
         {
-            TrackingNumberDataComponent tnc = new TrackingNumberDataComponent();
             ExpressTrackingNumber etn = new ExpressTrackingNumber();
-            etn.MeterNumber = 3001;
+            etn.MeterNumber = meter;
             etn.Type = "C";
             etn.CurrentTrackingNumber = "700000000010";
             etn.StartTrackingNumber = "700000000010";
             etn.EndTrackingNumber = "700000009999";
+            return etn;
+        }
+
+        [Fact]
+        public void ExpressRangeIsAddedThenAdvanced()
+        {
+            TrackingNumberDataComponent tnc = new TrackingNumberDataComponent();
+            ExpressTrackingNumber etn = ExpressRange(3001);
             tnc.InsertExpressTrackingToDataset(etn);
             tnc.updateAllExpressTracking();
             Assert.Equal("700000009999", tnc.getExpressTrackingNumbersDetail(3001, "C").EndTrackingNumber);
@@ -33,12 +40,7 @@ namespace Backend.Tests.Data
         [Fact]
         public void ExpressRangeSavedFromAStaleCopyReportsTheFailure()
         {
-            ExpressTrackingNumber etn = new ExpressTrackingNumber();
-            etn.MeterNumber = 3101;
-            etn.Type = "C";
-            etn.CurrentTrackingNumber = "700000000010";
-            etn.StartTrackingNumber = "700000000010";
-            etn.EndTrackingNumber = "700000009999";
+            ExpressTrackingNumber etn = ExpressRange(3101);
             dbExpressTrackingNumber db = new dbExpressTrackingNumber();
             db.InsertTrackingNumber(etn);
             DataSet first = db.getAllExpressTracking(3101);
