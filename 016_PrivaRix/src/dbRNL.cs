@@ -213,9 +213,9 @@ namespace PrivaRix
         }
 
         /// <summary>
-        /// The adapter gets only a SelectCommand, and no Insert, Update or Delete command or
-        /// SACommandBuilder is set. Update(ds) therefore needs such commands for any changed rows.
-        /// A DataSet with no pending changes goes through without writing anything.
+        /// The command builder derives the insert, update and delete commands from the select, so
+        /// ds must have the shape sp_GetRNL returns. Rows are written by row state. A DataSet with
+        /// no pending changes goes through without writing anything.
         /// </summary>
         public void setAllRNL(DataSet ds)
         {
@@ -225,6 +225,7 @@ namespace PrivaRix
             command.CommandType = CommandType.StoredProcedure;
             command.Connection = garlato.Connection;
             SADataAdapter adapter = new SADataAdapter(command);
+            SACommandBuilder builder = new SACommandBuilder(adapter);
             try
             {
                 // Update with a DataSet targets the table named "Table", which is the default name

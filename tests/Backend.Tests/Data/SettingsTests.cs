@@ -2,6 +2,7 @@ using System;
 using System.Collections;
 using System.Data;
 using DorreVel;
+using PrivaRix;
 using Xunit;
 using ZenviRia;
 
@@ -52,6 +53,23 @@ namespace Backend.Tests.Data
             DocTab tabBack = dtc.getDocTabDetails(2001, "EXPRESS");
             Assert.Equal(7, tabBack.Field1);
             Assert.Equal("Reference", tabBack.Field1Text);
+        }
+
+        [Fact]
+        public void RnlDatasetChangesAreWrittenBySetAllRnl()
+        {
+            dbRNL db = new dbRNL();
+            DataSet ds = db.getAllRNL();
+            DataRow row = ds.Tables[0].NewRow();
+            row["MeterNumber"] = 2005;
+            row["ThermalLabel"] = "N";
+            ds.Tables[0].Rows.Add(row);
+            db.setAllRNL(ds);
+
+            ds = db.getAllRNL();
+            ds.Tables[0].Select("MeterNumber = 2005")[0]["ThermalLabel"] = "Y";
+            db.setAllRNL(ds);
+            Assert.Equal("Y", db.getAllRNL().Tables[0].Select("MeterNumber = 2005")[0]["ThermalLabel"]);
         }
 
         [Fact]
