@@ -56,6 +56,25 @@ namespace Backend.Tests.Rate
         }
 
         [Fact]
+        public void ABundleDearerThanItsPackagesKeepsThePerPackageRate()
+        {
+            // A heavyweight scale PH ($4.00 a pound above the first, 10 lb minimum) bundles the two
+            // 1 lb packages at 10 lb for $36.00 instead of 2 x $25.00. The 20 lb package with
+            // special service 14 is a bundle of its own: $76.00 on PH against $72.50 on PO2, so
+            // its per-package rate stays in the shipment rate.
+            Write("PO2.tbl", "default~1~", PoHeader, "100~2500~250~O~N~N~N", "PH~PH~1~1~20250101~20271231~123456789~N~0~10~N~N~Y~0~0~0", "100~0~400~O~N~N~N");
+            Write("rsmatrix.tbl", "default~1~", "~0~0~USD~20250101~20271231~123456789~N~0~0~Y", "1~R~2~PO1~PO2");
+            var heavy = new UserPackage(new Weight(20, "LBS"), new Dimension());
+            heavy.setSpecialServices(new[] { "14" });
+            com.priravik.rate.Rate rate = SampleData.RateExpress(data, Account, "US:38017:TN", Domestic, Meter, "", "20260115",
+                new UserPackage(new Weight(1, "LBS"), new Dimension()), new UserPackage(new Weight(1, "LBS"), new Dimension()), heavy).getActualRate();
+
+            Assert.Equal("PAYOR ACCOUNT SHIPMENT", rate.getRateType());
+            Assert.Equal(72.50, rate.getPackageRates()[2].getBaseCharge(), 2);
+            Assert.Equal(109.86, rate.getTotalNetCharge(), 2);
+        }
+
+        [Fact]
         public void AFuelRowAfterAnotherSurchargeRowLoadsWithoutWaiverFields()
         {
             // The fuel row has no waiver or tier fields, wherever it stands in the table.

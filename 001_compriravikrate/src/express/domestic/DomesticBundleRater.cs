@@ -758,8 +758,7 @@ namespace com.priravik.rate.express.domestic
 			{
 				sumOfPerPackageRates += perPackageRates[i].netCharge;
 			}
-			// This is only recorded in BundleInfo. The caller does not check it before using the
-			// bundled rate.
+			// When set, the caller uses this bundle's per-package rates instead.
 			perPkgInGoodShape = (sumOfPerPackageRates < br.totalNetCharge);
 
 			return new BundleInfo(this, br, br.rateScale, br.productFlag, br.displayZone, perPkgInGoodShape);
@@ -999,11 +998,17 @@ namespace com.priravik.rate.express.domestic
 										bl.bundleRate.rateType = "PAYOR CUSTOM SHIPMENT";
 									else
 										bl.bundleRate.rateType = "PAYOR ACCOUNT FAKE";
+									// These packages now carry their own rates, so they are kept below.
+									bl.perPackageIsBetter = false;
 								}
 							}
 						}
 
-						somethingWasRated = true;
+						// A bundle dearer than its per-package rates falls back to them.
+						if (bl.perPackageIsBetter)
+							tryNext = true;
+						else
+							somethingWasRated = true;
 					}
 				}
 				else
