@@ -40,6 +40,11 @@ namespace com.priravik.rate.cache {
 		/// added; isExpired reads it only when timeToLive is positive.
 		/// </summary>
 		private  HashMap creationTimes;
+		/// <summary>
+		/// Maps each key put with an expireValue other than -1 to the time in milliseconds when it
+		/// expires, whatever timeToLive is.
+		/// </summary>
+		private  HashMap expireTimes;
 
 		/// <summary>creates a cache object with all the default values set.</summary>
 		public QueueCacheBase()
@@ -140,6 +145,7 @@ namespace com.priravik.rate.cache {
 			cache = new HashMap(size * 2);
 			priorityQueue = new LinkedList();
 			creationTimes = new HashMap(size * 2);
+			expireTimes = new HashMap(size * 2);
 
 			// Every constructor runs init, so the static logger must be assigned before any cache
 			// is built or this line throws.
@@ -166,7 +172,7 @@ namespace com.priravik.rate.cache {
 			}
 		}
 
-		/// <summary>like above but never expires if expireValue is -1</summary>
+		/// <summary>like above but never expires if expireValue is -1, else expires expireValue minutes from now</summary>
 		public virtual void  put(global::System.Object key, global::System.Object data, long expireValue)
 		{
 			// A value of -1 skips objectAdded, so the entry never enters the queue or the
@@ -176,12 +182,17 @@ namespace com.priravik.rate.cache {
 				lock (@lock)
 				{
 					cache.put(toLower(key), data);
+					expireTimes.remove(key);
 				}
 				logger.debug(name, "adding " + key + " set to NEVER expire");
 			}
 			else
 			{
-				put(key, data);
+				lock (@lock)
+				{
+					put(key, data);
+					expireTimes.put(key, new Long(java.lang.System.currentTimeMillis() + expireValue * 60000));
+				}
 			}
 		}
 
@@ -329,6 +340,7 @@ namespace com.priravik.rate.cache {
 
 			// put this item in the creation time map
 			creationTimes.put(key, new Long(java.lang.System.currentTimeMillis()));
+			expireTimes.remove(key);
 
 			// check to see if we've added something to the list that will send the
 			// cache over the limit
@@ -340,6 +352,7 @@ namespace com.priravik.rate.cache {
 				cache.remove(toLower(leastFrequent));
 				// take it out of the creation time list
 				creationTimes.remove(leastFrequent);
+				expireTimes.remove(leastFrequent);
 			}
 		}
 
@@ -376,6 +389,7 @@ namespace com.priravik.rate.cache {
 			priorityQueue.remove(key);
 			// take it out of the creation time list
 			creationTimes.remove(key);
+			expireTimes.remove(key);
 			logger.debug(name, "removed " + key);
 		}
 
@@ -404,7 +418,10 @@ namespace com.priravik.rate.cache {
 
 		private bool isExpired(global::System.Object key)
 		{
-			// When timeToLive is zero or negative, entries never expire by age.
+			global::System.Object e = expireTimes.get(key);
+			if (e != null)
+				return java.lang.System.currentTimeMillis() > ((Long) e).longValue();
+			// Otherwise, when timeToLive is zero or negative, entries never expire by age.
 			if (timeToLive > 0)
 			{
 				global::System.Object t = creationTimes.get(key);

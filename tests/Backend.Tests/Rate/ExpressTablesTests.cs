@@ -75,6 +75,17 @@ namespace Backend.Tests.Rate
         }
 
         [Fact]
+        public void ACacheEntryPutWithItsOwnExpiryOutlivesTheCacheTimeToLive()
+        {
+            // A cache whose entries live 10 ms keeps an entry put for one minute.
+            var cache = new com.priravik.rate.cache.Cache("tables", 10L);
+            cache.put("PO2", "scale", 1);
+            System.Threading.Thread.Sleep(50);
+
+            Assert.Equal("scale", cache.get("PO2"));
+        }
+
+        [Fact]
         public void AFuelRowAfterAnotherSurchargeRowLoadsWithoutWaiverFields()
         {
             // The fuel row has no waiver or tier fields, wherever it stands in the table.
