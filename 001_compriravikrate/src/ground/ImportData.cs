@@ -147,9 +147,8 @@ namespace com.priravik.rate.ground
 				}
 				catch (java.io.IOException io)
 				{
-					// An error on one entry is logged and extraction continues with the next
-					// entry.
-					logger.error(new RatingException(927, "Can't import from '" + filename + "'", io));
+					// An error on one entry stops the import and is reported to the caller.
+					throw new RatingException(927, "Can't import from '" + filename + "'", io);
 				}
 				finally
 				{

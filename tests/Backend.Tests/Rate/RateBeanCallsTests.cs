@@ -273,6 +273,21 @@ namespace Backend.Tests.Rate
         }
 
         [Fact]
+        public void LoadDataReportsAnEntryItCannotUnpack()
+        {
+            // A folder stands where zip_to_zone.txt.new would be written.
+            string zip = Path.Combine(data, "ground-data.zip");
+            using (ZipArchive archive = new ZipArchive(File.Create(zip), ZipArchiveMode.Create))
+            {
+                archive.CreateEntry("version.txt");
+                archive.CreateEntry("shared/zip_to_zone.txt");
+            }
+            Directory.CreateDirectory(Path.Combine(data, "ground/shared/zip_to_zone.txt.new"));
+
+            Assert.Equal(927, Assert.Throws<RatingException>(() => bean.loadData(new[] { zip }, Meter)).getErrorCode());
+        }
+
+        [Fact]
         public void TheGroundEngineImportsAStaticDataFileAndMakesItLive()
         {
             // A ground static file (no header) with 606 in zone 2, imported and implemented at once.
