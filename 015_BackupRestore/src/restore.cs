@@ -320,7 +320,7 @@ namespace BackupRestore
                 //List all files found inside rate file folder
                 foreach (FileInfo file in dir.GetFiles())
                 {
-                    dir_rateFiles.Add(Path.GetFileNameWithoutExtension(file.FullName).ToLower());
+                    dir_rateFiles.Add(Path.GetFileName(file.FullName).ToLower());
                 }
                 foreach (DirectoryInfo folder in dir.GetDirectories())
                 {
