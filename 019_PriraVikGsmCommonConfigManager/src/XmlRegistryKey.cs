@@ -707,11 +707,6 @@ namespace PriraVik.Gsm.Common.ConfigManager
                 _mutexSecuritySettiongs.AddAccessRule(mutexAccessRule);
                 _IntraProcessMutex = new Mutex();
 
-                // Start a thread that will wait for an event
-		        _resetEventThread = new Thread(WaitForRefreshEvent);
-				_resetEventThread.IsBackground = true;
-				_resetEventThread.Start();
-
 				_fileName = Path.Combine(dataFilePath, configFileName);
             // When the data folder does not exist, the file is used from the working directory
             // instead.
@@ -752,6 +747,11 @@ namespace PriraVik.Gsm.Common.ConfigManager
 					_xmlDoc.AppendChild(ele);
 					Save();
 				}
+
+                // Start a thread that will wait for an event
+		        _resetEventThread = new Thread(WaitForRefreshEvent);
+				_resetEventThread.IsBackground = true;
+				_resetEventThread.Start();
 			}
 			catch(Exception except)
 			{
