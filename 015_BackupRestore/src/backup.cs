@@ -367,7 +367,7 @@ namespace BackupRestore
 
             // The database folder is copied when database and access 2 are both set, or whenever
             // meter config is selected. Services are stopped first so the files are not in use,
-            // and they are not restarted here.
+            // and they are restarted here only when the job is cancelled.
             if ( (backfiles[2] == 1 && access == 2 ) || (backfiles[0] == 1) ) // Database
             {
                 Thread.Sleep(500);
@@ -382,6 +382,8 @@ namespace BackupRestore
                 Thread.Sleep(500);
                 if (w.CancellationPending)
                 {
+                    startDBService();
+                    startServices(log);
                     return false;
                 }
                 log.write("Backing up Database");
@@ -394,6 +396,8 @@ namespace BackupRestore
                 Thread.Sleep(500);
                 if (w.CancellationPending)
                 {
+                    startDBService();
+                    startServices(log);
                     return false;
                 }
                 log.write("Backing up Rate Files");

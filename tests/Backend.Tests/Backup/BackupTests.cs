@@ -265,6 +265,16 @@ namespace Backend.Tests.Backup
             Assert.Equal(optionText, File.ReadAllText(options));
         }
 
+        [Fact]
+        public void ARestoreCancelledAfterItsTemporaryBackupStoppedTheServicesStartsThemAgain()
+        {
+            BackgroundWorker w = new BackgroundWorker();
+            w.WorkerReportsProgress = w.WorkerSupportsCancellation = true;
+            w.ProgressChanged += delegate(object sender, ProgressChangedEventArgs e) { if (e.ProgressPercentage == 40) w.CancelAsync(); };
+            Assert.False(new backup().doTempBackup("", new[] { 0, 0, 1, 0 }, w, 2, new logger()));
+            Assert.Contains("Starting CALBERENAdmn", File.ReadAllText(Path.Combine(work, "appdata/ApplicationData/PriraVik/Backup/BackupRestore.log")));
+        }
+
         /// <summary>Runs one of the window's handlers and pumps messages until its job has finished.</summary>
         private static string Run(BackupAndRestore form, EventHandler handler)
         {
