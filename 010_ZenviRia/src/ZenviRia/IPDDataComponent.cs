@@ -339,8 +339,8 @@ namespace ZenviRia
 
         
         /// <summary>
-        /// Backs up the current clearance data file to a ".old" copy, then overwrites it with the
-        /// given file; returns true only when the source exists.
+        /// Backs up the current clearance data file, when there is one, to a ".old" copy, then
+        /// overwrites it with the given file; returns true only when the source exists.
         /// </summary>
         public bool CopyClearanceFile(string sFilePath)
         {
@@ -354,10 +354,8 @@ namespace ZenviRia
             {
                 if (File.Exists(dbFilePath + ".old"))
                     File.Delete(dbFilePath + ".old");
+                File.Copy(dbFilePath, dbFilePath + ".old");
             }
-            // Runs even when the target is missing, in which case File.Copy throws
-            // FileNotFoundException.
-            File.Copy(dbFilePath, dbFilePath + ".old");
 
             if (File.Exists(sFilePath))
             {

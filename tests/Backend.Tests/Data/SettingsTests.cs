@@ -1,6 +1,7 @@
 using System;
 using System.Collections;
 using System.Data;
+using System.IO;
 using DorreVel;
 using PrivaRix;
 using Xunit;
@@ -70,6 +71,16 @@ namespace Backend.Tests.Data
             ds.Tables[0].Select("MeterNumber = 2005")[0]["ThermalLabel"] = "Y";
             db.setAllRNL(ds);
             Assert.Equal("Y", db.getAllRNL().Tables[0].Select("MeterNumber = 2005")[0]["ThermalLabel"]);
+        }
+
+        [Fact]
+        public void ClearanceFileIsInstalledWhereNoneIsYet()
+        {
+            string installed = Path.Combine(DataFixture.Root, "install", "Data", "clearance.dat");
+            string fresh = Path.Combine(DataFixture.Root, "clearance.new");
+            File.Move(installed, fresh);
+            Assert.True(new IPDDataComponent().CopyClearanceFile(fresh));
+            Assert.True(File.Exists(installed));
         }
 
         [Fact]
