@@ -286,6 +286,9 @@ namespace ZenviRia
                 DataTable dt = ds.Tables[0];
                 DataRow row = dt.NewRow();
 
+                // The save reads the meter number and country display name from the MeterNbr and
+                // CountryDisplayName columns, so a new row carries them there as well.
+                row[IORColumns.MeterNbr.ToString()] = ior.MeterNbr;
                 row[IORColumns.MeterNbrNew.ToString()] = ior.MeterNbr;
                 row[IORColumns.IORFacilityID.ToString()] = ior.IORFacilityID;
                 row[IORColumns.ImporterID.ToString()] = ior.ImporterID;
@@ -300,6 +303,7 @@ namespace ZenviRia
                 row[IORColumns.Company.ToString()] = ior.Company;
                 row[IORColumns.LastModified.ToString()] = ior.LastModified;
                 row[IORColumns.CountryDisplay.ToString()] = ior.CountryDisplay;
+                row[IORColumns.CountryDisplayName.ToString()] = ior.CountryDisplay;
                 row[IORColumns.CommodityPurpose.ToString()] = ior.CommodityPurpose;
 
                 // The row is added as Added, so the later save sees it as a new record.

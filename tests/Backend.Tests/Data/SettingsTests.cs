@@ -84,6 +84,22 @@ namespace Backend.Tests.Data
         }
 
         [Fact]
+        public void ImporterOfRecordAddedToAMeterIsSaved()
+        {
+            IPDDataComponent ipd = new IPDDataComponent();
+            IOR ior = new IOR();
+            ior.MeterNbr = 2011;
+            ior.IORFacilityID = "F1";
+            ior.Company = "Importer Co";
+            ior.CountryDisplay = "Canada";
+            ipd.insertIORDetail(ior, ipd.getIOR(2011));
+            ipd.updateAllIOR();
+            IOR back = ipd.getIORDetail("F1", ipd.getIORonApply(2011));
+            Assert.Equal("Importer Co", back.Company);
+            Assert.Equal("Canada", back.CountryDisplay);
+        }
+
+        [Fact]
         public void SystemSettingsSaveAndTheMasterMeterIsVerifiedAgainstTheCustomers()
         {
             CustomerTests.AddCustomer(2002, "223456781", "Y");
