@@ -187,6 +187,7 @@ namespace ZenviRia
         /// </summary>
         public void updateAllIOR()
         {
+            Exception firstError = null;
             try
             {
                 dbIOR objIOR = new dbIOR();
@@ -194,6 +195,8 @@ namespace ZenviRia
                 // written.
                 foreach (DictionaryEntry de in htIOR)
                 {
+                    try
+                    {
                     int i = Convert.ToInt32(de.Key);
                     DataSet ds = (DataSet)de.Value;
 
@@ -218,15 +221,22 @@ namespace ZenviRia
                             ds.Tables[0].Rows.RemoveAt(j);
                         }
                     }
-                    // Any failure stops the loop; meters after the failing one are not saved, and
-                    // the error is only logged.
+                    // A failure for one meter is logged and the remaining meters are still saved;
+                    // the first failure is thrown once every meter has been tried.
                     objIOR.updateAllIOR(ds, i);
+                    }
+                    catch (Exception ex)
+                    {
+                        errorlogging.LogException("IPDDataComponent::updateAllIOR()::Meter " + de.Key.ToString() + "::Exception message is " + ex.Message.ToString());
+                        if (firstError == null) firstError = ex;
+                    }
                 }
             }
             catch (Exception ex)
             {
                 errorlogging.LogException("IPDDataComponent::updateAllIOR()::Exception message is " + ex.Message.ToString());
             }
+            if (firstError != null) throw firstError;
         }
 
 
