@@ -396,7 +396,8 @@ namespace ZenviRia
 
 		/// <summary>
 		/// Writes back every cached meter dataset; changes are accepted after the inserts, so added
-		/// rows count as new only once.
+		/// rows count as new only once. A meter that cannot be written is logged and the other
+		/// meters are still written.
 		/// </summary>
 		public void updateAllReports()
 		{
@@ -406,6 +407,8 @@ namespace ZenviRia
 				foreach (DictionaryEntry item in htReportData)
 				{
 
+					try
+					{
 					int iMeterNumber = Convert.ToInt32(item.Key);
 					DataSet dsReport = (DataSet) item.Value;
 					foreach (DataRow row in dsReport.Tables[0].Rows)
@@ -426,6 +429,11 @@ namespace ZenviRia
 							}
 						}
 						dsReport.AcceptChanges();
+					}
+					}
+					catch(Exception e)
+					{
+						errorlogging.LogException("ReportDataComponent::updateAllReports()::Meter " + item.Key.ToString() + "::Exception message is " + e.Message.ToString());
 					}
 				}
 

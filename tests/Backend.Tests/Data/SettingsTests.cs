@@ -74,6 +74,24 @@ namespace Backend.Tests.Data
         }
 
         [Fact]
+        public void ReportsOfTheOtherMetersAreSavedWhenOneMetersReportsCannotBeWritten()
+        {
+            ReportDataComponent rdc = new ReportDataComponent();
+            Reports report = new Reports();
+            report.MeterNumber = 2032;
+            report.Code = "025";
+            report.Printer = "Laser2";
+            rdc.updateReportsDetail(report, rdc.getAllReportData(2032));
+            Reports unread = new Reports();
+            unread.MeterNumber = 2033;
+            unread.Code = "025";
+            // An empty DataSet is what the data layer returns when it cannot read a meter's reports.
+            rdc.updateReportsDetail(unread, new DataSet());
+            rdc.updateAllReports();
+            Assert.Equal("Laser2", rdc.getReportsDetail(rdc.getAllReports("2032"), "025").Printer);
+        }
+
+        [Fact]
         public void ClearanceFileIsInstalledWhereNoneIsYet()
         {
             string installed = Path.Combine(DataFixture.Root, "install", "Data", "clearance.dat");
